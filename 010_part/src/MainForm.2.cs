@@ -1,0 +1,1048 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using _BackInfoSect;
+using _BackInfoShpApp;
+using _Banderas;
+using _ControlCorteSections;
+using _Curvas;
+using _FuncionesRS232;
+using _GetVersionModuloForm;
+using _Gps;
+using _Malla;
+using _MachinesFP;
+using _MapCsv;
+using _MapJob;
+using _MasterFlowRs232Com;
+using _GarlaRel;
+using _OpenGL;
+using _SectClassAux;
+using _ShpApp;
+using _SwicherRs232Com;
+using _SyncDeviceToModuloEE;
+using _VirtualAntenna;
+
+public sealed partial class MainForm : Form
+{
+		/// <summary>
+		/// Runs once per timer tick. Each block below has its own counter and runs only every Nth
+		/// tick, where N is its divider. With a divider of 5, a block runs on ticks 5, 10, 15 and
+		/// so on. Changing the timer interval rescales every block at once.
+		/// </summary>
+		private void OnMainTimerTick(object obj, EventArgs e)
+		{
+			this.lastSectionIndex++;
+			if (this.lastSectionIndex >= BackInfoSect.TimerRMCandVTG)
+			{
+				this.lastSectionIndex = 0;
+				if (Gps.SimulatorEnable)
+				{
+					this.clockState.IsActive = true;
+					this.clockState.IsDefault = true;
+					Gps.IsSignAvailable = true;
+					if (GlobalState.IsCancelled)
+					{
+						this.ProcessSimulatorFile();
+						if (GlobalState.IsRunning)
+						{
+							VirtualAntenna.UpdatePoint(Gps.PointCurrentUtmRelativeFiltered, false == GlobalState.IsCompressed);
+							if (VirtualAntenna.Status.IsValid)
+							{
+								AnchorState.Anchor = VirtualAntenna.ResuPoint;
+								AnchorState.Scale = (float)VirtualAntenna.ResuAzimutGrade;
+							}
+						}
+						else
+						{
+							AnchorState.Anchor = Gps.PointCurrentUtmRelativeFiltered;
+							AnchorState.Scale = (float)Gps.Grados;
+						}
+					}
+					// Clearing IsVerified makes this start happen only once per run. It is armed
+					// again at simulator end of file.
+					if (GlobalState.Speed > 1f && GlobalState.IsVerified)
+					{
+						GlobalState.IsVerified = false;
+						StartMapping();
+					}
+				}
+				else
+				{
+					// An RMC sentence is processed only when one is flagged as new and the signal
+					// is available. The flag is cleared first.
+					if (this.clockState.IsLocked && Gps.IsSignAvailable)
+					{
+						this.clockState.IsLocked = false;
+						Gps.ProcessMsnRMC(this.clockState.Path);
+						if (GlobalState.IsRunning)
+						{
+							VirtualAntenna.UpdatePoint(Gps.PointCurrentUtmRelativeFiltered, false == GlobalState.IsCompressed);
+							if (VirtualAntenna.Status.IsValid)
+							{
+								AnchorState.Anchor = VirtualAntenna.ResuPoint;
+								AnchorState.Scale = (float)VirtualAntenna.ResuAzimutGrade;
+							}
+						}
+						else
+						{
+							AnchorState.Anchor = Gps.PointCurrentUtmRelativeFiltered;
+							AnchorState.Scale = (float)Gps.Grados;
+						}
+					}
+					if (this.clockState.IsSelected)
+					{
+						this.clockState.IsSelected = false;
+						Gps.ProcessMsnVTG(this.clockState.Tag);
+					}
+				}
+				// The manual speed override is applied after the GPS update, so it wins over the
+				// GPS speed.
+				if (BackInfoSect.SpeedManualMode)
+				{
+					GlobalState.Speed = BackInfoSect.SpeedManualValue;
+				}
+				else
+				{
+					GlobalState.Speed = Gps.Speed;
+				}
+			}
+			this.stateCode++;
+			if (this.stateCode >= this.stateCounter)
+			{
+				this.stateCode = 0;
+				this.guideKey.RotateNameMap();
+				if (BackInfoSect.VariModeConsigna == ModeConsigna.MODE_CONSIGNA_MANUAL)
+				{
+					GlobalState.Offset = this.seriInfo.MainInfoCompu.LoteMap.DosisManual;
+				}
+				else
+				{
+					// Reads the dose from the map image pixel under the machine position. The copy
+					// is disposed right after the read.
+					Bitmap bitmap = new Bitmap((global::System.Drawing.Image)this.mapPictureBox.Image);
+					GlobalState.Offset = ShpApp.GetDosisFromColorV2(bitmap.GetPixel((int)ShpApp.PositionMachine.X, (int)ShpApp.PositionMachine.Y).ToArgb());
+					bitmap.Dispose();
+				}
+				if (GlobalState.IsComplete && this.manualPanel.Visible)
+				{
+					if (ShpApp.ToReferenceToGps)
+					{
+						ShpApp.MaquinaShow = !ShpApp.MaquinaShow;
+						ShpApp.DrawPolygonsGrfLight(AnchorState.Anchor, AnchorState.Scale);
+					}
+					else
+					{
+						ShpApp.MaquinaShow = false;
+						ShpApp.DrawPolygonsGrfLight();
+					}
+					this.mapPictureBox.Refresh();
+				}
+				if (this.sectionsControl.StatusRs232.NewMsn)
+				{
+					this.sectionsControl.ProccesMsnReceived();
+				}
+			}
+			this.scanCounter++;
+			if (this.scanCounter >= this.readCounter)
+			{
+				this.scanCounter = 0;
+				// isReady flips on every pass, so the On and Off images below alternate as a
+				// blink.
+				this.isReady = !this.isReady;
+				if (GlobalState.IsRunning)
+				{
+					if (VirtualAntenna.Status.IsValid)
+					{
+						VirtualAntenna.UpdateSpeedAngular();
+					}
+					else
+					{
+						VirtualAntenna.SpeedAngular = 0f;
+					}
+				}
+				if (!this.allowMapButton)
+				{
+					// allowMapButton becomes true on the fourth pass after it is cleared.
+					this.blinkCounter++;
+					if (this.blinkCounter > 3)
+					{
+						this.allowMapButton = true;
+					}
+				}
+				if (!this.isBusy)
+				{
+					// sectorCount counts down once per pass. isBusy is set on the pass where it
+					// would go below zero, so a start of 2 takes 3 passes.
+					this.sectorCount--;
+					if (this.sectorCount < 0)
+					{
+						this.sectorCount = 0;
+						this.isBusy = true;
+					}
+				}
+				if (BackInfoSect.EnableInfoFabricante)
+				{
+					this.labelInfo1.Text = "ARumbo:" + AnchorState.Scale.ToString("###0.00");
+					this.labelInfo2.Text = "NS:" + AnchorState.Anchor.Y.ToString("##########0.00");
+					this.labelInfo3.Text = "EW:" + AnchorState.Anchor.X.ToString("##########0.00");
+					this.labelA.Text = $"ActPol:{(MapJob.DiscrPolygonActives).ToString()}/{(MapJob.DiscrPolygonAll).ToString()}";
+					this.labelC.Text = $"(→) {(MapJob.CountPointMap()).ToString()}";
+					this.labelE.Text = $"Zomm:{(BackInfoSect.Zoom).ToString("###0.00")}";
+					this.labelG.Text = "GpsMs:" + this.clockState.Level.ToString();
+					this.labelF.Text = "GsaMs:" + this.clockState.Index.ToString();
+					this.labelJ.Text = "Derro:" + Gps.PointSpeedEdgeDelta.X.ToString("###0.00");
+					this.labelI.Text = "DErro:" + Gps.PointSpeedEdgeDelta.Y.ToString("###0.00");
+				}
+				if (CurvaClass.IsProcessCurve || CurvaClass.IsProcessLine)
+				{
+					if (this.isReady)
+					{
+						this.backgroundPanel.ImageBack0 = ImageResources.CurveProcessOn();
+					}
+					else
+					{
+						this.backgroundPanel.ImageBack0 = ImageResources.CurveProcessOff();
+					}
+				}
+				if (CurvaClass.IsProcessHead && GlobalState.IsFailed)
+				{
+					if (this.isReady)
+					{
+						this.simpleKey7.ImageBack0 = ImageResources.HeadProcessOn();
+					}
+					else
+					{
+						this.simpleKey7.ImageBack0 = ImageResources.HeadProcessOff();
+					}
+				}
+				this.displayKey.TimerCurrent = Environment.TickCount;
+				this.keyFpMain.TimerCurrent = Environment.TickCount;
+				this.dosisKey1.TimerCurrent = Environment.TickCount;
+				this.dosisKey2.TimerCurrent = Environment.TickCount;
+				this.dosisKey3.TimerCurrent = Environment.TickCount;
+				this.backgroundPanel.TimerCurrent = Environment.TickCount;
+				if (BackInfoSect.EnablePanelCorteVirtualInfoTest)
+				{
+					if (GlobalState.IsRunning)
+					{
+						this.labelO.Text = VirtualAntenna.SpeedAngular.ToString("###0.000");
+					}
+					else
+					{
+						this.labelO.Text = MapJob.SpeedAngularFromMap.ToString("###0.000");
+					}
+				}
+			}
+			this.errorCount++;
+			if (this.errorCount >= this.idleCounter)
+			{
+				this.errorCount = 0;
+				if (this.masterFlowCom.EnableUseFlow)
+				{
+					this.masterFlowCom.UpdateSpeed(GlobalState.Speed);
+				}
+				// IsOpaque (speed above 2) gates the regulation check and the critical-level
+				// sound.
+				if (GlobalState.Speed > 2f)
+				{
+					GlobalState.IsOpaque = true;
+				}
+				else
+				{
+					GlobalState.IsOpaque = false;
+				}
+				if (this.sidePanelKey.Visible)
+				{
+					// The side panel stays visible for frameCount more passes, then hides.
+					if (this.frameCount == 0)
+					{
+						this.sidePanelKey.Visible = false;
+					}
+					else
+					{
+						this.frameCount--;
+					}
+				}
+				// IsDrawn is raised periodically by the TimerSaveMapshp block. It is cleared here,
+				// so the job is saved at most once per raise.
+				if (GlobalState.IsDrawn && GlobalState.IsFailed)
+				{
+					GlobalState.IsDrawn = false;
+					if (this.isUpdating)
+					{
+						MapJob.MainFileHeader.OffsetSimulator = Gps.SimulatorMsnCount;
+					}
+					MapJob.SaveListsToFileV1(true);
+					this.seriInfo.MainInfoCompu.Varios.CorrectionAcum = Gps.CorrectionAcum;
+					this.seriInfo.MainInfoCompu.Varios.PointSpeedEdgeDelta = Gps.PointSpeedEdgeDelta;
+					this.seriInfo.Save(BackInfoSect.FileToJob);
+				}
+				// true is passed to Malla.CheckPoint only once, on the first pass after
+				// needsRedraw is set.
+				if (this.needsRedraw)
+				{
+					this.needsRedraw = false;
+					Malla.CheckPoint(AnchorState.Anchor, true);
+				}
+				else
+				{
+					Malla.CheckPoint(AnchorState.Anchor, false);
+				}
+				if (this.isLocked)
+				{
+					this.talkBar.CamaraMoveWindow(0, 0, 800, 442);
+					this.isLocked = false;
+				}
+				this.RefreshDisplays(false);
+				if (this.isUpdating)
+				{
+					Gps.GetInfoStreamSimulator(out long position, out long length);
+					// Shows how far the simulator file has been read. Position 250 of 1000 shows
+					// 25%.
+					int percent = (int)(position * 100L / length);
+					this.labelB.Text = "Msn(%)" + percent.ToString("###0") + "%";
+					// At the end of the simulator file, the job closes and its counters reset.
+					// IsVerified is set so that mapping starts again once speed passes 1.
+					if (BackInfoSect.SimulatorContinue && Gps.SimulatorEventEndFile)
+					{
+						Gps.SimulatorEventEndFile = false;
+						ProcessSimulatorUntilRmc();
+						MapJob.CloseMap();
+						this.seriInfo.MainInfoCompu.LoteMap.Fertilizante = 0f;
+						this.seriInfo.MainInfoCompu.LoteMap.Tiempo = 0f;
+						MapJob.ClearHectares();
+						StopMapping();
+						GlobalState.IsVerified = true;
+						this.needsRedraw = true;
+						GlobalState.IsFrozen = true;
+					}
+				}
+				if (GlobalState.IsBusy && GlobalState.Speed > this.seriInfo.MainInfoCompu.LoteMap.SpeedMaxima)
+				{
+					this.seriInfo.MainInfoCompu.LoteMap.SpeedMaxima = GlobalState.Speed;
+				}
+				if (this.areaPerimetral.Visible && GlobalState.Speed > 1f)
+				{
+					this.areaPerimetral.UpdateInfo(AnchorState.Anchor, AnchorState.Scale);
+				}
+				if (BackInfoSect.TypeOfGuie == TypesPoint.TypeCuves.CURVE_GUIE)
+				{
+					CurvaClass.CheckIfInCurveReference();
+				}
+				if (this.sectionsControl.UEnableModulo)
+				{
+					if (this.sectionsControl.StatusRs232.Fail)
+					{
+						this.displayKey.SelectImage = false;
+					}
+					else
+					{
+						this.displayKey.SelectImage = true;
+					}
+				}
+				else
+				{
+					this.displayKey.SelectImage = false;
+				}
+				if (GlobalState.IsFailed && MapJob.NewDataWasAdded)
+				{
+					MapJob.NewDataWasAdded = false;
+					string xText = Gps.PointCurrentGradesAbolute.X.ToString("##########0.000000");
+					string yText = Gps.PointCurrentGradesAbolute.Y.ToString("##########0.000000");
+					float width;
+					if (GlobalState.IsLocal)
+					{
+						width = 0f;
+						// Sums the lengths of sections whose bit is set in MaxIndex. With bits 0
+						// and 2 set and lengths 3 and 3, the width is 6.
+						for (short section = 0; section < BackInfoSect.SectionsCount; section = (short)(section + 1))
+						{
+							if (CFuncionesRS232.IsBitSet((int)GlobalState.MaxIndex, (int)section))
+							{
+								width += BackInfoSect.SectionsLength[section];
+							}
+						}
+					}
+					else
+					{
+						width = (float)BackInfoSect.AnchoLabor;
+					}
+					// A width below 0.1, for example 0 with no section bit set, is logged as 0.05.
+					if (width < 0.1f)
+					{
+						width = 0.05f;
+					}
+					// Each line holds x;y;time;speed;width;progress, in that order.
+					MapCsv.AddLine(xText + ";" + yText + ";" + this.lastTickTime.ToString() + ";" + GlobalState.Speed.ToString("###0.00") + ";" + width.ToString("##0.00") + ";" + GlobalState.Progress.ToString("###0.0"));
+				}
+			}
+			this.selectedIndex++;
+			if (this.selectedIndex >= this.pendingIndex)
+			{
+				this.selectedIndex = 0;
+				// Above the polygon threshold, the longer work draw distance is used only above
+				// speed 3. Otherwise the stop distance always applies.
+				if (ShpApp.InfoMap.CountShapes > BackInfoShpApp.ThresholdPolygonsChangeMethod)
+				{
+					if (GlobalState.Speed > 3f)
+					{
+						ShpApp.MaxDistanceToDraw = BackInfoShpApp.MaxDistanceToDrawWork;
+					}
+					else
+					{
+						ShpApp.MaxDistanceToDraw = BackInfoShpApp.MaxDistanceToDrawStop;
+					}
+				}
+				else
+				{
+					ShpApp.MaxDistanceToDraw = BackInfoShpApp.MaxDistanceToDrawStop;
+				}
+				if (this.sectionsControl.InfoModule.ReguladoraAuto)
+				{
+					this.sectionsControl.labelInfoReg.Text = "Auto";
+				}
+				else
+				{
+					this.sectionsControl.labelInfoReg.Text = "Manual";
+				}
+				if (GlobalState.IsFailed)
+				{
+					Gps.GetSignDirection();
+				}
+				if (this.clockState.IsEnabled)
+				{
+					this.clockState.IsEnabled = false;
+					Gps.ProcessMsnGGA(this.clockState.Name);
+				}
+				if (this.clockState.IsVisible)
+				{
+					this.clockState.IsVisible = false;
+					Gps.ProcessMsnGSA(this.clockState.Label);
+				}
+				// IsComplete and IsBusy switch the map to follow the GPS once, and force an image
+				// refresh.
+				if (GlobalState.IsComplete && GlobalState.IsBusy && !ShpApp.ToReferenceToGps)
+				{
+					ShpApp.ToReferenceToGps = true;
+					GlobalState.IsFrozen = true;
+				}
+				// IsQueued is recomputed on every pass. It ends true only when isBusy and IsFailed
+				// hold, and either the virtual antenna is not running or its status is valid. It
+				// gates the map drawing in the TimerShp block.
+				GlobalState.IsQueued = false;
+				if (this.isBusy && GlobalState.IsFailed)
+				{
+					if (GlobalState.IsRunning)
+					{
+						if (VirtualAntenna.Status.IsValid)
+						{
+							GlobalState.IsQueued = true;
+							if (this.panelI.Visible)
+							{
+								this.panelI.Visible = false;
+							}
+						}
+						else if (!this.panelI.Visible)
+						{
+							this.panelI.Visible = true;
+						}
+					}
+					else
+					{
+						GlobalState.IsQueued = true;
+					}
+				}
+			}
+			this.retryIndex++;
+			if (this.retryIndex >= this.lineIndex)
+			{
+				this.retryIndex = 0;
+				// IsMarked and IsPinned are set together here, so the module version check and the
+				// sync run in the same later tick.
+				if (GlobalState.IsEditable)
+				{
+					GlobalState.IsEditable = false;
+					GlobalState.IsMarked = true;
+					GlobalState.IsPinned = true;
+				}
+				if (Gps.IsSignAvailable)
+				{
+					try
+					{
+						// Before a valid fix the date fields can be out of range, and the DateTime
+						// constructor then throws. The empty catch leaves lastTickTime at its
+						// previous value.
+						this.lastTickTime = new DateTime((int)Gps.TimeAnio, (int)Gps.TimeMes, (int)Gps.TimeDia, (int)Gps.TimeHora, (int)Gps.TimeMin, (int)Gps.TimeSeg);
+						this.lastTickTime = this.lastTickTime.AddHours(BackInfoSect.HoraAjusteGPS);
+					}
+					catch
+					{
+					}
+					// The "#0" formats do not pad, so 9:05:03 is shown as "9:5:3".
+					this.labelH.Text = this.lastTickTime.Day.ToString() + "/" + this.lastTickTime.Month.ToString() + "/" + this.lastTickTime.Year.ToString() + " " + this.lastTickTime.Hour.ToString("#0") + ":" + this.lastTickTime.Minute.ToString("#0") + ":" + this.lastTickTime.Second.ToString("#0");
+				}
+				else
+				{
+					this.labelH.Text = "σ½";
+				}
+				if (GlobalState.IsFailed && GlobalState.IsCancelled)
+				{
+					MapJob.UpdateDiscriminate();
+				}
+				// && binds tighter than ||, so this reads (!isCardPresent && signal) ||
+				// HoraToUpdateDevice. The system clock is set once after the first fix, and later
+				// only on request. If building the date throws, isCardPresent stays false and the
+				// next pass retries. The request flag is already cleared by then.
+				if (!this.isCardPresent && Gps.IsSignAvailable || BackInfoSect.HoraToUpdateDevice)
+				{
+					BackInfoSect.HoraToUpdateDevice = false;
+					SystemTime systemTime = default(SystemTime);
+					try
+					{
+						this.startTime = new DateTime((int)Gps.TimeAnio, (int)Gps.TimeMes, (int)Gps.TimeDia, (int)Gps.TimeHora, (int)Gps.TimeMin, (int)Gps.TimeSeg);
+						this.startTime = this.startTime.AddHours(BackInfoSect.HoraAjusteDevice);
+						// Fields not assigned below, such as Word3, keep the values read back by
+						// GetSystemTime.
+						this.GetSystemTime(ref systemTime);
+						systemTime.Word1 = Convert.ToUInt16(this.startTime.Year);
+						systemTime.Word2 = Convert.ToUInt16(this.startTime.Month);
+						systemTime.Word4 = Convert.ToUInt16(this.startTime.Day);
+						systemTime.Word5 = Convert.ToUInt16(this.startTime.Hour);
+						systemTime.Word6 = Convert.ToUInt16(this.startTime.Minute);
+						systemTime.Word7 = Convert.ToUInt16(this.startTime.Second);
+						systemTime.Word8 = 0;
+						SetSystemTime(ref systemTime);
+						this.isCardPresent = true;
+					}
+					catch
+					{
+					}
+				}
+				Gps.UpdatePointEach3Sencod();
+				bool playAlarm = false;
+				// All alarm flags are cleared every pass, so they reflect only this pass's checks.
+				RegulationFlags.OutOfTolerance = false;
+				ReloadFlags.LevelLow = false;
+				ReloadFlags.LevelCritical = false;
+				if (GlobalState.IsBusy && (GlobalState.IsTracked || this.masterFlowCom.EnableUseFlow))
+				{
+					if (RegulationFlags.CheckEnabled && (this.sectionsControl.InfoModule.ReguladoraAuto || this.masterFlowCom.EnableUseFlow) && GlobalState.IsOpaque)
+					{
+						// Deviation is a percentage of the target. With target 100 and applied 85,
+						// it is 15, and the alarm fires only above the configured tolerance. A
+						// zero target with a nonzero difference gives Infinity, which is always
+						// above the tolerance. When both are zero the result is NaN, and no
+						// comparison with NaN succeeds.
+						float deviation = Math.Abs(GlobalState.Offset - GlobalState.Progress);
+						deviation = deviation / GlobalState.Offset * 100f;
+						if (deviation > BackInfoSect.RegPorcentToleranceRegulation)
+						{
+							this.alarmSound.Play();
+							RegulationFlags.OutOfTolerance = true;
+						}
+					}
+					if (ReloadFlags.LevelCheckEnabled)
+					{
+						if (this.backInfoSync.LevelTank < BackInfoSect.RegLevelMinimumTank)
+						{
+							ReloadFlags.LevelLow = true;
+						}
+						if (this.backInfoSync.LevelTank < 10)
+						{
+							ReloadFlags.LevelCritical = true;
+						}
+					}
+					// The low-level sound is skipped when the regulation alarm already sounded
+					// this pass. The critical level (below 10) sounds only while IsOpaque is set,
+					// which needs speed above 2.
+					if ((ReloadFlags.LevelSoundEnabled && ReloadFlags.LevelLow && !RegulationFlags.OutOfTolerance) || (ReloadFlags.LevelCritical && GlobalState.IsOpaque))
+					{
+						playAlarm = true;
+					}
+					// The low-level notice is shown once. After it, the low-level sound is also
+					// switched off.
+					if (ReloadFlags.LevelNoticePending && ReloadFlags.LevelLow)
+					{
+						ReloadFlags.LevelNoticePending = false;
+						this.messages.MostrarOK(BackInfoSect.Idioma, 70, 399);
+						ReloadFlags.LevelSoundEnabled = false;
+					}
+				}
+				if (ControlCorteSections.Fail.SomeFail && (this.sectionsControl.UEnableModulo || this.masterFlowCom.EnableUseFlow))
+				{
+					playAlarm = true;
+				}
+				if (playAlarm)
+				{
+					this.startSound.Play();
+				}
+				if (!RegulationFlags.OutOfTolerance && !ReloadFlags.LevelLow && !ControlCorteSections.Fail.SomeFail)
+				{
+					this.labelP.Visible = false;
+				}
+				else
+				{
+					this.labelP.Visible = true;
+					this.labelP.Text = string.Empty;
+					// A section failure text replaces everything else. Otherwise the regulation
+					// and level texts are joined.
+					if (ControlCorteSections.Fail.SomeFail)
+					{
+						this.labelP.Text = Captions.Footer;
+					}
+					else
+					{
+						if (RegulationFlags.OutOfTolerance)
+						{
+							this.labelP.Text = "ARegulacion: " + Captions.Title;
+						}
+						if (ReloadFlags.LevelLow)
+						{
+							this.labelP.Text = this.labelP.Text + "ANivel: " + Captions.Caption;
+						}
+					}
+				}
+			}
+			this.pressCount++;
+			if (this.pressCount >= this.stepIndex)
+			{
+				this.pressCount = 0;
+				if (GlobalState.IsFailed && GlobalState.IsCancelled)
+				{
+					if (!Gps.ReferenceDistanceOk && !this.awaitingConfirm)
+					{
+						// The chained assignment sets both IsCancelled and IsBusy to false.
+						// awaitingConfirm latches, so this message appears only once.
+						GlobalState.IsCancelled = (GlobalState.IsBusy = false);
+						GlobalState.IsDrawn = true;
+						MapJob.PlayMapeo = false;
+						Gps.PlayMapeo = false;
+						this.messages.MostrarOK(BackInfoSect.Idioma, 20, 168);
+						this.awaitingConfirm = true;
+					}
+					// isEmergency latches, so the capacity message appears only once.
+					if (MapJob.LimitCapacityReached && !this.isEmergency)
+					{
+						GlobalState.IsBusy = false;
+						GlobalState.IsCancelled = (GlobalState.IsBusy = false);
+						GlobalState.IsDrawn = true;
+						MapJob.PlayMapeo = false;
+						Gps.PlayMapeo = false;
+						this.messages.MostrarOK(BackInfoSect.Idioma, 20, 132);
+						this.isEmergency = true;
+					}
+				}
+				// A licence file must be missing on four consecutive passes (count above 3) before
+				// the application closes. A single pass that finds it resets the count to zero.
+				bool fileExists = File.Exists(BackInfoSect.DriveSD + TextLookup.Get(283609575));
+				if (!fileExists)
+				{
+					this.fileChecks.MainMissingCount++;
+					if (this.fileChecks.MainMissingCount > 3)
+					{
+						// pollTimer is disabled before the message and the close.
+						this.pollTimer.Enabled = false;
+						this.messages.MostrarOK(BackInfoSect.Idioma, 13, 14);
+						ResetApplicationState();
+						base.Close();
+					}
+				}
+				else
+				{
+					this.fileChecks.MainMissingCount = 0;
+				}
+				switch (BackInfoSect.VariModeWorkSystem)
+				{
+				case ModeWorkSystem.MODE_WORK_SYSTEM_NOVEL_A:
+					fileExists = File.Exists(BackInfoSect.DriveSD + TextLookup.Get(283610162));
+					if (!fileExists)
+					{
+						this.fileChecks.FirstKeyMissingCount++;
+						if (this.fileChecks.FirstKeyMissingCount > 3)
+						{
+							this.pollTimer.Enabled = false;
+							this.messages.MostrarOK(BackInfoSect.Idioma, 58, 383);
+							ResetApplicationState();
+							base.Close();
+						}
+					}
+					else
+					{
+						this.fileChecks.FirstKeyMissingCount = 0;
+					}
+					fileExists = File.Exists(BackInfoSect.DriveSD + TextLookup.Get(283610148));
+					if (!fileExists)
+					{
+						this.fileChecks.SecondKeyMissingCount++;
+						if (this.fileChecks.SecondKeyMissingCount > 3)
+						{
+							this.pollTimer.Enabled = false;
+							this.messages.MostrarOK(BackInfoSect.Idioma, 58, 384);
+							ResetApplicationState();
+							base.Close();
+						}
+					}
+					else
+					{
+						this.fileChecks.SecondKeyMissingCount = 0;
+					}
+					break;
+				case ModeWorkSystem.MODE_WORK_SYSTEM_MECALC:
+					fileExists = File.Exists(BackInfoSect.DriveSD + TextLookup.Get(283610148));
+					if (!fileExists)
+					{
+						this.fileChecks.SecondKeyMissingCount++;
+						if (this.fileChecks.SecondKeyMissingCount > 3)
+						{
+							this.pollTimer.Enabled = false;
+							this.messages.MostrarOK(BackInfoSect.Idioma, 58, 384);
+							ResetApplicationState();
+							base.Close();
+						}
+					}
+					else
+					{
+						this.fileChecks.SecondKeyMissingCount = 0;
+					}
+					break;
+				case ModeWorkSystem.MODE_WORK_SYSTEM_MARC:
+					fileExists = File.Exists(BackInfoSect.DriveSD + TextLookup.Get(283610162));
+					if (!fileExists)
+					{
+						this.fileChecks.FirstKeyMissingCount++;
+						if (this.fileChecks.FirstKeyMissingCount > 3)
+						{
+							this.pollTimer.Enabled = false;
+							this.messages.MostrarOK(BackInfoSect.Idioma, 58, 383);
+							ResetApplicationState();
+							base.Close();
+						}
+					}
+					else
+					{
+						this.fileChecks.FirstKeyMissingCount = 0;
+					}
+					break;
+				}
+				if (Gps.IsSignAvailable && GlobalState.IsBusy && GlobalState.IsFailed)
+				{
+					// Milliseconds are converted to hours: 1800000 ms adds 0.5.
+					float elapsedMs = Environment.TickCount - this.lastTickStamp;
+					this.lastTickStamp = Environment.TickCount;
+					this.seriInfo.MainInfoCompu.LoteMap.Tiempo = this.seriInfo.MainInfoCompu.LoteMap.Tiempo + elapsedMs / 3600000f;
+				}
+				MapJob.UpdateHectares();
+			}
+			this.sectionIndex++;
+			if (this.sectionIndex >= BackInfoSect.TimerSaveMapshp)
+			{
+				this.sectionIndex = 0;
+				if (GlobalState.IsFailed)
+				{
+					GlobalState.IsDrawn = true;
+				}
+			}
+			this.speedMode++;
+			if (this.speedMode >= BackInfoSect.TimerBar)
+			{
+				this.speedMode = 0;
+				if (BackInfoSect.BarLightWithAntReal)
+				{
+					Gps.UpdateDistanceToRectAB0(Gps.PointCurrentUtmRelativeFiltered);
+				}
+				else
+				{
+					Gps.UpdateDistanceToRectAB0(AnchorState.Anchor);
+				}
+				this.controlBar.EnabledGuia = this.clockState.IsActive && Gps.IsSignAvailable;
+				// NaN or Infinity is replaced by 0, so the bar and arrow always get a finite
+				// distance.
+				if (double.IsNaN(Gps.DistanciaBar) || double.IsInfinity(Gps.DistanciaBar))
+				{
+					Gps.DistanciaBar = 0.0;
+				}
+				this.controlBar.PaintBar(Gps.DistanciaBar, Gps.SignBar);
+				this.arrowGuide.UpdateDrawInfo(Gps.DistanciaBar, Gps.SignBar);
+			}
+			this.tickCounter++;
+			if (this.tickCounter >= BackInfoSect.TimerUpdateCorteAll)
+			{
+				this.tickCounter = 0;
+				if (GlobalState.IsCancelled)
+				{
+					CheckMappingState();
+				}
+				if (this.sectionsControl.UEnableModulo)
+				{
+					switch (this.backInfoSync.SectionsModeWork1)
+					{
+					case SectionsModeWork.SECTION_SEND_MANUAL:
+						// In manual send mode, nothing is sent unless IsTracked is set.
+						if (false == GlobalState.IsTracked)
+						{
+							break;
+						}
+						this.sectionsControl.SendMsnToSyncroManual(GlobalState.IsBusy, GlobalState.IsSelectable, GlobalState.IsExpanded, GlobalState.Speed, GlobalState.Offset);
+						break;
+					case SectionsModeWork.SECTION_SEND_AUTO:
+						if (false == BackInfoSect.ForceSectionVirtualSpecial)
+						{
+							GlobalState.MaxIndex = this.sectionsControl.UpdateGetSectionsManual();
+							this.sectionsControl.SendMsnToSyncroManual(GlobalState.IsBusy, GlobalState.IsSelectable, GlobalState.IsExpanded, GlobalState.Speed, GlobalState.Offset);
+							break;
+						}
+						this.sectionsControl.UpdateSetSectionsVirtual(GlobalState.IsBusy, MapJob.GetSectionsActiveV0());
+						GlobalState.MaxIndex = MapJob.GetSectionsBitsActive();
+						this.sectionsControl.SendMsnToSyncroManual(GlobalState.IsBusy, GlobalState.IsSelectable, GlobalState.IsExpanded, GlobalState.Speed, GlobalState.Offset);
+						break;
+					case SectionsModeWork.SECTION_SEND_SPEED_DOSE:
+					{
+						bool sendSections = true;
+						// When the dose is below 0.1 and the setting allows it, all sections are
+						// sent closed and MaxIndex becomes 0. The regular send below is skipped.
+						if (GlobalState.Offset < 0.1f && BackInfoShpApp.SectionOffWithFlowEnable)
+						{
+							this.sectionsControl.SendMsnToSyncroAuto(GlobalState.IsBusy, GlobalState.IsSelectable, GlobalState.IsExpanded, GlobalState.Speed, GlobalState.Offset, MapJob.GetSectionsActiveAllZero());
+							GlobalState.MaxIndex = 0;
+							sendSections = false;
+						}
+						if (true != sendSections)
+						{
+							break;
+						}
+						this.sectionsControl.SendMsnToSyncroAuto(GlobalState.IsBusy, GlobalState.IsSelectable, GlobalState.IsExpanded, GlobalState.Speed, GlobalState.Offset, MapJob.GetSectionsActiveV0());
+						GlobalState.MaxIndex = MapJob.GetSectionsBitsActive();
+						break;
+					}
+					case SectionsModeWork.SECTION_SEND_MANUAL_EVERY_SPEED:
+						// The casts drop fractions: speed 7.9 is sent as 7, and dose 12.7 as 12.
+						this.sectionsControl.SendMsnTest(GlobalState.IsBusy, GlobalState.IsSelectable, GlobalState.IsSelectable, false, (byte)GlobalState.Speed, (short)GlobalState.Offset, 100);
+						break;
+					case SectionsModeWork.SECTION_SEND_MANUAL_EVERY_SECOND:
+						this.sectionsControl.SendMsnTest(GlobalState.IsBusy, GlobalState.IsSelectable, GlobalState.IsSelectable, false, (byte)GlobalState.Speed, (short)GlobalState.Offset, 100);
+						break;
+					case SectionsModeWork.SECTION_SEND_AUTO_VIRTUAL_FROM_MAP:
+						if (BackInfoSect.ForceSectionVirtualSpecial)
+						{
+							GlobalState.MaxIndex = this.sectionsControl.UpdateGetSectionsManual();
+							this.sectionsControl.SendMsnToSyncroManual(GlobalState.IsBusy, GlobalState.IsSelectable, GlobalState.IsExpanded, GlobalState.Speed, GlobalState.Offset);
+							break;
+						}
+						this.sectionsControl.SendMsnToSyncroAuto(GlobalState.IsBusy, GlobalState.IsSelectable, GlobalState.IsExpanded, GlobalState.Speed, GlobalState.Offset, MapJob.GetSectionsActiveV0());
+						GlobalState.MaxIndex = MapJob.GetSectionsBitsActive();
+						break;
+					}
+				}
+				else if (this.backInfoSync.SectionsModeWork1 == SectionsModeWork.SECTION_SEND_AUTO_VIRTUAL_FROM_MAP)
+				{
+					if (BackInfoSect.ForceSectionVirtualSpecial)
+					{
+						GlobalState.MaxIndex = this.sectionsControl.UpdateGetSectionsManual();
+						this.sectionsControl.SendMsnToSyncroManual(GlobalState.IsBusy, GlobalState.IsSelectable, GlobalState.IsExpanded, GlobalState.Speed, GlobalState.Offset);
+					}
+					else
+					{
+						this.sectionsControl.SendMsnToSyncroAuto(GlobalState.IsBusy, GlobalState.IsSelectable, GlobalState.IsExpanded, GlobalState.Speed, GlobalState.Offset, MapJob.GetSectionsActiveV0());
+						GlobalState.MaxIndex = MapJob.GetSectionsBitsActive();
+					}
+				}
+			}
+			this.cycleCount++;
+			if (this.cycleCount >= BackInfoSect.TimerShp)
+			{
+				this.cycleCount = 0;
+				if (BackInfoSect.EnableInfoFabricante)
+				{
+					// This measures the interval between runs of this block, not between ticks. 50
+					// ms shows 20.
+					double frameMs = (double)Environment.TickCount - this.elapsedSeconds;
+					this.elapsedSeconds = Environment.TickCount;
+					this.labelD.Text = "FPS:" + Math.Round(1000.0 / frameMs, 2) + "~";
+				}
+				// Without IsFailed, the heading is forced to 0 for drawing and for the speeds
+				// passed to MapJob.
+				if (!GlobalState.IsFailed)
+				{
+					AnchorState.Scale = 0f;
+				}
+				if (!GlobalState.IsCompressed)
+				{
+					GlobalState.Ratio = Gps.Grados;
+				}
+				// A reversed virtual antenna overrides the heading set just above.
+				if (GlobalState.IsRunning && VirtualAntenna.Status.IsReverse)
+				{
+					GlobalState.Ratio = Gps.GradosInvert;
+				}
+				// The camera is moved before the model view opens, and the view is closed before
+				// Refresh. The machine is drawn even when IsQueued is false.
+				OpenGl.MoveCamara(AnchorState.Anchor.X, AnchorState.Anchor.Y, this.scaleFactor2, GlobalState.Ratio);
+				OpenGl.OpenModelView();
+				if (GlobalState.IsQueued)
+				{
+					if (GlobalState.IsRunning)
+					{
+						MapJob.UpdateSpeeds(GlobalState.Speed, VirtualAntenna.SpeedAngular, VirtualAntenna.ResuAzimutRad);
+					}
+					else
+					{
+						MapJob.UpdateSpeeds(GlobalState.Speed, VirtualAntenna.SpeedAngular, AnchorState.Scale);
+					}
+					if (GlobalState.IsLocal)
+					{
+						MapJob.ProcessSects.UpdateSectionsPaint(GlobalState.MaxIndex);
+					}
+					else
+					{
+						MapJob.ProcessSects.UpdateSectionsPaint(byte.MaxValue);
+					}
+					MapJob.PointCurrentRelative = AnchorState.Anchor;
+					CurvaClass.PointCurrentRelative = AnchorState.Anchor;
+					CurvaClass.Grados = AnchorState.Scale;
+					CurvaClass.CheckChangeSegemntAndThreeParallel();
+					if (CurvaClass.NewChangeOfSegment)
+					{
+						CurvaClass.NewChangeOfSegment = false;
+						Gps.LoadNewRect(CurvaClass.SegmentPointA, CurvaClass.SegmentPointB, CurvaClass.SegmentTrajectoryG, CurvaClass.SegmentTrajectoryR);
+					}
+					Malla.Draw();
+					MapJob.DrawAllPolygones(AnchorState.Scale);
+					CurvaClass.DrawCurveInProcess();
+					CurvaClass.DrawThreeParalell();
+					CurvaClass.DrawGuieHead();
+					CurvaClass.DrawGuieCurve();
+					CurvaClass.DrawGuieLine();
+					Bandera.DrawFlag(AnchorState.Scale);
+				}
+				MachineFP.DrawMachine(AnchorState.Anchor.X, AnchorState.Anchor.Y, AnchorState.Scale, GlobalState.Ratio);
+				OpenGl.CloseModelView();
+				base.Refresh();
+			}
+			if (GlobalState.IsFrozen)
+			{
+				GlobalState.IsFrozen = false;
+				RefreshImages();
+			}
+			if (this.sectionsControl.UEnableModulo)
+			{
+				bool versionChecked = false;
+				if (GlobalState.IsMarked)
+				{
+					GlobalState.IsMarked = false;
+					versionChecked = true;
+					// Ports are disabled while the modal module dialogs use them.
+					SetPortsEnabled(false);
+					GetVersionModuloForm getVersionModuloForm = new GetVersionModuloForm((short)BackInfoSect.PortModuleNumber, BackInfoSect.PortModuleSpeed, BackInfoSect.Idioma, false);
+					getVersionModuloForm.ShowDialog();
+					VersionSect version = getVersionModuloForm.ResuVersion;
+					getVersionModuloForm.Close();
+					// The reply code decides IsRemote: 250 or less clears it, and anything higher
+					// sets it.
+					if (version.Code <= 250)
+					{
+						GlobalState.IsRemote = false;
+					}
+					else
+					{
+						GlobalState.IsRemote = true;
+					}
+				}
+				if (GlobalState.IsPinned)
+				{
+					GlobalState.IsPinned = false;
+					// The ports were already disabled if the version check ran in this tick. They
+					// are re-enabled after the sync whatever its result.
+					if (false == versionChecked)
+					{
+						SetPortsEnabled(false);
+					}
+					SyncDeviceToModuleEE syncDeviceToModuleEE = new SyncDeviceToModuleEE(BackInfoSect.PortModuleNumber, BackInfoSect.PortModuleSpeed, BackInfoSect.Idioma, ToBytes());
+					syncDeviceToModuleEE.ShowDialog();
+					bool resuOk = syncDeviceToModuleEE.ResuOk;
+					syncDeviceToModuleEE.Close();
+					if (!resuOk)
+					{
+						this.messages.MostrarOK(BackInfoSect.Idioma, 149, 197);
+					}
+					SetPortsEnabled(true);
+				}
+			}
+			if (GlobalState.IsLoaded)
+			{
+				GlobalState.IsLoaded = false;
+				RunMappingCycle();
+			}
+			if (GlobalState.IsSaved && GlobalState.IsTracked)
+			{
+				GlobalState.IsSaved = false;
+				if (this.sectionsControl.InfoModule.ReguladoraAuto)
+				{
+					switch (BackInfoSect.VariModeConsigna)
+					{
+					case ModeConsigna.MODE_CONSIGNA_MANUAL:
+						this.autoPanel.Visible = false;
+						this.manualPanel.Visible = false;
+						this.consignaPanel.Visible = true;
+						this.consignaPanel.Tag = "Menus/ConsignaMan.bmp";
+						this.autoPanel.Tag = "";
+						break;
+					case ModeConsigna.MODE_CONSIGNA_MAP:
+						this.autoPanel.Visible = false;
+						this.consignaPanel.Visible = false;
+						if (GlobalState.IsComplete && GlobalState.IsFailed)
+						{
+							this.manualPanel.Visible = true;
+							this.manualPanel.BringToFront();
+						}
+						break;
+					}
+				}
+				else
+				{
+					this.manualPanel.Visible = false;
+					this.consignaPanel.Visible = false;
+					this.autoPanel.Visible = true;
+					this.consignaPanel.Tag = "";
+					this.autoPanel.Tag = "Menus/ConsignaMan.bmp";
+				}
+			}
+			if (GlobalState.IsClosed)
+			{
+				GlobalState.IsClosed = false;
+				// IsClosed picks the send mode from the module's SectionsAuto flag and writes it
+				// to both places that hold it.
+				if (this.sectionsControl.InfoModule.SectionsAuto)
+				{
+					this.sectionsControl.UModeWork = SectionsModeWork.SECTION_SEND_SPEED_DOSE;
+					this.backInfoSync.SectionsModeWork1 = SectionsModeWork.SECTION_SEND_SPEED_DOSE;
+				}
+				else
+				{
+					this.sectionsControl.UModeWork = SectionsModeWork.SECTION_SEND_AUTO;
+					this.backInfoSync.SectionsModeWork1 = SectionsModeWork.SECTION_SEND_AUTO;
+				}
+				UpdateModeImages();
+			}
+			if (this.masterFlowCom.EnableModulo)
+			{
+				// Each frame flag is cleared before its message is processed.
+				if (MasterFlowRs232Com.Rs232.Frame_27_01_New)
+				{
+					MasterFlowRs232Com.Rs232.Frame_27_01_New = false;
+					this.masterFlowCom.ProcessMsn27_01();
+				}
+				if (MasterFlowRs232Com.Rs232.Frame_27_02_New)
+				{
+					MasterFlowRs232Com.Rs232.Frame_27_02_New = false;
+					this.masterFlowCom.ProcessMsn27_02();
+				}
+				this.masterFlowCom.TramaVccBoard();
+			}
+			if (SwicherRs232Com.EnableModulo && SwicherRs232Com.Rs232.Frame_28_01_New)
+			{
+				SwicherRs232Com.Rs232.Frame_28_01_New = false;
+				this.swicherPort.ProcessMsn28_01();
+			}
+		}
+}

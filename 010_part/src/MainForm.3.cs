@@ -1,0 +1,450 @@
+using System;
+using System.Drawing;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using _BackInfoSect;
+using _Curvas;
+using _Gps;
+using _MapJob;
+using _MasterFlowRs232Com;
+using _ShpApp;
+
+public sealed partial class MainForm : Form
+{
+	[DllImport("coredll.dll", EntryPoint = "GetSystemTime")]
+	private static extern void GetSystemTime(ref MainForm.SystemTime time);
+
+	private void StartMapping()
+	{
+		this.lastTickStamp = Environment.TickCount;
+		this.sessionStartTick = Environment.TickCount;
+		GlobalState.IsBusy = true;
+		MapJob.PlayMapeo = true;
+		Gps.PlayMapeo = true;
+		GlobalState.IsFrozen = true;
+	}
+
+	private void StopMapping()
+	{
+		// IsDrawn is set only when mapping was running. The play flags are always cleared.
+		if (GlobalState.IsBusy)
+		{
+			GlobalState.IsBusy = false;
+			GlobalState.IsDrawn = true;
+		}
+		MapJob.PlayMapeo = false;
+		Gps.PlayMapeo = false;
+		GlobalState.IsFrozen = true;
+	}
+
+	private void StopAndSaveSections()
+	{
+		this.lastTickStamp = Environment.TickCount;
+		GlobalState.IsCancelled = false;
+		this.StopMapping();
+		GlobalState.IsDrawn = true;
+		GlobalState.IsFrozen = true;
+		// The manual section state is read back only after mapping has stopped.
+		BackInfoSect.SectionsManualBack = this.sectionsControl.UpdateGetSectionsManual();
+	}
+
+	private void RunMappingCycle()
+	{
+		// In manual speed mode the cycle does nothing but set IsFrozen.
+		if (!BackInfoSect.SpeedManualMode)
+		{
+			this.lastTickStamp = Environment.TickCount;
+			this.pollTimer.Enabled = false;
+			// The poll timer stays off while preconditions and the yes/no question run. It is
+			// turned back on whatever the answer.
+			GlobalState.IsCancelled = this.CheckPreconditions(false, false, true, !this.sectionsControl.UEnableModulo, true, true);
+			if (GlobalState.IsCancelled && !GlobalState.IsFailed)
+			{
+				if (this.messages.MostrarSiNo(BackInfoSect.Idioma, 16, 24))
+				{
+					// The job file and session start are renewed only after a yes.
+					this.StartNewWork(this.GetNextJobFileName());
+					this.sessionStartTick = Environment.TickCount;
+					this.awaitingConfirm = false;
+					this.isEmergency = false;
+				}
+				else
+				{
+					// Declining leaves IsCancelled false, so mapping is not started below.
+					GlobalState.IsCancelled = false;
+				}
+			}
+			if (GlobalState.IsCancelled)
+			{
+				this.StartMapping();
+			}
+			this.pollTimer.Enabled = true;
+		}
+		GlobalState.IsFrozen = true;
+	}
+
+	private void OnMappingTick(object sender, EventArgs e)
+	{
+		// Each tick alternates on IsCancelled: true stops and saves sections, false runs a mapping
+		// cycle.
+		if (GlobalState.IsCancelled)
+		{
+			this.StopAndSaveSections();
+			return;
+		}
+		this.RunMappingCycle();
+	}
+
+	private void UpdateBackImage()
+	{
+		if (BackInfoSect.SpeedManualMode)
+		{
+			if (GlobalState.IsCancelled)
+			{
+				this.modeKey.ImageBack0 = ImageResources.bp();
+				return;
+			}
+			this.modeKey.ImageBack0 = ImageResources.bf();
+			return;
+		}
+		else
+		{
+			if (GlobalState.IsFailed)
+			{
+				if (GlobalState.IsCollapsed || BackInfoSect.EnableMasterToOffWhitSpeedZero)
+				{
+					if (GlobalState.IsCancelled)
+					{
+						if (GlobalState.IsBusy)
+						{
+							this.modeKey.ImageBack0 = ImageResources.bp();
+							return;
+						}
+						this.modeKey.ImageBack0 = ImageResources.bo();
+						return;
+					}
+					else
+					{
+						this.modeKey.ImageBack0 = ImageResources.bf();
+					}
+				}
+				else if (GlobalState.IsBusy)
+				{
+					this.modeKey.ImageBack0 = ImageResources.bp();
+					return;
+				}
+				else
+				{
+					this.modeKey.ImageBack0 = ImageResources.bf();
+					return;
+				}
+			}
+			else
+			{
+				this.modeKey.ImageBack0 = ImageResources.bf();
+			}
+			return;
+		}
+	}
+
+	private void CheckMappingState()
+	{
+		bool flag = false;
+		bool flag2 = false;
+		bool flag3 = false;
+		if (GlobalState.IsCollapsed)
+		{
+			flag = MapJob.SectionsAnyActive;
+			flag3 = true;
+		}
+		if (BackInfoSect.EnableMasterToOffWhitSpeedZero)
+		{
+			flag3 = true;
+			// Speeds under 0.15 count as stopped, so 0.15 itself keeps mapping allowed.
+			// IsCompressed is rewritten on every call while this option is on.
+			if (GlobalState.Speed < 0.15f)
+			{
+				GlobalState.IsCompressed = true;
+			}
+			else
+			{
+				GlobalState.IsCompressed = false;
+			}
+			flag2 = !GlobalState.IsCompressed;
+		}
+		// With neither IsCollapsed nor the speed option set, this method never starts or stops
+		// mapping.
+		if (flag3)
+		{
+			if (GlobalState.IsBusy)
+			{
+				// While mapping, stop if either enabled gate fails: no section active under
+				// IsCollapsed, or stopped speed under the speed option.
+				bool flag4 = (!flag && GlobalState.IsCollapsed) || (!flag2 && BackInfoSect.EnableMasterToOffWhitSpeedZero);
+				if (flag4)
+				{
+					this.StopMapping();
+					return;
+				}
+			}
+			else
+			{
+				// While idle, start only when every enabled gate passes. A gate whose option is
+				// off counts as passed.
+				bool flag5 = (flag && GlobalState.IsCollapsed) || !GlobalState.IsCollapsed;
+				bool flag6 = (flag2 && BackInfoSect.EnableMasterToOffWhitSpeedZero) || !BackInfoSect.EnableMasterToOffWhitSpeedZero;
+				if (flag5 && flag6)
+				{
+					this.StartMapping();
+				}
+			}
+		}
+	}
+
+	private void ScaleControls()
+	{
+		base.Width = (int)(this.scaleFactor.Width * (float)base.Width);
+		base.Height = (int)(this.scaleFactor.Height * (float)base.Height);
+		foreach (Control control in base.Controls)
+		{
+			control.Scale(this.scaleFactor);
+			// Keys of this type get their bounds multiplied by the factor again after Scale.
+			if (control as _TeclaFPSimple.TeclaFPSimple != null)
+			{
+				((_TeclaFPSimple.TeclaFPSimple)control).Left = (int)((float)((_TeclaFPSimple.TeclaFPSimple)control).Left * this.scaleFactor.Width);
+				((_TeclaFPSimple.TeclaFPSimple)control).Top = (int)((float)((_TeclaFPSimple.TeclaFPSimple)control).Top * this.scaleFactor.Height);
+				((_TeclaFPSimple.TeclaFPSimple)control).Height = (int)((float)((_TeclaFPSimple.TeclaFPSimple)control).Height * this.scaleFactor.Height);
+				((_TeclaFPSimple.TeclaFPSimple)control).Width = (int)((float)((_TeclaFPSimple.TeclaFPSimple)control).Width * this.scaleFactor.Width);
+			}
+		}
+	}
+
+	private void OnFormLoad(object sender, EventArgs e)
+	{
+	}
+
+	private void RefreshDisplays(bool withLabels)
+	{
+		// IsActive takes the value of IsDefault, which is then cleared. It stays true only if
+		// IsDefault was set again before the next refresh.
+		this.clockState.IsActive = this.clockState.IsDefault;
+		this.clockState.IsDefault = false;
+		this.keyPrimary.SelectImage = this.clockState.IsActive;
+		string datoText = TextLookup.cq(283610213);
+		if (this.clockState.IsActive)
+		{
+			if (Gps.IsSignAvailable)
+			{
+				datoText = (Gps.TypeSignAvailable + TextLookup.cq(283610100) + Gps.NumberOfGpsUsed);
+			}
+			else
+			{
+				datoText = (TextLookup.cq(283610220) + Gps.NumberOfGpsUsed);
+			}
+		}
+		else
+		{
+			// Without that, GPS is marked unavailable here.
+			Gps.IsSignAvailable = false;
+			datoText = TextLookup.cq(283610199);
+		}
+		this.keyPrimary.UpdateDato(-1, datoText);
+		this.dilutionKey.UpdateDato(-1, Gps.HorizontalDilutionPresicion);
+		this.curveKey.UpdateDato(-1, CurvaClass.ParallelGuieAbsolute.ToString());
+		int index = this.keyFpMain.ItemIndex;
+		if (index != 0)
+		{
+			if (index == 1)
+			{
+				// The module takes priority over the master flow. If neither is enabled, item 1 is
+				// left as it was.
+				if (this.sectionsControl.UEnableModulo)
+				{
+					this.keyFpMain.UpdateDato(1, TextLookup.cq(283610189), this.sectionsControl.InfoModule.LxM.ToString(TextLookup.cq(283609772)), TextLookup.cq(283610189));
+				}
+				else if (this.masterFlowCom.EnableUseFlow)
+				{
+					this.keyFpMain.UpdateDato(1, TextLookup.cq(283610189), MasterFlowRs232Com.Status.LxM.ToString(TextLookup.cq(283609772)), TextLookup.cq(283610189));
+				}
+			}
+		}
+		else if (!this.keyFpMain.ModoDisplay)
+		{
+			this.keyFpMain.UpdateDato(0, GlobalState.Speed.ToString(TextLookup.cq(283609772)), string.Empty);
+		}
+		else
+		{
+			this.keyFpMain.UpdateDato(0, GlobalState.Speed.ToString(TextLookup.cq(283609772)), TextLookup.cq(283610176));
+		}
+		int index2 = this.keyOption2.ItemIndex;
+		if (index2 != 0)
+		{
+			if (index2 == 1)
+			{
+				if (this.sectionsControl.UEnableModulo)
+				{
+					this.backInfoSync.LevelTank = this.sectionsControl.InfoModule.LevelTank;
+				}
+				else if (this.masterFlowCom.EnableUseMaster)
+				{
+					this.backInfoSync.LevelTank = MasterFlowRs232Com.Status.LevelTank;
+				}
+				this.keyOption2.UpdateDato(1, this.backInfoSync.LevelTank.ToString());
+			}
+		}
+		else
+		{
+			// The stored area is divided by 10000, e.g. 25000 shows as 2.5.
+			this.seriInfo.MainInfoCompu.LoteMap.Hectareas = MapJob.Hectareas / 10000f;
+			this.keyOption2.UpdateDato(0, this.seriInfo.MainInfoCompu.LoteMap.Hectareas.ToString(TextLookup.cq(283609772)));
+		}
+		int index3 = this.keyOption3.ItemIndex;
+		if (index3 != 0)
+		{
+			if (index3 == 1)
+			{
+				// Source order is tracked sections, then master, then the manual dose estimate.
+				if (GlobalState.IsTracked)
+				{
+					this.seriInfo.MainInfoCompu.LoteMap.Fertilizante = this.sectionsControl.InfoMain.Tn;
+				}
+				else if (this.masterFlowCom.EnableUseMaster)
+				{
+					this.seriInfo.MainInfoCompu.LoteMap.Fertilizante = MasterFlowRs232Com.Status.AppliedM3;
+				}
+				else
+				{
+					// Without a module or master, amount is area / 10000 * manual dose / 1000,
+					// e.g. 50000 and 200 give 5 * 200 / 1000 = 1.0.
+					this.seriInfo.MainInfoCompu.LoteMap.Fertilizante = MapJob.Hectareas / 10000f * (float)BackInfoSect.VariDosisManual / 1000f;
+				}
+				float fertilizante = this.seriInfo.MainInfoCompu.LoteMap.Fertilizante;
+				// Values above 9 keep one format and unit text. Values up to 9 are multiplied by
+				// 1000, e.g. 2.5 shows as 2500.
+				if (fertilizante > 9f)
+				{
+					this.keyOption3.UpdateDato(1, fertilizante.ToString(TextLookup.cq(283610272)), TextLookup.cq(283610285));
+				}
+				else
+				{
+					fertilizante *= 1000f;
+					this.keyOption3.UpdateDato(1, fertilizante.ToString(TextLookup.cq(283609459)), TextLookup.cq(283609435));
+				}
+			}
+		}
+		else
+		{
+			// Tiempo is split into whole part and fraction times 60, e.g. 2.75 gives 2 and 45.
+			int tiempo = (int)this.seriInfo.MainInfoCompu.LoteMap.Tiempo;
+			float num = (float)this.seriInfo.MainInfoCompu.LoteMap.Tiempo;
+			num -= (float)tiempo;
+			num *= 60f;
+			if (!this.keyOption3.ModoDisplay)
+			{
+				this.keyOption3.UpdateDato(0, tiempo + TextLookup.cq(283610087) + num.ToString(TextLookup.cq(283610108)), string.Empty);
+			}
+			else
+			{
+				this.keyOption3.UpdateDato(0, tiempo + TextLookup.cq(283610087) + num.ToString(TextLookup.cq(283610108)), TextLookup.cq(283610295));
+			}
+		}
+		int index4 = this.displayKey.ItemIndex;
+		if (index4 != 0)
+		{
+			if (index4 != 1)
+			{
+				return;
+			}
+			this.displayKey.UpdateDato(1, GlobalState.Offset.ToString(TextLookup.cq(283609459)));
+		}
+		else
+		{
+			GlobalState.Progress = 0f;
+			// Progress stays 0 at speeds of 0.1 or less.
+			if ((double)GlobalState.Speed > 0.1)
+			{
+				if (GlobalState.IsTracked)
+				{
+					GlobalState.Progress = this.sectionsControl.InfoModule.LxHa;
+				}
+				else if (this.masterFlowCom.EnableUseFlow)
+				{
+					GlobalState.Progress = MasterFlowRs232Com.Status.LxHa;
+				}
+				else
+				{
+					GlobalState.Progress = GlobalState.Offset;
+				}
+			}
+			if (withLabels)
+			{
+				this.displayKey.UpdateDato(0, TextLookup.cq(283609532), GlobalState.Progress.ToString(TextLookup.cq(283609459)), TextLookup.cq(283609514));
+				return;
+			}
+			this.displayKey.UpdateDato(0, GlobalState.Progress.ToString(TextLookup.cq(283609459)));
+			return;
+		}
+	}
+
+	private void TrackMousePosition(object sender, MouseEventArgs e)
+	{
+		this.CursorLocation.X = e.X;
+		this.CursorLocation.Y = e.Y;
+	}
+
+	private void RefreshImages()
+	{
+		switch (BackInfoSect.TypeOfGuie)
+		{
+		case TypesPoint.TypeCuves.TypeAb:
+			this.backgroundPanel.ImageBack0 = ImageResources.at();
+			break;
+		case TypesPoint.TypeCuves.TypeAa:
+			this.backgroundPanel.ImageBack0 = ImageResources.ar();
+			break;
+		case TypesPoint.TypeCuves.TypeB:
+			this.backgroundPanel.ImageBack0 = ImageResources.au();
+			break;
+		}
+		this.UpdateBackImage();
+		this.guideKey.SelectImage = GlobalState.IsFailed;
+		if (GlobalState.IsFailed)
+		{
+			this.guideKey.DatoText = BackInfoSect.FileToJob;
+		}
+		else
+		{
+			this.guideKey.DatoText = string.Empty;
+		}
+		if (Gps.PlayMapeo)
+		{
+			this.buttonH.Text = TextLookup.cq(283610260);
+		}
+		else
+		{
+			this.buttonH.Text = TextLookup.cq(283610241);
+		}
+		if (BackInfoSect.VariModeConsigna == ModeConsigna.VelGlob)
+		{
+			this.consignaPictureBox.Image = ImageResources.ns();
+		}
+		else
+		{
+			this.consignaPictureBox.Image = ImageResources.ao();
+		}
+		if (ShpApp.ToReferenceToGps)
+		{
+			this.gpsImage.Image = ImageResources.bl();
+		}
+		else
+		{
+			this.gpsImage.Image = ImageResources.bk();
+		}
+		if (BackInfoSect.VariModeConsigna == ModeConsigna.VelGlob)
+		{
+			this.panelKeyB.ImageBack0 = ImageResources.ns();
+			return;
+		}
+		this.panelKeyB.ImageBack0 = ImageResources.ao();
+	}
+}

@@ -1,0 +1,1310 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using System.Threading;
+using System.IO.Ports;
+using System.IO;
+using System.Text;
+using Microsoft.Win32;
+
+using _ShpApp;
+using _Gps;
+using _FlechaGuiasFPAs;
+using _ControlCorte;
+using _MasterFlowRs232;
+using _SwicherRs232Com;
+using _CorVirPro;
+using _SectClassAux;
+using _OpenGL;
+using _GetID;
+using _Banderas;
+using _AreaPerimetralFP;
+using _TeclasFPRo;
+using _BackInfoSect;
+using _Curvas;
+using _MapJob;
+using _MachinesFP;
+
+using _GarlaRel;
+
+using _BackInfoShpApp;
+
+
+using _SyncDeviceToModulo;
+
+
+using _Geometry;
+
+
+using _TeclaSimTxt;
+using _BackInfoSectSyncro;
+using _GetStringIdioma;
+using _SelectDSK;
+using _LicenseMaxDll;
+using _SyncArrayToModule;
+
+using _SeriInfoSect;
+using _GestionWorksSectEx;
+using _BackInfoSectSyncro1024;
+using _OtherConfigurationsSect;
+
+
+using _FuncionesRS232;
+
+using _SectConfMain;
+
+using _TeclaFP;
+
+using _CMensajeFP;
+
+
+using _GetVersionModuloFormSect;
+
+using _Tecla3Seg;
+
+public sealed partial class MainForm : Form
+{
+    private void UpdateSectionWidths()
+    {
+        //actualizar datos de algunas variables
+        backInfoSync.AnchoLaborSect0 = (ushort)((_BackInfoSect.BackInfoSect.SectionsLength[0]) * 100);
+        backInfoSync.AnchoLaborSect1 = (ushort)((_BackInfoSect.BackInfoSect.SectionsLength[1]) * 100);
+        backInfoSync.AnchoLaborSect2 = (ushort)((_BackInfoSect.BackInfoSect.SectionsLength[2]) * 100);
+        backInfoSync.AnchoLaborSect3 = (ushort)((_BackInfoSect.BackInfoSect.SectionsLength[3]) * 100);
+        backInfoSync.AnchoLaborSect4 = (ushort)((_BackInfoSect.BackInfoSect.SectionsLength[4]) * 100);
+        backInfoSync.AnchoLaborSect5 = (ushort)((_BackInfoSect.BackInfoSect.SectionsLength[5]) * 100);
+        backInfoSync.AnchoLaborSect6 = (ushort)((_BackInfoSect.BackInfoSect.SectionsLength[6]) * 100);
+        backInfoSync.AnchoLaborSect7 = 0;
+
+        bool isTotalWorking = false;
+        switch (sectionsControl.UModeWork)
+        {
+            case SectionsModeWork.TOTAL:
+                isTotalWorking = true;
+                break;
+            case SectionsModeWork.PARCIAL:
+                isTotalWorking = true;
+                break;
+            case SectionsModeWork.INVERTED:
+                isTotalWorking = true;
+                break;
+            case SectionsModeWork.PWM4:
+                break;
+            case SectionsModeWork.PWM8:
+                break;
+            case SectionsModeWork.PWM12:
+                break;
+        }
+
+        // AnchoLabor becomes the sum of the first SectionsCount widths only in TOTAL, PARCIAL and
+        // INVERTED. For example, 1.5 + 2.0 + 1.5 gives 5.0. In the PWM modes AnchoLabor keeps its
+        // previous value.
+        if (isTotalWorking)
+        {
+            // modo total
+            _BackInfoSect.BackInfoSect.AnchoLabor = 0;
+            for (int i = 0; i < _BackInfoSect.BackInfoSect.SectionsCount; i++)
+            {
+                _BackInfoSect.BackInfoSect.AnchoLabor = _BackInfoSect.BackInfoSect.AnchoLabor + _BackInfoSect.BackInfoSect.SectionsLength[i];
+            }
+        }
+    }
+
+    private void ToggleDisplayMode(object sender, EventArgs e)
+    {
+        //conmutar estado de display
+        curveKey.ModoDisplay = !curveKey.ModoDisplay;
+    }
+
+
+    private void HandlePanelAClick(object sender, EventArgs e)
+    {
+        // determinar cual item esta viendo
+        if (keyOption2.ItemIndex == 0)
+        {
+            // avance
+            if (keyOption2.ModoDisplay == false)
+            {
+                keyOption2.ModoDisplay = true;
+            }
+            else
+            {
+                keyOption2.RotateItem();
+            }
+        }
+        else
+        {
+            keyOption2.ModoDisplay = false;
+            keyOption2.RotateItem();
+        }
+
+        RefreshDisplays(true);
+    }
+
+    private void HandlePanelBClick(object sender, EventArgs e)
+    {
+        // determinar cual item esta viendo
+        if (keyOption3.ItemIndex == 0)
+        {
+            // avance
+            if (keyOption3.ModoDisplay == false)
+            {
+                keyOption3.ModoDisplay = true;
+            }
+            else
+            {
+                keyOption3.RotateItem();
+            }
+        }
+        else
+        {
+            keyOption3.ModoDisplay = false;
+            keyOption3.RotateItem();
+        }
+
+        RefreshDisplays(true);
+    }
+
+
+
+    // funcion que visualiza o no los paneles de teclas
+    private void SetMainControlsVisible(bool YesNo)
+    {
+        panelKeyA.Visible = YesNo;
+        panelKeyB.Visible = YesNo;
+        pictureI.Visible = YesNo;
+    }
+
+
+    // oculta los botones de control
+    private void HideMainControls()
+    {
+        simpleKey1.Visible = false;
+        simpleKey13.Visible = false;
+        simpleKey2.Visible = false;
+        panelKeyA.Visible = false;
+        panelKeyB.Visible = false;
+        pictureI.Visible = false;
+    }
+
+
+    // muestra los botones de control
+    private void ShowMainControls()
+    {
+        simpleKey1.Visible = true;
+        simpleKey1.BringToFront();
+        simpleKey13.Visible = true;
+        simpleKey13.BringToFront();
+        simpleKey2.Visible = true;
+        simpleKey2.BringToFront();
+    }
+
+
+    private void ClearAllLists()
+    {
+        // reinciar listas
+        MapJob.ClearAllLists();
+        //borrar las listas de curvas
+        _Curvas.CurvaClass.ClearAllList();
+        // borrar la lista de banderas
+        _Banderas.Bandera.ClearListBanderas();
+    }
+
+
+    // funcion que genera un nombre de work
+    private string GetNextJobFileName()
+    {
+        // generar un nuevo nombre de archivo
+        // WORK00.JOB
+        // WORK01.JOB
+        string tmp = "WORK00.JOB";
+        bool StateFile = true;
+        int i = 0;
+        while (StateFile)
+        {
+            tmp = "WORK" + i.ToString("00");
+            if (!System.IO.File.Exists(BackInfoSect.PathWorksJob + @"\" + tmp + ".JOB") == true)
+            {
+                break;
+            }
+            else
+            {
+                // siguiente nombre
+                i++;
+            }
+        }
+
+        return tmp;
+    }
+
+    private void OnReferenceToGpsToggled(object sender, EventArgs e)
+    {
+        _BackInfoSect.BackInfoSect.ShpJobToReferenceToGps = !_BackInfoSect.BackInfoSect.ShpJobToReferenceToGps;
+        // Keeps MapJob's flag equal to the stored setting after each toggle.
+        _MapJob.MapJob.ToReferenceToGps = _BackInfoSect.BackInfoSect.ShpJobToReferenceToGps;
+    }
+
+    // evento que minimiza o maximiza los botones de control de mapeo
+    private void OnToggleBackImage(object sender, EventArgs e)
+    {
+        //conmuta el estado de acuerdo con lo que visualiza actualmente
+        if (simpleKey2.Visible == true)
+        {
+            //ocultar
+            HideMainControls();
+            backKey.ImageBack0 = ImageResources.ArrowExpandImage();
+        }
+        else
+        {
+            //visualizar
+            ShowMainControls();
+            backKey.ImageBack0 = ImageResources.ArrowCollapseImage();
+        }
+    }
+
+    private void SaveAllData(object sender, EventArgs e)
+    {
+        if (GlobalState.IsFailed == true)
+        {
+            // si hay sesion de trabajo guardarla
+            MapJob.SaveListsToFileV1(true);
+
+            // restaurar campos ha evaluar en el work actual
+            seriInfo.MainInfoCompu.Varios.CorrectionAcum = Gps.CorrectionAcum;
+            seriInfo.MainInfoCompu.Varios.PointSpeedEdgeDelta = Gps.PointSpeedEdgeDelta;
+
+            // siempre grabar el work seleccionado
+            seriInfo.Save(_BackInfoSect.BackInfoSect.FileToJob);
+        }
+
+        // Settings reach the registry before the exit question, so they are kept even if the user
+        // stays.
+        _BackInfoSect.BackInfoSect.SaveToRegistry();
+        backInfoSync.SaveToRegistry();
+        _BackInfoShpApp.BackInfoShpApp.SaveToRegistry();
+
+        // salir, preguntando primero
+        if (messages.MostrarSiNo(_BackInfoSect.BackInfoSect.Idioma, 58, 8))
+        {
+            //cerrar todo
+            ResetApplicationState();
+            this.Close();
+        }
+    }
+
+    // boton que marca una bandera en el work
+    private void OnSaveFlagClicked(object sender, EventArgs e)
+    {
+        if (CheckPreconditions(false, false, false, true, !GlobalState.IsRunning, true))
+        {
+            // The flag is placed at the current anchor, and the whole flag list is written to the
+            // job file at once.
+            Bandera.SumarBandera(AnchorState.Anchor);
+            // guardar banderas
+            Bandera.SaveToFile1(_BackInfoSect.BackInfoSect.FileToJob);
+        }
+    }
+
+    // boton salir del modo edicion de guias
+    private void ResetGuideView(object sender, EventArgs e)
+    {
+        //ocultar el boton de inicio
+        simpleKey11.Visible = false;
+
+        switch (BackInfoSect.TypeOfGuie)
+        {
+            case TypesPoint.TypeCuves.CURVE_AB:
+                backgroundPanel.ImageBack0 = ImageResources.CurveABIndicatorImage();
+                break;
+            case TypesPoint.TypeCuves.CURVE_ID:
+                backgroundPanel.ImageBack0 = ImageResources.CurveIDIndicatorImage();
+                break;
+            case TypesPoint.TypeCuves.LINE_AB:
+                backgroundPanel.ImageBack0 = ImageResources.LineABIndicatorImage();
+                break;
+        }
+
+        // borrar guias actuales
+        CurvaClass.CancelProcessLoadCurve();
+    }
+
+
+    // zona de cierre en la esquina
+    private void HandleCornerClose(object sender, MouseEventArgs e)
+    {
+        Rectangle r1 = new Rectangle(20, 0, 20, 20);
+        // Only presses inside the 20×20 square at x 21 to 39 and y 1 to 19 act as close.
+        if (e.X > r1.X && e.X < r1.X + r1.Width && e.Y > r1.Y && e.Y < r1.Y + r1.Height)
+        {
+            //guardar estado previo para salir
+            if (GlobalState.IsFailed)
+            {
+                // si hay sesion de trabajo guardarla
+                MapJob.SaveListsToFileV1(true);
+
+                // restaurar campos ha evaluar en el work actual
+                seriInfo.MainInfoCompu.Varios.CorrectionAcum = Gps.CorrectionAcum;
+                seriInfo.MainInfoCompu.Varios.PointSpeedEdgeDelta = Gps.PointSpeedEdgeDelta;
+
+                // siempre grabar el work seleccionado
+                seriInfo.Save(_BackInfoSect.BackInfoSect.FileToJob);
+            }
+
+            _BackInfoSect.BackInfoSect.SaveToRegistry();
+            backInfoSync.SaveToRegistry();
+
+            // salir, preguntando primero
+            if (messages.MostrarSiNo(_BackInfoSect.BackInfoSect.Idioma, 58, 8))
+            {
+                //cerrar todo
+                ResetApplicationState();
+
+                // isFirstRun is cleared before Close on this exit path.
+                isFirstRun = false;
+                this.Close();
+            }
+        }
+    }
+
+    private void OnIdleEvent(object sender, EventArgs e)
+    {
+    }
+
+    // abrir la camara si existe el archivo
+    private void TryOpenCamera(object sender, EventArgs e)
+    {
+        try
+        {
+            if (File.Exists(_BackInfoSect.BackInfoSect.PathRunApplication + TextLookup.Get(283610313)))
+            {
+                talkBar.CamaraOpen(_BackInfoSect.BackInfoSect.PathRunApplication + TextLookup.Get(283610313));
+                // isLocked and panelA change only after CamaraOpen returns without throwing.
+                isLocked = true;
+                panelA.Visible = true;
+            }
+            else
+            {
+                messages.MostrarOK(_BackInfoSect.BackInfoSect.Idioma, 59, 54);
+            }
+        }
+        catch
+        {
+            messages.MostrarOK(_BackInfoSect.BackInfoSect.Idioma, 69, 70);
+        }
+    }
+
+    // cancelar la carga de cabecera
+    private void OnCancelHeadLoad(object sender, EventArgs e)
+    {
+        CurvaClass.CancelProcessLoadHead();
+        simpleKeyExtra.Visible = false;
+        simpleKey7.ImageBack0 = ImageResources.HeadKeyImage();
+    }
+
+    // generar o terminar la cabecera
+    private void OnGenerateCurve(object sender, EventArgs e)
+    {
+        // Flow: an open perimeter view is closed first. With no headland in progress, the user
+        // either starts one or opens the perimeter view. A second press during a headland ends it.
+        string fileNameLoteTmp;
+        string title;
+        string areaText;
+        string perimeterText;
+        TypesPoint.TypeReferToGenerateCurve typeRefer = TypesPoint.TypeReferToGenerateCurve.CENTER;
+
+        if (CheckPreconditions(false, false, false, !sectionsControl.UEnableModulo, !GlobalState.IsRunning, true))
+        {
+            if (areaPerimetral.Visible)
+            {
+                // cerrar el area perimetral
+                areaPerimetral.Visible = false;
+                areaPerimetral.Reset();
+                simpleKey7.ImageBack0 = ImageResources.HeadKeyDoneImage();
+                return;
+            }
+
+            if (!CurvaClass.IsProcessHead)
+            {
+                if (messages.MostrarSiNo(_BackInfoSect.BackInfoSect.Idioma, 58, 62))
+                {
+                    fileNameLoteTmp = string.Empty;
+
+                    int idioma10 = _BackInfoSect.BackInfoSect.Idioma;
+                    switch (idioma10)
+                    {
+                        case 0:
+                            fileNameLoteTmp = TextLookup.Get(283610427);
+                            break;
+                        case 1:
+                            fileNameLoteTmp = TextLookup.Get(283610399);
+                            break;
+                        case 2:
+                            fileNameLoteTmp = TextLookup.Get(283610466);
+                            break;
+                        case 3:
+                            fileNameLoteTmp = TextLookup.Get(283610433);
+                            break;
+                    }
+
+                    // preguntar por el lado de referencia
+                    InputDialog frnew = new InputDialog(fileNameLoteTmp);
+                    frnew.ShowDialog();
+                    // Answering yes refers the headland to the left side; anything else refers it
+                    // to the right.
+                    if (frnew.YesNo)
+                    {
+                        typeRefer = TypesPoint.TypeReferToGenerateCurve.LEFT;
+                    }
+                    else
+                    {
+                        typeRefer = TypesPoint.TypeReferToGenerateCurve.RIGHT;
+                    }
+
+                    frnew.Dispose();
+
+                    // iniciar la cabecera
+                    MapJob.ListPointsHead.Clear();
+                    simpleKeyExtra.Visible = true;
+                    CurvaClass.ProcessTypePoint(AnchorState.Anchor, TypesPoint.TypePointCuves.HEAD_BEGIN, typeRefer);
+                    return;
+                }
+
+                // mostrar el area perimetral
+                areaPerimetral.Visible = true;
+                simpleKey7.ImageBack0 = ImageResources.HeadKeyImage();
+                return;
+            }
+
+            // terminar la cabecera
+            CurvaClass.ProcessTypePoint(AnchorState.Anchor, TypesPoint.TypePointCuves.HEAD_END, typeRefer);
+            simpleKey7.ImageBack0 = ImageResources.HeadKeyDoneImage();
+            simpleKeyExtra.Visible = false;
+
+            title = string.Empty;
+            areaText = string.Empty;
+            perimeterText = string.Empty;
+            // An Idioma outside 0 to 3 leaves the title and texts empty.
+            switch (_BackInfoSect.BackInfoSect.Idioma)
+            {
+                case 0:
+                    title = TextLookup.Get(283610514);
+                    areaText = TextLookup.Get(283610609) + CurvaClass.Hectareas.ToString(TextLookup.Get(283609772)) + TextLookup.Get(283610595);
+                    perimeterText = TextLookup.Get(283610605) + CurvaClass.Perimetro.ToString(TextLookup.Get(283609772)) + TextLookup.Get(283610591);
+                    break;
+                case 1:
+                    title = TextLookup.Get(283610566);
+                    areaText = TextLookup.Get(283610661) + CurvaClass.Hectareas.ToString(TextLookup.Get(283609772)) + TextLookup.Get(283610595);
+                    perimeterText = TextLookup.Get(283610644) + CurvaClass.Perimetro.ToString(TextLookup.Get(283609772)) + TextLookup.Get(283610591);
+                    break;
+                case 2:
+                    title = TextLookup.Get(283610630);
+                    areaText = TextLookup.Get(283610661) + CurvaClass.Hectareas.ToString(TextLookup.Get(283609772)) + TextLookup.Get(283610595);
+                    perimeterText = TextLookup.Get(283610725) + CurvaClass.Perimetro.ToString(TextLookup.Get(283609772)) + TextLookup.Get(283610591);
+                    break;
+                case 3:
+                    title = TextLookup.Get(283610711);
+                    areaText = TextLookup.Get(283610796) + CurvaClass.Hectareas.ToString(TextLookup.Get(283609772)) + TextLookup.Get(283610781);
+                    perimeterText = TextLookup.Get(283610760) + CurvaClass.Perimetro.ToString(TextLookup.Get(283609772)) + TextLookup.Get(283610853);
+                    break;
+            }
+
+            // mostrar informacion de la cabecera
+            CurveInfoDialog infoDialog = new CurveInfoDialog(title, areaText, perimeterText);
+            infoDialog.ShowDialog();
+            infoDialog.Dispose();
+
+            // MapJob receives a copy of the finished headland points taken at this moment. Later
+            // changes to CurvaClass's list are not reflected.
+            MapJob.ListPointsHead.Clear();
+            MapJob.ListPointsHead.AddRange(CurvaClass.ListPointsHead.ToArray());
+        }
+    }
+
+    // iniciar o terminar la guia segun el tipo
+    private void OnProcessGuideMode(object sender, EventArgs e)
+    {
+        if (CheckPreconditions(false, false, false, !sectionsControl.UEnableModulo, !GlobalState.IsRunning, true))
+        {
+            switch (_BackInfoSect.BackInfoSect.TypeOfGuie)
+            {
+                case TypesPoint.TypeCuves.CURVE_AB:
+                case TypesPoint.TypeCuves.CURVE_ID:
+                    // Curves toggle between begin and end. A line takes point A on the first press
+                    // and point B on the second, and the start key shows only between the two.
+                    if (!CurvaClass.IsProcessCurve)
+                    {
+                        simpleKey11.Visible = true;
+                        CurvaClass.ProcessTypePoint(AnchorState.Anchor, TypesPoint.TypePointCuves.CURVE_BEGIN, TypesPoint.TypeReferToGenerateCurve.CENTER);
+                    }
+                    else
+                    {
+                        simpleKey11.Visible = false;
+                        CurvaClass.ProcessTypePoint(AnchorState.Anchor, TypesPoint.TypePointCuves.CURVE_END, TypesPoint.TypeReferToGenerateCurve.CENTER);
+                    }
+                    break;
+                case TypesPoint.TypeCuves.LINE_AB:
+                    if (!CurvaClass.IsProcessLine)
+                    {
+                        simpleKey11.Visible = true;
+                        CurvaClass.ProcessTypePoint(AnchorState.Anchor, TypesPoint.TypePointCuves.LINE_POINT_A, TypesPoint.TypeReferToGenerateCurve.CENTER);
+                    }
+                    else
+                    {
+                        CurvaClass.ProcessTypePoint(AnchorState.Anchor, TypesPoint.TypePointCuves.LINE_POINT_B, TypesPoint.TypeReferToGenerateCurve.CENTER);
+                        simpleKey11.Visible = false;
+                    }
+                    break;
+            }
+
+            // The guide type is stored in the job header as its integer enum value.
+            MapJob.MainFileHeader.TypeGuie = (int)_BackInfoSect.BackInfoSect.TypeOfGuie;
+        }
+
+        // IsFrozen is set even when the preconditions fail.
+        GlobalState.IsFrozen = true;
+    }
+
+    // funcion para aumentar el zoom del mapeo
+    private void OnZoomIn(object sender, EventArgs e)
+    {
+        //se esta generando un perimetro
+        if (areaPerimetral.Visible == true)
+        {
+            // The perimeter view and the GPS map scale in opposite directions: here zoom-in
+            // multiplies, while for the map it divides Zoom.
+            BackInfoSect.ZoomPerimetro *= 1.3;
+            areaPerimetral.ZoomGeneral = BackInfoSect.ZoomPerimetro;
+        }
+        else
+        {
+            //generacion del mapeo con gps
+            BackInfoSect.Zoom /= 1.3;
+            if (BackInfoSect.Zoom < 46)
+            {
+                BackInfoSect.Zoom = 46.8;
+            }
+
+            // The map scale grows with both working width and Zoom. For example, AnchoLabor 20 and
+            // Zoom 80 give 20 / 20 * 80 = 80.
+            scaleFactor2 = (float)(BackInfoSect.AnchoLabor / 20 * BackInfoSect.Zoom);
+            MapJob.ZoomGeneral = scaleFactor2;
+        }
+    }
+
+    // funcion para disminuir el zoom del mapeo
+    private void OnZoomOut(object sender, EventArgs e)
+    {
+        //se esta generando un perimetro
+        if (areaPerimetral.Visible == true)
+        {
+            BackInfoSect.ZoomPerimetro /= 1.3;
+            areaPerimetral.ZoomGeneral = BackInfoSect.ZoomPerimetro;
+        }
+        else
+        {
+            //generacion del mapeo con gps
+            BackInfoSect.Zoom *= 1.3;
+            // Zoom is capped at 80 when zooming out.
+            if (BackInfoSect.Zoom > 80)
+            {
+                BackInfoSect.Zoom = 80;
+            }
+
+            scaleFactor2 = (float)(BackInfoSect.AnchoLabor / 20 * BackInfoSect.Zoom);
+            MapJob.ZoomGeneral = scaleFactor2;
+        }
+    }
+
+    //funcion que lee como texto un archivo de la tarjeta SD
+    private string ReadTextFromSd(string name)
+    {
+        // proceso de lectura de data del binario
+        string sresul = string.Empty;
+        try
+        {
+            byte byteSRead;
+
+            using (BinaryReader reader = new BinaryReader(System.IO.File.OpenRead(BackInfoSect.DriveSD + @"\" + name)))
+            {
+                while (reader.BaseStream.Position != reader.BaseStream.Length)
+                {
+                    byteSRead = reader.ReadByte();
+                    // Each byte becomes one char with the same code, so multi-byte text is not
+                    // decoded.
+                    sresul += (char)byteSRead;
+                }
+                reader.Close();
+                return sresul;
+            }
+        }
+        catch
+        {
+            // Any failure returns the literal text "false". A file whose contents are exactly
+            // "false" gives the same result.
+            return "false";
+        }
+    }
+
+    private void OpenConfiguration(object sender, EventArgs e)
+    {
+        if (!GlobalState.IsCancelled)
+        {
+            // Ports stay closed while the configuration dialog is open and are reopened only after
+            // the new settings have been applied.
+            SetPortsEnabled(false);
+
+            // guardar la informacion que este cambiando en ese momento
+            _BackInfoSect.BackInfoSect.SaveToRegistry();
+            backInfoSync.SaveToRegistry();
+
+            ConfigurationMain ConfigMain = new ConfigurationMain();
+            ConfigMain.ShowDialog();
+            ConfigMain.Close();
+
+            // cargar nueva informacion
+            _BackInfoSect.BackInfoSect.GetInfoFromRegistry();
+            backInfoSync.GetInfoFromRegistry();
+
+            UpdateSectionsVisibility();
+            ApplyConfiguration();
+            // A loaded work is reloaded under the new configuration; with none loaded, only the
+            // lists are cleared.
+            if (GlobalState.IsFailed)
+            {
+                // si hay work cargado
+                // ahora se cargan de nuevo
+                LoadWork(BackInfoSect.FileToJob, false, false);
+            }
+            else
+            {
+                // no hay nada cargado
+                ClearAllLists();
+            }
+
+            // reabrir los puertos
+            SetPortsEnabled(true);
+        }
+        else
+        {
+            messages.MostrarOK(_BackInfoSect.BackInfoSect.Idioma, 16, 59);
+        }
+    }
+
+    private void SetPortsEnabled(bool yesNo)
+    {
+        // principal navegacion
+        pollTimer.Enabled = yesNo;
+        if (yesNo)
+        {
+            //open
+            try
+            {
+                // Up to 10 attempts are made only while Open returns without the port being open.
+                // An exception from Open leaves the loop at once through the catch.
+                for (int i = 0; i < 10; i++)
+                {
+                    if (antennaPort.IsOpen == false)
+                    {
+                        antennaPort.Open();
+                        // Bytes buffered before the port was reopened are dropped, so parsing
+                        // starts on fresh data.
+                        antennaPort.DiscardInBuffer();
+                    }
+                    if (antennaPort.IsOpen)
+                    {
+                        break;
+                    }
+                }
+            }
+            catch
+            {
+                messages.MostrarOK(_BackInfoSect.BackInfoSect.Idioma, 36, 37);
+            }
+
+            // Each module port has its own try, so a failure on one does not stop the others from
+            // opening or closing.
+            try
+            {
+                if (sectionsControl.UEnableModulo == true)
+                {
+                    sectionsControl.OpenPort();
+                }
+            }
+            catch { messages.MostrarOK(_BackInfoSect.BackInfoSect.Idioma, 149, 37); }
+
+            try
+            {
+                if (masterFlowCom.EnableModulo == true)
+                {
+                    masterFlowCom.serialPort1.Open();
+                }
+            }
+            catch { messages.MostrarOK(_BackInfoSect.BackInfoSect.Idioma, 409, 37); }
+
+            try
+            {
+                if (_SwicherRs232Com.SwicherRs232Com.EnableModulo)
+                {
+                    swicherPort.serialPort1.Open();
+                }
+            }
+            catch { messages.MostrarOK(_BackInfoSect.BackInfoSect.Idioma, 408, 37); }
+        }
+        else
+        {
+            //close
+            try
+            {
+                if (antennaPort.IsOpen)
+                {
+                    antennaPort.DiscardInBuffer();
+                    antennaPort.Close();
+                }
+            }
+            catch
+            {
+                messages.MostrarOK(_BackInfoSect.BackInfoSect.Idioma, 36, 150);
+            }
+
+
+            try
+            {
+                if (sectionsControl.UEnableModulo == true)
+                {
+                    sectionsControl.ClosePort();
+                }
+            }
+            catch { messages.MostrarOK(_BackInfoSect.BackInfoSect.Idioma, 149, 37); }
+
+            try
+            {
+                if (masterFlowCom.EnableModulo == true)
+                {
+                    masterFlowCom.serialPort1.Close();
+                }
+            }
+            catch { messages.MostrarOK(_BackInfoSect.BackInfoSect.Idioma, 409, 37); }
+
+
+            try
+            {
+                if (_SwicherRs232Com.SwicherRs232Com.EnableModulo)
+                {
+                    swicherPort.serialPort1.Close();
+                }
+            }
+            catch { messages.MostrarOK(_BackInfoSect.BackInfoSect.Idioma, 408, 37); }
+        }
+    }
+
+    private void OnShowCamera(object sender, EventArgs e)
+    {
+        talkBar.CamaraShow();
+    }
+
+    private void OnHideCamera(object sender, EventArgs e)
+    {
+        if (talkBar.IsCamaraVisible())
+        {
+            talkBar.CamaraHide();
+        }
+        else
+        {
+            messages.MostrarOK(_BackInfoSect.BackInfoSect.Idioma, 69, 73);
+        }
+    }
+
+    //salir de la camara
+    private void OnCloseCamera(object sender, EventArgs e)
+    {
+        talkBar.CamaraClose();
+        panelA.Visible = false;
+    }
+
+    // reiniciar el estado de la aplicacion
+    private void OnResetRequested(object sender, EventArgs e)
+    {
+        ResetApplicationState();
+    }
+
+    // funcion para cargar el mapeo
+    private void OnLoadListsFromFile(object sender, EventArgs e)
+    {
+        // isAuthorized takes the result of the load.
+        isAuthorized = MapJob.LoadListsFromFileV1(_BackInfoSect.BackInfoSect.FileToJob);
+    }
+
+
+    private void OnPlaceholderClick(object sender, EventArgs e)
+    {
+    }
+
+    // funcion para habilitar el mapeo
+    private void TogglePlayback(object sender, EventArgs e)
+    {
+        Gps.PlayMapeo = !Gps.PlayMapeo;
+        if (Gps.PlayMapeo)
+        {
+            buttonH.Text = "Stop";
+        }
+        else
+        {
+            buttonH.Text = "Play";
+        }
+    }
+
+    // funcion para resetiar log
+    private void OnResetSimulator(object sender, EventArgs e)
+    {
+        Gps.ResetSimulator();
+        buttonH.Text = "Play";
+    }
+
+
+    // funcion para cerrar el mapeo
+    private void OnCloseMap(object sender, EventArgs e)
+    {
+        MapJob.CloseMap();
+        // Clearing the map also zeroes the lot counters held in seriInfo.
+        MapJob.Hectareas = 0;
+        seriInfo.MainInfoCompu.LoteMap.Hectareas = 0;
+        seriInfo.MainInfoCompu.LoteMap.SpeedMaxima = 0;
+        seriInfo.MainInfoCompu.LoteMap.Fertilizante = 0;
+        seriInfo.MainInfoCompu.LoteMap.Tiempo = 0;
+        if (sectionsControl.UEnableModulo == true)
+        {
+            UpdateModeImages();
+        }
+
+        MapJob.PlayMapeo = false;
+        GlobalState.IsBusy = false;
+        GlobalState.IsCancelled = false;
+        GlobalState.IsFrozen = true;
+    }
+
+    // funcion para habilitar la simulacion
+    private void OnSimulatorContinueChanged(object sender, EventArgs e)
+    {
+
+        BackInfoSect.SimulatorContinue = checkBoxA.Checked;
+    }
+
+    // funcion para habilitar el movimiento automatico
+    private void OnSimulatorAutoRefChanged(object sender, EventArgs e)
+    {
+        Gps.SimulatorAutoRef = autoRefCheckBox.Checked;
+        // The Gps flag and the stored setting are kept equal.
+        BackInfoSect.SimulatorAutoRef = Gps.SimulatorAutoRef;
+    }
+
+    // funcion para cerrar ventana de simulacion
+    private void HideFirstPanel(object sender, EventArgs e)
+    {
+        panelB.Visible = false;
+    }
+
+
+
+    // funcion para habilitar o no parte log
+    private void OnToggleSidePanels(object sender, EventArgs e)
+    {
+        //mostrar o no parte de reproducir log
+        buttonH.Visible = checkBoxC.Checked;
+        buttonG.Visible = checkBoxC.Checked;
+        buttonI.Visible = checkBoxC.Checked;
+
+    }
+
+    // funcion se salye de la aplicacion
+    private void ResetApplicationState()
+    {
+
+        GlobalState.IsBusy = false;
+        GlobalState.IsCancelled = false;
+        // guardar la informacion que este cambiando en ese momento
+        _BackInfoSect.BackInfoSect.SaveToRegistry();
+        backInfoSync.SaveToRegistry();
+
+        // The loaded work is closed and its info file written before the lists are cleared.
+        // seriInfo still saves to the FileToJob path of that work.
+        if (GlobalState.IsFailed)
+        {
+            //cerrar los archivos anteriores
+            GlobalState.IsFailed = false;
+            _Gps.Gps.ReferenceActive = false;
+            _MapJob.MapJob.CloseMap();
+
+            // restaurar campos ha evaluar en el work actual
+            seriInfo.MainInfoCompu.Varios.CorrectionAcum = Gps.CorrectionAcum;
+            seriInfo.MainInfoCompu.Varios.PointSpeedEdgeDelta = Gps.PointSpeedEdgeDelta;
+
+            // siempre grabar el work seleccionado
+            seriInfo.Save(_BackInfoSect.BackInfoSect.FileToJob);
+        }
+
+        ClearAllLists();
+        // The control keys end hidden with the expand arrow shown, matching the state
+        // OnToggleBackImage expects.
+        HideMainControls();
+        backKey.ImageBack0 = ImageResources.ArrowExpandImage();
+        GlobalState.IsFrozen = true;
+    }
+
+    /// <summary>
+    /// Left empty, so the background is not erased before painting. Everything visible must be
+    /// drawn by the paint code.
+    /// </summary>
+    protected override void OnPaintBackground(PaintEventArgs e)
+    {
+        
+    }
+
+    // evento de recepcion por puerto serial 
+    private void OnSerialDataReceived(object sender, SerialDataReceivedEventArgs e)
+    {
+        //leer el dato
+        try
+        {
+            string tramaGPS = string.Empty;
+            byte[] bytes;
+            string saux = string.Empty;
+
+            int iBytesToRead = 0;
+
+            //cuantos bytes hay para recibir
+            iBytesToRead = antennaPort.BytesToRead;
+
+            bytes = new byte[iBytesToRead];
+
+            //leer arreglo de bytes
+            antennaPort.Read(bytes, 0, iBytesToRead);
+            //convertir a string
+            saux = Encoding.UTF8.GetString(bytes, 0, bytes.Length);
+            // Incoming bytes are appended to pathBuffer so that a sentence split across two
+            // receive events is joined before parsing.
+            pathBuffer += saux;
+            
+            //verificar hay almenos un \n
+            string[] array = pathBuffer.Split('\n');
+            if (array.Length > 1)
+            {
+                // Whatever follows the last '\n' is an unfinished sentence and stays in pathBuffer
+                // for the next event. For example, "$GPGGA,...*5A\r\n$GPRMC,12" processes the GGA
+                // line and keeps "$GPRMC,12".
+                pathBuffer = array[array.Length - 1];
+                //tengo cadenas listas para ser procesadas
+                for (int i = 0; i < array.Length - 1; i++)
+                {
+                    // Lines of 10 characters or fewer are skipped before the checksum and
+                    // Substring(3, 3) are applied to them.
+                    if (array[i].Length > 10)
+                    {
+                        // Only sentences whose stated checksum matches the computed one reach
+                        // clockState; a mismatch only increments clockState.Level.
+                        byte ChecksumReception = _FuncionesRS232.CFuncionesRS232.ChecksumNMEAExtract(array[i]);
+                        if (ChecksumReception == (byte.Parse(_FuncionesRS232.CFuncionesRS232.ChecksumNMEAGenerar(array[i]), System.Globalization.NumberStyles.HexNumber)))
+                        {
+                            // The sentence fields are written while the lock on clockState is
+                            // held. SerialPort raises DataReceived on a worker thread, not the UI
+                            // thread.
+                            Monitor.Enter(clockState);
+                            clockState.IsActive = true;
+                            clockState.IsDefault = true;
+                            // Characters 3 to 5 are the NMEA sentence type after the "$" and the
+                            // two-letter talker id, so "$GPRMC,..." yields "RMC".
+                            tramaGPS = array[i].Substring(3, 3);
+                            if (tramaGPS == "GGA")
+                            {
+                                clockState.Name = array[i];
+                                clockState.IsEnabled = true;
+                            }
+                            if (tramaGPS == "RMC")
+                            {
+                                clockState.Path = array[i];
+                                clockState.IsLocked = true;
+                            }
+                            if (tramaGPS == "GSA")
+                            {
+                                clockState.Label = array[i];
+                                clockState.IsVisible = true;
+                            }
+                            if (tramaGPS == "VTG")
+                            {
+                                clockState.Tag = array[i];
+                                clockState.IsSelected = true;
+                            }
+                            Monitor.Exit(clockState);
+                        }
+                        else
+                        {
+                            clockState.Level++;
+                        }
+                    }
+                }
+            }
+        }
+        catch
+        {
+            // incremantar los errores del GPS
+            clockState.Index++;
+        }
+
+
+    }
+
+    // evento que salva la lista de manchas de un lote mapeado
+    private void OnSaveListsToFile(object sender, EventArgs ea)
+    {
+        MapJob.SaveListsToFileV1(true);
+    }
+
+    //avanzar el simulador hasta la cantidad de mensajes indicada
+    private void RunSimulatorToCount(int cant)
+    {
+        // Replays from the start of the log and feeds only RMC sentences until cant of them have
+        // been processed or the file ends. For example, cant = 100 stops after the 100th valid
+        // RMC.
+        if (Gps.StreamReaderSimulator != null)
+        {
+            Gps.ResetSimulator();
+            string s8 = string.Empty;
+            string tramaGPS = string.Empty;
+
+
+            while ((s8 != null) && (Gps.SimulatorMsnCount < cant))
+            {
+                s8 = Gps.StreamReaderSimulator.ReadLine();
+                if ((s8 != string.Empty) && ((s8 != null)))
+                {
+                    // verificar checksum
+                    byte ck1 = _FuncionesRS232.CFuncionesRS232.ChecksumNMEAExtract(s8);
+                    if (ck1 == (byte.Parse(_FuncionesRS232.CFuncionesRS232.ChecksumNMEAGenerar(s8), System.Globalization.NumberStyles.HexNumber)))
+                    {
+                        tramaGPS = s8.Substring(3, 3);
+                        if (tramaGPS == "RMC")
+                        {
+                            clockState.Path = s8;
+                            Gps.ProcessMsnRMC(clockState.Path);
+                            Gps.SimulatorMsnCount += 1;
+                        }
+                    }
+                }
+                needsRedraw = true;
+            }
+        }
+    }
+
+    // funcion que lee hasta el primer RMC y fija la referencia
+    private void ProcessSimulatorUntilRmc()
+    {
+        // Unlike RunSimulatorToCount, this does not rewind. It reads from the current position and
+        // fixes the reference on the first valid RMC found.
+        if (Gps.StreamReaderSimulator != null)
+        {
+            string s8 = string.Empty;
+            string tramaGPS = string.Empty;
+            
+            while ((s8 != null) && ("RMC" != tramaGPS))
+            {
+                s8 = Gps.StreamReaderSimulator.ReadLine();
+                if ((s8 != string.Empty) && ((s8 != null)))
+                {
+                    // verificar checksum
+                    byte ck1 = _FuncionesRS232.CFuncionesRS232.ChecksumNMEAExtract(s8);
+                    if (ck1 == (byte.Parse(_FuncionesRS232.CFuncionesRS232.ChecksumNMEAGenerar(s8), System.Globalization.NumberStyles.HexNumber)))
+                    {
+                        tramaGPS = s8.Substring(3, 3);
+                        if (tramaGPS == "RMC")
+                        {
+                            clockState.Path = s8;
+                            Gps.ProcessMsnRMC(clockState.Path);
+                            Gps.SetPointReference();
+                            needsRedraw = true;
+                        }
+                    }
+                }
+            }
+        }
+
+    }
+
+    // funcion para ir hacia el archivo de simulacion y leer el data
+    private void ProcessSimulatorFile()
+    {
+        // Each call reads forward to the next valid RMC and includes it, feeding GGA and GSA on
+        // the way. One call therefore advances the replay by one fix.
+        if (Gps.StreamReaderSimulator != null)
+        {
+            string s8 = string.Empty;
+            string tramaGPS = string.Empty;
+            
+            while ((s8 != null) && ("RMC" != tramaGPS))
+            {
+                s8 = Gps.StreamReaderSimulator.ReadLine();
+                if ((s8 != string.Empty) && ((s8 != null)))
+                {
+                    // verificar checksum
+                    byte ck1 = _FuncionesRS232.CFuncionesRS232.ChecksumNMEAExtract(s8);
+                    if (ck1 == (byte.Parse(_FuncionesRS232.CFuncionesRS232.ChecksumNMEAGenerar(s8), System.Globalization.NumberStyles.HexNumber)))
+                    {
+                        tramaGPS = s8.Substring(3, 3);
+                        if (tramaGPS == "GGA")
+                        {
+                            clockState.Name = s8;
+                            Gps.ProcessMsnGGA(clockState.Name);
+                        }
+                        if (tramaGPS == "RMC")
+                        {
+                            clockState.Path = s8;
+                            Gps.ProcessMsnRMC(clockState.Path);
+                            // The reference point is taken from the first RMC of a pass, and only
+                            // when auto reference is on. SimulatorMsnCount is 0 only before the
+                            // first RMC or after a rewind.
+                            if (_BackInfoSect.BackInfoSect.SimulatorAutoRef == true && Gps.SimulatorMsnCount == 0)
+                            {
+                                Gps.SetPointReference();
+                                needsRedraw = true;
+                            }
+                            Gps.SimulatorMsnCount += 1;
+                        }
+                        if (tramaGPS == "GSA")
+                        {
+                            clockState.Label = s8;
+                            Gps.ProcessMsnGSA(clockState.Label);
+                        }
+                    }
+                }
+            }
+            //si la ultima linea fue null y hay contiunuidad automatica
+            //mandar la senal de fin de archivo
+            if (s8 == null && _BackInfoSect.BackInfoSect.SimulatorContinue)
+            {
+                Gps.SimulatorEventEndFile = true;
+                Gps.StreamReaderSimulator.BaseStream.Position = 0;
+                Gps.SimulatorMsnCount = 0;
+            }
+        }
+    }
+
+
+    // evento que maximiza la ventana principal
+    private void OnMaximizeWindow(object sender, EventArgs e)
+    {
+        this.WindowState = FormWindowState.Maximized;
+        talkBar.Show();
+
+    }
+
+    // funcion que desplaza la guia la distancia indicada
+    private void SetGuideCorrection(float pulseComin)
+    {
+
+        // The shift is applied perpendicular to the guide: 0.5π is added to the heading of A to B.
+        // With a heading of 0 and pulseComin 2, angleC is π/2, giving X = 2 and Y ≈ 0.
+        if (BackInfoSect.TypeOfGuie == TypesPoint.TypeCuves.LINE_AB)
+        {
+            //linea
+            double angleC = _GeometryGuaja.GeometryGua.GetRadianFromTwoPoint(CurvaClass.GetPointA(), CurvaClass.GetPointB()) + 0.5f * Math.PI;
+
+            //calcualar distancia a inyectar
+            float distInyecX = (float)(pulseComin * Math.Sin(angleC));
+            float distInyecY = (float)(pulseComin * Math.Cos(angleC));
+            // Correction is replaced, not added to. Guide types other than LINE_AB and the two
+            // curves leave it unchanged.
+            Gps.Correction = new TypesPoint.CPointF(distInyecX, distInyecY);
+        }
+        else
+        if (BackInfoSect.TypeOfGuie == TypesPoint.TypeCuves.CURVE_ID || BackInfoSect.TypeOfGuie == TypesPoint.TypeCuves.CURVE_AB)
+        {
+            //curva
+            double angleC = _GeometryGuaja.GeometryGua.GetRadianFromTwoPoint(Gps.GuiePointA, Gps.GuiePointB) + 0.5f * Math.PI;
+
+            //calcualar distancia a inyectar
+            float distInyecX = (float)(pulseComin * Math.Sin(angleC));
+            float distInyecY = (float)(pulseComin * Math.Cos(angleC));
+
+            Gps.Correction = new TypesPoint.CPointF(distInyecX, distInyecY);
+        }
+    }
+
+    private void HandleGuideAreaClick(object sender, MouseEventArgs e)
+    {
+        // The hit zone spans x 288 to 516 and y 197 to 336, with the edges excluded.
+        Rectangle r1 = new Rectangle(287, 196, 230, 141);
+        if (e.X > r1.X && e.X < r1.X + r1.Width && e.Y > r1.Y && e.Y < r1.Y + r1.Height)
+        {
+            if (CheckPreconditions(false, false, false, !sectionsControl.UEnableModulo, !GlobalState.IsRunning, true))
+            {
+                if (BackInfoSect.TypeOfGuie == TypesPoint.TypeCuves.LINE_AB)
+                {
+                    if (_Curvas.CurvaClass.IsLineABLoad())
+                    {
+                        // The bar opens only when armed and when a guide of the selected type is
+                        // loaded. Otherwise the not-loaded message is shown.
+                        if (allowMapButton)
+                        {
+                            mapPicture.Enabled = true;
+                            mapPicture.Visible = true;
+                            mapPicture.BringToFront();
+                        }
+                    }
+                    else
+                    {
+                        // la linea no esta cargada
+                        messages.MostrarOK(_BackInfoSect.BackInfoSect.Idioma, 198, 199);
+                    }
+                }
+                else
+                {
+                    if (BackInfoSect.TypeOfGuie == TypesPoint.TypeCuves.CURVE_AB ||
+                        BackInfoSect.TypeOfGuie == TypesPoint.TypeCuves.CURVE_ID
+                        )
+                    {
+                        if (_Curvas.CurvaClass.IsLineCurveLoad() ||
+                            _Curvas.CurvaClass.IsLineCurveIdentyLoad()
+                            )
+                        {
+                            if (allowMapButton)
+                            {
+                                mapPicture.Enabled = true;
+                                mapPicture.Visible = true;
+                                mapPicture.BringToFront();
+                            }
+                        }
+                        else
+                        {
+                            // la curva no esta cargada
+                            messages.MostrarOK(_BackInfoSect.BackInfoSect.Idioma, 198, 199);
+                        }
+                    }
+                }
+            }
+        }
+    }
+
+    private void HandleGuideBarRelease(object sender, MouseEventArgs e)
+    {
+        // Releasing on the right half of the bar applies Gps.DistanciaBar as the shift. Releasing
+        // on the left half only closes the bar.
+        if (e.X > mapPicture.Width / 2)
+        {
+            //ejecutar el deslazamiento
+            SetGuideCorrection((float)Gps.DistanciaBar);
+        }
+        mapPicture.Enabled = false;
+        mapPicture.Visible = false;
+        blinkCounter = 0;
+        // The bar is disarmed after every use. It opens again only after allowMapButton is set
+        // true once more.
+        allowMapButton = false;
+    }
+
+    private void ShowGuideIfEnabled(object sender, EventArgs e)
+    {
+        if (isUpdating)
+        {
+            panelB.Visible = true;
+        }
+    }
+}

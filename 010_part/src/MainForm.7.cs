@@ -1,0 +1,231 @@
+using System;
+using System.Windows.Forms;
+
+using _SectClassAux;
+using _SectConfMain;
+using _SwicherRs232Com;
+
+public sealed partial class MainForm : System.Windows.Forms.Form 
+{
+    //Eventos En SwicherRS232
+    private void HandleMasterStatus(object sender, System.EventArgs e)
+    {
+        //Tengo que hacer el master que esta elejido como tal
+        if (_SwicherRs232Com.SwicherRs232Com.Status.Master == true)
+        {
+            //Si ya tenia el master no hago ninguna operacion 
+            if (GlobalState.IsCancelled == false)
+            {
+                // A cancelled state keeps the switch box's master signal from marking the form as
+                // loaded.
+                GlobalState.IsLoaded = true;
+            }
+        }
+        else
+        {//Si quiero que se termine el máster sin terminar la aplicación por ejemplo para conectarme a otro dispositivo no ser master
+            //para no tener problemas con el lan del otro disp 
+            if (GlobalState.IsCancelled == true)
+            {
+                // Sections are stopped and saved only when the state is cancelled as the master
+                // turns off.
+                StopAndSaveSections();
+            }
+        }
+    }
+
+
+    /// <summary>
+    /// The switch box changes the mode only while sections are in simple auto or simple manual; any
+    /// other mode ignores it.
+    /// </summary>
+    private void HandleSectionsModeChanged(object sender, System.EventArgs e)
+    {
+        //Comprobar que el controlCorte Esta en un Mode que se puede cambiar el Mode 
+        if ((backInfoSync.SectionsModeWork1 ==SectionsModeWork.ModeSimpleAuto1)||(backInfoSync.SectionsModeWork1 ==SectionsModeWork.ModeSimpleManual))
+        {
+            //Depende de la info Ponemos
+            if (_SwicherRs232Com.SwicherRs232Com.Status.ModeSect == true)
+            {
+                // Control, stored settings and job processing are set together so the three never
+                // disagree on auto or manual.
+                sectionsControl.UModeWork=SectionsModeWork.ModeSimpleAuto1;
+                backInfoSync.SectionsModeWork1=SectionsModeWork.ModeSimpleAuto1;
+                _MapJob.MapJob.ProcessSects.ModeAuto=true ;
+            }
+            else
+            {
+                sectionsControl.UModeWork=SectionsModeWork.ModeSimpleManual ;
+                backInfoSync.SectionsModeWork1=SectionsModeWork.ModeSimpleManual;
+                _MapJob.MapJob.ProcessSects.ModeAuto=false ;
+            }
+            UpdateModeImages();
+        }
+
+    }
+   
+
+    private void CopyPlasMinusStatus(object sender, System.EventArgs e)
+    {
+        GlobalState.IsSelectable=_SwicherRs232Com.SwicherRs232Com.Status.Plas;
+        GlobalState.IsExpanded=_SwicherRs232Com.SwicherRs232Com.Status.Minus;
+    }
+
+    private void SyncSectionsManualState(object sender, System.EventArgs e)
+    {
+        for (int i1=0;i1<sectionsControl.ListSections.Count;i1++)
+        {
+            // Section i1 takes bit i1 of the switch box's section word, so only as many bits as
+            // there are sections are read.
+            sectionsControl.ListSections[i1].UStateSimpleManual=_FuncionesRS232.CFuncionesRS232.IsBitSet((int )SwicherRs232Com.Status.Sections,i1);
+        }
+
+    }
+
+
+    private void ShowSimpleKeys(object sender, System.EventArgs e)
+    {
+        simpleKey21.Visible=true;
+        simpleKey22.Visible=true;
+            
+
+    }
+
+    private void ShowMapBackground(object sender, System.EventArgs e)
+    {
+        simpleKey21.Visible=false;
+        simpleKey22.Visible=false;
+        backgroundPanel.ImageBack0=ImageResources.ImageToControlSectionReverseAuto1;
+        _BackInfoSect.BackInfoSect.TypeOfGuie=TypesPoint.TypeCuves.Automatic1;
+    }
+
+    private void ShowAlternateBackground(object sender, System.EventArgs e)
+    {
+        simpleKey21.Visible=false;
+        simpleKey22.Visible=false;
+        backgroundPanel.ImageBack0=ImageResources.ImageToControlSectionAuto1 ;
+        _BackInfoSect.BackInfoSect.TypeOfGuie=TypesPoint.TypeCuves.Manual ;
+    }
+
+    private void OpenClientConfig(object sender, System.EventArgs e)
+    {
+        try
+        {
+            if (GlobalState.IsCancelled == false)
+            {  
+
+                //Salvamos en un auxiliar el estado del trabjo si esta anadiendo puntos para no cancelar 
+                bool aux = GlobalState.IsFailed ;
+
+                SetPortsEnabled(false);
+                ResetApplicationState();
+                    
+                antennaType=_BackInfoSect.BackInfoSect .TypeAntena ;
+
+                Cliente clientForm=new Cliente (TextLookup.Get( 283611035),GlobalState.IsReversed ,GlobalState.IsSilent ,GlobalState.IsRemote );
+                clientForm.ShowDialog();
+                // A failed sync leaves IsPinned as it was; it is never cleared here.
+                if (clientForm.ResuSyncro==true )
+                {
+                    GlobalState.IsPinned =true ;
+                }
+                // The dialog's results are read before Close.
+                bool aux6=clientForm.ResuCreateLicense ;
+                GlobalState.IsMarked =clientForm.ResuGetVersion ;
+                clientForm.Close();
+                if (aux6==true)
+                {
+                    _LicenseMaxDll.LicenseMax frm1 = new _LicenseMaxDll.LicenseMax(_BackInfoSect.BackInfoSect.Idioma) ;
+                    frm1.ShowDialog();
+                    frm1.Close();
+
+                    //Coger la info del GPS registrado si haya añadido
+                    if (idProvider.CheckIDValided (_BackInfoSect.BackInfoSect.DSK ))
+                    {
+                        // Without a valid DSK id, IsReversed and IsSilent keep their previous
+                        // values.
+                        GlobalState.IsReversed =CheckKeySecondary ();
+                    }
+                    if (idProvider.CheckIDValided (_BackInfoSect.BackInfoSect.DSK ))
+                    {
+                        GlobalState.IsSilent =CheckKeyTertiary ();
+                    }
+                }
+
+                // Settings are read again from the registry so the section count below reflects
+                // what the dialogs stored.
+                _BackInfoSect.BackInfoSect.GetInfoFromRegistry();
+                //Me recupero la información no traspasable
+                backInfoSync.GetInfoFromRegistry();
+                // The count is cast to Byte, so a value above 255 wraps, for example 256 becomes
+                // 0.
+                backInfoSync.cCountSections=(Byte) _BackInfoSect.BackInfoSect.SectionsCount;
+
+                //Miramos si necesitamos Crear Secciones nuevas en la aplicacion
+                //De igual forma Miro el tema de que harain cuando haya cambios en el numero de secciones 
+
+                UpdateSectionsVisibility ();
+                ApplyConfiguration ();
+                
+
+                // The value saved before ResetApplicationState is put back here, so the choice
+                // below between reloading the job and clearing lists uses the state from before
+                // the dialog.
+                GlobalState.IsFailed=aux ;
+
+                if (GlobalState.IsFailed ==true )
+                {
+                    this.LoadWork (_BackInfoSect.BackInfoSect.FileToJob ,true,false );
+                }
+                else
+                {
+                    ClearAllLists();
+                }
+           
+
+                GlobalState.IsFrozen =true;
+                HideMainControls();
+
+                if (_BackInfoSect.BackInfoSect.ToUpdateApplication==true )
+                {
+                    _BackInfoSect.BackInfoSect.SaveToRegistry ();
+                    Close ();
+                }
+
+
+                if (_BackInfoSect.BackInfoSect.ToRunGpsCar==true)
+                {
+                    // The flag is cleared before saving so it is not stored as set.
+                    _BackInfoSect.BackInfoSect.ToRunGpsCar =false;
+                    _BackInfoSect.BackInfoSect.SaveToRegistry ();
+                    backInfoSync.SaveToRegistry();
+                    isFirstRun=false ;
+                    Close ();
+                }
+
+
+                SetPortsEnabled(true);
+            }
+            else
+            {
+                // While cancelled, the client dialog is not opened and only a message is shown.
+                messages.MostrarOK(_BackInfoSect.BackInfoSect.Idioma ,16, 59);
+            }
+        }
+        catch
+        {
+
+        }
+    }
+
+    protected override void Dispose(bool disposing )
+    {
+        if( disposing )
+        {
+            if (components != null) 
+            {
+                components.Dispose();
+            }
+        }
+        base.Dispose(disposing );
+    }
+}

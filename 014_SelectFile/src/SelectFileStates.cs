@@ -1,0 +1,11 @@
+namespace _SelectFile
+{
+    /// <summary>
+    /// States of the file-selection component; values are explicit, not sequential.
+    /// </summary>
+    public enum SelectFileStates
+    { 
+        Inerte =1,
+        Open = 10,
+    }
+}
