@@ -8,7 +8,18 @@ namespace _BackInfoSect
          Map =0,
          MapFull,
          MapSections,
-         MapFlow
+         MapFlow,
+         // Other names the code uses for the same modes.
+         Manual = Map,
+         ModeWorkOff = Map,
+         SemiAutomatico = MapFull,
+         MODE_WORK_SYSTEM_NOVEL_A = MapFull,
+         ModeWorkModulo16 = MapFull,
+         Automatico = MapSections,
+         MODE_WORK_SYSTEM_MARC = MapSections,
+         ModeWorkModulo04 = MapSections,
+         Mixto = MapFlow,
+         MODE_WORK_SYSTEM_MECALC = MapFlow
      }
 
    /// <summary>
@@ -17,13 +28,21 @@ namespace _BackInfoSect
    public enum ModeConsigna :byte
      {
          Manual,
-         Map
+         Map,
+         MODE_CONSIGNA_MANUAL = Manual,
+         ModeNumericData = Manual,
+         ModeOff = Manual,
+         VelGlob = Manual,
+         MODE_CONSIGNA_MAP = Map,
+         ModeKeyPounded = Map,
+         ModeOnCross = Map
      }
 
    public enum ModeLighting:byte
      {
          Day=0,
-         Night
+         Night,
+         LigtingModeNormal = Day
      }
 
    public enum ModuleMFRMode:byte
@@ -34,13 +53,23 @@ namespace _BackInfoSect
          /// <summary>
          /// Values follow implicitly, so MasteAndFlow is 3.
          /// </summary>
-         MasteAndFlow
+         MasteAndFlow,
+         None = NoUse,
+         YanmarIso14830_2016 = OnlyMaster,
+         ModeDosis = OnlyMaster,
+         FendtAzpringDef = OnlyFlow,
+         ModeCaudalimetro = OnlyFlow,
+         FendtCategoryseA = MasteAndFlow,
+         ModeMasterCaudalimetro = MasteAndFlow
      }
 
    public enum ModuleSwichera :byte
      {
          NoUse=0,
-         Active
+         Active,
+         Off = NoUse,
+         On = Active,
+         ModuleSwitcher01 = Active
      }
 
    public enum TypeOfCorretion :byte

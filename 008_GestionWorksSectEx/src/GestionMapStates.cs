@@ -1,11 +1,4 @@
 using System.Windows.Forms;
-using Tortabex;
-using Tortabex2;
-using Tortabex3;
-using Tortabex4;
-using ArkAuxSystem;
-using Teclalib;
-using FormKeyImg;
 namespace _GestionWorksSectEx{
 #region SUB ENUM MapStates
 	/// <summary>
@@ -17,7 +10,13 @@ namespace _GestionWorksSectEx{
 		New = 11,
 		Clone = 50,
 		CloseMap= 51,
-		QuitWithDelete = 91
+		QuitWithDelete = 91,
+		// Names the main screen reads each result under.
+		GestionMapStatesNoSelected = Inerte,
+		GestionMapStatesNewJob = New,
+		GestionMapStatesLoadJob = Open,
+		GestionMapStatesLoadApp = Open,
+		GestionMapStatesLoadRange = Open
 	}
 #endregion
 }

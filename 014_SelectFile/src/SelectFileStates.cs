@@ -7,5 +7,6 @@ namespace _SelectFile
     { 
         Inerte =1,
         Open = 10,
+        SelectFileItemSelected = 11,
     }
 }
