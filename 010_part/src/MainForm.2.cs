@@ -32,6 +32,11 @@ public sealed partial class MainForm : Form
 		/// </summary>
 		private void OnMainTimerTick(object obj, EventArgs e)
 		{
+			// The port raises no DataReceived here: the handler runs when bytes wait.
+			if (this.antennaPort.IsOpen && this.antennaPort.BytesToRead > 0)
+			{
+				this.OnSerialDataReceived(this.antennaPort, null);
+			}
 			this.lastSectionIndex++;
 			if (this.lastSectionIndex >= BackInfoSect.TimerRMCandVTG)
 			{
@@ -504,7 +509,7 @@ public sealed partial class MainForm : Form
 						this.startTime = this.startTime.AddHours(BackInfoSect.HoraAjusteDevice);
 						// Fields not assigned below, such as Word3, keep the values read back by
 						// GetSystemTime.
-						this.GetSystemTime(ref systemTime);
+						GetSystemTime(ref systemTime);
 						systemTime.Word1 = Convert.ToUInt16(this.startTime.Year);
 						systemTime.Word2 = Convert.ToUInt16(this.startTime.Month);
 						systemTime.Word4 = Convert.ToUInt16(this.startTime.Day);
@@ -527,7 +532,7 @@ public sealed partial class MainForm : Form
 				ReloadFlags.LevelCritical = false;
 				if (GlobalState.IsBusy && (GlobalState.IsTracked || this.masterFlowCom.EnableUseFlow))
 				{
-					if (RegulationFlags.CheckEnabled && (this.sectionsControl.InfoModule.ReguladoraAuto || this.masterFlowCom.EnableUseFlow) && GlobalState.IsOpaque)
+					if (RegulationFlags.YesEnable && (this.sectionsControl.InfoModule.ReguladoraAuto || this.masterFlowCom.EnableUseFlow) && GlobalState.IsOpaque)
 					{
 						// Deviation is a percentage of the target. With target 100 and applied 85,
 						// it is 15, and the alarm fires only above the configured tolerance. A
@@ -542,7 +547,7 @@ public sealed partial class MainForm : Form
 							RegulationFlags.OutOfTolerance = true;
 						}
 					}
-					if (ReloadFlags.LevelCheckEnabled)
+					if (ReloadFlags.YesEnable)
 					{
 						if (this.backInfoSync.LevelTank < BackInfoSect.RegLevelMinimumTank)
 						{
@@ -933,7 +938,7 @@ public sealed partial class MainForm : Form
 					versionChecked = true;
 					// Ports are disabled while the modal module dialogs use them.
 					SetPortsEnabled(false);
-					GetVersionModuloForm getVersionModuloForm = new GetVersionModuloForm((short)BackInfoSect.PortModuleNumber, BackInfoSect.PortModuleSpeed, BackInfoSect.Idioma, false);
+					GetVersionModuloForm getVersionModuloForm = new GetVersionModuloForm(BackInfoSect.PortModuleNumber, BackInfoSect.PortModuleSpeed, BackInfoSect.Idioma, false);
 					getVersionModuloForm.ShowDialog();
 					VersionSect version = getVersionModuloForm.ResuVersion;
 					getVersionModuloForm.Close();

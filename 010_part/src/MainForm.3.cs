@@ -11,9 +11,6 @@ using _ShpApp;
 
 public sealed partial class MainForm : Form
 {
-	[DllImport("coredll.dll", EntryPoint = "GetSystemTime")]
-	private static extern void GetSystemTime(ref MainForm.SystemTime time);
-
 	private void StartMapping()
 	{
 		this.lastTickStamp = Environment.TickCount;

@@ -76,13 +76,11 @@ public sealed partial class MainForm : Form
         // modo normal. OpenGL Manual
         if (_BackInfoSect.BackInfoSect.ModeLightingMap == _BackInfoSect.ModeLighting.LigtingModeNormal)
         {
-            OpenGl.OpenGlAux(this, Color.FromArgb((int)_BackInfoSect.BackInfoSect.ConvertStringColorToInt
-                (_BackInfoSect.BackInfoSect.ColorBackgroundDay)));
+            OpenGl.OpenGlAux(this, Color.FromArgb(Convert.ToInt32(_BackInfoSect.BackInfoSect.ColorBackgroundDay)));
         }
         else //modo noche
         {
-            OpenGl.OpenGlAux(this, Color.FromArgb((int)_BackInfoSect.BackInfoSect.ConvertStringColorToInt
-                (_BackInfoSect.BackInfoSect.ColorBackgroundNight)));
+            OpenGl.OpenGlAux(this, Color.FromArgb(Convert.ToInt32(_BackInfoSect.BackInfoSect.ColorBackgroundNight)));
         }
 
 
@@ -410,7 +408,10 @@ public sealed partial class MainForm : Form
 
         //Modulo Serie No.1 MFR
         masterFlowCom.serialPort1.BaudRate = _BackInfoSect.BackInfoSect.PortModuleMFRSpeed;
-        masterFlowCom.serialPort1.PortName = _BackInfoSect.BackInfoSect.PortModuleMFRNumber;
+        if (_BackInfoSect.BackInfoSect.PortModuleMFRNumber != String.Empty)
+        {
+            masterFlowCom.serialPort1.PortName = _BackInfoSect.BackInfoSect.PortModuleMFRNumber;
+        }
         masterFlowCom.AnchoLabor = (float)_BackInfoSect.BackInfoSect.AnchoLabor;
         masterFlowCom.Resolution = backInfoSync.FlowResolution;
         //configurando el modulo MFR
@@ -436,7 +437,10 @@ public sealed partial class MainForm : Form
 
         //Modulo No.4. Swicher No1.
         swicherPort.serialPort1.BaudRate = _BackInfoSect.BackInfoSect.PortModuleSwicheraSpeed;
-        swicherPort.serialPort1.PortName = _BackInfoSect.BackInfoSect.PortModuleSwicheraNumber;
+        if (_BackInfoSect.BackInfoSect.PortModuleSwicheraNumber != String.Empty)
+        {
+            swicherPort.serialPort1.PortName = _BackInfoSect.BackInfoSect.PortModuleSwicheraNumber;
+        }
         // The module is enabled only for ModuleSwitcher01. Any other value leaves it off.
         SwicherRs232Com.EnableModulo = false;
         if (_BackInfoSect.BackInfoSect.ModuleSwichera1 == _BackInfoSect.ModuleSwichera.ModuleSwitcher01)

@@ -10,16 +10,16 @@ using Microsoft.Win32;
 
 using _ShpApp;
 using _Gps;
-using _FlechaGuiasFPAs;
-using _ControlCorte;
-using _MasterFlowRs232;
+using FlechaGuiasFP;
+using _ControlCorteSections;
+using _MasterFlowRs232Com;
 using _SwicherRs232Com;
-using _CorVirPro;
+using VirtualCorrection;
 using _SectClassAux;
 using _OpenGL;
 using _GetID;
 using _Banderas;
-using _AreaPerimetralFP;
+using _AreaPerimetral;
 using _TeclasFPRo;
 using _BackInfoSect;
 using _Curvas;
@@ -31,10 +31,10 @@ using _GarlaRel;
 using _BackInfoShpApp;
 
 
-using _SyncDeviceToModulo;
+using _SyncDeviceToModuloEE;
 
 
-using _Geometry;
+using _GeometryWelvobex;
 
 
 using _TeclaSimTxt;
@@ -42,7 +42,6 @@ using _BackInfoSectSyncro;
 using _GetStringIdioma;
 using _SelectDSK;
 using _LicenseMaxDll;
-using _SyncArrayToModule;
 
 using _SeriInfoSect;
 using _GestionWorksSectEx;
@@ -56,10 +55,10 @@ using _SectConfMain;
 
 using _TeclaFP;
 
-using _CMensajeFP;
+using CMensajesFP;
 
 
-using _GetVersionModuloFormSect;
+using _GetVersionModuloForm;
 
 using _Tecla3Seg;
 
@@ -216,15 +215,15 @@ public sealed partial class MainForm : Form
     private string GetNextJobFileName()
     {
         // generar un nuevo nombre de archivo
-        // WORK00.JOB
-        // WORK01.JOB
+        // WORK00.shp
+        // WORK01.shp
         string tmp = "WORK00.JOB";
         bool StateFile = true;
         int i = 0;
         while (StateFile)
         {
             tmp = "WORK" + i.ToString("00");
-            if (!System.IO.File.Exists(BackInfoSect.PathWorksJob + @"\" + tmp + ".JOB") == true)
+            if (!System.IO.File.Exists(BackInfoSect.PathWorksJob + @"\" + tmp + ".shp") == true)
             {
                 break;
             }
@@ -880,6 +879,8 @@ public sealed partial class MainForm : Form
         MapJob.PlayMapeo = false;
         GlobalState.IsBusy = false;
         GlobalState.IsCancelled = false;
+        // The job is closed: nothing saves over it again.
+        GlobalState.IsFailed = false;
         GlobalState.IsFrozen = true;
     }
 
@@ -1205,7 +1206,7 @@ public sealed partial class MainForm : Form
         if (BackInfoSect.TypeOfGuie == TypesPoint.TypeCuves.LINE_AB)
         {
             //linea
-            double angleC = _GeometryGuaja.GeometryGua.GetRadianFromTwoPoint(CurvaClass.GetPointA(), CurvaClass.GetPointB()) + 0.5f * Math.PI;
+            double angleC = GeometryGua.GetRadianFromTwoPoint(CurvaClass.GetPointA(), CurvaClass.GetPointB()) + 0.5f * Math.PI;
 
             //calcualar distancia a inyectar
             float distInyecX = (float)(pulseComin * Math.Sin(angleC));
@@ -1218,7 +1219,7 @@ public sealed partial class MainForm : Form
         if (BackInfoSect.TypeOfGuie == TypesPoint.TypeCuves.CURVE_ID || BackInfoSect.TypeOfGuie == TypesPoint.TypeCuves.CURVE_AB)
         {
             //curva
-            double angleC = _GeometryGuaja.GeometryGua.GetRadianFromTwoPoint(Gps.GuiePointA, Gps.GuiePointB) + 0.5f * Math.PI;
+            double angleC = GeometryGua.GetRadianFromTwoPoint(Gps.GuiePointA, Gps.GuiePointB) + 0.5f * Math.PI;
 
             //calcualar distancia a inyectar
             float distInyecX = (float)(pulseComin * Math.Sin(angleC));

@@ -8,18 +8,12 @@ using _Banderas;
 using _Curvas;
 using _GestionWorksSectEx;
 using _SectClassAux;
-using _SyncArrayToModule;
+using _SyncDeviceToModuloEE;
 using _TeclaSimTxt;
 using _VirtualAntenna;
 
 public sealed partial class MainForm : Form
 {
-    /// <summary>
-    /// Windows CE system call that fills in the current UTC system time.
-    /// </summary>
-    [DllImport("coredll.dll", EntryPoint = "GetSystemTime")]
-    private static extern void GetSystemTime(ref SystemTime systemTime);
-
     private void OnOpenWorkClick(object sender, EventArgs e)
     {
         if (GlobalState.IsCancelled)
@@ -268,7 +262,7 @@ public sealed partial class MainForm : Form
         {
             this.sectionsControl.ClosePort();
         }
-        SyncArrayToModule syncArrayToModule = new SyncArrayToModule(_BackInfoSect.BackInfoSect.PortModuleNumber, _BackInfoSect.BackInfoSect.PortModuleSpeed, _BackInfoSect.BackInfoSect.Idioma, TextLookup.cq(283610963), TextLookup.cq(283610970), this.seriInfo.GetArrayCompuModule());
+        SyncDeviceToModuleEE syncArrayToModule = new SyncDeviceToModuleEE(_BackInfoSect.BackInfoSect.PortModuleNumber, _BackInfoSect.BackInfoSect.PortModuleSpeed, _BackInfoSect.BackInfoSect.Idioma, TextLookup.cq(283610963), TextLookup.cq(283610970), this.seriInfo.GetArrayCompuModule());
         syncArrayToModule.ShowDialog();
         syncArrayToModule.Close();
         if (flag)
@@ -990,8 +984,8 @@ public sealed partial class MainForm : Form
                 }
             }
             // Both reload flags are set even when the dialog is cancelled.
-            ReloadFlags.cc = true;
-            ReloadFlags.cb = true;
+            ReloadFlags.LevelSoundEnabled = true;
+            ReloadFlags.LevelNoticePending = true;
         }
         else
         {

@@ -121,7 +121,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
                     
                 antennaType=_BackInfoSect.BackInfoSect .TypeAntena ;
 
-                Cliente clientForm=new Cliente (TextLookup.Get( 283611035),GlobalState.IsReversed ,GlobalState.IsSilent ,GlobalState.IsRemote );
+                Reventa clientForm=new Reventa (TextLookup.Get( 283611035),GlobalState.IsReversed ,GlobalState.IsSilent ,GlobalState.IsRemote );
                 clientForm.ShowDialog();
                 // A failed sync leaves IsPinned as it was; it is never cleared here.
                 if (clientForm.ResuSyncro==true )

@@ -1000,10 +1000,8 @@ public sealed partial class MainForm : Form
         this.mapPicture.Size = new System.Drawing.Size(270, 140);
         this.mapPicture.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
         this.mapPicture.Visible = false;
-        // MouseMove goes to the control under the pointer. While the pointer is over mapPicture,
-        // TrackMousePosition on the form does not receive these moves. MouseMove also fires with
-        // no button pressed.
-        this.mapPicture.MouseMove += new System.Windows.Forms.MouseEventHandler(this.HandleGuideBarRelease);
+        // The shift bar acts on release, where the touch leaves it.
+        this.mapPicture.MouseUp += new System.Windows.Forms.MouseEventHandler(this.HandleGuideBarRelease);
         // 
         // panelKeyA
         // 
@@ -1170,7 +1168,7 @@ public sealed partial class MainForm : Form
         this.dosisKey2.TabIndex = 5;
         // WinForms never reads Tag. These strings matter only to code that reads them, so they
         // must stay as they are when a key is renamed or moved.
-        this.dosisKey2.Tag = "CtHaTh";
+        this.dosisKey2.Tag = "2";
         this.dosisKey2.TextColorActive = System.Drawing.Color.White;
         this.dosisKey2.TextColorNoActive = System.Drawing.Color.Black;
         this.dosisKey2.TextFont = new System.Drawing.Font("Segoe UI", 22F, System.Drawing.FontStyle.Bold);
@@ -1192,7 +1190,7 @@ public sealed partial class MainForm : Form
         this.dosisKey1.Name = "CtHaTh";
         this.dosisKey1.Size = new System.Drawing.Size(90, 50);
         this.dosisKey1.TabIndex = 4;
-        this.dosisKey1.Tag = "FIX";
+        this.dosisKey1.Tag = "1";
         this.dosisKey1.TextColorActive = System.Drawing.Color.White;
         this.dosisKey1.TextColorNoActive = System.Drawing.Color.Black;
         this.dosisKey1.TextFont = new System.Drawing.Font("Segoe UI", 22F, System.Drawing.FontStyle.Bold);
@@ -1220,7 +1218,7 @@ public sealed partial class MainForm : Form
         this.dosisKey3.Name = "cBarraAlarmaSections";
         this.dosisKey3.Size = new System.Drawing.Size(90, 50);
         this.dosisKey3.TabIndex = 2;
-        this.dosisKey3.Tag = "Manual";
+        this.dosisKey3.Tag = "3";
         this.dosisKey3.TextColorActive = System.Drawing.Color.White;
         this.dosisKey3.TextColorNoActive = System.Drawing.Color.Black;
         this.dosisKey3.TextFont = new System.Drawing.Font("Segoe UI", 22F, System.Drawing.FontStyle.Bold);
@@ -1265,6 +1263,7 @@ public sealed partial class MainForm : Form
         this.sectionsControl.StopTrigger += new System.EventHandler(this.OnStopExternPressed);
         this.sectionsControl.ChangeModeSections += new System.EventHandler(this.OnSecondPress);
         this.sectionsControl.PlayTrigger += new System.EventHandler(this.OnPlayExternPressed);
+        this.sectionsControl.ClickOptions += new System.EventHandler(this.OnSectionsOptionsClick);
         // 
         // autoPanel
         // 

@@ -232,7 +232,7 @@ public sealed partial class MainForm : Form
         }
 
         // PathRunApplication
-        BackInfoSect.PathRunApplication = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
+        BackInfoSect.PathRunApplication = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
         BackInfoSect.PathWorksJob = BackInfoSect.PathRunApplication + "\\" + "MyWorks";
         BackInfoSect.PathWorksApp = BackInfoSect.PathRunApplication + "\\" + "WorksApp";
 

@@ -98,6 +98,8 @@ namespace _BackInfoSect
         public static bool PlayStopAutoEnable = false;
 
         public static string DSK;
+        // The licence file's name on the SD card: blank in this source, like the key file names.
+        public static string FileName = String.Empty;
 
         public static bool HoraToUpdateDevice = false;
         public static double HoraAjusteGPS = 0;

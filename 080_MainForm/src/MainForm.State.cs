@@ -1,0 +1,140 @@
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+
+/// <summary>
+/// The main screen's shared state: the types MainForm uses by their bare names and that nothing
+/// else defines.
+/// </summary>
+public sealed partial class MainForm : Form
+{
+    /// <summary>
+    /// Flags and values the timer, the keys and the module links share. The names are those the
+    /// form uses; what each one means is told by where it is set.
+    /// </summary>
+    internal static class GlobalState
+    {
+        public static float Speed;
+        public static float Offset;
+        public static float Progress;
+        public static float Ratio;
+        public static ushort MaxIndex;
+
+        public static bool IsCancelled;
+        public static bool IsBusy;
+        public static bool IsFailed;
+        public static bool IsComplete;
+        public static bool IsRunning;
+        public static bool IsCompressed;
+        public static bool IsFrozen;
+        public static bool IsDrawn;
+        public static bool IsQueued;
+        public static bool IsVerified;
+        public static bool IsOpaque;
+        public static bool IsLocal;
+        public static bool IsTracked;
+        public static bool IsMuted;
+        public static bool IsCollapsed;
+        public static bool IsSelectable;
+        public static bool IsExpanded;
+        public static bool IsEditable;
+        public static bool IsMarked;
+        public static bool IsPinned;
+        public static bool IsRemote;
+        public static bool IsLoaded;
+        public static bool IsSaved;
+        public static bool IsClosed;
+        public static bool IsReversed;
+        public static bool IsSilent;
+    }
+
+    /// <summary>
+    /// The machine position (relative metres) and heading (degrees) used to draw and guide.
+    /// </summary>
+    internal static class AnchorState
+    {
+        public static TypesPoint.CPointF Anchor;
+        public static float Scale;
+    }
+
+    /// <summary>
+    /// The last NMEA sentences received on the antenna port, each with its new-data flag, and
+    /// the error counts. The receive handler locks it.
+    /// </summary>
+    internal class ClockState
+    {
+        public bool IsActive;
+        public bool IsDefault;
+
+        // GGA
+        public string Name;
+        public bool IsEnabled;
+        // RMC
+        public string Path;
+        public bool IsLocked;
+        // GSA
+        public string Label;
+        public bool IsVisible;
+        // VTG
+        public string Tag;
+        public bool IsSelected;
+
+        // sentences with a wrong checksum
+        public int Level;
+        // receive errors
+        public int Index;
+    }
+
+    /// <summary>
+    /// Alarm texts of the regulation, tank level and section failure lines.
+    /// </summary>
+    internal static class Captions
+    {
+        public static string Title;
+        public static string Caption;
+        public static string Footer;
+    }
+
+    internal static class RegulationFlags
+    {
+        public static bool YesEnable;
+        public static bool OutOfTolerance;
+    }
+
+    internal static class ReloadFlags
+    {
+        public static bool YesEnable;
+        public static bool LevelLow;
+        public static bool LevelCritical;
+        public static bool LevelNoticePending;
+        public static bool LevelSoundEnabled;
+    }
+
+    /// <summary>
+    /// Consecutive checks that found a licence file missing.
+    /// </summary>
+    internal struct FileChecks
+    {
+        public int MainMissingCount;
+        public int FirstKeyMissingCount;
+        public int SecondKeyMissingCount;
+    }
+
+    FileChecks fileChecks;
+
+    /// <summary>
+    /// The system time in the layout of the SYSTEMTIME structure: year, month, day of week, day,
+    /// hour, minute, second, milliseconds.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential)]
+    internal struct SystemTime
+    {
+        public ushort Word1;
+        public ushort Word2;
+        public ushort Word3;
+        public ushort Word4;
+        public ushort Word5;
+        public ushort Word6;
+        public ushort Word7;
+        public ushort Word8;
+    }
+}
