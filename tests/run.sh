@@ -5,6 +5,7 @@
 set -euo pipefail
 cd "$(dirname "$0")/.."
 gcc -shared -fPIC -O2 -o stubs/libmodemlines.so stubs/modemlines.c -ldl
+gcc -shared -fPIC -O2 -o stubs/libcoredll.so stubs/coredll.c
 dotnet build tests/Terminal.Tests.csproj -nologo -v q
 runner=$(find "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3" -name xunit.console.exe -path '*net48*' | head -1)
 registry=$(mktemp -d)

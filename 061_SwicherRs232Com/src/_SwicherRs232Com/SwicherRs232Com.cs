@@ -1,0 +1,206 @@
+using System;
+using System.ComponentModel;
+using System.Globalization;
+using System.IO.Ports;
+
+using _FuncionesRS232;
+
+namespace _SwicherRs232Com
+{
+    /// <summary>
+    /// Link to the switch box on its own serial port, in the module line's style ("$...,"
+    /// fields, checksum, CRLF). In: frame 28_01 with a status byte (bit 0 master, bit 1 sections
+    /// auto, bit 2 "+" key, bit 3 "-" key) and the section bits (hex). The receive handler only
+    /// stores the last line and sets Rs232.Frame_28_01_New; the owner's timer then calls
+    /// ProcessMsn28_01, which raises an event for each part that changed.
+    /// </summary>
+    public class SwicherRs232Com : Component
+    {
+        #region Propiedades
+
+        public static bool EnableModulo;
+
+        public class Status
+        {
+            public static bool Master;
+            public static bool ModeSect;
+            public static bool Plas;
+            public static bool Minus;
+            public static ushort Sections;
+        }
+
+        public class Rs232
+        {
+            public static bool Frame_28_01_New;
+        }
+
+        #endregion
+
+        public System.IO.Ports.SerialPort serialPort1;
+        private System.Windows.Forms.Timer timer1;
+        private System.ComponentModel.IContainer components;
+
+        public SwicherRs232Com(IContainer container)
+        {
+            container.Add(this);
+            InitializeComponent();
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.serialPort1 = new System.IO.Ports.SerialPort(this.components);
+            this.timer1 = new System.Windows.Forms.Timer(this.components);
+            this.serialPort1.BaudRate = 19200;
+            this.serialPort1.DataReceived += new System.IO.Ports.SerialDataReceivedEventHandler(this.serialPort1_DataReceived);
+            this.timer1.Interval = 100;
+            this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
+            this.timer1.Enabled = true;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void timer1_Tick(object sender, EventArgs e)
+        {
+            if (serialPort1.IsOpen && serialPort1.BytesToRead > 0) serialPort1_DataReceived(serialPort1, null);
+        }
+
+        #region Recepcion
+
+        private void serialPort1_DataReceived(object sender, SerialDataReceivedEventArgs e)
+        {
+            try
+            {
+                string[] parser;
+
+                int BytesCount = serialPort1.BytesToRead;
+                byte[] buffer = new byte[BytesCount];
+
+                serialPort1.Read(buffer, 0, BytesCount);
+                ReceiveState.ReceiveBuffer += System.Text.Encoding.UTF8.GetString(buffer, 0, buffer.Length);
+
+                // Complete lines end in '\n'; the unfinished tail waits for the next call.
+                parser = ReceiveState.ReceiveBuffer.Split('\n');
+                ReceiveState.ReceiveBuffer = parser[parser.Length - 1];
+
+                for (int cntPos = 0; cntPos < (parser.Length - 1); cntPos++)
+                {
+                    byte Checksums = CFuncionesRS232.ChecksumNMEAExtract(parser[cntPos]);
+
+                    if (Checksums == Byte.Parse(CFuncionesRS232.ChecksumNMEAGenerar(parser[cntPos]), NumberStyles.HexNumber))
+                    {
+                        string[] StrAddr = parser[cntPos].Split(',');
+
+                        if ((StrAddr[1] == "2801") && (StrAddr[2] == "41"))
+                        {
+                            ReceiveState.Msn28_01 = parser[cntPos];
+                            Rs232.Frame_28_01_New = true;
+                        }
+                    }
+                    else
+                    {
+                        ReceiveState.BadChecksumCount++;
+                    }
+                }
+            }
+            catch
+            {
+                ReceiveState.ReceiveErrorCount++;
+            }
+        }
+
+        public void ProcessMsn28_01()
+        {
+            try
+            {
+                string[] StrSplit = ReceiveState.Msn28_01.Split(',');
+
+                byte Byte = Convert.ToByte(StrSplit[3], 16);
+                bool master = CFuncionesRS232.IsBitSet(Byte, 0);
+                bool modeSect = CFuncionesRS232.IsBitSet(Byte, 1);
+                bool plas = CFuncionesRS232.IsBitSet(Byte, 2);
+                bool minus = CFuncionesRS232.IsBitSet(Byte, 3);
+                ushort sections = Convert.ToUInt16(StrSplit[4], 16);
+
+                // Each event is raised once per change, after its part of Status is updated.
+                if (sections != Status.Sections)
+                {
+                    Status.Sections = sections;
+                    OnChangeSection(EventArgs.Empty);
+                }
+
+                if ((plas != Status.Plas) || (minus != Status.Minus))
+                {
+                    Status.Plas = plas;
+                    Status.Minus = minus;
+                    OnChangePressure(EventArgs.Empty);
+                }
+
+                if (modeSect != Status.ModeSect)
+                {
+                    Status.ModeSect = modeSect;
+                    OnChangeModeSection(EventArgs.Empty);
+                }
+
+                if (master != Status.Master)
+                {
+                    Status.Master = master;
+                    OnChangeMaster(EventArgs.Empty);
+                }
+            }
+            catch
+            {
+            }
+        }
+
+        #endregion
+
+        public event EventHandler ChangeSection;
+        protected virtual void OnChangeSection(EventArgs e)
+        {
+            if (ChangeSection != null)
+                ChangeSection(this, e);
+        }
+
+        public event EventHandler ChangePressure;
+        protected virtual void OnChangePressure(EventArgs e)
+        {
+            if (ChangePressure != null)
+                ChangePressure(this, e);
+        }
+
+        public event EventHandler ChangeModeSection;
+        protected virtual void OnChangeModeSection(EventArgs e)
+        {
+            if (ChangeModeSection != null)
+                ChangeModeSection(this, e);
+        }
+
+        public event EventHandler ChangeMaster;
+        protected virtual void OnChangeMaster(EventArgs e)
+        {
+            if (ChangeMaster != null)
+                ChangeMaster(this, e);
+        }
+
+        #region Variables
+
+        struct ReceiveState
+        {
+            public static int BadChecksumCount, ReceiveErrorCount;
+
+            public static string ReceiveBuffer = string.Empty;
+
+            public static string Msn28_01;
+        }
+
+        #endregion
+    }
+}
