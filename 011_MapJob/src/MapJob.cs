@@ -46,7 +46,7 @@ namespace _MapJob
         public static ErrorsMap Errors;
         public static bool LimitCapacityReached = false;
 
-        public static CMainFileHeader MainFileHeader = new CMainFileHeader();
+        public static _ShpSupport.MainFileHeader MainFileHeader = new _ShpSupport.MainFileHeader();
         private static System.Collections.Generic.List<string> textLines = new System.Collections.Generic.List<string>();
         private static System.Drawing.Point positionMachine;
         private static System.Drawing.Point positionMachineOther;
@@ -94,7 +94,7 @@ namespace _MapJob
         public static bool EnableDrawFlags = false;
         private static bool angleChangeDetected = false;
         public static bool EnableCorrectionSalapado = true;
-        public static AnticipationCorrection.AnticipationCorrector CorVirPro1 = new AnticipationCorrection.AnticipationCorrector();
+        public static VirtualCorrection.VirtualCorrector CorVirPro1 = new VirtualCorrection.VirtualCorrector();
         public static bool SectionsToUse = true;
         public static bool SectionsEnablePaint = false;
         public static System.Collections.Generic.List<TypesPoint.CPointF> ListPointsHead = new System.Collections.Generic.List<TypesPoint.CPointF>();
@@ -979,8 +979,8 @@ namespace _MapJob
                     Escribe.Write(MapJob.MainFileHeader.TypeGuie);
                     Escribe.Write(MapJob.MainFileHeader.OffsetSimulator);
                     Escribe.Write(MapJob.MainFileHeader.iNoUsado2);
-                    Escribe.Write(MapJob.MainFileHeader.iNoUsado3);
-                    Escribe.Write(MapJob.MainFileHeader.TypeFile);
+                    Escribe.Write(MapJob.MainFileHeader.ColDosis);
+                    Escribe.Write((int)MapJob.MainFileHeader.TypeFile);
                     Escribe.Write(MapJob.MainFileHeader.iFileLength);
                     Escribe.Write(MapJob.MainFileHeader.iVerssion);
                     Escribe.Write(MapJob.MainFileHeader.iShapeType);
@@ -1051,8 +1051,8 @@ namespace _MapJob
                             MainFileHeader.TypeGuie = lee.ReadInt32();
                             MainFileHeader.OffsetSimulator = lee.ReadInt32();
                             MainFileHeader.iNoUsado2 = lee.ReadInt32();
-                            MainFileHeader.iNoUsado3 = lee.ReadInt32();
-                            MainFileHeader.TypeFile = lee.ReadInt32();
+                            MainFileHeader.ColDosis = lee.ReadInt32();
+                            MainFileHeader.TypeFile = (_ShpSupport.TypeFile)lee.ReadInt32();
                             MainFileHeader.iFileLength = lee.ReadInt32();
                             MainFileHeader.iVerssion = lee.ReadInt32();
                             MainFileHeader.iShapeType = lee.ReadInt32();
@@ -1214,7 +1214,7 @@ namespace _MapJob
                 data.Seek(-8, SeekOrigin.End);
                 byte[] Puntero = new byte[4];
                 data.Read(Puntero, 0, 4);
-                count2 = ByteOrder.ReadUInt32CnvInv(Puntero, 0, true);
+                count2 = _ShpSupport.ShpSupport.ExtractInt32(Puntero, 0, true);
             }
             data.Close();
 
@@ -1246,11 +1246,11 @@ namespace _MapJob
                     Escribe2.Seek(0, SeekOrigin.End);
                     for (; polygonCount > a; a++)
                     {
-                        Escribe.Write(ByteOrder.ReadUInt32CnvInv(BitConverter.GetBytes(a + 1), 0, true));
+                        Escribe.Write(_ShpSupport.ShpSupport.ExtractInt32(BitConverter.GetBytes(a + 1), 0, true));
                         // Content length in 16-bit words. A polygon of 10 points gives (48 + 80) /
                         // 2 = 64.
                         cc1 = (48 + polygonLength[a] * 8) / 2;//tamaño de los puntos en (16 bits) celda mas los parametros de lecturas
-                        Escribe.Write(ByteOrder.ReadUInt32CnvInv(BitConverter.GetBytes(cc1), 0, true));
+                        Escribe.Write(_ShpSupport.ShpSupport.ExtractInt32(BitConverter.GetBytes(cc1), 0, true));
                         Escribe.Write((int)(5));//tipo de dato
                         Escribe.Write((double)(5));//max1
                         Escribe.Write((double)(5));////max2
@@ -1276,9 +1276,9 @@ namespace _MapJob
                             cc5 = cc3 + (56 + polygonLength[a - 1] * 16) / 2;
                         }
 
-                        Escribe2.Write(ByteOrder.ReadUInt32CnvInv(BitConverter.GetBytes(cc5), 0, true));
+                        Escribe2.Write(_ShpSupport.ShpSupport.ExtractInt32(BitConverter.GetBytes(cc5), 0, true));
 
-                        Escribe2.Write(ByteOrder.ReadUInt32CnvInv(BitConverter.GetBytes(cc1), 0, true));
+                        Escribe2.Write(_ShpSupport.ShpSupport.ExtractInt32(BitConverter.GetBytes(cc1), 0, true));
                     }
                     Escribe.Close();
                     Escribe2.Close();
@@ -1297,7 +1297,7 @@ namespace _MapJob
             // The file length is in 16-bit words. Two index records give (100 + 2 * 28) / 2 = 78.
             MainFileHeader.iFileLength = (100 + numPuntos * 28) / 2;
             MainFileHeader.iFileCode = 9994;      //file .shp
-            MainFileHeader.TypeFile = 12;
+            MainFileHeader.TypeFile = (_ShpSupport.TypeFile)12;
 
             MainFileHeader.iShapeType = 5;
             MainFileHeader.iVerssion = 1000;
@@ -1349,11 +1349,11 @@ namespace _MapJob
             FileStream Archivo = new FileStream(filePath + ".shp", FileMode.OpenOrCreate, FileAccess.Write);
             Escribe = new BinaryWriter(Archivo);
             Archivo.Seek(0, SeekOrigin.Begin);
-            Escribe.Write(ByteOrder.ReadUInt32CnvInv(BitConverter.GetBytes(MainFileHeader.iFileCode), 0, true));
-            Escribe.Write(ByteOrder.ReadUInt32CnvInv(BitConverter.GetBytes(MainFileHeader.TypeFile), 0, true));
+            Escribe.Write(_ShpSupport.ShpSupport.ExtractInt32(BitConverter.GetBytes(MainFileHeader.iFileCode), 0, true));
+            Escribe.Write(_ShpSupport.ShpSupport.ExtractInt32(BitConverter.GetBytes((int)MainFileHeader.TypeFile), 0, true));
             // Bytes 4 to 23 of the header are skipped and keep whatever they already hold.
             Escribe.Seek(24, SeekOrigin.Begin);
-            Escribe.Write(ByteOrder.ReadUInt32CnvInv(BitConverter.GetBytes(MainFileHeader.iFileLength), 0, true));
+            Escribe.Write(_ShpSupport.ShpSupport.ExtractInt32(BitConverter.GetBytes(MainFileHeader.iFileLength), 0, true));
             Escribe.Write((MainFileHeader.iVerssion));
             Escribe.Write((MainFileHeader.iShapeType));
             Escribe.Write((MainFileHeader.BoundingBoxXmin));
@@ -1371,9 +1371,9 @@ namespace _MapJob
             Archivo = new FileStream(filePath + ".shx", FileMode.OpenOrCreate, FileAccess.Write);
             Escribe = new BinaryWriter(Archivo);
             Escribe.Seek(0, SeekOrigin.Begin);
-            Escribe.Write(ByteOrder.ReadUInt32CnvInv(BitConverter.GetBytes(MainFileHeader.iFileCode), 0, true));
+            Escribe.Write(_ShpSupport.ShpSupport.ExtractInt32(BitConverter.GetBytes(MainFileHeader.iFileCode), 0, true));
             Escribe.Seek(24, SeekOrigin.Begin);
-            Escribe.Write(ByteOrder.ReadUInt32CnvInv(BitConverter.GetBytes(MainFileHeader.iFileLength), 0, true));
+            Escribe.Write(_ShpSupport.ShpSupport.ExtractInt32(BitConverter.GetBytes(MainFileHeader.iFileLength), 0, true));
             Escribe.Write((MainFileHeader.iVerssion));
             Escribe.Write((MainFileHeader.iShapeType));
             Escribe.Write((MainFileHeader.BoundingBoxXmin));
@@ -1389,7 +1389,7 @@ namespace _MapJob
 
         private static void UpdateHeaderExtremes()
         {
-            MainFileHeader.TypeFile = 12;
+            MainFileHeader.TypeFile = (_ShpSupport.TypeFile)12;
 
             MainFileHeader.iShapeType = 5;
 
@@ -1836,8 +1836,8 @@ namespace _MapJob
                 // Each special point is tested at its own position, its switch-on point and its
                 // switch-off point. Covered ground is what lets a section be switched off ahead of
                 // time.
-                CorVirPro1.PointEspecials[a].InPoligoneP = IsInOtherPolygon(CorVirPro1.PointEspecials[a].P);
-                CorVirPro1.PointEspecials[a].InPoligonePon = IsInOtherPolygon(CorVirPro1.PointEspecials[a].Pon);
+                CorVirPro1.PointEspecials[a].InPoligoneP = IsInOtherPolygon(CorVirPro1.PointEspecials[a].Position);
+                CorVirPro1.PointEspecials[a].InPoligonePon = IsInOtherPolygon(CorVirPro1.PointEspecials[a].OnPosition);
                 CorVirPro1.PointEspecials[a].InPoligonePoff = IsInOtherPolygon(CorVirPro1.PointEspecials[a].Poff);
             }
         }
@@ -2020,7 +2020,7 @@ namespace _MapJob
         {
             for (int m = 0; m < CorVirPro1.PointEspecials.Count; m++)
             {
-                markPoints[0] = new TypesPoint.CPointF(CorVirPro1.PointEspecials[m].Pon.X, CorVirPro1.PointEspecials[m].Pon.Y);
+                markPoints[0] = new TypesPoint.CPointF(CorVirPro1.PointEspecials[m].OnPosition.X, CorVirPro1.PointEspecials[m].OnPosition.Y);
                 // Small triangles of 0.5 units mark each switch-on point in red and each
                 // switch-off point in yellow.
                 markPoints[1] = new TypesPoint.CPointF(markPoints[0].X, markPoints[0].Y + 0.5F);
