@@ -965,7 +965,7 @@ namespace _MapJob
         /// </summary>
         public static void SaveListsToFileV1(bool FileHeader)
         {
-
+            if (!fileOpenOk) { return; }
             try
             {
                 if (FileHeader)
@@ -1967,10 +1967,6 @@ namespace _MapJob
             {
                 int PolInTotal, j;
                 System.Collections.Generic.List<TypesPoint.CPointF> WorkPt = new System.Collections.Generic.List<TypesPoint.CPointF>();
-                if (referenceToGps == false)
-                {
-                    pointCurrent = PointCentralUtmShape; //fix to machine of the centro of box
-                }
 
                 for (PolInTotal = 0; PolInTotal < polygonsActiveCount; PolInTotal++)
                 {
@@ -1999,10 +1995,6 @@ namespace _MapJob
         {
 
 
-            if (referenceToGps == false)
-            {
-                pointCurrent = PointCentralUtmShape; //fix to machine of the centro of box
-            }
             for (int m = 0; m < MapJob.ProcessSects.TrackUse.Count; m++)
             {
                 if (MapJob.ProcessSects.TrackUse[m].Points.Count > 2)

@@ -254,8 +254,8 @@ public static class VirtualAntenna
                     AntennaPoint,
                     ThereIsSpeed);
 
-            // A NaN position from the circle-line step marks the output invalid; the averaging
-            // below still runs on the azimuth.
+            // A NaN position from the circle-line step marks the output invalid; the heading then
+            // keeps its last value and the average is not fed.
             if (float.IsNaN(Resulb.Position.X) || float.IsNaN(Resulb.Position.Y))
                 VirtualAntenna.Status.IsValid = false;
 
@@ -264,6 +264,8 @@ public static class VirtualAntenna
             __CurrentStateAntenna.Position = AntennaPoint;
             __CurrentStateAntenna.Azimuth = Resulb.Azimuth;
             ResuPoint = Resulb.Position;
+            if (!VirtualAntenna.Status.IsValid)
+                return;
             // Math.Atan2 gives a mathematical angle, counter-clockwise from the X axis; pi/2 minus
             // it gives a compass azimuth, clockwise from the Y axis. Example: Atan2 = 0 (pointing
             // along +X) gives azimuth pi/2 (90 degrees).
