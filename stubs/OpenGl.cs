@@ -23,7 +23,7 @@ namespace _OpenGL
             Pantalla = new Rectangle(x, y, width, height);
         }
 
-        public static void MoveCamara(float x, float y, float zoom, float grades)
+        public static void MoveCamara(float x, float y, float zoom, double grades)
         {
         }
 
