@@ -33,7 +33,11 @@ namespace Terminal.Tests
             MapJob.ToUseCurveMachine = true; // the antenna model's path: heading in radians, turn rate given
             MapJob.ProcessSects.ModeAuto = false;
             MapJob.CorVirPro1.CountDivisionSeccion = 5;
+            MapJob.SectionsToUse = true;
+            MapJob.EnableAllScreen = false;
+            MapJob.ListPointsHead.Clear();
             MapJob.SectionsUpdateLists(3, new float[] { 3, 3, 3 });
+            StopMap();
             return dir;
         }
 
@@ -87,6 +91,7 @@ namespace Terminal.Tests
             Assert.Equal(12, (int)MapJob.MainFileHeader.TypeFile);
             Assert.Equal(450f, GeometryGua.PolygonAreaByTriangule(ReadStrips(MapJob.PathWorks + "/WORK00")[0]), 1);
             MapJob.CloseMap();
+            Directory.Delete(MapJob.PathWorks, true);
         }
 
         // The job files as notes D.md section 4 lays them out: 100-byte header, then (x, y)
@@ -137,6 +142,7 @@ namespace Terminal.Tests
             Assert.Equal(7, seen[50]);
             StopMap();
             MapJob.CloseMap();
+            Directory.Delete(MapJob.PathWorks, true);
         }
 
         [Fact]
@@ -163,6 +169,7 @@ namespace Terminal.Tests
             MapJob.UpdateHectares();
             Assert.Equal(40 * 9 + 19 * 9 + 21 * 6, MapJob.Hectareas, 1);
             MapJob.CloseMap();
+            Directory.Delete(MapJob.PathWorks, true);
         }
 
         private static void RestartAntenna()
@@ -244,6 +251,7 @@ namespace Terminal.Tests
             Assert.Equal(-3.70, again.PointCentral.X, 6);
             Assert.Equal(40.41, again.PointCentral.Y, 6);
             Assert.Equal(TypeFile.ErrorFile, again.LoadMainFileHeader(file + ".none"));
+            File.Delete(file);
 
             CPointF m = ShpSupport.ConvertGradeToUtmV0(new CPointD(-3.70, 40.41), new CPointD(-3.69, 40.42));
             Assert.InRange(m.Y, 1105, 1115);
