@@ -143,7 +143,7 @@ namespace _LoaderFirmware
             // Centres the window on the primary screen.
             this.Location = new Point((Screen.PrimaryScreen.Bounds.Width - this.Width) / 2, (Screen.PrimaryScreen.Bounds.Height - this.Height) / 2);
 
-            applicationPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
+            applicationPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
             des = String.Concat(applicationPath, StringTable.ad(1651336931));
 
             try
@@ -364,7 +364,8 @@ namespace _LoaderFirmware
                 if ((Path.GetExtension(s) == extension.ToLower()) || (Path.GetExtension(s) == extension.ToUpper()))
                 {
                     string sourceFile = s;
-                    string destinationFile = des + "\\" + Path.GetFileName(s);
+                    // The file takes the ".Dat" extension that SelectFile and Actualizar look for.
+                    string destinationFile = des + "\\" + Path.GetFileNameWithoutExtension(s) + extension;
                     File.Move(sourceFile, destinationFile);
                 }
             }

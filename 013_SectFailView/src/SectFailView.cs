@@ -386,6 +386,8 @@ namespace _SectFailView
         /// </summary>
         private void timer_Tick(object sender, System.EventArgs e)
         {
+            // Mono never raises DataReceived, so the timer reads what has arrived.
+            if (serialPort.IsOpen && serialPort.BytesToRead > 0) { serialPort_DataReceived(serialPort, null); }
             ProccesMsnReceived();
             TimerParpa++;
             // The blink phase only changes every fourth tick, since the counter runs 1..4 before

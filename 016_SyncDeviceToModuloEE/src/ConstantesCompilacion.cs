@@ -115,6 +115,13 @@ namespace _SyncDeviceToModuloEE {
 			timer.Enabled = true;
 		}
 
+		/// <summary>The same transfer with the caller's own syncing and no-response texts.</summary>
+		public SyncDeviceToModuleEE( string PortModuleNumber, int PortModuleSpeed, int Idioma, string TextSyncing, string TextNoResponse, byte[] ArrayEe )
+			: this( PortModuleNumber, PortModuleSpeed, Idioma, ArrayEe ) {
+			textSyncing = TextSyncing;
+			textNoResponse = TextNoResponse;
+		}
+
 		protected override void Dispose( bool disposing ) {
 			if( disposing && components != null ) {
 				components.Dispose();
@@ -181,6 +188,8 @@ namespace _SyncDeviceToModuloEE {
 		}
 
 		private void timer_Tick( object sender, global::System.EventArgs e ) {
+			// Mono never raises DataReceived, so the timer reads what has arrived.
+			if( serialPort.IsOpen && serialPort.BytesToRead > 0 ) { serialPort_DataReceived( serialPort, null ); }
 			if( !finished ) {
 				SharedState.idleTicks++;
 				// Clamping at 16 keeps the counter from growing without bound. More than 15 ticks
