@@ -485,6 +485,8 @@ namespace _ControlCorteSections
 
         public void SendMsnToSyncroAuto(bool Play, bool KeyUpReg, bool KeyDownReg, float Speed, float SetpointLxHa, bool[] Valvules)
         {
+            // SerialPort raises no DataReceived under Mono: the periodic sends read what waits.
+            if (serialPort1.IsOpen && serialPort1.BytesToRead > 0) serialPort1_DataReceived(serialPort1, null);
             string str = string.Empty;
 
             byte bit = 0;
@@ -497,10 +499,9 @@ namespace _ControlCorteSections
 
             int bit16 = 0;
 
-            // Valves are matched to sections by index, so Valvules must not be longer than
-            // ListSections. When mEnableSecctionOffWithPlay is false, no section state is touched
-            // and no valve bit is sent.
-            for (int cnt = 0; cnt < Valvules.Length; cnt++)
+            // Valves are matched to sections by index. When mEnableSecctionOffWithPlay is false, no
+            // section state is touched and no valve bit is sent.
+            for (int cnt = 0; cnt < Valvules.Length && cnt < ListSections.Count; cnt++)
             {
                 if (mEnableSecctionOffWithPlay)
                 {
@@ -546,6 +547,7 @@ namespace _ControlCorteSections
 
         public void SendMsnToSyncroManual(bool Play, bool KeyUpReg, bool KeyDownReg, float Speed, float SetpointLxHa)
         {
+            if (serialPort1.IsOpen && serialPort1.BytesToRead > 0) serialPort1_DataReceived(serialPort1, null);
             string str = string.Empty;
 
             byte bit = 0;
@@ -603,6 +605,7 @@ namespace _ControlCorteSections
 
         public void SendMsnTest(bool Play, bool KeyUpReg, bool KeyDownReg, bool ModoReg, int Speed, int SetpointLxHa, byte Power)
         {
+            if (serialPort1.IsOpen && serialPort1.BytesToRead > 0) serialPort1_DataReceived(serialPort1, null);
             string str;
 
             int bit16 = 0;
@@ -669,8 +672,6 @@ namespace _ControlCorteSections
                         }
 
                     }
-
-                    str = str + "\r\n";
 
                     str = str + CFuncionesRS232.ChecksumNMEAGenerar(str) + "\r\n";
 
@@ -771,7 +772,7 @@ namespace _ControlCorteSections
 
         public void UpdateSetSectionsVirtual(bool Play, bool[] Valvules)
         {
-            for (int cnt = 0; cnt < Valvules.Length; cnt++)
+            for (int cnt = 0; cnt < Valvules.Length && cnt < ListSections.Count; cnt++)
             {
                 if (mEnableSecctionOffWithPlay)
                 {
