@@ -879,8 +879,6 @@ public sealed partial class MainForm : Form
         MapJob.PlayMapeo = false;
         GlobalState.IsBusy = false;
         GlobalState.IsCancelled = false;
-        // The job is closed: nothing saves over it again.
-        GlobalState.IsFailed = false;
         GlobalState.IsFrozen = true;
     }
 
