@@ -1441,13 +1441,11 @@ namespace _BackInfoSect
 
             GuiaHeadAnchoLinea = 1.0;
             GuiaHeadZoomInfo = 1.0;
-            // These two defaults are ARGB integers in decimal text, not "R-G-B". On the next load
-            // they fail the three-part check and are replaced by yellow.
-            GuiaHeadColorLinea = ((int)Color.Blue.ToArgb()).ToString();
+            GuiaHeadColorLinea = "0-0-255";
 
             GuiaParallelAnchoLinea = 1.0;
             GuiaParallelZoomInfo = 1.0;
-            GuiaParallelColorLinea = ((int)Color.LightBlue.ToArgb()).ToString();
+            GuiaParallelColorLinea = "173-216-230";
 
             UmbralHeadDistanceToRect = 0.7;
             UmbralHeadDistanceToPointMax = 50;
