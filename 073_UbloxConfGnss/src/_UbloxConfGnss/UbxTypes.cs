@@ -1,0 +1,39 @@
+namespace _UbloxConfGnss
+{
+    /// <summary>
+    /// UBX message classes (u-blox receiver protocol).
+    /// </summary>
+    public enum Clase : byte
+    {
+        NAV = 0x01,
+        RXM = 0x02,
+        INF = 0x04,
+        ACK = 0x05,
+        CFG = 0x06,
+        MON = 0x0A
+    }
+
+    /// <summary>
+    /// UBX message ids used here; each belongs to the class its name begins with.
+    /// </summary>
+    public enum ID : byte
+    {
+        ACK_NAK = 0x00,
+        ACK_ACK = 0x01,
+        CFG_CFG = 0x09,
+        CFG_GNSS = 0x3E
+    }
+
+    /// <summary>
+    /// One block of UBX-CFG-GNSS (8 bytes): a constellation, its reserved and maximum tracking
+    /// channels and its flags (bit 0 enables it, bits 16-23 are the signal mask).
+    /// </summary>
+    public struct BlockGnss
+    {
+        public byte gnssId;
+        public byte resTrkCh;
+        public byte maxTrkCh;
+        public byte reserved1;
+        public uint flags;
+    }
+}
