@@ -238,7 +238,7 @@ namespace _SectConfMain
             InitializeComponent();
             // The helper programs are looked for next to this assembly, so they must be installed
             // in the same folder.
-            carpeta = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
+            carpeta = Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath);
             this.Location = new Point((800 - this.Width) / 2, (480 - this.Height) / 2);
             foreach (Control c in this.Controls)
             {
