@@ -129,6 +129,11 @@ namespace _SectConfMain
                 if (Ctrl is TeclaConfIbTdCo)
                     ((TeclaConfIbTdCo)Ctrl).Idioma = BackInfoSect.Idioma;
             }
+            foreach (Control Ctrl in pV2Paramet.Controls)
+            {
+                if (Ctrl is TeclaConfIbTd)
+                    ((TeclaConfIbTd)Ctrl).Idioma = BackInfoSect.Idioma;
+            }
             // Runs last because it uses the localized strings loaded above.
             SchangeParameters();
         }
