@@ -25,7 +25,7 @@ namespace _Banderas
         public static float AlfaBanderin = 0.7f, AlfaBase = 0.7f, AlfaMastil = 0.7f;
         public static Color ColorBanderin = Color.Red, ColorMastil = Color.Black, ColorBase = Color.Brown;
 
-        private static List<CPointF> listBanderas = new List<CPointF>();
+        internal static List<CPointF> listBanderas = new List<CPointF>();
 
         public static void SumarBandera(CPointF point)
         {
