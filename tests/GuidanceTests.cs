@@ -13,6 +13,7 @@ using _FuncionesRS232;
 using _Gps;
 using _MapCsv;
 using _SeriInfoSect;
+using _Sound;
 using _ShpApp;
 using _ShpSupport;
 
@@ -131,6 +132,7 @@ namespace Terminal.Tests
             Assert.False(Gps.LoadFileForSimulator("missing", true));
             Assert.False(Gps.SimulatorEnable);
             Assert.Null(Gps.StreamReaderSimulator);
+            new Sound(Path.Combine(folder, "missing.wav")).Play(); // silent
         }
 
         [Fact]
