@@ -152,9 +152,14 @@ namespace Terminal.Tests
             Gps.LoadNewRect(CurvaClass.SegmentPointA, CurvaClass.SegmentPointB, CurvaClass.SegmentTrajectoryG, CurvaClass.SegmentTrajectoryR);
             Gps.UpdateDistanceToRectAB0(machine);
             Assert.Equal(3.0, Gps.DistanciaBar, 3); // 3 m left of the parallel at x = -10
+            Gps.Grados = 0;
+            Gps.GetSignDirection();
+            Gps.UpdateDistanceToRectAB0(machine);
+            Assert.True(Gps.SignBar);              // left of the guide, driving north
             Gps.Grados = 180;
             Gps.GetSignDirection();
-            Assert.False(Gps.SignBar);             // driving from B to A
+            Gps.UpdateDistanceToRectAB0(machine);
+            Assert.False(Gps.SignBar);             // its right, driving south
 
             CurvaClass.LoadListsFromFile("WORK00");
             Assert.True(CurvaClass.IsLineABLoad());

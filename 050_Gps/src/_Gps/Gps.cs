@@ -61,7 +61,7 @@ namespace _Gps
         // ==================== guidance ====================
         /// <summary>Signed distance (m) from the machine to the guide segment: positive to its left.</summary>
         public static double DistanciaBar;
-        /// <summary>True while the machine travels along the guide from A to B, false from B to A.</summary>
+        /// <summary>The side of the guide the machine is on, seen in its direction of travel: true left.</summary>
         public static bool SignBar = true;
         public static CPointF GuiePointA;
         public static CPointF GuiePointB;
@@ -81,6 +81,7 @@ namespace _Gps
         private static CPointF point3Seconds;
         private static bool point3SecondsValid;
         private static bool initGrades;
+        private static bool directionAB = true;
         private static bool rectLoaded;
         private static float rectRad;
         private static readonly float[] bufferSpeed = new float[10];
@@ -220,7 +221,10 @@ namespace _Gps
             rectLoaded = true;
         }
 
-        /// <summary>DistanciaBar = signed distance from the point to the guide line: positive to its left.</summary>
+        /// <summary>
+        /// DistanciaBar = signed distance from the point to the guide line, positive to the left of
+        /// A to B; SignBar = the side seen in the direction of travel (see GetSignDirection).
+        /// </summary>
         public static void UpdateDistanceToRectAB0(CPointF point)
         {
             if (!rectLoaded)
@@ -232,11 +236,12 @@ namespace _Gps
             double dy = GuiePointB.Y - GuiePointA.Y;
             double length = Math.Sqrt(dx * dx + dy * dy);
             DistanciaBar = (dx * (point.Y - GuiePointA.Y) - dy * (point.X - GuiePointA.X)) / length;
+            SignBar = (DistanciaBar >= 0) == directionAB;
         }
 
         /// <summary>
-        /// SignBar: whether the machine travels from A to B. It changes only while the heading lies
-        /// within Apertura degrees of the guide's direction or of its opposite (not in a turn).
+        /// Whether the machine travels from A to B, for SignBar. It changes only while the heading
+        /// lies within Apertura degrees of the guide's direction or of its opposite (not in a turn).
         /// </summary>
         public static void GetSignDirection()
         {
@@ -248,11 +253,11 @@ namespace _Gps
                 GeometryGua.ConvertGradesToRadFull(Grados), rectRad)));
             if (delta <= Apertura)
             {
-                SignBar = true;
+                directionAB = true;
             }
             else if (delta >= 180 - Apertura)
             {
-                SignBar = false;
+                directionAB = false;
             }
         }
 
