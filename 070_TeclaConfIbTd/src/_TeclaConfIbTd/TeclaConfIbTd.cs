@@ -146,7 +146,7 @@ namespace _TeclaConfIbTd
     /// Numeric keypad: digits, the decimal separator of the current culture, sign, delete and
     /// clear, OK and cancel. Valor holds the typed text.
     /// </summary>
-    public class TecladoNum : Form
+    internal class TecladoNum : Form
     {
         private TextBox display;
 
