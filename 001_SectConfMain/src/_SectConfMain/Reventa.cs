@@ -66,6 +66,9 @@ namespace _SectConfMain
         public bool ResuGetVersion;
         CMensajesFP.Mensaje msg;
         public bool ResuSyncro;
+        // Read by MainForm, which opens this screen as Cliente; nothing here asks for a licence,
+        // so it stays false.
+        public bool ResuCreateLicense;
         string StrMap = string.Empty;
         string StrFlow = string.Empty;
         string strActivate = string.Empty;
