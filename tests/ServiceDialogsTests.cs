@@ -38,6 +38,36 @@ namespace Terminal.Tests
             return body + CFuncionesRS232.ChecksumNMEAGenerar(body) + "\r\n";
         }
 
+        /// <summary>Opens the loader on the pty and picks a firmware file through its Select key.</summary>
+        static LoaderFirmware OpenLoaderWithFile(PtyPair pty, string[] hex)
+        {
+            LoaderFirmware loader = null;
+            Assert.Empty(Dialogs.Run(() => loader = new LoaderFirmware(0, pty.ProgramEnd, 19200)));
+            File.WriteAllLines(Path.Combine(Field<string>(loader, "des"), "FW.Dat"), hex);
+            loader.Show();
+            Dialogs.Run(() => Field<Button>(loader, "BtnSelectFW").PerformClick(), form =>
+            {
+                form.Controls.OfType<ListView>().Single().Items[0].Selected = true;
+                return DialogResult.OK;
+            });
+            return loader;
+        }
+
+        [Fact]
+        public void FirmwareLoaderGivesUpWhenTheModuleIsSilentAndSendsNoLine()
+        {
+            using (var pty = new PtyPair())
+            using (var device = pty.OpenDevice())
+            {
+                LoaderFirmware loader = OpenLoaderWithFile(pty, new[] { ":00000001FF" });
+                var messages = Dialogs.Run(() => Field<Button>(loader, "BtnActualizar").PerformClick());
+                Assert.Equal(new[] { GetStringIdioma.GetString(0, 431) }, messages); // (431, 432): no link
+                Assert.Equal("$conn?\r", device.ReadExisting());
+                CloseKey(loader, "BtnCerrar_Click");
+                loader.Dispose();
+            }
+        }
+
         [Fact]
         public void FirmwareLoaderHandshakesThenSendsEachLineUntilAcked()
         {
@@ -50,15 +80,7 @@ namespace Terminal.Tests
             using (var device = pty.OpenDevice())
             {
                 device.ReadTimeout = 10000;
-                LoaderFirmware loader = null;
-                Assert.Empty(Dialogs.Run(() => loader = new LoaderFirmware(0, pty.ProgramEnd, 19200)));
-                File.WriteAllLines(Path.Combine(Field<string>(loader, "des"), "FW.Dat"), hex);
-                loader.Show();
-                Dialogs.Run(() => Field<Button>(loader, "BtnSelectFW").PerformClick(), form =>
-                {
-                    form.Controls.OfType<ListView>().Single().Items[0].Selected = true;
-                    return DialogResult.OK;
-                });
+                LoaderFirmware loader = OpenLoaderWithFile(pty, hex);
 
                 var module = new Thread(() =>
                 {
