@@ -207,15 +207,16 @@ namespace Terminal.Tests
                 using (var module = pty.OpenDevice())
                 {
                     Func<string> frame = () => module.ReadLine().TrimEnd('\r');
-                    Action<string> answer = line =>
+                    // The module answers; the strip's sends read what waits until the answer is taken.
+                    Action<string, Func<bool>> answer = (line, taken) =>
                     {
                         module.Write(line);
                         Assert.True(Dialogs.Pump(() =>
                         {
                             strip.SendMsnToSyncroManual(true, false, false, 12.5f, 150f);
-                            return strip.StatusRs232.NewMsn;
+                            if (strip.StatusRs232.NewMsn) strip.ProccesMsnReceived();
+                            return taken();
                         }));
-                        strip.ProccesMsnReceived();
                         module.DiscardInBuffer();
                     };
 
@@ -227,14 +228,14 @@ namespace Terminal.Tests
                     Assert.True(Valid(manual));
 
                     // A fail line with a bad checksum is ignored; the status line that follows is taken.
-                    answer("$PTDF,1027,41,01,00,00,00,*00\r\n" + Status("$PTDF,1023,41,07,25.00,150.00,03E8,"));
+                    answer("$PTDF,1027,41,01,00,00,00,*00\r\n" + Status("$PTDF,1023,41,07,25.00,150.00,03E8,"), () => events.Count == 3);
                     Assert.Equal(new[] { "play", "reg", "sect" }, events);
                     Assert.False(strip.StatusRs232.Fail);
                     Assert.False(ControlCorteSections.Fail.FlagSection);
                     Assert.Equal(25f, strip.InfoModule.LxM);
                     Assert.Equal(1000, strip.InfoModule.LevelTank);
 
-                    answer(Status("$PTDF,1023,41,06,25.00,150.00,03E8,") + Status("$PTDF,1027,41,04,00,00,00,"));
+                    answer(Status("$PTDF,1023,41,06,25.00,150.00,03E8,") + Status("$PTDF,1027,41,04,00,00,00,"), () => events.Count == 4 && ControlCorteSections.Fail.FlagSection);
                     Assert.Equal("stop", events[3]);
                     Assert.True(ControlCorteSections.Fail.FlagSection && ControlCorteSections.Fail.SomeFail);
 
