@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
+using System.IO.Ports;
+using System.Text;
 
 namespace _FuncionesRS232
 {
@@ -72,6 +75,27 @@ namespace _FuncionesRS232
                 return value;
             }
             return (byte)~byte.Parse(ChecksumNMEAGenerar(sentence), NumberStyles.HexNumber);
+        }
+   
+        /// <summary>
+        /// Reads what waits on the port after the text already in buffer and gives the complete
+        /// lines (ended by '\n') whose checksum is valid; the unfinished tail stays in buffer.
+        /// </summary>
+        public static List<string> ReadValidLines(SerialPort port, ref string buffer)
+        {
+            byte[] bytes = new byte[port.BytesToRead];
+            port.Read(bytes, 0, bytes.Length);
+            string[] lines = (buffer + Encoding.UTF8.GetString(bytes)).Split('\n');
+            buffer = lines[lines.Length - 1];
+            List<string> valid = new List<string>();
+            for (int i = 0; i < lines.Length - 1; i++)
+            {
+                if (ChecksumNMEAExtract(lines[i]) == byte.Parse(ChecksumNMEAGenerar(lines[i]), NumberStyles.HexNumber))
+                {
+                    valid.Add(lines[i]);
+                }
+            }
+            return valid;
         }
     }
 }

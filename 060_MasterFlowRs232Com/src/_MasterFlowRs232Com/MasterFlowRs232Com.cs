@@ -158,41 +158,20 @@ namespace _MasterFlowRs232Com
         {
             try
             {
-                string[] parser;
-
-                int BytesCount = serialPort1.BytesToRead;
-                byte[] buffer = new byte[BytesCount];
-
-                serialPort1.Read(buffer, 0, BytesCount);
-                ReceiveState.ReceiveBuffer += System.Text.Encoding.UTF8.GetString(buffer, 0, buffer.Length);
-
-                // Complete lines end in '\n'; the unfinished tail waits for the next call.
-                parser = ReceiveState.ReceiveBuffer.Split('\n');
-                ReceiveState.ReceiveBuffer = parser[parser.Length - 1];
-
-                for (int cntPos = 0; cntPos < (parser.Length - 1); cntPos++)
+                foreach (string line in CFuncionesRS232.ReadValidLines(serialPort1, ref ReceiveState.ReceiveBuffer))
                 {
-                    byte Checksums = CFuncionesRS232.ChecksumNMEAExtract(parser[cntPos]);
+                    string[] StrAddr = line.Split(',');
 
-                    if (Checksums == Byte.Parse(CFuncionesRS232.ChecksumNMEAGenerar(parser[cntPos]), NumberStyles.HexNumber))
+                    if ((StrAddr[1] == "2701") && (StrAddr[2] == "41"))
                     {
-                        string[] StrAddr = parser[cntPos].Split(',');
-
-                        if ((StrAddr[1] == "2701") && (StrAddr[2] == "41"))
-                        {
-                            ReceiveState.Msn27_01 = parser[cntPos];
-                            Rs232.Frame_27_01_New = true;
-                        }
-
-                        if ((StrAddr[1] == "2702") && (StrAddr[2] == "41"))
-                        {
-                            ReceiveState.Msn27_02 = parser[cntPos];
-                            Rs232.Frame_27_02_New = true;
-                        }
+                        ReceiveState.Msn27_01 = line;
+                        Rs232.Frame_27_01_New = true;
                     }
-                    else
+
+                    if ((StrAddr[1] == "2702") && (StrAddr[2] == "41"))
                     {
-                        ReceiveState.BadChecksumCount++;
+                        ReceiveState.Msn27_02 = line;
+                        Rs232.Frame_27_02_New = true;
                     }
                 }
             }
@@ -258,7 +237,7 @@ namespace _MasterFlowRs232Com
 
         struct ReceiveState
         {
-            public static int BadChecksumCount, ReceiveErrorCount;
+            public static int ReceiveErrorCount;
 
             public static string ReceiveBuffer = string.Empty;
 

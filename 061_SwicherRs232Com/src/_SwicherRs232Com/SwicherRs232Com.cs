@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using System.Globalization;
 using System.IO.Ports;
 
 using _FuncionesRS232;
@@ -78,35 +77,14 @@ namespace _SwicherRs232Com
         {
             try
             {
-                string[] parser;
-
-                int BytesCount = serialPort1.BytesToRead;
-                byte[] buffer = new byte[BytesCount];
-
-                serialPort1.Read(buffer, 0, BytesCount);
-                ReceiveState.ReceiveBuffer += System.Text.Encoding.UTF8.GetString(buffer, 0, buffer.Length);
-
-                // Complete lines end in '\n'; the unfinished tail waits for the next call.
-                parser = ReceiveState.ReceiveBuffer.Split('\n');
-                ReceiveState.ReceiveBuffer = parser[parser.Length - 1];
-
-                for (int cntPos = 0; cntPos < (parser.Length - 1); cntPos++)
+                foreach (string line in CFuncionesRS232.ReadValidLines(serialPort1, ref ReceiveState.ReceiveBuffer))
                 {
-                    byte Checksums = CFuncionesRS232.ChecksumNMEAExtract(parser[cntPos]);
+                    string[] StrAddr = line.Split(',');
 
-                    if (Checksums == Byte.Parse(CFuncionesRS232.ChecksumNMEAGenerar(parser[cntPos]), NumberStyles.HexNumber))
+                    if ((StrAddr[1] == "2801") && (StrAddr[2] == "41"))
                     {
-                        string[] StrAddr = parser[cntPos].Split(',');
-
-                        if ((StrAddr[1] == "2801") && (StrAddr[2] == "41"))
-                        {
-                            ReceiveState.Msn28_01 = parser[cntPos];
-                            Rs232.Frame_28_01_New = true;
-                        }
-                    }
-                    else
-                    {
-                        ReceiveState.BadChecksumCount++;
+                        ReceiveState.Msn28_01 = line;
+                        Rs232.Frame_28_01_New = true;
                     }
                 }
             }
@@ -194,7 +172,7 @@ namespace _SwicherRs232Com
 
         struct ReceiveState
         {
-            public static int BadChecksumCount, ReceiveErrorCount;
+            public static int ReceiveErrorCount;
 
             public static string ReceiveBuffer = string.Empty;
 

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
-using System.Globalization;
 using System.IO.Ports;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
@@ -158,43 +157,29 @@ namespace _GetVersionModuloForm
         {
             try
             {
-                int BytesCount = serialPort1.BytesToRead;
-                byte[] buffer = new byte[BytesCount];
-
-                serialPort1.Read(buffer, 0, BytesCount);
-                receiveBuffer += System.Text.Encoding.UTF8.GetString(buffer, 0, buffer.Length);
-
-                string[] parser = receiveBuffer.Split('\n');
-                receiveBuffer = parser[parser.Length - 1];
-
-                for (int cntPos = 0; cntPos < (parser.Length - 1); cntPos++)
+                foreach (string line in CFuncionesRS232.ReadValidLines(serialPort1, ref receiveBuffer))
                 {
-                    byte Checksums = CFuncionesRS232.ChecksumNMEAExtract(parser[cntPos]);
+                    string[] StrAddr = line.Split(',');
 
-                    if (Checksums == Byte.Parse(CFuncionesRS232.ChecksumNMEAGenerar(parser[cntPos]), NumberStyles.HexNumber))
+                    if ((StrAddr[1] == "1040") && (StrAddr[2] == "41"))
                     {
-                        string[] StrAddr = parser[cntPos].Split(',');
-
-                        if ((StrAddr[1] == "1040") && (StrAddr[2] == "41"))
+                        byte[] data = new byte[Marshal.SizeOf(typeof(VersionSect))];
+                        for (int i = 0; i < data.Length; i++)
                         {
-                            byte[] data = new byte[Marshal.SizeOf(typeof(VersionSect))];
-                            for (int i = 0; i < data.Length; i++)
-                            {
-                                data[i] = Convert.ToByte(StrAddr[3].Substring(i * 2, 2), 16);
-                            }
-
-                            GCHandle handle = GCHandle.Alloc(data, GCHandleType.Pinned);
-                            try
-                            {
-                                ResuVersion = (VersionSect)Marshal.PtrToStructure(handle.AddrOfPinnedObject(), typeof(VersionSect));
-                            }
-                            finally
-                            {
-                                handle.Free();
-                            }
-
-                            answered = true;
+                            data[i] = Convert.ToByte(StrAddr[3].Substring(i * 2, 2), 16);
                         }
+
+                        GCHandle handle = GCHandle.Alloc(data, GCHandleType.Pinned);
+                        try
+                        {
+                            ResuVersion = (VersionSect)Marshal.PtrToStructure(handle.AddrOfPinnedObject(), typeof(VersionSect));
+                        }
+                        finally
+                        {
+                            handle.Free();
+                        }
+
+                        answered = true;
                     }
                 }
             }
