@@ -66,6 +66,9 @@ namespace _SectConfMain
         public bool ResuGetVersion;
         CMensajesFP.Mensaje msg;
         public bool ResuSyncro;
+        // Read by MainForm, which opens this screen as Cliente; nothing here asks for a licence,
+        // so it stays false.
+        public bool ResuCreateLicense;
         string StrMap = string.Empty;
         string StrFlow = string.Empty;
         string strActivate = string.Empty;
@@ -125,6 +128,11 @@ namespace _SectConfMain
                     ((TeclaConfIbTd)Ctrl).Idioma = BackInfoSect.Idioma;
                 if (Ctrl is TeclaConfIbTdCo)
                     ((TeclaConfIbTdCo)Ctrl).Idioma = BackInfoSect.Idioma;
+            }
+            foreach (Control Ctrl in pV2Paramet.Controls)
+            {
+                if (Ctrl is TeclaConfIbTd)
+                    ((TeclaConfIbTd)Ctrl).Idioma = BackInfoSect.Idioma;
             }
             // Runs last because it uses the localized strings loaded above.
             SchangeParameters();

@@ -1,0 +1,248 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using _BackInfoSect;
+using _ControlCorteSections;
+using _FuncionesRS232;
+using _GestionWorksSectEx;
+using _Gps;
+using _MapJob;
+using _SectClassAux;
+using Microsoft.Win32;
+using Xunit;
+using static Terminal.Tests.MainFormHarness;
+
+namespace Terminal.Tests
+{
+    /// <summary>
+    /// The main screen's jobs, driven as a user does: keys pressed, the form's timer let run,
+    /// its modal dialogs answered. All but the start begin behind the licence check.
+    /// </summary>
+    public class MainFormTests : IDisposable
+    {
+        readonly string works = Path.Combine(Path.GetDirectoryName(typeof(MainForm).Assembly.Location), "MyWorks");
+        MainForm form;
+        string log;
+
+        readonly Action restore = Snapshot();
+
+        public MainFormTests()
+        {
+            if (Directory.Exists(works))
+            {
+                Directory.Delete(works, true);
+            }
+            Directory.CreateDirectory(works);
+        }
+
+        public void Dispose()
+        {
+            if (form != null)
+            {
+                Close(form);
+            }
+            if (log != null)
+            {
+                File.Delete(log);
+            }
+            Directory.Delete(works, true);
+            restore();
+            Assert.True(Unanswered.Count == 0, string.Join("|", Unanswered));
+        }
+
+        /// <summary>The screen with the simulator's log as its antenna, showing a fix.</summary>
+        void BuildOnSimulator(double[][] track, Action<MainForm> settings = null)
+        {
+            log = WriteSimulatorFile(1, track);
+            form = Build(f =>
+            {
+                BackInfoSect.TypeAntena = 5;
+                if (settings != null)
+                {
+                    settings(f);
+                }
+            });
+            Assert.True(Dialogs.Pump(() => ((MainForm.ClockState)Get(form, "clockState")).IsActive));
+        }
+
+        /// <summary>Play with no job open: a new one is started (its question answered yes).</summary>
+        void PlayNewJob()
+        {
+            var titles = Dialogs.Run(() => Press(Key<Control>(form, "modeKey")), f => DialogResult.Yes);
+            Assert.Equal(new[] { "16" }, titles);
+            Assert.True(MainForm.GlobalState.IsBusy);
+        }
+
+        static void Wait(int milliseconds)
+        {
+            int end = Environment.TickCount + milliseconds;
+            Dialogs.Pump(() => Environment.TickCount > end, milliseconds + 1000);
+        }
+
+        static DialogResult Type(Form dialog, params string[] keys)
+        {
+            foreach (string key in keys)
+            {
+                dialog.Controls.OfType<Button>().First(b => b.Text == key || b.Name == key).PerformClick();
+            }
+            return DialogResult.OK;
+        }
+
+        [Fact]
+        public void StartRefusesWithoutALicenceAndEnds()
+        {
+            TestRegistry.Clear();
+            bool ended = false;
+            var titles = Dialogs.Run(() =>
+            {
+                typeof(MainForm).Assembly.EntryPoint.Invoke(null, null);
+                ended = true;
+            });
+            Assert.True(ended);
+            // first-run notices, "no SD card", then the storage device picker
+            Assert.Equal(new[] { "13", "DSK" }, titles.Skip(titles.Count - 2));
+            Assert.Empty(Application.OpenForms.Cast<Form>());
+            Assert.NotNull(Registry.Users.OpenSubKey("Software\\CM4\\CONTROL-VRI").GetValue("DSKv3"));
+        }
+
+        [Fact]
+        public void PlayAndStopWithTheSimulatorRecordAnArea()
+        {
+            BuildOnSimulator(North(400));
+            PlayNewJob();
+            Assert.Equal("WORK00", BackInfoSect.FileToJob);
+            Assert.True(Dialogs.Pump(() => MapJob.Hectareas > 0, 15000));
+
+            Press(Key<Control>(form, "modeKey"));
+            Assert.False(MainForm.GlobalState.IsBusy);
+            float area = MapJob.Hectareas;
+            Wait(1500);
+            Assert.Equal(area, MapJob.Hectareas);
+        }
+
+        [Fact]
+        public void ANewJobSavedClosedAndLoadedAgainHasTheSameArea()
+        {
+            BuildOnSimulator(North(400));
+            Control jobKey = Key<Control>(form, "guideKey");
+            Dialogs.Run(() => Press(jobKey), f => f is GestionWorksSectEx ? Type(f, "keyNewJob") : DialogResult.OK);
+            Assert.Equal("WORK00", BackInfoSect.FileToJob);
+            Assert.True(MainForm.GlobalState.IsFailed);
+
+            Press(Key<Control>(form, "modeKey"));
+            Assert.True(Dialogs.Pump(() => MapJob.Hectareas > 0, 7000));
+            Press(Key<Control>(form, "modeKey"));
+            Wait(1100);
+            float area = MapJob.Hectareas;
+            // save (and stay)
+            Assert.Equal(new[] { "58" }, Dialogs.Run(() => Press(Key<Control>(form, "simpleKey2")), f => DialogResult.No));
+            Assert.True(File.Exists(Path.Combine(works, "WORK00.shp")));
+
+            float whileClosed = -1;
+            Dialogs.Run(() => Press(jobKey), f =>
+            {
+                if (!(f is GestionWorksSectEx))
+                {
+                    return DialogResult.OK;
+                }
+                whileClosed = MapJob.Hectareas;
+                ListBox jobs = (ListBox)f.Controls.Find("listJobs", false)[0];
+                jobs.SelectedItem = "WORK00";
+                return Type(f, "keyLoadJob");
+            });
+            Assert.Equal(0, whileClosed);
+            Assert.True(MainForm.GlobalState.IsFailed);
+            // the area shown is refreshed every 5 s
+            Assert.True(Dialogs.Pump(() => MapJob.Hectareas > 0, 7000));
+            Assert.Equal(area, MapJob.Hectareas, 0);
+        }
+
+        [Fact]
+        public void AnABLineMovesTheLightBar()
+        {
+            // 80 fixes north, then 3 m to the east
+            double[][] track = North(80).Concat(North(200, 3).Skip(80)).ToArray();
+            BuildOnSimulator(track, f => BackInfoSect.TypeOfGuie = TypesPoint.TypeCuves.LINE_AB);
+            ControlBarLight.ControlBarLight bar = Key<ControlBarLight.ControlBarLight>(form, "controlBar");
+            Control guideKey = Key<Control>(form, "backgroundPanel");
+            PlayNewJob();
+
+            Assert.True(Dialogs.Pump(() => Gps.SimulatorMsnCount >= 10));
+            Press(guideKey);
+            Assert.True(Dialogs.Pump(() => Gps.SimulatorMsnCount >= 40));
+            Press(guideKey);
+            Assert.True(_Curvas.CurvaClass.IsLineABLoad());
+            Assert.True(Dialogs.Pump(() => Gps.SimulatorMsnCount >= 60));
+            Wait(600);
+            Assert.InRange(bar.Distancia, -0.5, 0.5);
+
+            Assert.True(Dialogs.Pump(() => Gps.SimulatorMsnCount >= 110, 15000));
+            Wait(600);
+            Assert.InRange(Math.Abs(bar.Distancia), 2.5, 3.5);
+        }
+
+        [Fact]
+        public void AManualDoseEntryChangesTheSetpoint()
+        {
+            BuildOnSimulator(North(400));
+            PlayNewJob();
+            _TeclaFP.TeclaFP doseKey = Key<_TeclaFP.TeclaFP>(form, "displayKey");
+            var titles = Dialogs.Run(() => Hold(doseKey, (int)doseKey.TimerSetMs + 1200), f => Type(f, "C", "1", "5", "0", "OK"));
+            Assert.Single(titles);
+            Assert.Equal(ModeConsigna.Manual, BackInfoSect.VariModeConsigna);
+            Assert.True(Dialogs.Pump(() => MainForm.GlobalState.Offset == 150f));
+        }
+
+        [Fact]
+        public void TheSectionStripSendsItsFramesToTheModule()
+        {
+            using (PtyPair pty = new PtyPair())
+            {
+                form = Build(f =>
+                {
+                    BackInfoSect.VariModeWorkSystem = ModeWorkSystem.ModeWorkModulo04;
+                    BackInfoSect.PortModuleNumber = pty.ProgramEnd;
+                    _BackInfoSectSyncro.BackInfoSectSyncro sync = (_BackInfoSectSyncro.BackInfoSectSyncro)Get(f, "backInfoSync");
+                    sync.SectionsModeWork1 = SectionsModeWork.SECTION_SEND_MANUAL;
+                    Set(f, "backInfoSync", sync);
+                });
+                ControlCorteSections strip = Key<ControlCorteSections>(form, "sectionsControl");
+                using (var module = pty.OpenDevice())
+                {
+                    string received = string.Empty;
+                    Assert.True(Dialogs.Pump(() =>
+                    {
+                        received += module.BytesToRead > 0 ? module.ReadExisting() : string.Empty;
+                        return received.Contains("\n");
+                    }));
+                    string frame = received.Split('\n')[0].TrimEnd('\r');
+                    Assert.StartsWith("$RSMA1,", frame);
+                    Assert.Equal(CFuncionesRS232.ChecksumNMEAExtract(frame), Convert.ToByte(CFuncionesRS232.ChecksumNMEAGenerar(frame), 16));
+
+                    // the module's status line: regulator in auto, tank level 1000
+                    string status = "$PTDF,1023,41,02,25.00,150.00,03E8,*";
+                    module.Write(status + CFuncionesRS232.ChecksumNMEAGenerar(status) + "\r\n");
+                    Assert.True(Dialogs.Pump(() => strip.InfoModule.LevelTank == 1000));
+                    Assert.False(strip.StatusRs232.Fail);
+                    // the manual setpoint panel of a regulator in auto
+                    Assert.True(Dialogs.Pump(() => Key<Panel>(form, "consignaPanel").Visible));
+                }
+            }
+        }
+
+        [Fact]
+        public void SaveAndExitKeepsTheSettingsAndCloses()
+        {
+            form = Build();
+            Press(Key<Control>(form, "simpleKey3"));
+            double zoom = BackInfoSect.Zoom;
+            Assert.Equal(80 / 1.3, zoom, 3);
+            var titles = Dialogs.Run(() => Press(Key<Control>(form, "simpleKey2")), f => DialogResult.Yes);
+            Assert.Equal(new[] { "58" }, titles);
+            Assert.True(form.IsDisposed);
+            form = null;
+            Assert.Equal(zoom, Convert.ToDouble(Registry.Users.OpenSubKey("Software\\CM4\\CONTROL-VRI").GetValue("Zoomv3")), 3);
+        }
+    }
+}
