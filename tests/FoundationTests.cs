@@ -16,13 +16,10 @@ namespace Terminal.Tests
             TestRegistry.Clear();
             BackInfoSect.Zoom = 30;
             var titles = Dialogs.Run(BackInfoSect.GetInfoFromRegistry);
-            Assert.NotEmpty(titles); // the first-run notice
+            Assert.Single(titles); // the first-run notice, and no save error: the paths are not set yet
             Assert.Equal(650, BackInfoSect.Zoom); // factory value, not the field's start value
-            Assert.NotNull(Registry.Users.OpenSubKey("Software\\CM4\\CONTROL-VRI"));
+            Assert.NotNull(Registry.Users.OpenSubKey("Software\\CM4\\CONTROL-VRI").GetValue("FileToJobv3"));
 
-            BackInfoSect.PathRunApplication = "/run";
-            BackInfoSect.PathWorksJob = "/run/MyWorks";
-            BackInfoSect.PathWorksApp = "/run/WorksApp";
             BackInfoSect.Zoom = 70;
             BackInfoSect.PortModuleNumber = "/dev/ttyS7";
             BackInfoSect.VariModeWorkSystem = ModeWorkSystem.Mixto;

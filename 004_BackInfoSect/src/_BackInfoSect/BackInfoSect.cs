@@ -119,8 +119,8 @@ namespace _BackInfoSect
         /// <summary>
         /// Desde mi documents
         /// </summary>
-        public static string PathWorksJob;
-        public static string PathWorksApp;
+        public static string PathWorksJob = string.Empty;
+        public static string PathWorksApp = string.Empty;
         public static bool ToUpdateApplication = false;
 
         public static bool ToRunGpsCar = false;
@@ -140,7 +140,7 @@ namespace _BackInfoSect
         /// </summary>
         public static int CenterRotationImagesPorcentY = 75;
         
-        public static string PathRunApplication;
+        public static string PathRunApplication = string.Empty;
 
         public static bool EnableInfoFabricante = false;
         public static bool EnableKeyOtherConf = false;

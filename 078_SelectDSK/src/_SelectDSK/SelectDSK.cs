@@ -29,6 +29,7 @@ namespace _SelectDSK
             listDsk = new ListBox();
             listDsk.Name = "listDsk";
             listDsk.Font = new Font("Arial", 22F, FontStyle.Bold);
+            listDsk.BackColor = Color.White;
             listDsk.SetBounds(10, 10, 280, 300);
             listDsk.Items.AddRange(Devices);
             listDsk.SelectedIndex = Array.IndexOf(Devices, dsk);
@@ -41,6 +42,7 @@ namespace _SelectDSK
             keyOk.SetBounds(70, 320, 160, 70);
             keyOk.DialogResult = DialogResult.OK;
             Controls.Add(keyOk);
+            AcceptButton = keyOk;
         }
 
         public string ResuDSK
