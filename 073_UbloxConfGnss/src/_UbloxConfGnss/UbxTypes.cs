@@ -5,12 +5,8 @@ namespace _UbloxConfGnss
     /// </summary>
     public enum Clase : byte
     {
-        NAV = 0x01,
-        RXM = 0x02,
-        INF = 0x04,
         ACK = 0x05,
-        CFG = 0x06,
-        MON = 0x0A
+        CFG = 0x06
     }
 
     /// <summary>
@@ -19,7 +15,6 @@ namespace _UbloxConfGnss
     public enum ID : byte
     {
         ACK_NAK = 0x00,
-        ACK_ACK = 0x01,
         CFG_CFG = 0x09,
         CFG_GNSS = 0x3E
     }
