@@ -54,18 +54,7 @@ namespace _CPorts
             comboSpeed.SelectedItem = baud;
             Controls.Add(comboSpeed);
 
-            Button ok = new Button();
-            ok.Text = "OK";
-            ok.BackColor = Color.White;
-            ok.DialogResult = DialogResult.OK;
-            ok.SetBounds(60, 140, 120, 50);
-            Controls.Add(ok);
-            Button cancel = new Button();
-            cancel.Text = "X";
-            cancel.BackColor = Color.White;
-            cancel.DialogResult = DialogResult.Cancel;
-            cancel.SetBounds(220, 140, 120, 50);
-            Controls.Add(cancel);
+            DialogKeys.AddOkCancel(this, 140);
         }
 
         protected override void OnClosed(EventArgs e)

@@ -43,18 +43,7 @@ namespace _SelectAntenna
             }
             Controls.Add(listTypes);
 
-            Button ok = new Button();
-            ok.Text = "OK";
-            ok.BackColor = Color.White;
-            ok.DialogResult = DialogResult.OK;
-            ok.SetBounds(60, 340, 120, 50);
-            Controls.Add(ok);
-            Button cancel = new Button();
-            cancel.Text = "X";
-            cancel.BackColor = Color.White;
-            cancel.DialogResult = DialogResult.Cancel;
-            cancel.SetBounds(220, 340, 120, 50);
-            Controls.Add(cancel);
+            DialogKeys.AddOkCancel(this, 340);
         }
 
         public int TypeAntena

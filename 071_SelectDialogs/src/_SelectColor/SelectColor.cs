@@ -46,18 +46,7 @@ namespace _SelectColor
             Controls.Add(sample);
             Bar_ValueChanged(null, EventArgs.Empty);
 
-            Button ok = new Button();
-            ok.Text = "OK";
-            ok.BackColor = Color.White;
-            ok.DialogResult = DialogResult.OK;
-            ok.SetBounds(60, 240, 120, 50);
-            Controls.Add(ok);
-            Button cancel = new Button();
-            cancel.Text = "X";
-            cancel.BackColor = Color.White;
-            cancel.DialogResult = DialogResult.Cancel;
-            cancel.SetBounds(220, 240, 120, 50);
-            Controls.Add(cancel);
+            DialogKeys.AddOkCancel(this, 240);
         }
 
         private void Bar_ValueChanged(object sender, EventArgs e)
