@@ -15,6 +15,9 @@ namespace _OtherConfigurationsSect
     /// </summary>
     public class ConfigurationMain : Form
     {
+        private TeclaConfIbTd teclaFabricante;
+        private TeclaConfIbTd teclaOffset;
+        private TeclaConfIbTd teclaTool;
         private TeclaFPSimple teclaSalir;
 
         public ConfigurationMain()
@@ -25,9 +28,9 @@ namespace _OtherConfigurationsSect
             FormBorderStyle = FormBorderStyle.FixedDialog;
             StartPosition = FormStartPosition.CenterScreen;
             Text = "Menu config";
-            Tecla(3, 446, "", Fabricante_Click);
-            Tecla(199, -1, "offset", Offset_Click);
-            Tecla(395, 80, "tool", Tool_Click);
+            teclaFabricante = Tecla(3, 446, "", Fabricante_Click);
+            teclaOffset = Tecla(199, -1, "offset", Offset_Click);
+            teclaTool = Tecla(395, 80, "tool", Tool_Click);
             teclaSalir = new TeclaFPSimple();
             teclaSalir.BackColor = Color.FromArgb(255, 255, 192);
             teclaSalir.Location = new Point(3, 125);
@@ -35,7 +38,7 @@ namespace _OtherConfigurationsSect
             Controls.Add(teclaSalir);
         }
 
-        private void Tecla(int left, int titleNum, string titleText, EventHandler click)
+        private TeclaConfIbTd Tecla(int left, int titleNum, string titleText, EventHandler click)
         {
             TeclaConfIbTd tecla = new TeclaConfIbTd();
             tecla.BackColor = Color.FromArgb(255, 255, 192);
@@ -46,6 +49,7 @@ namespace _OtherConfigurationsSect
             tecla.Idioma = BackInfoSect.Idioma;
             tecla.Click += click;
             Controls.Add(tecla);
+            return tecla;
         }
 
         private void Fabricante_Click(object sender, EventArgs e)
