@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
-using System.Globalization;
 using System.Windows.Forms;
+using _CargarNum;
 using _GetStringIdioma;
 
 namespace _TeclaConfIbTd
@@ -83,11 +83,12 @@ namespace _TeclaConfIbTd
         /// </summary>
         public bool EditNumber(string title, string currentValue)
         {
-            using (TecladoNum teclado = new TecladoNum(title, currentValue))
+            using (CargarNum teclado = new CargarNum(title, currentValue))
             {
-                if (teclado.ShowDialog() == DialogResult.OK)
+                teclado.ShowDialog();
+                if (teclado.Resu)
                 {
-                    Dato = teclado.Valor;
+                    Dato = teclado.ResuValue;
                     return true;
                 }
             }
@@ -138,86 +139,6 @@ namespace _TeclaConfIbTd
             using (SolidBrush brush = new SolidBrush(color))
             {
                 g.DrawString(text, font, brush, (Width - width) / 2, y);
-            }
-        }
-    }
-
-    /// <summary>
-    /// Numeric keypad: digits, the decimal separator of the current culture, sign, delete and
-    /// clear, OK and cancel. Valor holds the typed text.
-    /// </summary>
-    internal class TecladoNum : Form
-    {
-        private TextBox display;
-
-        public TecladoNum(string title, string currentValue)
-        {
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterScreen;
-            ControlBox = false;
-            BackColor = Color.Navy;
-            ClientSize = new Size(300, 400);
-            Text = title;
-            display = new TextBox();
-            display.Font = new Font("Arial", 24F, FontStyle.Bold);
-            display.TextAlign = HorizontalAlignment.Right;
-            display.SetBounds(10, 10, 280, 50);
-            display.Text = currentValue;
-            Controls.Add(display);
-            string[] keys = { "7", "8", "9", "4", "5", "6", "1", "2", "3",
-                              "-", "0", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator, "C", "<" };
-            for (int i = 0; i < keys.Length; i++)
-            {
-                Button key = new Button();
-                key.Text = keys[i];
-                key.Font = new Font("Arial", 18F, FontStyle.Bold);
-                key.BackColor = Color.White;
-                key.SetBounds(10 + (i % 3) * 95, 70 + (i / 3) * 55, 90, 50);
-                key.Click += new EventHandler(Key_Click);
-                Controls.Add(key);
-            }
-            Button ok = new Button();
-            ok.Text = "OK";
-            ok.BackColor = Color.White;
-            ok.DialogResult = DialogResult.OK;
-            ok.SetBounds(105, 345, 90, 50);
-            Controls.Add(ok);
-            Button cancel = new Button();
-            cancel.Text = "X";
-            cancel.BackColor = Color.White;
-            cancel.DialogResult = DialogResult.Cancel;
-            cancel.SetBounds(200, 345, 90, 50);
-            Controls.Add(cancel);
-            AcceptButton = ok;
-            CancelButton = cancel;
-        }
-
-        public string Valor
-        {
-            get { return display.Text; }
-        }
-
-        private void Key_Click(object sender, EventArgs e)
-        {
-            string key = ((Button)sender).Text;
-            if (key == "C")
-            {
-                display.Text = "";
-            }
-            else if (key == "<")
-            {
-                if (display.Text.Length > 0)
-                {
-                    display.Text = display.Text.Substring(0, display.Text.Length - 1);
-                }
-            }
-            else if (key == "-")
-            {
-                display.Text = display.Text.StartsWith("-") ? display.Text.Substring(1) : "-" + display.Text;
-            }
-            else
-            {
-                display.Text += key;
             }
         }
     }
