@@ -215,15 +215,15 @@ public sealed partial class MainForm : Form
     private string GetNextJobFileName()
     {
         // generar un nuevo nombre de archivo
-        // WORK00.shp
-        // WORK01.shp
+        // WORK00.JOB
+        // WORK01.JOB
         string tmp = "WORK00.JOB";
         bool StateFile = true;
         int i = 0;
         while (StateFile)
         {
             tmp = "WORK" + i.ToString("00");
-            if (!System.IO.File.Exists(BackInfoSect.PathWorksJob + @"\" + tmp + ".shp") == true)
+            if (!System.IO.File.Exists(BackInfoSect.PathWorksJob + @"\" + tmp + ".JOB") == true)
             {
                 break;
             }
