@@ -1576,7 +1576,6 @@ public sealed partial class MainForm : Form
         // Closed is raised only after the form has closed, so OnIdleEvent can no longer cancel the
         // close.
         this.Closed += new System.EventHandler(this.OnIdleEvent);
-        this.Load += new System.EventHandler(this.OnFormLoad);
         // Form-level MouseDown and MouseMove fire only over bare form area. Presses and moves over
         // a child control go to that child, so these handlers never see touches on keys or panels.
         this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.HandleGuideAreaClick);
