@@ -1,13 +1,12 @@
 // Stand-in for the OpenGL ES renderer of the device (namespace _OpenGL, class OpenGl): the map
 // view's camera, model view and polygon fill. It keeps the values it is given and draws nothing.
-// Partial, so another stand-in file can add a drawing primitive.
 using System.Drawing;
 using System.Windows.Forms;
 using TypesPoint;
 
 namespace _OpenGL
 {
-    public static partial class OpenGl
+    public static class OpenGl
     {
         public static float OffsetMachineY;
         public static Rectangle Pantalla;
