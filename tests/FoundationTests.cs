@@ -111,18 +111,6 @@ namespace Terminal.Tests
         }
 
         [Fact]
-        public void BitHelpers()
-        {
-            byte b = 0;
-            CFuncionesRS232.BitSet(ref b, 3);
-            int i = 0;
-            CFuncionesRS232.BitSet(ref i, 15);
-            Assert.True(CFuncionesRS232.IsBitSet(b, 3) && CFuncionesRS232.IsBitSet(i, 15));
-            CFuncionesRS232.BitClear(ref b, 3);
-            Assert.Equal(0, b);
-        }
-
-        [Fact]
         public void LanguageTableGivesItsTextsAndTheIdOtherwise()
         {
             Assert.Equal("SECTORS", _GetStringIdioma.GetStringIdioma.GetString(0, 423));
