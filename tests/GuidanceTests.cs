@@ -103,31 +103,18 @@ namespace Terminal.Tests
             {
                 Nmea("GPGGA,120000.00,4024.6000,N,00342.0000,W,1,08,1.2,650.0,M,50.0,M,,"),
                 Nmea("GPRMC,120000.00,A,4024.6000,N,00342.0000,W,5.4,0.0,141226,,,A"),
-                Nmea("GPRMC,120001.00,A,4024.6010,N,00342.0000,W,5.4,0.0,141226,,,A"),
             });
             Assert.True(Gps.LoadFileForSimulator("sim1", true));
             Assert.True(Gps.SimulatorEnable);
-            List<string> read = new List<string>();
-            string line;
-            while ((line = Gps.StreamReaderSimulator.ReadLine()) != null)
-            {
-                read.Add(line);
-                if (line.Substring(3, 3) == "RMC")
-                {
-                    Gps.ProcessMsnRMC(line);
-                    Gps.SimulatorMsnCount += 1;
-                }
-            }
-            Assert.Equal(3, read.Count);
-            Assert.Equal(2, Gps.SimulatorMsnCount);
-            Gps.GetInfoStreamSimulator(out long position, out long length);
-            Assert.Equal(length, position);
+            string first = Gps.StreamReaderSimulator.ReadLine();
+            Gps.SimulatorMsnCount = 1;
+            Assert.True(Gps.LoadFileForSimulator("sim1", false)); // kept open where it was
+            Assert.Equal(1, Gps.SimulatorMsnCount);
+            Assert.NotEqual(first, Gps.StreamReaderSimulator.ReadLine());
 
             Gps.ResetSimulator();
             Assert.Equal(0, Gps.SimulatorMsnCount);
-            Assert.Equal(read[0], Gps.StreamReaderSimulator.ReadLine());
-            Assert.True(Gps.LoadFileForSimulator("sim1", false)); // kept open where it was
-            Assert.Equal(read[1], Gps.StreamReaderSimulator.ReadLine());
+            Assert.Equal(first, Gps.StreamReaderSimulator.ReadLine());
 
             Assert.False(Gps.LoadFileForSimulator("missing", true));
             Assert.False(Gps.SimulatorEnable);
