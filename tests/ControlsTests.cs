@@ -194,6 +194,7 @@ namespace Terminal.Tests
         [Fact]
         public void SectionStripTalksToTheModuleOverItsSerialLine()
         {
+            ControlCorteSections.Fail.SectionFail = 0; // the fail flags are static
             using (var pty = new PtyPair())
             {
                 var strip = new ControlCorteSections { UCountSections = 4, UModeWork = SectionsModeWork.ManualSimple, UEnableModulo = true };
@@ -231,7 +232,7 @@ namespace Terminal.Tests
                     answer("$PTDF,1027,41,01,00,00,00,*00\r\n" + Status("$PTDF,1023,41,07,25.00,150.00,03E8,"), () => events.Count == 3);
                     Assert.Equal(new[] { "play", "reg", "sect" }, events);
                     Assert.False(strip.StatusRs232.Fail);
-                    Assert.False(ControlCorteSections.Fail.FlagSection);
+                    Assert.Equal(0, ControlCorteSections.Fail.SectionFail);
                     Assert.Equal(25f, strip.InfoModule.LxM);
                     Assert.Equal(1000, strip.InfoModule.LevelTank);
 
