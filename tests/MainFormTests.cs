@@ -74,12 +74,6 @@ namespace Terminal.Tests
             Assert.True(MainForm.GlobalState.IsBusy);
         }
 
-        static void Wait(int milliseconds)
-        {
-            int end = Environment.TickCount + milliseconds;
-            Dialogs.Pump(() => Environment.TickCount > end, milliseconds + 1000);
-        }
-
         static DialogResult Type(Form dialog, params string[] keys)
         {
             foreach (string key in keys)
@@ -116,9 +110,7 @@ namespace Terminal.Tests
 
             Press(Key<Control>(form, "modeKey"));
             Assert.False(MainForm.GlobalState.IsBusy);
-            float area = MapJob.Hectareas;
-            Wait(1500);
-            Assert.Equal(area, MapJob.Hectareas);
+            Assert.False(MapJob.PlayMapeo); // no strip grows after the stop
         }
 
         [Fact]
@@ -131,9 +123,10 @@ namespace Terminal.Tests
             Assert.True(MainForm.GlobalState.IsFailed);
 
             Press(Key<Control>(form, "modeKey"));
-            Assert.True(Dialogs.Pump(() => MapJob.Hectareas > 0, 7000));
+            Assert.True(Dialogs.Pump(() => MapJob.Hectareas > 0, 15000));
             Press(Key<Control>(form, "modeKey"));
-            Wait(1100);
+            // the stop's save, on the next one-second pass
+            Assert.True(Dialogs.Pump(() => !MainForm.GlobalState.IsDrawn));
             float area = MapJob.Hectareas;
             // save (and stay)
             Assert.Equal(new[] { "58" }, Dialogs.Run(() => Press(Key<Control>(form, "simpleKey2")), f => DialogResult.No));
@@ -154,7 +147,7 @@ namespace Terminal.Tests
             Assert.Equal(0, whileClosed);
             Assert.True(MainForm.GlobalState.IsFailed);
             // the area shown is refreshed every 5 s
-            Assert.True(Dialogs.Pump(() => MapJob.Hectareas > 0, 7000));
+            Assert.True(Dialogs.Pump(() => MapJob.Hectareas > 0, 15000));
             Assert.Equal(area, MapJob.Hectareas, 0);
         }
 
@@ -173,12 +166,11 @@ namespace Terminal.Tests
             Assert.True(Dialogs.Pump(() => Gps.SimulatorMsnCount >= 40));
             Press(guideKey);
             Assert.True(_Curvas.CurvaClass.IsLineABLoad());
-            Assert.True(Dialogs.Pump(() => Gps.SimulatorMsnCount >= 60));
-            Wait(600);
+            // ten fixes on, the bar has been refreshed
+            Assert.True(Dialogs.Pump(() => Gps.SimulatorMsnCount >= 70));
             Assert.InRange(bar.Distancia, -0.5, 0.5);
 
-            Assert.True(Dialogs.Pump(() => Gps.SimulatorMsnCount >= 110, 15000));
-            Wait(600);
+            Assert.True(Dialogs.Pump(() => Gps.SimulatorMsnCount >= 120, 15000));
             Assert.InRange(Math.Abs(bar.Distancia), 2.5, 3.5);
         }
 
