@@ -187,6 +187,20 @@ namespace Terminal.Tests
         }
 
         [Fact]
+        public void ManualSpeedModeTakesTheSpeedFromItsKeys()
+        {
+            form = Build(f => BackInfoSect.SpeedManualEnableFuntion = true);
+            _TeclaFP.TeclaFP speedKey = Key<_TeclaFP.TeclaFP>(form, "keyFpMain");
+            Assert.Equal(new[] { "58" }, Dialogs.Run(() => Hold(speedKey, (int)speedKey.TimerSetMs + 1200)));
+            Assert.True(BackInfoSect.SpeedManualMode);
+            float speed = BackInfoSect.SpeedManualValue;
+            Press(Key<Control>(form, "simpleKey16"));
+            Press(Key<Control>(form, "simpleKey16"));
+            Press(Key<Control>(form, "simpleKey15"));
+            Assert.True(Dialogs.Pump(() => MainForm.GlobalState.Speed == speed + 0.5f));
+        }
+
+        [Fact]
         public void TheSectionStripSendsItsFramesToTheModule()
         {
             using (PtyPair pty = new PtyPair())
