@@ -207,7 +207,13 @@ namespace Terminal.Tests
                 Assert.True(strip.OpenPort());
                 using (var module = pty.OpenDevice())
                 {
-                    Func<string> frame = () => module.ReadLine().TrimEnd('\r');
+                    // Frames sent before the last answer was taken may still be on their way: skip them.
+                    Func<string, string> frame = command =>
+                    {
+                        string line;
+                        do { line = module.ReadLine().TrimEnd('\r'); } while (!line.StartsWith(command));
+                        return line;
+                    };
                     // The module answers; the strip's sends read what waits until the answer is taken.
                     Action<string, Func<bool>> answer = (line, taken) =>
                     {
@@ -224,7 +230,7 @@ namespace Terminal.Tests
                     Down(strip.ListSections[0]);
                     Down(strip.ListSections[2]);
                     strip.SendMsnToSyncroManual(true, false, false, 12.5f, 150f);
-                    string manual = frame();
+                    string manual = frame("$RSMA1");
                     Assert.StartsWith("$RSMA1,01,12.5,150.00,0005,", manual);
                     Assert.True(Valid(manual));
 
@@ -243,14 +249,14 @@ namespace Terminal.Tests
                     // More virtual sections than tiles: the extra ones are left out.
                     strip.UModeWork = SectionsModeWork.AutoSimple;
                     strip.SendMsnToSyncroAuto(true, false, false, 8f, 100f, new[] { true, false, true, true, true, true });
-                    string auto = frame();
+                    string auto = frame("$RSAU1");
                     Assert.StartsWith("$RSAU1,01,8.0,100.00,800D,", auto);
                     Assert.True(Valid(auto));
 
                     strip.UModeWork = SectionsModeWork.Calibration;
                     Down(strip.ListSections[1]);
                     strip.SendMsnTest(true, false, false, false, 8, 100, 100);
-                    string test = frame();
+                    string test = frame("$TSTC1");
                     Assert.StartsWith("$TSTC1,64,00,L,L,L,L,L,", test);
                     Assert.True(Valid(test));
 
