@@ -136,7 +136,7 @@ namespace Terminal.Tests
         }
 
         [Fact]
-        public void FabricanteStoresTimersInStepsOf50AndTheColour()
+        public void FabricanteStoresTimersInStepsOf50TheColourAndTheManualSpeedSwitch()
         {
             FirstRun();
             Fabricante fabricante = Open(() => new Fabricante());
@@ -151,11 +151,14 @@ namespace Terminal.Tests
                 bars[2].Value = 30;
                 return DialogResult.OK;
             });
+            Tap(fabricante, "VelocidadManual");
             Tap(fabricante, "SalirTecla");
 
             BackInfoSect.TimerBar = 0;
+            BackInfoSect.SpeedManualEnableFuntion = false;
             Dialogs.Run(BackInfoSect.GetInfoFromRegistry);
             Assert.Equal(3, BackInfoSect.TimerBar);
+            Assert.True(BackInfoSect.SpeedManualEnableFuntion);
             Assert.Equal("10-20-30", BackInfoSect.ColorNoZolapado);
         }
 

@@ -434,6 +434,7 @@ namespace _BackInfoSect
                 
                 SpeedManualMode = Convert.ToBoolean(_RegistryRoot.GetValue("SpeedManualModev3"));
                 SpeedManualValue = Convert.ToSingle(_RegistryRoot.GetValue("SpeedManualValuev3"));
+                SpeedManualEnableFuntion = Convert.ToBoolean(_RegistryRoot.GetValue("SpeedManualEnableFuntionv3"));
         
                 AlarmEnableSirena = Convert.ToBoolean(_RegistryRoot.GetValue("AlarmEnableSirenav3"));
                 AlarmSonoraTimerEnable = Convert.ToInt32(_RegistryRoot.GetValue("AlarmSonoraTimerEnablev3"));
@@ -994,6 +995,7 @@ namespace _BackInfoSect
 
                 _RegistryRoot.SetValue("SpeedManualModev3", Convert.ToString(SpeedManualMode));
                 _RegistryRoot.SetValue("SpeedManualValuev3", Convert.ToString(SpeedManualValue));
+                _RegistryRoot.SetValue("SpeedManualEnableFuntionv3", Convert.ToString(SpeedManualEnableFuntion));
                 _RegistryRoot.SetValue("AlarmEnableSirenav3", Convert.ToString(AlarmEnableSirena));
                 _RegistryRoot.SetValue("AlarmSonoraTimerEnablev3", Convert.ToString(AlarmSonoraTimerEnable));
                 
@@ -1284,6 +1286,7 @@ namespace _BackInfoSect
             
             SpeedManualMode = false ;
             SpeedManualValue = 10;
+            SpeedManualEnableFuntion = false;
 
             AlarmEnableSirena = true ;
             AlarmSonoraTimerEnable = 6;
