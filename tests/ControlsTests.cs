@@ -214,13 +214,13 @@ namespace Terminal.Tests
                         do { line = module.ReadLine().TrimEnd('\r'); } while (!line.StartsWith(command));
                         return line;
                     };
-                    // The module answers; the strip's sends read what waits until the answer is taken.
+                    // The module answers; the strip reads what waits, as the main timer has it, until the answer is taken.
                     Action<string, Func<bool>> answer = (line, taken) =>
                     {
                         module.Write(line);
                         Assert.True(Dialogs.Pump(() =>
                         {
-                            strip.SendMsnToSyncroManual(true, false, false, 12.5f, 150f);
+                            strip.ReadPort();
                             if (strip.StatusRs232.NewMsn) strip.ProccesMsnReceived();
                             return taken();
                         }));

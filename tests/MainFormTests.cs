@@ -233,6 +233,14 @@ namespace Terminal.Tests
                     Assert.False(strip.StatusRs232.Fail);
                     // the manual setpoint panel of a regulator in auto
                     Assert.True(Dialogs.Pump(() => Key<Panel>(form, "consignaPanel").Visible));
+
+                    // sections off: nothing is sent, and the module's status line is still taken in
+                    _BackInfoSectSyncro.BackInfoSectSyncro off = (_BackInfoSectSyncro.BackInfoSectSyncro)Get(form, "backInfoSync");
+                    off.SectionsModeWork1 = SectionsModeWork.Off;
+                    Set(form, "backInfoSync", off);
+                    status = "$PTDF,1023,41,02,25.00,150.00,01F4,*";
+                    module.Write(status + CFuncionesRS232.ChecksumNMEAGenerar(status) + "\r\n");
+                    Assert.True(Dialogs.Pump(() => strip.InfoModule.LevelTank == 500));
                 }
             }
         }

@@ -482,11 +482,18 @@ namespace _ControlCorteSections
             return (serialPort1.IsOpen);
         }
 
+        /// <summary>
+        /// SerialPort raises no DataReceived under Mono: the main timer calls this on every pass,
+        /// so the handler reads what the module sent in every section mode.
+        /// </summary>
+        public void ReadPort()
+        {
+            if (serialPort1.IsOpen && serialPort1.BytesToRead > 0) serialPort1_DataReceived(serialPort1, null);
+        }
+
 
         public void SendMsnToSyncroAuto(bool Play, bool KeyUpReg, bool KeyDownReg, float Speed, float SetpointLxHa, bool[] Valvules)
         {
-            // SerialPort raises no DataReceived under Mono: the periodic sends read what waits.
-            if (serialPort1.IsOpen && serialPort1.BytesToRead > 0) serialPort1_DataReceived(serialPort1, null);
             string str = string.Empty;
 
             byte bit = 0;
@@ -547,7 +554,6 @@ namespace _ControlCorteSections
 
         public void SendMsnToSyncroManual(bool Play, bool KeyUpReg, bool KeyDownReg, float Speed, float SetpointLxHa)
         {
-            if (serialPort1.IsOpen && serialPort1.BytesToRead > 0) serialPort1_DataReceived(serialPort1, null);
             string str = string.Empty;
 
             byte bit = 0;
@@ -605,7 +611,6 @@ namespace _ControlCorteSections
 
         public void SendMsnTest(bool Play, bool KeyUpReg, bool KeyDownReg, bool ModoReg, int Speed, int SetpointLxHa, byte Power)
         {
-            if (serialPort1.IsOpen && serialPort1.BytesToRead > 0) serialPort1_DataReceived(serialPort1, null);
             string str;
 
             int bit16 = 0;

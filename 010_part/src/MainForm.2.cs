@@ -37,6 +37,7 @@ public sealed partial class MainForm : Form
 			{
 				this.OnSerialDataReceived(this.antennaPort, null);
 			}
+			this.sectionsControl.ReadPort();
 			this.lastSectionIndex++;
 			if (this.lastSectionIndex >= BackInfoSect.TimerRMCandVTG)
 			{
