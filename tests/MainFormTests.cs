@@ -132,6 +132,21 @@ namespace Terminal.Tests
             Assert.Equal(new[] { "58" }, Dialogs.Run(() => Press(Key<Control>(form, "simpleKey2")), f => DialogResult.No));
             Assert.True(File.Exists(Path.Combine(works, "WORK00.shp")));
 
+            // a new job under the used name is refused: no job opens and its log stays
+            long csv = new FileInfo(Path.Combine(works, "WORK00.csv")).Length;
+            var refused = Dialogs.Run(() => Press(jobKey), f =>
+            {
+                if (!(f is GestionWorksSectEx))
+                {
+                    return DialogResult.OK;
+                }
+                f.Controls.Find("textNewJob", false)[0].Text = "WORK00";
+                return Type(f, "keyNewJob");
+            });
+            Assert.Contains("Nombre del Archivo", refused);
+            Assert.False(MainForm.GlobalState.IsFailed);
+            Assert.Equal(csv, new FileInfo(Path.Combine(works, "WORK00.csv")).Length);
+
             float whileClosed = -1;
             Dialogs.Run(() => Press(jobKey), f =>
             {

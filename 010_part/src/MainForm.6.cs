@@ -132,7 +132,10 @@ public sealed partial class MainForm : Form
         _BackInfoSect.BackInfoSect.FileToJob = fileName;
         // The reference point is set first because CreateNewWork receives PointReferenceGrade.
         _Gps.Gps.SetPointReference();
-        _MapJob.MapJob.CreateNewWork(_BackInfoSect.BackInfoSect.FileToJob, _Gps.Gps.PointReferenceGrade);
+        if (!_MapJob.MapJob.CreateNewWork(_BackInfoSect.BackInfoSect.FileToJob, _Gps.Gps.PointReferenceGrade))
+        {
+            return;
+        }
         CurvaClass.CreateNewWork(_BackInfoSect.BackInfoSect.FileToJob);
         Bandera.CreateNewWork(_BackInfoSect.BackInfoSect.FileToJob);
         _Malla.Malla.CheckPoint(AnchorState.Anchor, true);
