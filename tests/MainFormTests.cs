@@ -167,11 +167,13 @@ namespace Terminal.Tests
         }
 
         [Fact]
-        public void AnABLineMovesTheLightBar()
+        public void AnABLineChosenOnTheScreenMovesTheLightBar()
         {
             // 80 fixes north, then 3 m to the east
             double[][] track = North(80).Concat(North(200, 3).Skip(80)).ToArray();
-            BuildOnSimulator(track, f => BackInfoSect.TypeOfGuie = TypesPoint.TypeCuves.LINE_AB);
+            BuildOnSimulator(track, f => BackInfoSect.TypeOfGuie = TypesPoint.TypeCuves.CURVE_AB);
+            // the line key (shown by the guide key's long press) takes effect at once
+            Press(Key<Control>(form, "simpleKey21"));
             ControlBarLight.ControlBarLight bar = Key<ControlBarLight.ControlBarLight>(form, "controlBar");
             Control guideKey = Key<Control>(form, "backgroundPanel");
             PlayNewJob();

@@ -29,7 +29,12 @@ namespace _Curvas
         public static double UmbralCurveDistanceToRect = 0.8, UmbralCurveDistanceToPointMin = 5, UmbralCurveDistanceToPointMax = 2.5, UmbralCurveGradesToRect = 18;
         public static double UmbralHeadDistanceToRect = 0.8, UmbralHeadDistanceToPointMin = 5, UmbralHeadDistanceToPointMax = 2.5, UmbralHeadGradesToRect = 18;
         public static bool GuieCorrectionA, GuieCorrectionB;
-        public static TypeCuves ModoGuia = TypeCuves.LINE_AB;
+        /// <summary>The guide type is the setting's own: the guide keys set it, the guidance reads it.</summary>
+        public static TypeCuves ModoGuia
+        {
+            get { return _BackInfoSect.BackInfoSect.TypeOfGuie; }
+            set { _BackInfoSect.BackInfoSect.TypeOfGuie = value; }
+        }
         public static float ExtendGuie = 300;
         public static bool GuieModoA, GuieModoB, GuieModoC;
         public static double ControlDoubleA, ControlDoubleB, ControlDoubleC;
