@@ -10,9 +10,10 @@ namespace _AreaPerimetral
 {
     /// <summary>
     /// Perimeter view: records the machine's positions (local metres) while the field edge is
-    /// driven, and shows the track as a strip AnchoLabor wide in ColorLine, ZoomGeneral pixels
-    /// per metre, with the machine at PositionMachine. It shows the area enclosed by the track
-    /// (Hectareas), the length driven (Distancia, metres) and the number of points.
+    /// driven, and shows the track as a strip AnchoLabor wide in ColorLine (opaque: the device
+    /// ignored alpha), ZoomGeneral pixels per metre, with the machine at PositionMachine. It shows
+    /// the area enclosed by the track (Hectareas), the length driven (Distancia, metres) and the
+    /// number of points.
     /// </summary>
     public class AreaPerimetralFP : UserControl
     {
@@ -109,7 +110,7 @@ namespace _AreaPerimetral
 
                 if (track.Length > 1)
                 {
-                    using (Pen pen = new Pen(mColorLine, (float)Math.Max(1, AnchoLabor * mZoomGeneral)))
+                    using (Pen pen = new Pen(Color.FromArgb(255, mColorLine), (float)Math.Max(1, AnchoLabor * mZoomGeneral)))
                     {
                         g.DrawLines(pen, track);
                     }
