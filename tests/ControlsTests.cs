@@ -31,7 +31,7 @@ namespace Terminal.Tests
             Call(c, "OnClick", EventArgs.Empty);
         }
 
-        static Bitmap Render(Control c)
+        internal static Bitmap Render(Control c)
         {
             var bitmap = new Bitmap(c.Width, c.Height);
             c.DrawToBitmap(bitmap, new Rectangle(0, 0, c.Width, c.Height));

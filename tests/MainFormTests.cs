@@ -200,8 +200,7 @@ namespace Terminal.Tests
             // no headland: the perimeter view opens
             Assert.Equal(new[] { "58" }, Dialogs.Run(() => Press(Key<Control>(form, "simpleKey7")), f => DialogResult.No));
             Assert.True(Dialogs.Pump(() => ((_AreaPerimetral.AreaPerimetralFP)view).Distancia > 10, 15000));
-            var shown = new System.Drawing.Bitmap(view.Width, view.Height);
-            view.DrawToBitmap(shown, new System.Drawing.Rectangle(0, 0, view.Width, view.Height));
+            var shown = ControlsTests.Render(view);
             // the track runs south of the machine (58, 73) in the map's colour, alpha or not
             Assert.Equal(System.Drawing.Color.FromArgb(255, MapJob.ColorNoOverlap).ToArgb(), shown.GetPixel(58, 88).ToArgb());
         }
