@@ -195,79 +195,90 @@ namespace Terminal.Tests
         public void SectionStripTalksToTheModuleOverItsSerialLine()
         {
             ControlCorteSections.Fail.SectionFail = 0; // the fail flags are static
-            using (var pty = new PtyPair())
+            // A regional setting with a decimal comma changes nothing on the line.
+            CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("es-ES");
+            try
             {
-                var strip = new ControlCorteSections { UCountSections = 4, UModeWork = SectionsModeWork.ManualSimple, UEnableModulo = true };
-                var events = new System.Collections.Generic.List<string>();
-                strip.PlayTrigger += (s, e) => events.Add("play");
-                strip.StopTrigger += (s, e) => events.Add("stop");
-                strip.ChangeModeRegulator += (s, e) => events.Add("reg");
-                strip.ChangeModeSections += (s, e) => events.Add("sect");
-                strip.PortConfig(pty.ProgramEnd, 19200);
-                Assert.True(strip.OpenPort());
-                using (var module = pty.OpenDevice())
+                using (var pty = new PtyPair())
                 {
-                    // Frames sent before the last answer was taken may still be on their way: skip them.
-                    Func<string, string> frame = command =>
+                    var strip = new ControlCorteSections { UCountSections = 4, UModeWork = SectionsModeWork.ManualSimple, UEnableModulo = true };
+                    var events = new System.Collections.Generic.List<string>();
+                    strip.PlayTrigger += (s, e) => events.Add("play");
+                    strip.StopTrigger += (s, e) => events.Add("stop");
+                    strip.ChangeModeRegulator += (s, e) => events.Add("reg");
+                    strip.ChangeModeSections += (s, e) => events.Add("sect");
+                    strip.PortConfig(pty.ProgramEnd, 19200);
+                    Assert.True(strip.OpenPort());
+                    using (var module = pty.OpenDevice())
                     {
-                        string line;
-                        do { line = module.ReadLine().TrimEnd('\r'); } while (!line.StartsWith(command));
-                        return line;
-                    };
-                    // The module answers; the strip reads what waits, as the main timer has it, until the answer is taken.
-                    Action<string, Func<bool>> answer = (line, taken) =>
-                    {
-                        module.Write(line);
-                        Assert.True(Dialogs.Pump(() =>
+                        // Frames sent before the last answer was taken may still be on their way: skip them.
+                        Func<string, string> frame = command =>
                         {
-                            strip.ReadPort();
-                            if (strip.StatusRs232.NewMsn) strip.ProccesMsnReceived();
-                            return taken();
-                        }));
-                        module.DiscardInBuffer();
-                    };
+                            string line;
+                            do { line = module.ReadLine().TrimEnd('\r'); } while (!line.StartsWith(command));
+                            return line;
+                        };
+                        // The module answers; the strip reads what waits, as the main timer has it, until the answer is taken.
+                        Action<string, Func<bool>> answer = (line, taken) =>
+                        {
+                            module.Write(line);
+                            Assert.True(Dialogs.Pump(() =>
+                            {
+                                strip.ReadPort();
+                                if (strip.StatusRs232.NewMsn) strip.ProccesMsnReceived();
+                                return taken();
+                            }));
+                            module.DiscardInBuffer();
+                        };
 
-                    Down(strip.ListSections[0]);
-                    Down(strip.ListSections[2]);
-                    strip.SendMsnToSyncroManual(true, false, false, 12.5f, 150f);
-                    string manual = frame("$RSMA1");
-                    Assert.StartsWith("$RSMA1,01,12.5,150.00,0005,", manual);
-                    Assert.True(Valid(manual));
+                        Down(strip.ListSections[0]);
+                        Down(strip.ListSections[2]);
+                        strip.SendMsnToSyncroManual(true, false, false, 12.5f, 150f);
+                        string manual = frame("$RSMA1");
+                        Assert.StartsWith("$RSMA1,01,12.5,150.00,0005,", manual);
+                        Assert.True(Valid(manual));
 
-                    // A fail line with a bad checksum is ignored; the status line that follows is taken.
-                    answer("$PTDF,1027,41,01,00,00,00,*00\r\n" + Status("$PTDF,1023,41,07,25.00,150.00,03E8,"), () => events.Count == 3);
-                    Assert.Equal(new[] { "play", "reg", "sect" }, events);
-                    Assert.False(strip.StatusRs232.Fail);
-                    Assert.Equal(0, ControlCorteSections.Fail.SectionFail);
-                    Assert.Equal(25f, strip.InfoModule.LxM);
-                    Assert.Equal(1000, strip.InfoModule.LevelTank);
+                        // A fail line with a bad checksum is ignored; the status line that follows is taken.
+                        answer("$PTDF,1027,41,01,00,00,00,*00\r\n" + Status("$PTDF,1023,41,07,25.00,150.00,03E8,"), () => events.Count == 3);
+                        Assert.Equal(new[] { "play", "reg", "sect" }, events);
+                        Assert.False(strip.StatusRs232.Fail);
+                        Assert.Equal(0, ControlCorteSections.Fail.SectionFail);
+                        Assert.Equal(25f, strip.InfoModule.LxM);
+                        Assert.Equal(1000, strip.InfoModule.LevelTank);
 
-                    answer(Status("$PTDF,1023,41,06,25.00,150.00,03E8,") + Status("$PTDF,1027,41,04,00,00,00,"), () => events.Count == 4 && ControlCorteSections.Fail.FlagSection);
-                    Assert.Equal("stop", events[3]);
-                    Assert.True(ControlCorteSections.Fail.FlagSection && ControlCorteSections.Fail.SomeFail);
+                        answer(Status("$PTDF,1023,41,06,25.00,150.00,03E8,") + Status("$PTDF,1027,41,04,00,00,00,"), () => events.Count == 4 && ControlCorteSections.Fail.FlagSection);
+                        Assert.Equal("stop", events[3]);
+                        Assert.True(ControlCorteSections.Fail.FlagSection && ControlCorteSections.Fail.SomeFail);
 
-                    // More virtual sections than tiles: the extra ones are left out.
-                    strip.UModeWork = SectionsModeWork.AutoSimple;
-                    strip.SendMsnToSyncroAuto(true, false, false, 8f, 100f, new[] { true, false, true, true, true, true });
-                    string auto = frame("$RSAU1");
-                    Assert.StartsWith("$RSAU1,01,8.0,100.00,800D,", auto);
-                    Assert.True(Valid(auto));
+                        // More virtual sections than tiles: the extra ones are left out.
+                        strip.UModeWork = SectionsModeWork.AutoSimple;
+                        strip.SendMsnToSyncroAuto(true, false, false, 8f, 100f, new[] { true, false, true, true, true, true });
+                        string auto = frame("$RSAU1");
+                        Assert.StartsWith("$RSAU1,01,8.0,100.00,800D,", auto);
+                        Assert.True(Valid(auto));
 
-                    strip.UModeWork = SectionsModeWork.Calibration;
-                    Down(strip.ListSections[1]);
-                    strip.SendMsnTest(true, false, false, false, 8, 100, 100);
-                    string test = frame("$TSTC1");
-                    Assert.StartsWith("$TSTC1,64,00,L,L,L,L,L,", test);
-                    Assert.True(Valid(test));
-
-                    // Without replies the sixth send marks the link failed.
-                    for (int i = 0; i < 6; i++)
-                    {
+                        strip.UModeWork = SectionsModeWork.Calibration;
+                        Down(strip.ListSections[1]);
                         strip.SendMsnTest(true, false, false, false, 8, 100, 100);
+                        string test = frame("$TSTC1");
+                        // eight fields: an Off tile keeps its place
+                        Assert.StartsWith("$TSTC1,64,00,O,L,O,O,L,L,L,L,", test);
+                        Assert.True(Valid(test));
+
+                        // Without replies the sixth send marks the link failed.
+                        for (int i = 0; i < 6; i++)
+                        {
+                            strip.SendMsnTest(true, false, false, false, 8, 100, 100);
+                        }
+                        Assert.True(strip.StatusRs232.Fail);
                     }
-                    Assert.True(strip.StatusRs232.Fail);
+                    strip.ClosePort();
                 }
-                strip.ClosePort();
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
             }
         }
     }

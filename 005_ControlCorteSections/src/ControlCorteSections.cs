@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.IO.Ports;
 using System.Windows.Forms;
 
@@ -533,8 +534,8 @@ namespace _ControlCorteSections
             // Fields: command byte (2 hex digits), speed with 1 decimal, setpoint with 2 decimals,
             // section mask (4 hex digits), then the checksum.
             str = "$RSAU1," + string.Format("{0:X2}", bit) + ",";
-            str = str + Speed.ToString("f1") + ",";
-            str = str + SetpointLxHa.ToString("f2") + ",";
+            str = str + Speed.ToString("f1", CultureInfo.InvariantCulture) + ",";
+            str = str + SetpointLxHa.ToString("f2", CultureInfo.InvariantCulture) + ",";
             str = str + string.Format("{0:X4}", bit16) + ",";
 
             str = str + CFuncionesRS232.ChecksumNMEAGenerar(str) + "\r\n";
@@ -593,8 +594,8 @@ namespace _ControlCorteSections
             }
 
             str = "$RSMA1," + string.Format("{0:X2}", bit) + ",";
-            str = str + Speed.ToString("f1") + ",";
-            str = str + SetpointLxHa.ToString("f2") + ",";
+            str = str + Speed.ToString("f1", CultureInfo.InvariantCulture) + ",";
+            str = str + SetpointLxHa.ToString("f2", CultureInfo.InvariantCulture) + ",";
             str = str + string.Format("{0:X4}", bit16) + ",";
 
             str = str + CFuncionesRS232.ChecksumNMEAGenerar(str) + "\r\n";
@@ -658,14 +659,15 @@ namespace _ControlCorteSections
                     str = "$TSTC1," + string.Format("{0:X2}", Power) + "," + string.Format("{0:X2}", bit) + ",";
 
                     // Always exactly 8 section fields. Positions without a section are sent as
-                    // "L". A section in the Off state adds no field, so the line is shorter than 8
-                    // fields.
+                    // "L". A section in the Off state is sent as "O", so every section keeps its
+                    // position.
                     for (int cnt = 0; cnt < 8; cnt++)
                     {
                         if (cnt < ListSections.Count)
                         {
                             switch (ListSections[cnt].UStateFull)
                             {
+                                case SectionState.Off: str = str + "O,"; break;
                                 case SectionState.LeftOn: str = str + "L,"; break;
                                 case SectionState.Both: str = str + "B,"; break;
                                 case SectionState.RightOn: str = str + "R,"; break;
@@ -846,6 +848,8 @@ namespace _ControlCorteSections
                     }
                 }
 
+                // The removed tiles are disposed, so each rebuild frees their handles.
+                foreach (ControlSection section in ListSections) section.Dispose();
                 ListSections.Clear();
             }
 
@@ -862,6 +866,8 @@ namespace _ControlCorteSections
                     }
                 }
 
+                // The removed tiles are disposed, so each rebuild frees their handles.
+                foreach (ControlSection section in ListSections) section.Dispose();
                 ListSections.Clear();
 
                 if (mModeAutoAjustWidthSection)
@@ -994,38 +1000,45 @@ namespace _ControlCorteSections
                             string[] StrAddr = parser[cntPos].Split(',');
 
                             // Field 1 selects the message type and field 2 must carry the expected
-                            // value. A line with fewer than three fields throws and lands in
-                            // ReceiveErrorCount.
+                            // value. A line with fewer than three fields is counted in
+                            // ReceiveErrorCount and skipped; the lines after it are still read.
+                            if (StrAddr.Length < 3)
+                            {
+                                ReceiveState.ReceiveErrorCount++;
+                                continue;
+                            }
                             strTypeMsn = StrAddr[1];
                             strRecibido = StrAddr[2];
 
                             // Only the latest line of each type is kept. If several arrive before
-                            // they are processed, the earlier ones are overwritten.
+                            // they are processed, the earlier ones are overwritten. The line is
+                            // stored before its flag is set, so the UI thread never reads a flag
+                            // ahead of its line.
                             if ((strTypeMsn == "1023") && (strRecibido == "41"))
                             {
-                                ReceiveState.HasModuleMsn = true;
                                 ReceiveState.ModuleMsn = parser[cntPos];
+                                ReceiveState.HasModuleMsn = true;
                                 StatusRs232.NewMsn = true;
                             }
 
                             if ((strTypeMsn == "1024") && (strRecibido == "41"))
                             {
-                                ReceiveState.HasSectionMsn = true;
                                 ReceiveState.SectionMsn = parser[cntPos];
+                                ReceiveState.HasSectionMsn = true;
                                 StatusRs232.NewMsn = true;
                             }
 
                             if ((strTypeMsn == "1027") && (strRecibido == "41"))
                             {
-                                ReceiveState.HasFailMsn = true;
                                 ReceiveState.FailMsn = parser[cntPos];
+                                ReceiveState.HasFailMsn = true;
                                 StatusRs232.NewMsn = true;
                             }
 
                             if ((strTypeMsn == "1036") && (strRecibido == "37"))
                             {
-                                ReceiveState.HasTestMsn = true;
                                 ReceiveState.TestMsn = parser[cntPos];
+                                ReceiveState.HasTestMsn = true;
                                 StatusRs232.NewMsn = true;
                             }
                         }
@@ -1142,8 +1155,8 @@ namespace _ControlCorteSections
 
                     // LxM and LxHa are parsed as decimal text; LevelTank is parsed as hex. A parse
                     // failure leaves the earlier fields of this message already applied.
-                    InfoModule.LxM = Convert.ToSingle(StrSplit[4]);
-                    InfoModule.LxHa = Convert.ToSingle(StrSplit[5]);
+                    InfoModule.LxM = Convert.ToSingle(StrSplit[4], CultureInfo.InvariantCulture);
+                    InfoModule.LxHa = Convert.ToSingle(StrSplit[5], CultureInfo.InvariantCulture);
                     InfoModule.LevelTank = Convert.ToUInt16(StrSplit[6], 16);
 
                 }
@@ -1162,9 +1175,9 @@ namespace _ControlCorteSections
 
                 try
                 {
-                    InfoMain.Ha = Convert.ToSingle(StrSplit[3]);
-                    InfoMain.Tn = Convert.ToSingle(StrSplit[4]);
-                    InfoMain.Time = Convert.ToSingle(StrSplit[5]);
+                    InfoMain.Ha = Convert.ToSingle(StrSplit[3], CultureInfo.InvariantCulture);
+                    InfoMain.Tn = Convert.ToSingle(StrSplit[4], CultureInfo.InvariantCulture);
+                    InfoMain.Time = Convert.ToSingle(StrSplit[5], CultureInfo.InvariantCulture);
                 }
                 catch
                 {
@@ -1249,12 +1262,12 @@ namespace _ControlCorteSections
 
                 try
                 {
-                    InfoTestReceived.LxHa = Convert.ToSingle(StrSplit[3]);
-                    InfoTestReceived.Error = Convert.ToSingle(StrSplit[4]);
-                    InfoTestReceived.TermProportional = Convert.ToSingle(StrSplit[5]);
-                    InfoTestReceived.TermIntegral = Convert.ToSingle(StrSplit[6]);
-                    InfoTestReceived.Output = Convert.ToSingle(StrSplit[7]);
-                    InfoTestReceived.LxM = Convert.ToSingle(StrSplit[8]);
+                    InfoTestReceived.LxHa = Convert.ToSingle(StrSplit[3], CultureInfo.InvariantCulture);
+                    InfoTestReceived.Error = Convert.ToSingle(StrSplit[4], CultureInfo.InvariantCulture);
+                    InfoTestReceived.TermProportional = Convert.ToSingle(StrSplit[5], CultureInfo.InvariantCulture);
+                    InfoTestReceived.TermIntegral = Convert.ToSingle(StrSplit[6], CultureInfo.InvariantCulture);
+                    InfoTestReceived.Output = Convert.ToSingle(StrSplit[7], CultureInfo.InvariantCulture);
+                    InfoTestReceived.LxM = Convert.ToSingle(StrSplit[8], CultureInfo.InvariantCulture);
 
                     Byte = Convert.ToByte(StrSplit[9], 16);
                     InfoModule.PlayExtern = CFuncionesRS232.IsBitSet(Byte, 0);
