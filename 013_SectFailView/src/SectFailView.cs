@@ -334,21 +334,27 @@ namespace _SectFailView
                             Comand = subs[i].Split(new Char[] { ',' });
 
                             // Field 0 is skipped and fields 1 and 2 hold the command and the
-                            // instrument; a line with fewer than three fields throws here and is
-                            // counted in ExceptionCount, along with every remaining line of the
-                            // same read.
+                            // instrument; a line with fewer than three fields is counted in
+                            // ExceptionCount and skipped, and the remaining lines of the same read
+                            // are still taken. Each line is stored before its pending flag is set,
+                            // so the timer never reads a flag ahead of its line.
+                            if (Comand.Length < 3)
+                            {
+                                MessageState.ExceptionCount++;
+                                continue;
+                            }
                             Comando = Comand[1];
                             Instrumento = Comand[2];
                             if (Comando == "$MFAIL" && Instrumento == "SFT")
                             {
-                                MessageState.enableMessagePending = true;
                                 MessageState.enableMessage = subs[i];
+                                MessageState.enableMessagePending = true;
                                 StatusRs232.NewMsn = true;
                             }
                             if (Comando == "$MVCC" && Instrumento == "SFT")
                             {
-                                MessageState.vccMessagePending = true;
                                 MessageState.vccMessage = subs[i];
+                                MessageState.vccMessagePending = true;
                                 StatusRs232.NewMsn = true;
                             }
                             // Of the four command types stored here, only the $MSTA line is ever
@@ -356,14 +362,14 @@ namespace _SectFailView
                             // never read in this file.
                             if (Comando == "$MSTA" && Instrumento == "SFT")
                             {
-                                MessageState.failMessagePending = true;
                                 MessageState.failMessage = subs[i];
+                                MessageState.failMessagePending = true;
                                 StatusRs232.NewMsn = true;
                             }
                             if (Comando == "$MPRE" && Instrumento == "SFT")
                             {
-                                MessageState.masterMessagePending = true;
                                 MessageState.masterMessage = subs[i];
+                                MessageState.masterMessagePending = true;
                                 StatusRs232.NewMsn = true;
                             }
                         }
