@@ -249,7 +249,9 @@ namespace Terminal.Tests
                 byte[] blocks = { 0, 32, 32, 2, 0, 8, 16, 0, 1, 0, 1, 1, 6, 8, 14, 0, 0, 0, 1, 1 };
                 byte[] noise = System.Text.Encoding.ASCII.GetBytes("$GPGGA,,,*56\r\n");
                 receiver.Write(noise, 0, noise.Length);
-                receiver.Write(Frame(0x06, 0x3E, blocks), 0, blocks.Length + 8);
+                // a reply over 255 bytes long (its length's high byte counts too)
+                byte[] reply = blocks.Concat(new byte[240]).ToArray();
+                receiver.Write(Frame(0x06, 0x3E, reply), 0, reply.Length + 8);
                 TeclaConfIbTd[] tiles = Get<TeclaConfIbTd[]>(form, "Teclas");
                 Assert.True(Dialogs.Pump(() => tiles[1].Visible));
                 Assert.Equal("GLONASS", tiles[1].Title0Text);

@@ -61,7 +61,7 @@ sealed class UbxFrameBuilder
 
         byte CK_A = 0, CK_B = 0;
         Int32 length;
-        length = buffer[4] + 6;
+        length = (buffer[4] | (buffer[5] << 8)) + 6;
 
 
         for (i = 2; i < length; i++)
