@@ -38,12 +38,21 @@ namespace Terminal.Tests
             return body + CFuncionesRS232.ChecksumNMEAGenerar(body) + "\r\n";
         }
 
-        /// <summary>Opens the loader on the pty and picks a firmware file through its Select key.</summary>
-        static LoaderFirmware OpenLoaderWithFile(PtyPair pty, string[] hex)
+        /// <summary>
+        /// Opens the loader on a port, with a firmware file left beside the program as a user does
+        /// (the loader moves it into its folder over any older one), and picks it through its
+        /// Select key.
+        /// </summary>
+        static LoaderFirmware OpenLoaderWithFile(string port, string[] hex, int openMessages = 0)
         {
             LoaderFirmware loader = null;
-            Assert.Empty(Dialogs.Run(() => loader = new LoaderFirmware(0, pty.ProgramEnd, 19200)));
-            File.WriteAllLines(Path.Combine(Field<string>(loader, "des"), "FW.Dat"), hex);
+            string beside = Path.GetDirectoryName(typeof(LoaderFirmware).Assembly.Location);
+            string folder = beside + StringTable.ad(1651336931);
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, "FW.Dat"), "older");
+            File.WriteAllLines(Path.Combine(beside, "FW.Dat"), hex);
+            Assert.Equal(openMessages, Dialogs.Run(() => loader = new LoaderFirmware(0, port, 19200)).Count);
+            Assert.Equal(hex, File.ReadAllLines(Path.Combine(Field<string>(loader, "des"), "FW.Dat")));
             loader.Show();
             Dialogs.Run(() => Field<Button>(loader, "BtnSelectFW").PerformClick(), form =>
             {
@@ -59,28 +68,43 @@ namespace Terminal.Tests
             using (var pty = new PtyPair())
             using (var device = pty.OpenDevice())
             {
-                LoaderFirmware loader = OpenLoaderWithFile(pty, new[] { ":00000001FF" });
+                LoaderFirmware loader = OpenLoaderWithFile(pty.ProgramEnd, new[] { ":00000001FF" });
                 var messages = Dialogs.Run(() => Field<Button>(loader, "BtnActualizar").PerformClick());
                 Assert.Equal(new[] { GetStringIdioma.GetString(0, 431) }, messages); // (431, 432): no link
                 Assert.Equal("$conn?\r", device.ReadExisting());
+
+                // A module that answers once (EOT) and then falls silent: still no line goes out.
+                var module = new Thread(() => { device.ReadTo("\r"); device.Write(new byte[] { 0x04 }, 0, 1); });
+                module.Start();
+                messages = Dialogs.Run(() => Field<Button>(loader, "BtnActualizar").PerformClick());
+                module.Join(3000);
+                Assert.Equal(new[] { GetStringIdioma.GetString(0, 431) }, messages);
+                Assert.Equal("$cntinue+\r$conn?\r", device.ReadExisting());
                 CloseKey(loader, "BtnCerrar_Click");
                 loader.Dispose();
             }
+
+            // A port that does not open: its message, then "no link" on update.
+            LoaderFirmware closed = OpenLoaderWithFile(Path.Combine(Path.GetTempPath(), "noport"), new[] { ":00000001FF" }, 1);
+            Assert.Equal(new[] { GetStringIdioma.GetString(0, 431) }, Dialogs.Run(() => Field<Button>(closed, "BtnActualizar").PerformClick()));
+            CloseKey(closed, "BtnCerrar_Click");
+            closed.Dispose();
         }
 
         [Fact]
-        public void FirmwareLoaderHandshakesThenSendsEachLineUntilAcked()
+        public void FirmwareLoaderHandshakesThenSendsEachLineUntilAckedAndStopsWhenTheModuleFallsSilent()
         {
             // Under extended address 0001 the records are sent but not kept for the check: rows
             // kept under 0000 need the hidden row filler (see the report).
             string[] hex = { ":020000040001F9", ":0400000001020304F2", ":0400100005060708D2", ":00000001FF" };
             var sent = new List<string>();
-            int verdict = 0;
+            var verdicts = new List<int>();
+            string quiet = null; // a record the module leaves unanswered twice
             using (var pty = new PtyPair())
             using (var device = pty.OpenDevice())
             {
                 device.ReadTimeout = 10000;
-                LoaderFirmware loader = OpenLoaderWithFile(pty, hex);
+                LoaderFirmware loader = OpenLoaderWithFile(pty.ProgramEnd, hex);
 
                 var module = new Thread(() =>
                 {
@@ -88,7 +112,7 @@ namespace Terminal.Tests
                     int asks = 0;
                     try
                     {
-                        while (verdict == 0)
+                        while (true)
                         {
                             int b = device.ReadByte();
                             if (b == 0x12)
@@ -97,7 +121,7 @@ namespace Terminal.Tests
                             }
                             else if (b == 0x0E || b == 0x0F)
                             {
-                                verdict = b;
+                                verdicts.Add(b);
                             }
                             else if (b != '\r')
                             {
@@ -109,11 +133,15 @@ namespace Terminal.Tests
                                 line.Clear();
                                 if (text == "$conn?")
                                 {
-                                    device.Write(new[] { asks++ == 0 ? (byte)0x04 : (byte)0x03 }, 0, 1); // EOT, then ETX
+                                    device.Write(new[] { asks++ % 2 == 0 ? (byte)0x04 : (byte)0x03 }, 0, 1); // EOT, then ETX
                                 }
                                 else if (text.StartsWith(":"))
                                 {
                                     sent.Add(text);
+                                    if (text == quiet && sent.Count(s => s == quiet) < 3)
+                                    {
+                                        continue;
+                                    }
                                     // The first data record is refused once (no ACK) and must come again.
                                     bool refuse = text == hex[1] && sent.Count(s => s == hex[1]) == 1;
                                     device.Write(new[] { refuse ? (byte)0x15 : (byte)0x06 }, 0, 1);
@@ -126,14 +154,28 @@ namespace Terminal.Tests
                     }
                 });
                 module.Start();
-                var messages = Dialogs.Run(() => Field<Button>(loader, "BtnActualizar").PerformClick());
-                module.Join(5000);
+                Func<List<string>> update = () => Dialogs.Run(() => Field<Button>(loader, "BtnActualizar").PerformClick());
+                var messages = update();
+                Assert.True(Dialogs.Pump(() => verdicts.Count == 1));
+                Assert.Equal(new[] { hex[0], hex[1], hex[1], hex[2], hex[3] }, sent);
+                Assert.Equal(0x0E, verdicts[0]); // check passed
+                Assert.Equal(new[] { GetStringIdioma.GetString(0, 431) }, messages);
+                // the memory grid's cells are the table's columns
+                foreach (DataGridColumnStyle style in Field<DataGrid>(loader, "dgMemoryContent").TableStyles[0].GridColumnStyles)
+                {
+                    Assert.True(Field<System.Data.DataTable>(loader, "dtMemoryContent").Columns.Contains(style.MappingName), style.MappingName);
+                }
+
+                // The module stops answering a record: it is not sent again, the transfer ends
+                // with its message, then the check runs.
+                sent.Clear();
+                quiet = hex[2];
+                messages = update();
+                Assert.True(Dialogs.Pump(() => verdicts.Count == 2));
+                Assert.Equal(new[] { hex[0], hex[1], hex[1], hex[2] }, sent);
+                Assert.Equal(new[] { GetStringIdioma.GetString(0, 431), GetStringIdioma.GetString(0, 431) }, messages);
                 CloseKey(loader, "BtnCerrar_Click");
                 loader.Dispose();
-
-                Assert.Equal(new[] { hex[0], hex[1], hex[1], hex[2], hex[3] }, sent);
-                Assert.Equal(0x0E, verdict); // check passed
-                Assert.Equal(new[] { GetStringIdioma.GetString(0, 431) }, messages);
             }
         }
 
@@ -147,10 +189,11 @@ namespace Terminal.Tests
             byte[] image = Enumerable.Range(1, 30).Select(i => (byte)i).ToArray();
             int blocks = 0;
             bool doneSeen = false;
+            byte flip = 0; // a module that echoes each block's first byte changed
             using (var pty = new PtyPair())
             using (var device = pty.OpenDevice())
             {
-                var module = new Thread(() =>
+                Func<Thread> module = () => new Thread(() =>
                 {
                     var text = new StringBuilder();
                     try
@@ -171,7 +214,7 @@ namespace Terminal.Tests
                                 // Echo of the block just sent: blocks go out in order, 12 bytes each.
                                 int offset = 12 * blocks++ % image.Length;
                                 int count = Math.Min(12, image.Length - offset);
-                                string data = BitConverter.ToString(image, offset, count).Replace("-", "");
+                                string data = ((byte)(image[offset] ^ flip)).ToString("X2") + BitConverter.ToString(image, offset + 1, count - 1).Replace("-", "");
                                 device.Write(Frame(string.Format("$E,{0},{1},{2:X2},{3:X2},{4},*",
                                     StringResolver.GetString(-1324388249), StringResolver.GetString(-1324388242), count, offset, data)));
                             }
@@ -182,20 +225,43 @@ namespace Terminal.Tests
                     {
                     }
                 });
-                module.Start();
-                var sync = new SyncDeviceToModuleEE(pty.ProgramEnd, 19200, 0, "Sync", "Mute", image);
-                var guard = new System.Windows.Forms.Timer { Interval = 15000 };
-                guard.Tick += (s, e) => CloseKey(sync, "closeKey_Click");
-                guard.Start();
-                sync.ShowDialog(); // closes itself
-                guard.Stop();
-                module.Join(3000);
+                Func<byte[], int, SyncDeviceToModuleEE> show = (bytes, closeAfter) =>
+                {
+                    var dialog = new SyncDeviceToModuleEE(pty.ProgramEnd, 19200, 0, "Sync", "Mute", bytes);
+                    var guard = new System.Windows.Forms.Timer { Interval = closeAfter };
+                    guard.Tick += (s, e) => CloseKey(dialog, "closeKey_Click");
+                    guard.Start();
+                    dialog.ShowDialog();
+                    guard.Stop();
+                    return dialog;
+                };
+                Thread echoes = module();
+                echoes.Start();
+                var sync = show(image, 15000); // closes itself
+                echoes.Join(3000);
 
                 Assert.True(sync.ResuOk);
                 Assert.Equal(3, blocks);
                 Assert.True(doneSeen);
                 Assert.Equal(30, Field<ProgressBar>(sync, "progressBar").Value);
                 sync.Dispose();
+
+                // Echoes that never match: closed by its key, the sync is not reported done.
+                blocks = 0;
+                doneSeen = false;
+                flip = 0xFF;
+                echoes = module();
+                echoes.Start();
+                var differing = show(image, 2000);
+                echoes.Join(4000);
+                Assert.True(blocks > 1);
+                Assert.False(differing.ResuOk);
+                differing.Dispose();
+
+                // An empty image: nothing to send, and no failure on the dialog's timer.
+                var empty = show(new byte[0], 1000);
+                Assert.False(empty.ResuOk);
+                empty.Dispose();
             }
         }
 

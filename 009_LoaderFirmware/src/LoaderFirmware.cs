@@ -212,8 +212,8 @@ namespace _LoaderFirmware
 
             try
             {
-                // File.Move throws if a file of the same name already exists in the destination,
-                // and this empty catch hides that. The remaining files stay where they are.
+                // A file that cannot be moved ends the moving; this empty catch hides that, and the
+                // remaining files stay where they are.
                 FWareControl();
             }
             catch
@@ -270,8 +270,8 @@ namespace _LoaderFirmware
                 }
                 else
                 {
-                    // The mapping names "1".."8" do not match the table columns "Int1".."Int8".
-                    textBoxColumnStyle.MappingName = lvl_i.ToString();
+                    // The cells map to the table columns "Int1".."Int8".
+                    textBoxColumnStyle.MappingName = "Int" + lvl_i.ToString();
                     textBoxColumnStyle.HeaderText = String.Empty;
                     textBoxColumnStyle.Width = dgMemoryContent.ClientSize.Width / dtMemoryContent.Columns.Count;
                 }
@@ -309,7 +309,7 @@ namespace _LoaderFirmware
                 }
                 else
                 {
-                    textBoxColumnStyle.MappingName = lvl_j.ToString();
+                    textBoxColumnStyle.MappingName = "Int" + lvl_j.ToString();
                     textBoxColumnStyle.HeaderText = String.Empty;
                     textBoxColumnStyle.Width = dgConfigContent.ClientSize.Width / dtConfigContent.Columns.Count;
                 }
@@ -360,12 +360,17 @@ namespace _LoaderFirmware
             extension = ".Dat";
             foreach (string s in files)
             {
-                // Matches ".dat" and ".DAT" exactly, but not mixed case such as ".Dat".
-                if ((Path.GetExtension(s) == extension.ToLower()) || (Path.GetExtension(s) == extension.ToUpper()))
+                // Matches ".Dat", ".dat" and ".DAT".
+                if ((Path.GetExtension(s) == extension) || (Path.GetExtension(s) == extension.ToLower()) || (Path.GetExtension(s) == extension.ToUpper()))
                 {
                     string sourceFile = s;
                     // The file takes the ".Dat" extension that SelectFile and Actualizar look for.
                     string destinationFile = des + "\\" + Path.GetFileNameWithoutExtension(s) + extension;
+                    // A file of the same name in the destination is replaced by the new one.
+                    if (File.Exists(destinationFile))
+                    {
+                        File.Delete(destinationFile);
+                    }
                     File.Move(sourceFile, destinationFile);
                 }
             }
@@ -512,8 +517,8 @@ namespace _LoaderFirmware
         {
             //Inicialización de variables
             Boolean reading = true; //Variable para ver si sigue leyendo o todavía no termina
-            // estado becomes true only after the handshake gets some reply byte. A timeout leaves
-            // it false, and then nothing is programmed.
+            // estado becomes true only after the handshake gets some reply byte. A timeout, or a
+            // port that is not open, makes it false, and then nothing is programmed.
             Boolean estado = false;
             String linea;
             char[] linea_c;
@@ -544,8 +549,8 @@ namespace _LoaderFirmware
                     {
                         char[] Lchararray;
                         Lchararray = Lmysr.ReadLine().ToCharArray();
-                        // An empty line would throw here.
-                        if (Lchararray[0] == ':')
+                        // Empty lines are skipped.
+                        if (Lchararray.Length > 0 && Lchararray[0] == ':')
                         {
                             i++;
                         }
@@ -572,8 +577,11 @@ namespace _LoaderFirmware
                         Lskey = (char)serialPort1.ReadChar();
                         estado = true;
                     }
-                    catch (TimeoutException)
+                    catch (Exception)
                     {
+                        // A silent module or a port that did not open: nothing is programmed,
+                        // even after an earlier reply.
+                        estado = false;
                         //Si no logra establecer la comunicación muestra un mensaje de error
                         MessageError.MostrarOK(idioma, 431, 432);
                         this.progreso.Value = 0;
@@ -599,6 +607,12 @@ namespace _LoaderFirmware
                 {
                     int extend_adree = 0;
                     Boolean extend_cetero = true;
+                    // The reference rows start from the filler again, so rows of a file loaded
+                    // before on this form are not compared with the new one.
+                    for (int k = 0; k < 65535; k++)
+                    {
+                        lineas[k] = StringTable.ad(1651336739);
+                    }
                     StreamReader LmysrProg = new StreamReader(archivo);
                     try
                     {
@@ -610,7 +624,7 @@ namespace _LoaderFirmware
                             // Intel HEX record layout is ":LLAAAATT" followed by data. LL is the
                             // byte count (characters 1-2), AAAA is the address (3-6), TT is the
                             // record type (7-8), and data starts at character 9.
-                            if (linea_c[0] == ':')
+                            if (linea_c.Length > 0 && linea_c[0] == ':')
                             {
                                 #region Cantidad de datos y Address
                                 //Comienza la lectura del archivo .hex con la lectura de la catnidad de datos y el Address
@@ -633,9 +647,8 @@ namespace _LoaderFirmware
                                     int nro_lineas = numero / 16;
                                     #endregion
 
-                                    // Two hex characters per byte. A record that starts mid-row
-                                    // must fit within the row: offset plus 2*LL cannot exceed 32,
-                                    // or the copy runs past the row's end.
+                                    // Two hex characters per byte. A record that runs past the end
+                                    // of its row goes on at the start of the next row.
                                     int posicion_x = (numero - (16 * nro_lineas)) * 2;
                                     #region Nro. de linea
 
@@ -662,6 +675,13 @@ namespace _LoaderFirmware
 
                                             for (int i = 0; i < (2 * cant_parametros); i++)
                                             {
+                                                if (i + posicion_x == 32)
+                                                {
+                                                    lineas[nro_lineas] = new string(linea_auxc);
+                                                    nro_lineas++;
+                                                    posicion_x -= 32;
+                                                    linea_auxc = lineas[nro_lineas].ToCharArray();
+                                                }
                                                 linea_auxc[i + posicion_x] = linea_c[i + 9];
                                             }
                                             lineas[nro_lineas] = new string(linea_auxc);
@@ -671,7 +691,8 @@ namespace _LoaderFirmware
                                             char[] linea_rex_auxc = new char[32];
                                             linea_rex_auxc = regex_aux.ToCharArray();
 
-                                            for (int i = 0; i < (2 * cant_parametros); i++)
+                                            // This single buffer keeps only what fits in it.
+                                            for (int i = 0; i < (2 * cant_parametros) && i + posicion_x < linea_rex_auxc.Length; i++)
                                             {
                                                 linea_rex_auxc[i + posicion_x] = linea_c[i + 9];
                                             }
@@ -683,7 +704,7 @@ namespace _LoaderFirmware
 
                                 // Every record, including type 04 and end-of-file records, is sent
                                 // as raw text ending in CR and repeated until ACK (0x06) comes
-                                // back.
+                                // back, or until the device stops replying.
                                 while (true)
                                 {
                                     char Lskey = '\0';
@@ -695,14 +716,14 @@ namespace _LoaderFirmware
                                     serialPort1.Write("\r");
                                     try
                                     {
-                                        // A timeout leaves Lskey at 0, which only leads to a
-                                        // resend. estado is never cleared in this loop, so a
-                                        // device that stops replying keeps it retrying.
+                                        // Any reply other than ACK leads to a resend; a timeout
+                                        // clears estado, so a device that stops replying ends
+                                        // the transfer.
                                         Lskey = (char)serialPort1.ReadChar(); //Lee lo que le envía el programador
                                     }
                                     catch (TimeoutException)
                                     {
-
+                                        estado = false;
                                     }
 
                                     if (estado == false)
@@ -855,9 +876,10 @@ namespace _LoaderFirmware
 
             if (SerieNumEnabled)
             {
-                // One grid row per 16 bytes, 4096 rows in all. Rows are only added, so a second
-                // verification appends after the first, and dir / 16 then indexes the earlier
-                // rows.
+                // One grid row per 16 bytes, 4096 rows in all. The rows of an earlier verification
+                // are cleared first, so dir / 16 indexes the row just added.
+                dtMemoryContent.Rows.Clear();
+                dtConfigContent.Rows.Clear();
                 for (int dir = 0; dir < 65535; dir += 16)
                 {
                     dtMemoryContent.Rows.Add(new object[] { dir.ToString(StringTable.ad(1651337126)) });

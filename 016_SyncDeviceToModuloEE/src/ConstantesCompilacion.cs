@@ -241,6 +241,10 @@ namespace _SyncDeviceToModuloEE {
 			int i;
 			string hexData = string.Empty;
 			int size = 12;
+			// An empty image has no block to send.
+			if( blockCount == 0 ) {
+				return;
+			}
 			// Only the final block can be short, and only when the image length is not a multiple
 			// of 12.
 			if( hasPartialBlock && currentBlock == blockCount - 1 ) {
@@ -290,7 +294,6 @@ namespace _SyncDeviceToModuloEE {
 						receivedData[offset + i] = global::System.Convert.ToByte( fields[5].Substring( i * 2, 2 ), 16 );
 					}
 					allMatch = true;
-					ResuOk = true;
 					verified = 0;
 					// verified counts up to and including the first mismatching byte. A mismatch
 					// at index 5 gives 6; a full match gives the image length, which is the
@@ -304,6 +307,8 @@ namespace _SyncDeviceToModuloEE {
 					}
 					progressBar.Value = verified;
 					if( allMatch ) {
+						// Success is reported only once every echoed byte matches the image.
+						ResuOk = true;
 						finished = true;
 						reply = string.Empty;
 						reply = StringResolver.GetString( -1324388271 );
@@ -355,8 +360,10 @@ namespace _SyncDeviceToModuloEE {
 							talker = fields[1];
 							command = fields[2];
 							if( talker == StringResolver.GetString( -1324388249 ) && command == StringResolver.GetString( -1324388242 ) ) {
-								SharedState.hasPendingSentence = true;
+								// The sentence is stored before the flag, so the timer never
+								// reads the flag ahead of its sentence.
 								SharedState.pendingSentence = lines[i];
+								SharedState.hasPendingSentence = true;
 							}
 						} else {
 							SharedState.nmeaErrorCount++;
