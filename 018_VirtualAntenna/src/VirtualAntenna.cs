@@ -398,8 +398,10 @@ public static class VirtualAntenna
             newAngle = angle;
         }
 
+        // The stored heading may be a raw arc tangent below zero, so the difference is taken
+        // modulo one turn before it is folded to 0..pi.
         angleDifference =
-            Math.Abs(newAngle - angle);
+            Math.Abs(newAngle - angle) % 6.2831855f;
 
         if (angleDifference >
             3.141592653589793)
