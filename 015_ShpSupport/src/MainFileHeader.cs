@@ -67,10 +67,10 @@ public class MainFileHeader
     }
 
     /// <summary>
-    /// FileMode.Create truncates any existing file to just this 100-byte header. Exceptions are
-    /// swallowed, so a failed write is not reported.
+    /// FileMode.Create truncates any existing file to just this 100-byte header. Returns false
+    /// when the file could not be written.
     /// </summary>
-    public void SaveMainFileHeader(string Archivo)
+    public bool SaveMainFileHeader(string Archivo)
     {
         var Cab = new Byte[100];
         try
@@ -100,6 +100,8 @@ public class MainFileHeader
         }
         catch
         {
+            return false;
         }
+        return true;
     }
 }

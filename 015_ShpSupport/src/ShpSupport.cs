@@ -9,7 +9,7 @@ public enum TypeFile { ErrorFile = -1, ShpJob = 1, ShpApp = 2 }
 
 // ReSharper disable once ArrangeModifiersOrder
 // ReSharper disable once UnusedType.Global
-public enum ErrorsShpHead { OK, NoEsFileTrabajo, NoEsFilePrescripcion, NoOpenFile = 2, ErrorProcessDato }
+public enum ErrorsShpHead { OK, NoEsFileTrabajo, NoEsFilePrescripcion, NoOpenFile, ErrorProcessDato }
 
 #pragma warning restore 
 public static class ShpSupport
