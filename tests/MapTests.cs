@@ -90,8 +90,79 @@ namespace Terminal.Tests
             Assert.Equal(37, MapJob.MainFileHeader.OffsetSimulator);
             Assert.Equal(12, (int)MapJob.MainFileHeader.TypeFile);
             Assert.Equal(450f, GeometryGua.PolygonAreaByTriangule(ReadStrips(MapJob.PathWorks + "/WORK00")[0]), 1);
+
+            // A close whose save fails says so before the strips are dropped.
+            File.Delete(MapJob.PathWorks + "/WORK00.shp");
+            Directory.CreateDirectory(MapJob.PathWorks + "/WORK00.shp");
+            Assert.Contains("Error al grabar", Dialogs.Run(() => MapJob.CloseMap()));
+            Directory.Delete(MapJob.PathWorks, true);
+        }
+
+        [Fact]
+        public void StripsAppendedToTheShapefileAreIndexedOneAfterAnother()
+        {
+            NewJobFolder();
+            Assert.True(MapJob.CreateNewWork("WORK01", new CPointD(-3.70, 40.41)));
+            MapJob.PlayMapeo = true;
+            for (int y = 0; y <= 30; y++)
+            {
+                Tick(0, y, 0, (ushort)(y % 10 < 7 ? 7 : 0)); // three strips, gaps between them
+            }
+            StopMap();
+            MapJob.SaveListsToFileV0();
+
+            // After the 100-byte headers, each index record gives the offset and length (16-bit
+            // words, big-endian) of a record that starts where the one before it ends.
+            byte[] shp = File.ReadAllBytes(MapJob.PathWorks + "/WORK01.shp");
+            byte[] shx = File.ReadAllBytes(MapJob.PathWorks + "/WORK01.shx");
+            int records = MapJob.DiscrPolygonAll;
+            Assert.True(records >= 3);
+            Assert.Equal(100 + records * 8, shx.Length);
+            int end = 50;
+            for (int i = 0; i < records; i++)
+            {
+                int offset = ShpSupport.ExtractInt32(shx, 100 + 8 * i, true);
+                int length = ShpSupport.ExtractInt32(shx, 104 + 8 * i, true);
+                Assert.Equal(end, offset);
+                Assert.Equal(i + 1, ShpSupport.ExtractInt32(shp, 2 * offset, true));
+                Assert.Equal(length, ShpSupport.ExtractInt32(shp, 2 * offset + 4, true));
+                Assert.Equal((48 + 16 * BitConverter.ToInt32(shp, 2 * offset + 48)) / 2, length);
+                end = offset + 4 + length;
+            }
+            Assert.Equal(2 * end, shp.Length);
             MapJob.CloseMap();
             Directory.Delete(MapJob.PathWorks, true);
+        }
+
+        [Fact]
+        public void AStripThatNoLongerFitsTheMapIsLeftOutAndStopsTheMapping()
+        {
+            // A job of 59800 points far away, then a pass of some 220 points (a pair every 1.5 m).
+            string dir = NewJobFolder();
+            MapJob.DistanceMaximumTwoPoint = 1;
+            Directory.CreateDirectory(dir);
+            using (BinaryWriter shp = new BinaryWriter(File.Create(Path.Combine(dir, "FULL.shp"))))
+            {
+                shp.Write(new byte[100]);
+                for (int i = 0; i < 59800; i++)
+                {
+                    shp.Write(5000.0 + i % 2);
+                    shp.Write(5000.0 + i / 2 * 0.01);
+                }
+            }
+            File.WriteAllBytes(Path.Combine(dir, "FULL.shx"), BitConverter.GetBytes(59800));
+            Assert.True(MapJob.LoadListsFromFileV1("FULL"));
+            Assert.False(MapJob.LimitCapacityReached);
+            MapJob.PlayMapeo = true;
+            for (int y = 0; y <= 110; y++)
+            {
+                Tick(0, 1.5f * y, 0, 7);
+            }
+            StopMap();
+            Assert.True(MapJob.LimitCapacityReached);
+            Assert.Equal(1, MapJob.DiscrPolygonAll);
+            MapJob.CloseMap();
+            Directory.Delete(dir, true);
         }
 
         // The job files as notes D.md section 4 lays them out: 100-byte header, then (x, y)
@@ -212,6 +283,19 @@ namespace Terminal.Tests
             VirtualAntenna.UpdatePoint(new CPointF(0, 7), true);
             Assert.False(VirtualAntenna.Status.IsReverse);
             AssertNorthAndBehind(0, 4);
+
+            // Heading west by a little south (an arc tangent below zero), then backing up
+            // 160 degrees off it: reverse as well.
+            RestartAntenna();
+            CPointF at = new CPointF(0, 0);
+            for (int i = 0; i <= 10; i++, at = new CPointF(at.X + (float)Math.Cos(-2.9), at.Y + (float)Math.Sin(-2.9)))
+            {
+                VirtualAntenna.UpdatePoint(at, true);
+            }
+            Assert.False(VirtualAntenna.Status.IsReverse);
+            VirtualAntenna.UpdatePoint(at, false);
+            VirtualAntenna.UpdatePoint(new CPointF(at.X + (float)Math.Cos(-0.08), at.Y + (float)Math.Sin(-0.08)), true);
+            Assert.True(VirtualAntenna.Status.IsReverse);
         }
 
         [Fact]
@@ -238,7 +322,8 @@ namespace Terminal.Tests
                 iFileCode = 9994, ColDosis = 3, TypeFile = TypeFile.ShpApp, iFileLength = 50, iVerssion = 1000,
                 iShapeType = 5, BoundingBoxXmin = -3.71, BoundingBoxYmin = 40.40, BoundingBoxXmax = -3.69, BoundingBoxYmax = 40.42
             };
-            header.SaveMainFileHeader(file);
+            Assert.True(header.SaveMainFileHeader(file));
+            Assert.False(header.SaveMainFileHeader(Path.Combine(file + ".none", "hdr.shp"))); // no such folder
             byte[] raw = File.ReadAllBytes(file);
             Assert.Equal(new byte[] { 0, 0, 0x27, 0x0A }, new[] { raw[0], raw[1], raw[2], raw[3] });
             Assert.Equal(1000, BitConverter.ToInt32(raw, 28));

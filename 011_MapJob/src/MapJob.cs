@@ -103,7 +103,7 @@ namespace _MapJob
         private static float anticipoOffTimerMs = 200; //distancia par que se apague los sectores por superponerse
         private static float angleCurrent = 0;//Angulo Actual
         private static float anglePrevious = 0; //Anterior
-        private static float lastTickCount;
+        private static int lastTickCount;
         public static float SpeedAngularFromMap = 0; //Rads per second 
         public static bool ToUseCurveMachine = false;
 
@@ -131,8 +131,13 @@ namespace _MapJob
         public static void CloseMap()
         {
             // Saving happens before the lists are cleared, so the stored polygons are written out
-            // first.
-            SaveListsToFileV1(true);
+            // first; a save that fails is reported before they are cleared.
+            if (!SaveListsToFileV1(true))
+            {
+                CMensajeOK M = new CMensajeOK("Error al grabar", "No se pudo grabar el trabajo " + fileName);
+                M.ShowDialog();
+                M.Close();
+            }
             ClearAllLists();
             playMapeo = false;
             fileOpenOk = false;
@@ -962,10 +967,12 @@ namespace _MapJob
 
         /// <summary>
         /// Guarda la cabecera y todos los puntos en el .shp y las cantidades de puntos en el .shx
+        /// Returns false when a file could not be written.
         /// </summary>
-        public static void SaveListsToFileV1(bool FileHeader)
+        public static bool SaveListsToFileV1(bool FileHeader)
         {
-            if (!fileOpenOk) { return; }
+            bool saved = true;
+            if (!fileOpenOk) { return saved; }
             try
             {
                 if (FileHeader)
@@ -1010,6 +1017,7 @@ namespace _MapJob
             }
             catch
             {
+                saved = false;
             }
             try
             {
@@ -1026,7 +1034,9 @@ namespace _MapJob
             }
             catch
             {
+                saved = false;
             }
+            return saved;
         }
 
         public static bool LoadListsFromFileV1(string file)
@@ -1091,7 +1101,9 @@ namespace _MapJob
 
 
                 }
-                catch { }
+                // Unreadable or cut-short point data fails the load: the work is not opened with
+                // missing points.
+                catch { return false; }
                 //*****************Lee lo que contiene el SHX**************//
                 try
                 {
@@ -1194,29 +1206,41 @@ namespace _MapJob
             count = -1;
             Stream data = null;
 
-            data = System.IO.File.OpenRead(filePath + ".shx");
-
-            // The header is 100 bytes and each index record is 8 bytes. A 116-byte file gives 2
-            // records; a file shorter than 100 bytes gives -1.
-            count = (int)(data.Length - 100) / 8;
-            if (count < 0)
+            // A new work has no index file yet: no records.
+            if (!File.Exists(filePath + ".shx"))
             {
-                count = -1;
-            }
-            if (count == 0)
-            {
-                // With no records, the first record offset is 50, the header size in 16-bit words.
+                count = 0;
                 count2 = 50;
+                return;
             }
-            else
+            data = System.IO.File.OpenRead(filePath + ".shx");
+            try
             {
-                // The offset of the last record is the first 4 bytes of the final 8-byte entry.
-                data.Seek(-8, SeekOrigin.End);
-                byte[] Puntero = new byte[4];
-                data.Read(Puntero, 0, 4);
-                count2 = _ShpSupport.ShpSupport.ExtractInt32(Puntero, 0, true);
+                // The header is 100 bytes and each index record is 8 bytes. A 116-byte file gives 2
+                // records; a file shorter than 100 bytes gives -1.
+                count = (int)(data.Length - 100) / 8;
+                if (count < 0)
+                {
+                    count = -1;
+                }
+                if (count == 0)
+                {
+                    // With no records, the first record offset is 50, the header size in 16-bit words.
+                    count2 = 50;
+                }
+                else
+                {
+                    // The offset of the last record is the first 4 bytes of the final 8-byte entry.
+                    data.Seek(-8, SeekOrigin.End);
+                    byte[] Puntero = new byte[4];
+                    data.Read(Puntero, 0, 4);
+                    count2 = _ShpSupport.ShpSupport.ExtractInt32(Puntero, 0, true);
+                }
             }
-            data.Close();
+            finally
+            {
+                data.Close();
+            }
 
 
         }
@@ -1244,12 +1268,16 @@ namespace _MapJob
 
                     Escribe.Seek(0, SeekOrigin.End);
                     Escribe2.Seek(0, SeekOrigin.End);
+                    // A new file keeps its first 100 bytes for the header that UpdateFileNew4
+                    // writes; the first record starts at 50 words.
+                    if (Archivo.Length < 100) Escribe.Seek(100, SeekOrigin.Begin);
+                    if (Archivo2.Length < 100) Escribe2.Seek(100, SeekOrigin.Begin);
                     for (; polygonCount > a; a++)
                     {
                         Escribe.Write(_ShpSupport.ShpSupport.ExtractInt32(BitConverter.GetBytes(a + 1), 0, true));
-                        // Content length in 16-bit words. A polygon of 10 points gives (48 + 80) /
-                        // 2 = 64.
-                        cc1 = (48 + polygonLength[a] * 8) / 2;//tamaño de los puntos en (16 bits) celda mas los parametros de lecturas
+                        // Content length in 16-bit words, 16 bytes per point. A polygon of 10 points
+                        // gives (48 + 160) / 2 = 104.
+                        cc1 = (48 + polygonLength[a] * 16) / 2;//tamaño de los puntos en (16 bits) celda mas los parametros de lecturas
                         Escribe.Write(_ShpSupport.ShpSupport.ExtractInt32(BitConverter.GetBytes(cc1), 0, true));
                         Escribe.Write((int)(5));//tipo de dato
                         Escribe.Write((double)(5));//max1
@@ -1271,12 +1299,14 @@ namespace _MapJob
                         if (a > 0)
                         {
                             // Each record's offset follows the previous record, in 16-bit words.
-                            // It is based on the last offset in the file and on the length of
+                            // It is based on the offset of record a-1 and on the length of
                             // polygon a-1.
                             cc5 = cc3 + (56 + polygonLength[a - 1] * 16) / 2;
                         }
 
                         Escribe2.Write(_ShpSupport.ShpSupport.ExtractInt32(BitConverter.GetBytes(cc5), 0, true));
+                        // The next record follows this one.
+                        cc3 = cc5;
 
                         Escribe2.Write(_ShpSupport.ShpSupport.ExtractInt32(BitConverter.GetBytes(cc1), 0, true));
                     }
@@ -1502,7 +1532,13 @@ namespace _MapJob
 
             try
             {
-                if (ProcessSects.TrackUse[IndexTrack].Points.Count > 1)
+                // A strip is stored only while it fits in the arrays; one that no longer fits
+                // is left out and marks the limit reached.
+                if (ProcessSects.TrackUse[IndexTrack].Points.Count > 1 && (polygonCount + 1 >= polygonStart.Length || pointCount + ProcessSects.TrackUse[IndexTrack].Points.Count > pointsX.Length))
+                {
+                    LimitCapacityReached = true;
+                }
+                else if (ProcessSects.TrackUse[IndexTrack].Points.Count > 1)
                 {
                     // Bounds and center are written into slot polygonCount before it is
                     // incremented. They belong to the polygon being stored now.
@@ -1574,6 +1610,8 @@ namespace _MapJob
         {
             System.Drawing.Image Im1 = new Bitmap(200, 200);
             System.Drawing.Graphics g = Graphics.FromImage(Im1);
+            g.Dispose();
+            Im1.Dispose();
         }
 
         public static void UpdateHectares()
