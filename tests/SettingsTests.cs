@@ -78,6 +78,8 @@ namespace Terminal.Tests
         {
             FirstRun();
             Reventa reventa = Open(() => new Reventa("", true, true, true));
+            // the tiles of the third page take the language as well
+            Assert.Equal(BackInfoSect.Idioma, Get<TeclaConfIbTd>(reventa, "ibv1TankCapacity").Idioma);
             Tap(reventa, "ibV0Numcm", Type("25"));
             Tap(reventa, "teclaAtras");
             BackInfoSect.CmPerLed = 1;
@@ -194,7 +196,9 @@ namespace Terminal.Tests
             FirstRun();
             PantallaTool tool = Open(() => new PantallaTool(0));
             Assert.True(Directory.Exists(Get<string>(tool, "carpeta")));
-            Assert.Equal(new[] { "43" }, Tap(tool, "teclaConfIbTd1"));
+            // the backup key starts the registry backup, the load key the section-width loader
+            Assert.Equal(new[] { "13" }, Tap(tool, "teclaConfIbTd1"));
+            Assert.Equal(new[] { "43" }, Tap(tool, "teclaConfIbTd2"));
         }
 
         [Fact]

@@ -98,9 +98,9 @@ namespace _SectConfMain
 
 		public void UpdateTeclas()
 		{
-			// Only direct children of the form are visited. The keys sit inside the two panels, so
-			// this loop does not reach them.
-			foreach(Control MyControl in this.Controls) 
+			// The keys sit inside the two panels, so the panels' children are visited.
+			foreach(Control MyPanel in this.Controls) 
+			foreach(Control MyControl in MyPanel.Controls) 
 			{
 				if(MyControl is _TeclaConfIbTd.TeclaConfIbTd) 
 				{
@@ -273,6 +273,7 @@ namespace _SectConfMain
 			BackInfoSect.PortAntenaNumber=MyPort.ResuPort;
 			BackInfoSect.PortAntenaSpeed=MyPort.ResuSpeed ;
 			MyPort.Close();
+			MyPort.Dispose();
 		}
 
 		private void ExtMethodSelect_Click(object sender, System.EventArgs e)
@@ -282,6 +283,7 @@ namespace _SectConfMain
 			if (MyColor.ResuIsOk==true)
 				BackInfoSect.ColorNoZolapado=MyColor.ResuStringColor;
 			MyColor.Close();
+			MyColor.Dispose();
 		}
 
 		private void OtherConfigs_Click(object sender, System.EventArgs e)
@@ -293,6 +295,7 @@ namespace _SectConfMain
 			ConfigurationMain MyConfig = new ConfigurationMain();
 			MyConfig.ShowDialog();
 			MyConfig.Close();
+			MyConfig.Dispose();
 			BackInfoSect.GetInfoFromRegistry();
 			UpdateTeclas();
 		}

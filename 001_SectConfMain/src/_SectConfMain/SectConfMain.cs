@@ -346,7 +346,7 @@ namespace _SectConfMain
             this.teclaConfIbTd1.UnitNum = -1;
             this.teclaConfIbTd1.UnitText = "";
             this.teclaConfIbTd1.UnitY = 72;
-            this.teclaConfIbTd1.Click += new System.EventHandler(this.LoadSect);
+            this.teclaConfIbTd1.Click += new System.EventHandler(this.HacerTool);
             // 
             // teclaConfIbTd2
             // 
@@ -378,7 +378,7 @@ namespace _SectConfMain
             this.teclaConfIbTd2.UnitNum = -1;
             this.teclaConfIbTd2.UnitText = "";
             this.teclaConfIbTd2.UnitY = 72;
-            this.teclaConfIbTd2.Click += new System.EventHandler(this.HacerTool);
+            this.teclaConfIbTd2.Click += new System.EventHandler(this.LoadSect);
             // 
             // teclaFPSimple1
             // 
