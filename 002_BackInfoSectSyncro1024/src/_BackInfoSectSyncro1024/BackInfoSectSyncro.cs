@@ -99,9 +99,10 @@ namespace _BackInfoSectSyncro1024
         /// </summary>
         public void GetInfoFromRegistry()
         {
+            Microsoft.Win32.RegistryKey key = null;
             try
             {
-                Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.Users;
+                key = Microsoft.Win32.Registry.Users;
                 // OpenSubKey returns null when the subkey is absent. The first GetValue then
                 // throws, which sends a fresh install to the factory-default path.
                 key = key.OpenSubKey(StringTable.Lookup(402954526));
@@ -137,7 +138,6 @@ namespace _BackInfoSectSyncro1024
                 AnchoLaborSect7 = System.Convert.ToUInt16((string)key.GetValue(StringTable.Lookup(402955041)));
                 iChangeModeSpeed = System.Convert.ToUInt16((string)key.GetValue(StringTable.Lookup(402955083)));
                 cInvertSect = System.Convert.ToByte((string)key.GetValue(StringTable.Lookup(402955122)));
-                key.Close();
             }
             catch
             {
@@ -151,6 +151,14 @@ namespace _BackInfoSectSyncro1024
                 message.ShowDialog();
                 message.Dispose();
             }
+            finally
+            {
+                // The key is closed whether the load ended well or not.
+                if (key != null)
+                {
+                    key.Close();
+                }
+            }
         }
 
         /// <summary>
@@ -159,9 +167,10 @@ namespace _BackInfoSectSyncro1024
         /// </summary>
         public void GetInfoFromRegistryNoMsn()
         {
+            Microsoft.Win32.RegistryKey key = null;
             try
             {
-                Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.Users;
+                key = Microsoft.Win32.Registry.Users;
                 key = key.OpenSubKey(StringTable.Lookup(402954526));
                 FlowPulsesInterLow = System.Convert.ToByte((string)key.GetValue(StringTable.Lookup(402954510)));
                 FlowPulsesInterHight = System.Convert.ToByte((string)key.GetValue(StringTable.Lookup(402954551)));
@@ -192,7 +201,6 @@ namespace _BackInfoSectSyncro1024
                 AnchoLaborSect7 = System.Convert.ToUInt16((string)key.GetValue(StringTable.Lookup(402955041)));
                 iChangeModeSpeed = System.Convert.ToUInt16((string)key.GetValue(StringTable.Lookup(402955083)));
                 cInvertSect = System.Convert.ToByte((string)key.GetValue(StringTable.Lookup(402955122)));
-                key.Close();
             }
             catch
             {
@@ -200,6 +208,13 @@ namespace _BackInfoSectSyncro1024
                 // missing key is rewritten with defaults.
                 ValoresFabrica();
                 SaveToRegistry();
+            }
+            finally
+            {
+                if (key != null)
+                {
+                    key.Close();
+                }
             }
         }
 

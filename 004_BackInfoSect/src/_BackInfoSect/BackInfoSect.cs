@@ -373,7 +373,7 @@ namespace _BackInfoSect
         /// </summary>
         public static void GetInfoFromRegistry()
         {
-            RegistryKey _RegistryRoot;
+            RegistryKey _RegistryRoot = null;
             try
             {
                 _RegistryRoot = Registry.Users;
@@ -623,6 +623,10 @@ namespace _BackInfoSect
                 
                 ZoomMulti = Convert.ToDouble(_RegistryRoot.GetValue("ZoomMultiv3"));
                 TimerShp = Convert.ToInt32(_RegistryRoot.GetValue("TimerShp"));
+                if (TimerShp == 0)
+                {
+                    TimerShp = 1;
+                }
                 Zoom = Convert.ToDouble(_RegistryRoot.GetValue("Zoomv3"));
 
              
@@ -872,6 +876,10 @@ namespace _BackInfoSect
 
                 SpeedAverageCount = Convert.ToInt32(_RegistryRoot.GetValue("SpeedAverageCountv3"));
                 TimerBar = Convert.ToInt32(_RegistryRoot.GetValue("TimerBar"));
+                if (TimerBar == 0)
+                {
+                    TimerBar = 5;
+                }
                 GradesAverageCount = Convert.ToInt32(_RegistryRoot.GetValue("GradesAverageCountv3"));
 
                 HectareasAux = Convert.ToDouble(_RegistryRoot.GetValue("HectareasAuxv3"));
@@ -948,9 +956,6 @@ namespace _BackInfoSect
                 if (CorVirCountDivisionSeccion > 10) CorVirCountDivisionSeccion = 10;
                 if (CorVirCountDivisionSeccion < 4) CorVirCountDivisionSeccion = 4;
 
-                // Close is reached only on success. On an exception the key is left for
-                // finalization.
-                _RegistryRoot.Close();
             }
             catch
             {
@@ -963,6 +968,14 @@ namespace _BackInfoSect
                 Msg.ShowDialog();
                 Msg.Dispose();
             }
+            finally
+            {
+                // The key is closed whether the load ended well or not.
+                if (_RegistryRoot != null)
+                {
+                    _RegistryRoot.Close();
+                }
+            }
         }
 
         /// <summary>
@@ -974,7 +987,7 @@ namespace _BackInfoSect
         /// </summary>
         public static void SaveToRegistry()
         {
-            RegistryKey _RegistryRoot;
+            RegistryKey _RegistryRoot = null;
             try
             {
                 _RegistryRoot = Registry.Users;
@@ -1253,14 +1266,20 @@ namespace _BackInfoSect
 
                 _RegistryRoot.SetValue("CorVirProEnableAngularComponentv3", Convert.ToString(CorVirProEnableAngularComponent));
                 _RegistryRoot.SetValue("CorVirCountDivisionSeccionv3", Convert.ToString(CorVirCountDivisionSeccion));
-
-                _RegistryRoot.Close();
             }
             catch
             {
                 CMensajeOK Msg = new CMensajeOK("¡ TaldaFen !", "¡ Error al grabar Reg !");
                 Msg.ShowDialog();
                 Msg.Dispose();
+            }
+            finally
+            {
+                // The key is closed whether every value was written or not.
+                if (_RegistryRoot != null)
+                {
+                    _RegistryRoot.Close();
+                }
             }
         }
 
@@ -1412,7 +1431,7 @@ namespace _BackInfoSect
             MapShpAlfa = 0.6f;
             TypeOfZolapamiento = 0;
             PercentageScreenAlfaH = 70;
-            PercentageScreenAlfaH = 100;
+            PercentageScreenAlfaV = 100;
             AlfaPositionY = 0;
 
             DesAngular = 120;

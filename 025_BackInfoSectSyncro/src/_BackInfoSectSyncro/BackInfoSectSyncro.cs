@@ -70,6 +70,10 @@ namespace _BackInfoSectSyncro
             this = Convert<_BackInfoSectSyncro1024.BackInfoSectSyncro, BackInfoSectSyncro>(old);
             RegistryKey key = Registry.Users.OpenSubKey(StringTable.Lookup(402954526));
             cCountSections = System.Convert.ToByte((string)(key == null ? null : key.GetValue(CountSectionsName)));
+            if (key != null)
+            {
+                key.Close();
+            }
         }
 
         /// <summary>
