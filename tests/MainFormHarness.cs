@@ -62,11 +62,11 @@ namespace Terminal.Tests
                 _BackInfoShpApp.BackInfoShpApp.GetInfoFromRegistry();
             });
             BackInfoSect.VersionAppMain = 1504;
-            Set(form, "startSound", new _Sound.Sound(BackInfoSect.PathRunApplication + "\\Sonidos\\Sonido_DesBloqueo.wav"));
-            Set(form, "alarmSound", new _Sound.Sound(BackInfoSect.PathRunApplication + "\\Sonidos\\Sonido_Bloqueo.wav"));
             BackInfoSect.PathRunApplication = Path.GetDirectoryName(typeof(MainForm).Assembly.Location);
             BackInfoSect.PathWorksJob = BackInfoSect.PathRunApplication + "\\MyWorks";
             BackInfoSect.PathWorksApp = BackInfoSect.PathRunApplication + "\\WorksApp";
+            Set(form, "startSound", new _Sound.Sound(BackInfoSect.PathRunApplication + "\\Sonidos\\Sonido_DesBloqueo.wav"));
+            Set(form, "alarmSound", new _Sound.Sound(BackInfoSect.PathRunApplication + "\\Sonidos\\Sonido_Bloqueo.wav"));
             Set(form, "messages", new CMensajesFP.Mensaje());
             Set(form, "seriInfo", new _SeriInfoSect.SeriInfo(BackInfoSect.PathWorksJob));
             Key<_TeclaFP.TeclaFP>(form, "keyFpMain").AddItem("202", "\\", "/");

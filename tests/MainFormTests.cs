@@ -277,6 +277,23 @@ namespace Terminal.Tests
         }
 
         [Fact]
+        public void DealerSettingsAppliedAgainKeepTheAntennaSideAndAnEndRequestClosesWithThePortsShut()
+        {
+            // an offset beyond 10 m behind the antenna stays behind it, capped
+            form = Build(f => BackInfoSect.OffsetAntenaY = -12);
+            Assert.Equal(-10, BackInfoSect.OffsetAntenaY);
+
+            // the dealer screen is left with the request to run the other program stored
+            BackInfoSect.ToRunGpsCar = true;
+            Dialogs.Run(BackInfoSect.SaveToRegistry);
+            Dialogs.Run(() => Press(Key<Control>(form, "simpleKey1")));
+            Assert.True(form.IsDisposed);
+            Assert.False(Key<Timer>(form, "pollTimer").Enabled);
+            Assert.False(BackInfoSect.ToRunGpsCar);
+            form = null;
+        }
+
+        [Fact]
         public void SaveAndExitKeepsTheSettingsAndCloses()
         {
             form = Build();

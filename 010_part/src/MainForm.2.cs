@@ -738,6 +738,11 @@ public sealed partial class MainForm : Form
 					this.lastTickStamp = Environment.TickCount;
 					this.seriInfo.MainInfoCompu.LoteMap.Tiempo = this.seriInfo.MainInfoCompu.LoteMap.Tiempo + elapsedMs / 3600000f;
 				}
+				else
+				{
+					// A pause (no signal, or not working) is not counted when work resumes.
+					this.lastTickStamp = Environment.TickCount;
+				}
 				MapJob.UpdateHectares();
 			}
 			this.sectionIndex++;
@@ -943,6 +948,7 @@ public sealed partial class MainForm : Form
 					getVersionModuloForm.ShowDialog();
 					VersionSect version = getVersionModuloForm.ResuVersion;
 					getVersionModuloForm.Close();
+					getVersionModuloForm.Dispose();
 					// The reply code decides IsRemote: 250 or less clears it, and anything higher
 					// sets it.
 					if (version.Code <= 250)
@@ -967,6 +973,7 @@ public sealed partial class MainForm : Form
 					syncDeviceToModuleEE.ShowDialog();
 					bool resuOk = syncDeviceToModuleEE.ResuOk;
 					syncDeviceToModuleEE.Close();
+					syncDeviceToModuleEE.Dispose();
 					if (!resuOk)
 					{
 						this.messages.MostrarOK(BackInfoSect.Idioma, 149, 197);

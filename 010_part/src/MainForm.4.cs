@@ -47,12 +47,12 @@ public sealed partial class MainForm : Form
         scaleFactor2 = (float)(_BackInfoSect.BackInfoSect.AnchoLabor / 20.0 * _BackInfoSect.BackInfoSect.Zoom);
 
         // Only the magnitude of the vertical antenna offset is tested. A magnitude above 10 is
-        // saved back as +10 whatever its sign, so -12 is stored as 10.
+        // saved back as 10 with its sign kept, so -12 is stored as -10.
         float TempF1 = (float)Math.Abs(_BackInfoSect.BackInfoSect.OffsetAntenaY);
         if (TempF1 > 10)
         {
             TempF1 = 10; //Máximo valor permitido
-            _BackInfoSect.BackInfoSect.OffsetAntenaY = 10;
+            _BackInfoSect.BackInfoSect.OffsetAntenaY = _BackInfoSect.BackInfoSect.OffsetAntenaY < 0 ? -10 : 10;
         }
 
         // IsRunning is cleared first, so running this again with an offset of 0.1 or less turns
@@ -229,7 +229,12 @@ public sealed partial class MainForm : Form
         manualPanel.Location = new Point(0, 118);
         manualPanel.Size = new Size(253, 264);
         // The bitmap takes the control's current size, which is also handed to ShpApp.SizeImage.
-        // The canvas drawn on it becomes ShpApp.Grf.
+        // The canvas drawn on it becomes ShpApp.Grf. Those of an earlier pass are released first.
+        if (canvas != null)
+        {
+            canvas.Dispose();
+            mapPictureBox.Image.Dispose();
+        }
         mapPictureBox.Image = new Bitmap(mapPictureBox.Width, mapPictureBox.Height);
         canvas = Graphics.FromImage(mapPictureBox.Image);
         canvas.Clear(Color.LightGray); //Configura el color de fondo

@@ -660,6 +660,7 @@ public sealed partial class MainForm : Form
             ConfigurationMain ConfigMain = new ConfigurationMain();
             ConfigMain.ShowDialog();
             ConfigMain.Close();
+            ConfigMain.Dispose();
 
             // cargar nueva informacion
             _BackInfoSect.BackInfoSect.GetInfoFromRegistry();

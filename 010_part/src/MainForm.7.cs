@@ -132,6 +132,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
                 bool aux6=clientForm.ResuCreateLicense ;
                 GlobalState.IsMarked =clientForm.ResuGetVersion ;
                 clientForm.Close();
+                clientForm.Dispose();
                 if (aux6==true)
                 {
                     _LicenseMaxDll.LicenseMax frm1 = new _LicenseMaxDll.LicenseMax(_BackInfoSect.BackInfoSect.Idioma) ;
@@ -188,7 +189,12 @@ public sealed partial class MainForm : System.Windows.Forms.Form
                 if (_BackInfoSect.BackInfoSect.ToUpdateApplication==true )
                 {
                     _BackInfoSect.BackInfoSect.SaveToRegistry ();
-                    Close ();
+                    // With both flags set, the block below saves and closes once for both.
+                    if (_BackInfoSect.BackInfoSect.ToRunGpsCar==false)
+                    {
+                        Close ();
+                        return;
+                    }
                 }
 
 
@@ -199,7 +205,9 @@ public sealed partial class MainForm : System.Windows.Forms.Form
                     _BackInfoSect.BackInfoSect.SaveToRegistry ();
                     backInfoSync.SaveToRegistry();
                     isFirstRun=false ;
+                    // The ports stay closed on a form that is closing.
                     Close ();
+                    return;
                 }
 
 
@@ -211,9 +219,12 @@ public sealed partial class MainForm : System.Windows.Forms.Form
                 messages.MostrarOK(_BackInfoSect.BackInfoSect.Idioma ,16, 59);
             }
         }
-        catch
+        catch (Exception ex)
         {
-
+            // A failure while the settings are applied again is shown, and the ports are opened
+            // again so the screen keeps working.
+            SetPortsEnabled(true);
+            messages.MostrarOK("Error", ex.Message);
         }
     }
 

@@ -220,10 +220,6 @@ public sealed partial class MainForm : Form
 
         BackInfoShpApp.GetInfoFromRegistry();      // Informacion Grabada en el registro
 
-        // Sonido
-        this.startSound = new Sound(BackInfoSect.PathRunApplication + "\\" + "Sonidos\\Sonido_DesBloqueo.wav");
-        this.alarmSound = new Sound(BackInfoSect.PathRunApplication + "\\" + "Sonidos\\Sonido_Bloqueo.wav");
-
         if (BackInfoSect.ToUpdateApplication)
         {
             BackInfoSect.ToUpdateApplication = false;
@@ -235,6 +231,10 @@ public sealed partial class MainForm : Form
         BackInfoSect.PathRunApplication = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
         BackInfoSect.PathWorksJob = BackInfoSect.PathRunApplication + "\\" + "MyWorks";
         BackInfoSect.PathWorksApp = BackInfoSect.PathRunApplication + "\\" + "WorksApp";
+
+        // Sonido: from the program's folder, known only from here on
+        this.startSound = new Sound(BackInfoSect.PathRunApplication + "\\" + "Sonidos\\Sonido_DesBloqueo.wav");
+        this.alarmSound = new Sound(BackInfoSect.PathRunApplication + "\\" + "Sonidos\\Sonido_Bloqueo.wav");
 
         // Mensajes
         messages = new CMensajesFP.Mensaje();
