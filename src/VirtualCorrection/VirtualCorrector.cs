@@ -146,7 +146,7 @@ namespace  VirtualCorrection
                     // SpeedLineal is divided by 3.6, taking km/h to m/s. The angular term adds on
                     // the Left side and subtracts on the Right, so points on one side of a turn
                     // project further than those on the other.
-                    float speed=0, U_speed = (this.SpeedLineal / (float)3.6), V_speed =(this.PointEspecials[k].LenghtFromCentroToLeft * (float)this.SpeedAngular);
+                    float speed=0, U_speed = (this.SpeedLineal / (float)3.6), V_speed =(this.PointEspecials[k].LenghtFromCentroToLeft * this.SpeedAngular);
                     if (!this.EnableAngularComponent)
                     {
                         V_speed = 0;
@@ -293,7 +293,7 @@ public void UpdateLists(int Count, float[] SectionsLength)
     for (j = 0;j<Len_POLI;j++)
     {
         float Left_ = this.centerLength - this.PointEspecials[j].LenghtFromLeft;
-        float absLeft_ = (float)Math.Abs(Left_);
+        float absLeft_ = Math.Abs(Left_);
         // Points within 0.1 of the middle count as centre and get no angular term.
         if (absLeft_ > 0.1)
         {
