@@ -127,19 +127,19 @@ namespace  VirtualCorrection
             int k;
 
 
-            float ang_ = Rad - (float)Math.PI / 2;
+            float radToLeft = Rad - (float)Math.PI / 2;
                 // Point 0 lies centerLength to one side of PCurrent; the other points are then
                 // laid back across the boom from it in the opposite direction, so PCurrent ends up
                 // at mid-boom.
-                this.PointEspecials[0].Position = GeometryGua.GetNewPointOrgRadLong(PCurrent, ang_, this.centerLength);
+                this.PointEspecials[0].Position = GeometryGua.GetNewPointOrgRadLong(PCurrent, radToLeft, this.centerLength);
             
 
-            float ang__ = Rad + (float)Math.PI / 2;
+            float radToRight = Rad + (float)Math.PI / 2;
                 for (k = 0;k<Count;k++)
                 {
                     if (k>0)
                     {
-                        this.PointEspecials[k].Position = GeometryGua.GetNewPointOrgRadLong(this.PointEspecials[0].Position, ang__, this.PointEspecials[k].LenghtFromLeft);
+                        this.PointEspecials[k].Position = GeometryGua.GetNewPointOrgRadLong(this.PointEspecials[0].Position, radToRight, this.PointEspecials[k].LenghtFromLeft);
                     }
 
 
@@ -168,10 +168,10 @@ namespace  VirtualCorrection
 
                     // Lead distance is speed times lead time, e.g. 10 km/h gives about 2.78 m/s,
                     // and 2 s of lead projects the point about 5.56 m along Rad.
-                    float  tantoon = speed * this.onLeadSeconds;
-                    float  tantooff = speed * this.offLeadSeconds;
-                    this.PointEspecials[k].OnPosition = GeometryGua.GetNewPointOrgRadLong(this.PointEspecials[k].Position, Rad, tantoon);
-                    this.PointEspecials[k].Poff = GeometryGua.GetNewPointOrgRadLong(this.PointEspecials[k].Position, Rad, tantooff);
+                    float  onLeadDistance = speed * this.onLeadSeconds;
+                    float  offLeadDistance = speed * this.offLeadSeconds;
+                    this.PointEspecials[k].OnPosition = GeometryGua.GetNewPointOrgRadLong(this.PointEspecials[k].Position, Rad, onLeadDistance);
+                    this.PointEspecials[k].Poff = GeometryGua.GetNewPointOrgRadLong(this.PointEspecials[k].Position, Rad, offLeadDistance);
 
             }
 
@@ -193,11 +193,11 @@ namespace  VirtualCorrection
             this.SectionsAnyActive = false;
             for (k = 0; k<NumSec; k++)
             {
-                bool Ok = false;
+                bool toggle = false;
                 int PoliID = k * this.CountDivisionSeccion;
                 if (this.Sections[k].Active)
                 {
-                    Ok = true;
+                    toggle = true;
                     // An active section turns off only when every one of its points has both its
                     // on and off projections inside covered area.
                     for (j = 0;j<(this.CountDivisionSeccion + 1);j++)
@@ -205,18 +205,18 @@ namespace  VirtualCorrection
                         int ip = (PoliID + j);
                         if(!this.PointEspecials[ip].InPoligonePoff || !this.PointEspecials[ip].InPoligonePon)
                         {
-                            Ok = false;
+                            toggle = false;
                             break;
                         }
                     }
-                    if (Ok)
+                    if (toggle)
                     {
                         this.Sections[k].Active = false;
                     }
                 }
                 else
                 {
-                    Ok = false;
+                    toggle = false;
                     // An inactive section turns on as soon as any one of its on projections falls
                     // outside covered area. The two rules differ, so a section does not flicker at
                     // a boundary.
@@ -225,11 +225,11 @@ namespace  VirtualCorrection
                         int ip = (PoliID + j);
                         if(!this.PointEspecials[ip].InPoligonePon)
                         {
-                            Ok = true;
+                            toggle = true;
                             break;
                         }
                     }
-                    if(Ok)
+                    if(toggle)
                     {
                         this.Sections[k].Active = true;
                     }
