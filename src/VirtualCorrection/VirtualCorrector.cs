@@ -99,7 +99,7 @@ namespace  VirtualCorrection
         
         public float LenghtFromLeft;
         
-        public float LenghtFromCentroToLeft;
+        public float LenghtFromCentro;
         
         public bool InPoligoneP;
         
@@ -146,7 +146,7 @@ namespace  VirtualCorrection
                     // SpeedLineal is divided by 3.6, taking km/h to m/s. The angular term adds on
                     // the Left side and subtracts on the Right, so points on one side of a turn
                     // project further than those on the other.
-                    float speed=0, U_speed = (this.SpeedLineal / (float)3.6), V_speed =(this.PointEspecials[k].LenghtFromCentroToLeft * this.SpeedAngular);
+                    float speed=0, U_speed = (this.SpeedLineal / (float)3.6), V_speed =(this.PointEspecials[k].LenghtFromCentro * this.SpeedAngular);
                     if (!this.EnableAngularComponent)
                     {
                         V_speed = 0;
@@ -297,7 +297,7 @@ public void UpdateLists(int Count, float[] SectionsLength)
         // Points within 0.1 of the middle count as centre and get no angular term.
         if (absLeft_ > 0.1)
         {
-            this.PointEspecials[j].LenghtFromCentroToLeft = absLeft_;
+            this.PointEspecials[j].LenghtFromCentro = absLeft_;
             if (Left_ > 0)
             {
                 this.PointEspecials[j].StateFromCenter = FromCenter.Left;
@@ -311,7 +311,7 @@ public void UpdateLists(int Count, float[] SectionsLength)
         else
         {
             this.PointEspecials[j].StateFromCenter = FromCenter.Center;
-            this.PointEspecials[j].LenghtFromCentroToLeft = 0;
+            this.PointEspecials[j].LenghtFromCentro = 0;
         }
     }
 }
