@@ -196,7 +196,7 @@ public static class VirtualAntenna
 
     #endregion
 
-    #region Metodos estaticos publicos A1
+    #region Metodos estaticos publicos
 
     /// <summary>
     ///     Updates the virtual antenna's position based on given parameters.
@@ -290,7 +290,7 @@ public static class VirtualAntenna
 
     #endregion
 
-    #region Methods parte A2
+    #region Methods
 
     /// <summary>
     ///     Calculates the azimuth angle and position of the antenna.
