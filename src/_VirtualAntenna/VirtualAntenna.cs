@@ -4,8 +4,6 @@ using _GeometryWelvobex;
 
 using TypesPoint;
 
-using __GeometryGua = _GeometryWelvobex.GeometryGua;
-
 namespace _VirtualAntenna;
 
 /// <summary>
@@ -284,7 +282,7 @@ public static class VirtualAntenna
                     ResuAzimutRad);
 
             ResuAzimutGrade =
-                __GeometryGua.ConvertRadToGrades(ResuAzimutRad);
+                GeometryGua.ConvertRadToGrades(ResuAzimutRad);
         }
     }
 
