@@ -144,7 +144,7 @@ public static class VirtualAntenna
     ///     movement while it is transitioning.
     ///     </para>
     /// </remarks>
-    private static bool __FlagInTransitionInverToForward = false;
+    private static bool __FlagPreviousWithSpeed = false;
 
     #endregion
 
@@ -422,7 +422,7 @@ public static class VirtualAntenna
             // The forward or reverse state only switches when the previous call also had speed and
             // this one has speed too, so one noisy fix cannot flip the direction.
             if (Status.IsReverse &&
-                !__FlagInTransitionInverToForward)
+                !__FlagPreviousWithSpeed)
             {
                 // Cambiamos de estado, somos ahora del metodo delantero
                 if (ThereIsSpeed)
@@ -453,7 +453,7 @@ public static class VirtualAntenna
 
             /* Retrocedemos aqui, somos un metodo de retroceso */
 
-            if (!Status.IsReverse && !__FlagInTransitionInverToForward)
+            if (!Status.IsReverse && !__FlagPreviousWithSpeed)
             {
                 // Cambiamos de estado, somos ahora del metodo trasero
                 if (ThereIsSpeed)
@@ -499,7 +499,7 @@ public static class VirtualAntenna
 
         // Stored after both branches so the next call knows whether this fix had speed; a false
         // here blocks the state change on the following call.
-        __FlagInTransitionInverToForward = ThereIsSpeed;
+        __FlagPreviousWithSpeed = ThereIsSpeed;
         result =
             new AntennaPose(frontPoint, resultAngle);
 
