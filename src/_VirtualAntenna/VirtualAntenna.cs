@@ -129,7 +129,7 @@ public static class VirtualAntenna
     ///     Represents the angle of the antenna obtained from the first two points
     ///     in the <see cref="UpdatePoint(CPointF, bool)" /> method.
     /// </summary>
-    private static float __AngleFinalAntenna = float.NaN;
+    private static float __AngleInitialAntenna = float.NaN;
 
     /// <summary>
     ///     Indicates whether the previous update of the antenna was made with speed.
@@ -233,7 +233,7 @@ public static class VirtualAntenna
 
                 // The first heading is the chord from the first fix to the second; if both fixes
                 // are equal Atan2 returns 0.
-                __AngleFinalAntenna = __CurrentStateAntenna.Azimuth =
+                __AngleInitialAntenna = __CurrentStateAntenna.Azimuth =
                     (float)Math.Atan2(
                         AntennaPoint.Y - __CurrentStateAntenna.Position.Y,
                         AntennaPoint.X - __CurrentStateAntenna.Position.X);
