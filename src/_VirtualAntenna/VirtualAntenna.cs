@@ -246,7 +246,7 @@ public static class VirtualAntenna
             VirtualAntenna.Status.IsValid = true;
 
             // Calculamos un nuevo punto y un nuevo angulo
-            AntennaPose Resulb =
+            AntennaPose newPose =
                 CalculatePointAntenna(
                     __CurrentStateAntenna,
                     AntennaPoint,
@@ -254,14 +254,14 @@ public static class VirtualAntenna
 
             // A NaN position from the circle-line step marks the output invalid; the heading then
             // keeps its last value and the average is not fed.
-            if (float.IsNaN(Resulb.Position.X) || float.IsNaN(Resulb.Position.Y))
+            if (float.IsNaN(newPose.Position.X) || float.IsNaN(newPose.Position.Y))
                 VirtualAntenna.Status.IsValid = false;
 
             // The raw fix, not the computed front point, becomes the base position for the next
             // call.
             __CurrentStateAntenna.Position = AntennaPoint;
-            __CurrentStateAntenna.Azimuth = Resulb.Azimuth;
-            ResuPoint = Resulb.Position;
+            __CurrentStateAntenna.Azimuth = newPose.Azimuth;
+            ResuPoint = newPose.Position;
             if (!VirtualAntenna.Status.IsValid)
                 return;
             // Math.Atan2 gives a mathematical angle, counter-clockwise from the X axis; pi/2 minus
