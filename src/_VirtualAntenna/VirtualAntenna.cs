@@ -402,7 +402,7 @@ public static class VirtualAntenna
             Math.Abs(newAngle - angle) % 6.2831855f;
 
         if (angleDifference >
-            3.141592653589793)
+            Math.PI)
         {
             angleDifference =
                 6.2831855f -
