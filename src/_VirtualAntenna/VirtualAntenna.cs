@@ -419,8 +419,8 @@ public static class VirtualAntenna
         if (angleDifference < 2.356194490192345
                              )
         {
-            // The forward or reverse state only switches when the previous call also had speed and
-            // this one has speed too, so one noisy fix cannot flip the direction.
+            // The forward or reverse state only switches when the previous call had no speed and
+            // this one has speed, so one noisy fix cannot flip the direction.
             if (Status.IsReverse &&
                 !__FlagPreviousWithSpeed)
             {
@@ -497,7 +497,7 @@ public static class VirtualAntenna
             #endregion
         }
 
-        // Stored after both branches so the next call knows whether this fix had speed; a false
+        // Stored after both branches so the next call knows whether this fix had speed; a true
         // here blocks the state change on the following call.
         __FlagPreviousWithSpeed = ThereIsSpeed;
         result =
