@@ -118,7 +118,7 @@ namespace _LoaderFirmware
         private System.Windows.Forms.Button BtnSelectFW;
         private System.Windows.Forms.Button BtnActualizar;
         private System.Windows.Forms.Panel panelEstado;
-        private System.Windows.Forms.Label textuppstado;
+        private System.Windows.Forms.Label textEstado;
         private System.Windows.Forms.DataGrid dgMemoryContent;
         private System.Windows.Forms.DataGridTableStyle dataGridTableStyle1;
         private System.Windows.Forms.TabControl tabControl1;
@@ -176,7 +176,7 @@ namespace _LoaderFirmware
                 LocalizedTexts.VerifyingText = GetStringIdioma.GetString(this.idioma, 440);
 
                 this.Text = LocalizedTexts.TitleText;
-                textuppstado.Text = LocalizedTexts.StatusText;
+                textEstado.Text = LocalizedTexts.StatusText;
                 BtnSelectFW.Text = GetStringIdioma.GetString(this.idioma, 436);
                 BtnActualizar.Text = GetStringIdioma.GetString(this.idioma, 437);
                 tabPageFirmware.Text = String.Concat(StringTable.ad(1651336948), GetStringIdioma.GetString(this.idioma, 442), StringTable.ad(1651336948));
@@ -538,8 +538,8 @@ namespace _LoaderFirmware
                 //Reinicia la barra de progreso
                 this.progreso.Value = 1;
                 //Muestra un texto que indica en que momento esta la prog
-                this.textuppstado.Text = LocalizedTexts.StatusText + " - " + LocalizedTexts.LoadingText + "...";
-                this.textuppstado.Refresh();
+                this.textEstado.Text = LocalizedTexts.StatusText + " - " + LocalizedTexts.LoadingText + "...";
+                this.textEstado.Refresh();
                 StreamReader Lmysr = new StreamReader(archivo);
                 try
                 {
@@ -832,8 +832,8 @@ namespace _LoaderFirmware
                             // old maximum.
                             finMemoria = int.Parse(linea.Substring(2, 4), System.Globalization.NumberStyles.HexNumber);
                             progreso.Maximum = finMemoria / 16 + 4;
-                            textuppstado.Text = LocalizedTexts.StatusText + " - " + LocalizedTexts.VerifyingText + "...";
-                            textuppstado.Refresh();
+                            textEstado.Text = LocalizedTexts.StatusText + " - " + LocalizedTexts.VerifyingText + "...";
+                            textEstado.Refresh();
                             break;
                     }
                     progreso.Value += 1;
@@ -871,8 +871,8 @@ namespace _LoaderFirmware
                 MessageError.MostrarOK(idioma, 431, 435);
             }
 
-            textuppstado.Text = LocalizedTexts.StatusText;
-            textuppstado.Refresh();
+            textEstado.Text = LocalizedTexts.StatusText;
+            textEstado.Refresh();
 
             if (SerieNumEnabled)
             {
@@ -929,7 +929,7 @@ namespace _LoaderFirmware
             this.teclaCerrar = new TeclaFPSimple();
             this.BtnActualizar = new System.Windows.Forms.Button();
             this.panelEstado = new System.Windows.Forms.Panel();
-            this.textuppstado = new System.Windows.Forms.Label();
+            this.textEstado = new System.Windows.Forms.Label();
             this.dgMemoryContent = new System.Windows.Forms.DataGrid();
             this.dataGridTableStyle1 = new System.Windows.Forms.DataGridTableStyle();
             this.tabControl1 = new System.Windows.Forms.TabControl();
@@ -1001,20 +1001,20 @@ namespace _LoaderFirmware
             // panelEstado
             // 
             this.panelEstado.BackColor = System.Drawing.Color.Navy;
-            this.panelEstado.Controls.Add(this.textuppstado);
+            this.panelEstado.Controls.Add(this.textEstado);
             this.panelEstado.Controls.Add(this.progreso);
             this.panelEstado.Location = new System.Drawing.Point(3, 342);
             this.panelEstado.Name = StringTable.ad(1651336307);
             this.panelEstado.Size = new System.Drawing.Size(702, 68);
             // 
-            // textuppstado
+            // textEstado
             // 
-            this.textuppstado.Font = new System.Drawing.Font(StringTable.ad(1651336373), 14F, System.Drawing.FontStyle.Regular);
-            this.textuppstado.ForeColor = System.Drawing.Color.White;
-            this.textuppstado.Location = new System.Drawing.Point(3, 1);
-            this.textuppstado.Name = StringTable.ad(1651336262);
-            this.textuppstado.Size = new System.Drawing.Size(696, 26);
-            this.textuppstado.Text = StringTable.ad(1651336274);
+            this.textEstado.Font = new System.Drawing.Font(StringTable.ad(1651336373), 14F, System.Drawing.FontStyle.Regular);
+            this.textEstado.ForeColor = System.Drawing.Color.White;
+            this.textEstado.Location = new System.Drawing.Point(3, 1);
+            this.textEstado.Name = StringTable.ad(1651336262);
+            this.textEstado.Size = new System.Drawing.Size(696, 26);
+            this.textEstado.Text = StringTable.ad(1651336274);
             // 
             // dgMemoryContent
             // 
