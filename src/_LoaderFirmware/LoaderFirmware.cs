@@ -103,8 +103,8 @@ namespace _LoaderFirmware
         private int filtro_aux;
         private bool cerrado = false;
         private bool estadoBlink = false;
-        private int blink_countBlink = 0;
-        private int blink_cnttimeInvalidBlink = 0;
+        private int countBlink = 0;
+        private int cnttimeInvalid = 0;
         private DataTable dtMemoryContent = new DataTable("Memory Content");
         private DataTable dtConfigContent = new DataTable("Config Content");
         #endregion
@@ -409,20 +409,20 @@ namespace _LoaderFirmware
             ProccesMsnReceived();
 
             // At the 50 ms interval the blink state toggles every 7 ticks, about 350 ms.
-            blink_countBlink++;
-            if (blink_countBlink > 6)
+            countBlink++;
+            if (countBlink > 6)
             {
-                blink_countBlink = 0;
+                countBlink = 0;
                 estadoBlink = !estadoBlink;
             }
 
-            blink_cnttimeInvalidBlink++;
+            cnttimeInvalid++;
             // Every 21 ticks, about 1.05 s, Fail takes the value of FailAux and FailAux is set
             // again. Fail is therefore false only if something cleared FailAux during the last
             // window.
-            if (blink_cnttimeInvalidBlink > 20)
+            if (cnttimeInvalid > 20)
             {
-                blink_cnttimeInvalidBlink = 0;
+                cnttimeInvalid = 0;
                 StatusRs232.Fail = StatusRs232.FailAux;
                 StatusRs232.FailAux = true;
             }
