@@ -606,7 +606,7 @@ namespace _LoaderFirmware
                 if (estado == true)
                 {
                     int extend_adree = 0;
-                    Boolean extend_cetero = true;
+                    Boolean buscar_inicio = true;
                     // The reference rows start from the filler again, so rows of a file loaded
                     // before on this form are not compared with the new one.
                     for (int k = 0; k < 65535; k++)
@@ -653,9 +653,9 @@ namespace _LoaderFirmware
                                     #region Nro. de linea
 
                                     //Acá busca el inicio de programa (la primer línea válida)
-                                    if (extend_cetero == true)
+                                    if (buscar_inicio == true)
                                     {
-                                        extend_cetero = false;
+                                        buscar_inicio = false;
                                         inicio_prog = numero;
                                     }
                                     #endregion
