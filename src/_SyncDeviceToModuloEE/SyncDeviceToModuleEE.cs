@@ -310,7 +310,6 @@ namespace _SyncDeviceToModuloEE {
 						// Success is reported only once every echoed byte matches the image.
 						ResuOk = true;
 						finished = true;
-						reply = string.Empty;
 						reply = StringResolver.GetString( -1324388271 );
 						reply = reply + global::_FuncionesRS232.CFuncionesRS232.ChecksumNMEAGenerar( reply ) + StringResolver.GetString( -1324388278 );
 						if( serialPort.IsOpen ) {
