@@ -57,7 +57,7 @@ namespace _SectConfMain
 			StrSi=GetStringIdioma.GetString(BackInfoSect.Idioma,701);
 			StrNo=GetStringIdioma.GetString(BackInfoSect.Idioma,702);
 
-			SetTimerVisibility();
+			ShowPage();
 			UpdateTeclas();
 		} 
 
@@ -334,14 +334,14 @@ namespace _SectConfMain
 
 		private void MenosMas_Click(object sender, System.EventArgs e)
 		{
-			// Page cycles 0, 1, 0. SetTimerVisibility handles only those two values.
+			// Page cycles 0, 1, 0. ShowPage handles only those two values.
 			Page++;
 			if (Page>1) 
 				Page=0;
-			SetTimerVisibility();
+			ShowPage();
 		}
 
-		private void SetTimerVisibility()
+		private void ShowPage()
 		{
 			string Title;
 			Title=GetStringIdioma.GetString(BackInfoSect.Idioma,446);

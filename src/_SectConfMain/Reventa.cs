@@ -114,7 +114,7 @@ namespace _SectConfMain
             BackInfoSect.MenuConfReventa = 0;
             // Each tile's Idioma is set only after BackInfoSect.Idioma has been loaded from the
             // registry.
-            Frmp0Paramet();
+            ShowPage();
             foreach (Control Ctrl in pV0Reventa.Controls)
             {
                 if (Ctrl is TeclaConfIbTd)
@@ -1526,7 +1526,7 @@ namespace _SectConfMain
             BackInfoSect.MenuConfReventa++;
             if (BackInfoSect.MenuConfReventa > 2)
                 BackInfoSect.MenuConfReventa = 0;
-            Frmp0Paramet();
+            ShowPage();
         }
         private void ibV0Numcm_Click(object sender, EventArgs e)
         {
@@ -1944,7 +1944,7 @@ namespace _SectConfMain
         /// All three panels share the same position and size, so bringing one to the front picks
         /// the visible page. Values outside 0..2 change neither the page nor the title.
         /// </summary>
-        void Frmp0Paramet()
+        void ShowPage()
         {
             string strTitle = GetStringIdioma.GetString(BackInfoSect.Idioma, 445);
                 switch (BackInfoSect.MenuConfReventa)
