@@ -145,7 +145,7 @@ namespace Terminal.Tests
             Tap(fabricante, "TimerBar", Type("175"));
             Assert.Equal("150", Get<TeclaConfIbTd>(fabricante, "TimerBar").Dato);
             Assert.Contains("75", Tap(fabricante, "TimerShp", Type("x")));
-            Tap(fabricante, "ExtMethodSelect", f =>
+            Tap(fabricante, "ColorNoZolapado", f =>
             {
                 TrackBar[] bars = f.Controls.OfType<TrackBar>().ToArray();
                 bars[0].Value = 10;

@@ -21,12 +21,12 @@ namespace _SectConfMain
 		private System.ComponentModel.IContainer components;
 		private _TeclaConfIbTd.TeclaConfIbTd TimerBar;
 		private _TeclaConfIbTd.TeclaConfIbTd TimerShp;
-		private _TeclaConfIbTd.TeclaConfIbTd TimerOffset;
+		private _TeclaConfIbTd.TeclaConfIbTd DesDistanceRectToPoint;
 		private _TeclaConfIbTd.TeclaConfIbTd PortNumber;
 		private _TeclaConfIbTd.TeclaConfIbTd GradesAverageCount;
 		private _TeclaConfIbTd.TeclaConfIbTd EnableAverageVelocity;
 		private _TeclaConfIbTd.TeclaConfIbTd FactorSolapamiento;
-		private _TeclaConfIbTd.TeclaConfIbTd ExtMethodSelect;
+		private _TeclaConfIbTd.TeclaConfIbTd ColorNoZolapado;
 		private _TeclaConfIbTd.TeclaConfIbTd VelocidadManual;
 		private _TeclaConfIbTd.TeclaConfIbTd PlayExtert;
 		private _TeclaConfIbTd.TeclaConfIbTd OtherConfigs;
@@ -118,7 +118,7 @@ namespace _SectConfMain
 			TimerShp.Dato = (BackInfoSect.TimerShp*50).ToString();
 			GradesAverageCount.Dato = BackInfoSect.GradesAverageCount.ToString();
 			SpeedAverageCount.Dato = BackInfoSect.SpeedAverageCount.ToString();
-			TimerOffset.Dato = BackInfoSect.DesDistanceRectToPoint.ToString("0.00");
+			DesDistanceRectToPoint.Dato = BackInfoSect.DesDistanceRectToPoint.ToString("0.00");
 			FactorSolapamiento.Dato = BackInfoSect.FactorSolapamiento.ToString();
 			if (BackInfoSect.SpeedManualEnableFuntion)
 				VelocidadManual.Dato=StrSi;
@@ -183,15 +183,15 @@ namespace _SectConfMain
 
 
 
-		private void TimerOffset_Click(object sender, System.EventArgs e)
+		private void DesDistanceRectToPoint_Click(object sender, System.EventArgs e)
 		{
-			if (TimerOffset.EditNumber(StringLookup.ae(1723838123),TimerOffset.Dato))
+			if (DesDistanceRectToPoint.EditNumber(StringLookup.ae(1723838123),DesDistanceRectToPoint.Dato))
 			{
 				try
 				{
 					// Convert.ToSingle reads the current culture, the same culture the "0.00"
 					// display format uses.
-					BackInfoSect.DesDistanceRectToPoint = System.Convert.ToSingle(TimerOffset.Dato);
+					BackInfoSect.DesDistanceRectToPoint = System.Convert.ToSingle(DesDistanceRectToPoint.Dato);
 				}
 				catch
 				{
@@ -276,7 +276,7 @@ namespace _SectConfMain
 			MyPort.Dispose();
 		}
 
-		private void ExtMethodSelect_Click(object sender, System.EventArgs e)
+		private void ColorNoZolapado_Click(object sender, System.EventArgs e)
 		{
 			_SelectColor.SelectColor MyColor = new _SelectColor.SelectColor(BackInfoSect.ColorNoZolapado);
 			MyColor.ShowDialog();
@@ -384,13 +384,13 @@ namespace _SectConfMain
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Fabricante));
 			this.TimerBar = new _TeclaConfIbTd.TeclaConfIbTd();
 			this.TimerShp = new _TeclaConfIbTd.TeclaConfIbTd();
-			this.TimerOffset = new _TeclaConfIbTd.TeclaConfIbTd();
+			this.DesDistanceRectToPoint = new _TeclaConfIbTd.TeclaConfIbTd();
 			this.SpeedAverageCount = new _TeclaConfIbTd.TeclaConfIbTd();
 			this.GradesAverageCount = new _TeclaConfIbTd.TeclaConfIbTd();
 			this.EnableAverageVelocity = new _TeclaConfIbTd.TeclaConfIbTd();
 			this.FactorSolapamiento = new _TeclaConfIbTd.TeclaConfIbTd();
 			this.PortNumber = new _TeclaConfIbTd.TeclaConfIbTd();
-			this.ExtMethodSelect = new _TeclaConfIbTd.TeclaConfIbTd();
+			this.ColorNoZolapado = new _TeclaConfIbTd.TeclaConfIbTd();
 			this.OtherConfigs = new _TeclaConfIbTd.TeclaConfIbTd();
 			this.VelocidadManual = new _TeclaConfIbTd.TeclaConfIbTd();
 			this.PlayExtert = new _TeclaConfIbTd.TeclaConfIbTd();
@@ -468,37 +468,37 @@ namespace _SectConfMain
 			this.TimerShp.UnitY = 72;
 			this.TimerShp.Click += new System.EventHandler(this.TimerShp_Click);
 			// 
-			// TimerOffset
+			// DesDistanceRectToPoint
 			// 
-			this.TimerOffset.BackColor = System.Drawing.Color.FromArgb(255, 255, 192);
-			this.TimerOffset.Dato = StringLookup.ae(1723834676);
-			this.TimerOffset.DatoColor = System.Drawing.Color.Black;
-			this.TimerOffset.DatoFont = new System.Drawing.Font(StringLookup.ae(1723835320), 28F, System.Drawing.FontStyle.Bold);
-			this.TimerOffset.DatoY = 55;
-			this.TimerOffset.Idioma = -1;
-			this.TimerOffset.ImageBack0 = ((System.Drawing.Image)(resources.GetObject(StringLookup.ae(1723837773))));
-			this.TimerOffset.Location = new System.Drawing.Point(403, 3);
-			this.TimerOffset.MargenDatoUnit = 1;
-			this.TimerOffset.Name = StringLookup.ae(1723837575);
-			this.TimerOffset.Size = new System.Drawing.Size(190, 116);
-			this.TimerOffset.TabIndex = 54;
-			this.TimerOffset.Title0Color = System.Drawing.Color.White;
-			this.TimerOffset.Title0Font = new System.Drawing.Font(StringLookup.ae(1723835320), 11F, System.Drawing.FontStyle.Bold);
-			this.TimerOffset.Title0Num = -1;
-			this.TimerOffset.Title0Text = StringLookup.ae(1723837676);
-			this.TimerOffset.Title0Y = 5;
-			this.TimerOffset.Title1Color = System.Drawing.Color.White;
-			this.TimerOffset.Title1Enabled = true;
-			this.TimerOffset.Title1Font = new System.Drawing.Font(StringLookup.ae(1723835320), 11F, System.Drawing.FontStyle.Bold);
-			this.TimerOffset.Title1Num = -1;
-			this.TimerOffset.Title1Text = StringLookup.ae(1723837636);
-			this.TimerOffset.Title1Y = 25;
-			this.TimerOffset.UnitColor = System.Drawing.Color.Black;
-			this.TimerOffset.UnitFont = new System.Drawing.Font(StringLookup.ae(1723835320), 14F, System.Drawing.FontStyle.Bold);
-			this.TimerOffset.UnitNum = -1;
-			this.TimerOffset.UnitText = StringLookup.ae(1723837660);
-			this.TimerOffset.UnitY = 72;
-			this.TimerOffset.Click += new System.EventHandler(this.TimerOffset_Click);
+			this.DesDistanceRectToPoint.BackColor = System.Drawing.Color.FromArgb(255, 255, 192);
+			this.DesDistanceRectToPoint.Dato = StringLookup.ae(1723834676);
+			this.DesDistanceRectToPoint.DatoColor = System.Drawing.Color.Black;
+			this.DesDistanceRectToPoint.DatoFont = new System.Drawing.Font(StringLookup.ae(1723835320), 28F, System.Drawing.FontStyle.Bold);
+			this.DesDistanceRectToPoint.DatoY = 55;
+			this.DesDistanceRectToPoint.Idioma = -1;
+			this.DesDistanceRectToPoint.ImageBack0 = ((System.Drawing.Image)(resources.GetObject(StringLookup.ae(1723837773))));
+			this.DesDistanceRectToPoint.Location = new System.Drawing.Point(403, 3);
+			this.DesDistanceRectToPoint.MargenDatoUnit = 1;
+			this.DesDistanceRectToPoint.Name = StringLookup.ae(1723837575);
+			this.DesDistanceRectToPoint.Size = new System.Drawing.Size(190, 116);
+			this.DesDistanceRectToPoint.TabIndex = 54;
+			this.DesDistanceRectToPoint.Title0Color = System.Drawing.Color.White;
+			this.DesDistanceRectToPoint.Title0Font = new System.Drawing.Font(StringLookup.ae(1723835320), 11F, System.Drawing.FontStyle.Bold);
+			this.DesDistanceRectToPoint.Title0Num = -1;
+			this.DesDistanceRectToPoint.Title0Text = StringLookup.ae(1723837676);
+			this.DesDistanceRectToPoint.Title0Y = 5;
+			this.DesDistanceRectToPoint.Title1Color = System.Drawing.Color.White;
+			this.DesDistanceRectToPoint.Title1Enabled = true;
+			this.DesDistanceRectToPoint.Title1Font = new System.Drawing.Font(StringLookup.ae(1723835320), 11F, System.Drawing.FontStyle.Bold);
+			this.DesDistanceRectToPoint.Title1Num = -1;
+			this.DesDistanceRectToPoint.Title1Text = StringLookup.ae(1723837636);
+			this.DesDistanceRectToPoint.Title1Y = 25;
+			this.DesDistanceRectToPoint.UnitColor = System.Drawing.Color.Black;
+			this.DesDistanceRectToPoint.UnitFont = new System.Drawing.Font(StringLookup.ae(1723835320), 14F, System.Drawing.FontStyle.Bold);
+			this.DesDistanceRectToPoint.UnitNum = -1;
+			this.DesDistanceRectToPoint.UnitText = StringLookup.ae(1723837660);
+			this.DesDistanceRectToPoint.UnitY = 72;
+			this.DesDistanceRectToPoint.Click += new System.EventHandler(this.DesDistanceRectToPoint_Click);
 			// 
 			// SpeedAverageCount
 			// 
@@ -659,37 +659,37 @@ namespace _SectConfMain
 			this.PortNumber.UnitY = 72;
 			this.PortNumber.Click += new System.EventHandler(this.PortNumber_Click);
 			// 
-			// ExtMethodSelect
+			// ColorNoZolapado
 			// 
-			this.ExtMethodSelect.BackColor = System.Drawing.Color.FromArgb(255, 255, 192);
-			this.ExtMethodSelect.Dato = String.Empty;
-			this.ExtMethodSelect.DatoColor = System.Drawing.Color.Black;
-			this.ExtMethodSelect.DatoFont = new System.Drawing.Font(StringLookup.ae(1723835320), 28F, System.Drawing.FontStyle.Bold);
-			this.ExtMethodSelect.DatoY = 55;
-			this.ExtMethodSelect.Idioma = -1;
-			this.ExtMethodSelect.ImageBack0 = ((System.Drawing.Image)(resources.GetObject(StringLookup.ae(1723839082))));
-			this.ExtMethodSelect.Location = new System.Drawing.Point(599, 125);
-			this.ExtMethodSelect.MargenDatoUnit = 1;
-			this.ExtMethodSelect.Name = StringLookup.ae(1723839060);
-			this.ExtMethodSelect.Size = new System.Drawing.Size(190, 116);
-			this.ExtMethodSelect.TabIndex = 60;
-			this.ExtMethodSelect.Title0Color = System.Drawing.Color.White;
-			this.ExtMethodSelect.Title0Font = new System.Drawing.Font(StringLookup.ae(1723835320), 12F, System.Drawing.FontStyle.Bold);
-			this.ExtMethodSelect.Title0Num = -1;
-			this.ExtMethodSelect.Title0Text = StringLookup.ae(1723838905);
-			this.ExtMethodSelect.Title0Y = 5;
-			this.ExtMethodSelect.Title1Color = System.Drawing.Color.White;
-			this.ExtMethodSelect.Title1Enabled = true;
-			this.ExtMethodSelect.Title1Font = new System.Drawing.Font(StringLookup.ae(1723835320), 12F, System.Drawing.FontStyle.Bold);
-			this.ExtMethodSelect.Title1Num = -1;
-			this.ExtMethodSelect.Title1Text = StringLookup.ae(1723838856);
-			this.ExtMethodSelect.Title1Y = 25;
-			this.ExtMethodSelect.UnitColor = System.Drawing.Color.Black;
-			this.ExtMethodSelect.UnitFont = new System.Drawing.Font(StringLookup.ae(1723835320), 12F, System.Drawing.FontStyle.Bold);
-			this.ExtMethodSelect.UnitNum = -1;
-			this.ExtMethodSelect.UnitText = String.Empty;
-			this.ExtMethodSelect.UnitY = 72;
-			this.ExtMethodSelect.Click += new System.EventHandler(this.ExtMethodSelect_Click);
+			this.ColorNoZolapado.BackColor = System.Drawing.Color.FromArgb(255, 255, 192);
+			this.ColorNoZolapado.Dato = String.Empty;
+			this.ColorNoZolapado.DatoColor = System.Drawing.Color.Black;
+			this.ColorNoZolapado.DatoFont = new System.Drawing.Font(StringLookup.ae(1723835320), 28F, System.Drawing.FontStyle.Bold);
+			this.ColorNoZolapado.DatoY = 55;
+			this.ColorNoZolapado.Idioma = -1;
+			this.ColorNoZolapado.ImageBack0 = ((System.Drawing.Image)(resources.GetObject(StringLookup.ae(1723839082))));
+			this.ColorNoZolapado.Location = new System.Drawing.Point(599, 125);
+			this.ColorNoZolapado.MargenDatoUnit = 1;
+			this.ColorNoZolapado.Name = StringLookup.ae(1723839060);
+			this.ColorNoZolapado.Size = new System.Drawing.Size(190, 116);
+			this.ColorNoZolapado.TabIndex = 60;
+			this.ColorNoZolapado.Title0Color = System.Drawing.Color.White;
+			this.ColorNoZolapado.Title0Font = new System.Drawing.Font(StringLookup.ae(1723835320), 12F, System.Drawing.FontStyle.Bold);
+			this.ColorNoZolapado.Title0Num = -1;
+			this.ColorNoZolapado.Title0Text = StringLookup.ae(1723838905);
+			this.ColorNoZolapado.Title0Y = 5;
+			this.ColorNoZolapado.Title1Color = System.Drawing.Color.White;
+			this.ColorNoZolapado.Title1Enabled = true;
+			this.ColorNoZolapado.Title1Font = new System.Drawing.Font(StringLookup.ae(1723835320), 12F, System.Drawing.FontStyle.Bold);
+			this.ColorNoZolapado.Title1Num = -1;
+			this.ColorNoZolapado.Title1Text = StringLookup.ae(1723838856);
+			this.ColorNoZolapado.Title1Y = 25;
+			this.ColorNoZolapado.UnitColor = System.Drawing.Color.Black;
+			this.ColorNoZolapado.UnitFont = new System.Drawing.Font(StringLookup.ae(1723835320), 12F, System.Drawing.FontStyle.Bold);
+			this.ColorNoZolapado.UnitNum = -1;
+			this.ColorNoZolapado.UnitText = String.Empty;
+			this.ColorNoZolapado.UnitY = 72;
+			this.ColorNoZolapado.Click += new System.EventHandler(this.ColorNoZolapado_Click);
 			// 
 			// OtherConfigs
 			// 
@@ -792,8 +792,8 @@ namespace _SectConfMain
 			this.PanelOpcionesBasicas.BackColor = System.Drawing.Color.Navy;
 			this.PanelOpcionesBasicas.Controls.Add(this.FactorSolapamiento);
 			this.PanelOpcionesBasicas.Controls.Add(this.SpeedAverageCount);
-			this.PanelOpcionesBasicas.Controls.Add(this.ExtMethodSelect);
-			this.PanelOpcionesBasicas.Controls.Add(this.TimerOffset);
+			this.PanelOpcionesBasicas.Controls.Add(this.ColorNoZolapado);
+			this.PanelOpcionesBasicas.Controls.Add(this.DesDistanceRectToPoint);
 			this.PanelOpcionesBasicas.Controls.Add(this.PlayExtert);
 			this.PanelOpcionesBasicas.Controls.Add(this.TimerShp);
 			this.PanelOpcionesBasicas.Controls.Add(this.PortNumber);
