@@ -99,11 +99,11 @@ namespace Terminal.Tests
             // Without the sections licence the stored mode falls back, and its key refuses.
             Reventa reventa = Open(() => new Reventa("", false, true, true));
             Assert.Equal(SectionsModeWork.True_GNSS, StoredModule().SectionsModeWork1);
-            Assert.Equal(new[] { "389" }, Tap(reventa, "ibV0AnchoPali"));
+            Assert.Equal(new[] { "389" }, Tap(reventa, "ibV0SectionsMode"));
             Assert.False(reventa.ResuSyncro);
 
             // The flow licence lets the valve mode move on, saved at once.
-            Assert.Empty(Tap(reventa, "ibV0LineLiberyCut"));
+            Assert.Empty(Tap(reventa, "ibV0ValvuleMode"));
             Assert.Equal(ValvuleRegModeWork.CaudalMap, StoredModule().ValvuleRegModeWork1);
             Assert.True(reventa.ResuSyncro);
             Assert.False(reventa.ResuCreateLicense);

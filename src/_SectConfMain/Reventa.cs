@@ -30,11 +30,11 @@ namespace _SectConfMain
         TeclaFPSimple teclaAtras;
         TeclaConfIbTd ibV0Antenna;
         TeclaConfIbTd ibV0Numcm;
-        TeclaConfIbTd ibV0Zoom;
+        TeclaConfIbTd ibV0FilterSpeedZero;
         TeclaConfIbTd ibV0ZoomBandera;
         TeclaConfIbTd ibExtendRect;
-        TeclaConfIbTd ibV0AnchoPali;
-        TeclaConfIbTd ibV0LineLiberyCut;
+        TeclaConfIbTd ibV0SectionsMode;
+        TeclaConfIbTd ibV0ValvuleMode;
         TeclaConfIbTd ibV0CorteGeneral;
         TeclaConfIbTd ibV0Caudal;
         TeclaConfIbTd ibV0BarssLight;
@@ -47,9 +47,9 @@ namespace _SectConfMain
         TeclaConfIbTd ibv1GnssConfig;
         TeclaConfIbTd ibv1ModuleSwichera;
         TeclaConfIbTd ibv1SwicheraPort;
-        TeclaConfIbTd ibv1Stop_Master_OffSectWithSpeedZero;
+        TeclaConfIbTd ibv1SectionOffWithPlayModeManual;
         TeclaConfIbTd ibv1TankCapacity;
-        TeclaConfIbTd ibv1SectionsON_OFF_Selections;
+        TeclaConfIbTd ibv1MasterOffWithSpeedZero;
         TeclaConfIbTd ibv1ConfigSectionsPort;
         TeclaConfIbTd ibv1ResolutionFlowMtReport;
         Panel pV1Paramet;
@@ -57,7 +57,7 @@ namespace _SectConfMain
         TeclaConfIbTd ibv2VersionModule;
         TeclaConfIbTd ibv2Default;
         TeclaConfIbTd ibv2Updater;
-        TeclaConfIbTd ibv2ConfigModulePort;
+        TeclaConfIbTd ibv2MFRModulePort;
         TeclaConfIbTd ibv2MFRConfig;
         Panel pV2Paramet;
         TeclaFPSimple pV0Reventa_ButtonMas;
@@ -175,23 +175,23 @@ namespace _SectConfMain
             this.teclaAtras = new _TeclaFPSimple.TeclaFPSimple();
             this.ibv2ProgramPortAnt = new _TeclaConfIbTd.TeclaConfIbTd();
             this.ibv1ConfigSectionsPort = new _TeclaConfIbTd.TeclaConfIbTd();
-            this.ibV0Zoom = new _TeclaConfIbTd.TeclaConfIbTd();
-            this.ibV0AnchoPali = new _TeclaConfIbTd.TeclaConfIbTd();
-            this.ibV0LineLiberyCut = new _TeclaConfIbTd.TeclaConfIbTd();
+            this.ibV0FilterSpeedZero = new _TeclaConfIbTd.TeclaConfIbTd();
+            this.ibV0SectionsMode = new _TeclaConfIbTd.TeclaConfIbTd();
+            this.ibV0ValvuleMode = new _TeclaConfIbTd.TeclaConfIbTd();
             this.ibV0CorteGeneral = new _TeclaConfIbTd.TeclaConfIbTd();
             this.ibV0Caudal = new _TeclaConfIbTd.TeclaConfIbTd();
             this.ibV0BarssLight = new _TeclaConfIbTd.TeclaConfIbTd();
             this.pV1Paramet = new System.Windows.Forms.Panel();
             this.ibv1ResolutionFlowMtReport = new _TeclaConfIbTd.TeclaConfIbTd();
             this.ibv1SwicheraPort = new _TeclaConfIbTd.TeclaConfIbTd();
-            this.ibv2ConfigModulePort = new _TeclaConfIbTd.TeclaConfIbTd();
+            this.ibv2MFRModulePort = new _TeclaConfIbTd.TeclaConfIbTd();
             this.ibv1ModuleSwichera = new _TeclaConfIbTd.TeclaConfIbTd();
             this.ibv2MFRConfig = new _TeclaConfIbTd.TeclaConfIbTd();
             this.ibv1TankCapacity = new _TeclaConfIbTd.TeclaConfIbTd();
             this.pV2Paramet = new System.Windows.Forms.Panel();
-            this.ibv1SectionsON_OFF_Selections = new _TeclaConfIbTd.TeclaConfIbTd();
+            this.ibv1MasterOffWithSpeedZero = new _TeclaConfIbTd.TeclaConfIbTd();
             this.ibv2VersionModule = new _TeclaConfIbTd.TeclaConfIbTd();
-            this.ibv1Stop_Master_OffSectWithSpeedZero = new _TeclaConfIbTd.TeclaConfIbTd();
+            this.ibv1SectionOffWithPlayModeManual = new _TeclaConfIbTd.TeclaConfIbTd();
             this.pV0Reventa.SuspendLayout();
             this.pV1Paramet.SuspendLayout();
             this.pV2Paramet.SuspendLayout();
@@ -686,101 +686,101 @@ namespace _SectConfMain
             this.ibv1ConfigSectionsPort.UnitY = 72;
             this.ibv1ConfigSectionsPort.Click += new EventHandler(this.ibv1ConfigSectionsPort_Click);
             // 
-            // ibV0Zoom
+            // ibV0FilterSpeedZero
             // 
-            this.ibV0Zoom.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(255)), ((System.Byte)(255)), ((System.Byte)(192)));
-            this.ibV0Zoom.Dato = "";
-            this.ibV0Zoom.DatoColor = System.Drawing.Color.Black;
-            this.ibV0Zoom.DatoFont = new System.Drawing.Font("Arial", 28F, System.Drawing.FontStyle.Bold);
-            this.ibV0Zoom.DatoY = 55;
-            this.ibV0Zoom.Idioma = -1;
-            this.ibV0Zoom.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("ibV0Zoom.ImageBack0")));
-            this.ibV0Zoom.Location = new System.Drawing.Point(9, 5);
-            this.ibV0Zoom.MargenDatoUnit = ((System.Byte)(10));
-            this.ibV0Zoom.Name = "ibV0Zoom";
-            this.ibV0Zoom.Size = new System.Drawing.Size(190, 116);
-            this.ibV0Zoom.TabIndex = 138;
-            this.ibV0Zoom.Title0Color = System.Drawing.Color.White;
-            this.ibV0Zoom.Title0Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold);
-            this.ibV0Zoom.Title0Num = -1;
-            this.ibV0Zoom.Title0Text = "";
-            this.ibV0Zoom.Title0Y = 5;
-            this.ibV0Zoom.Title1Color = System.Drawing.Color.White;
-            this.ibV0Zoom.Title1Enabled = true;
-            this.ibV0Zoom.Title1Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold);
-            this.ibV0Zoom.Title1Num = 202;
-            this.ibV0Zoom.Title1Text = "";
-            this.ibV0Zoom.Title1Y = 25;
-            this.ibV0Zoom.UnitColor = System.Drawing.Color.Black;
-            this.ibV0Zoom.UnitFont = new System.Drawing.Font("Arial", 14F, System.Drawing.FontStyle.Bold);
-            this.ibV0Zoom.UnitNum = -1;
-            this.ibV0Zoom.UnitText = "";
-            this.ibV0Zoom.UnitY = -1;
-            this.ibV0Zoom.Click += new EventHandler(this.ibV0Zoom_Click);
+            this.ibV0FilterSpeedZero.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(255)), ((System.Byte)(255)), ((System.Byte)(192)));
+            this.ibV0FilterSpeedZero.Dato = "";
+            this.ibV0FilterSpeedZero.DatoColor = System.Drawing.Color.Black;
+            this.ibV0FilterSpeedZero.DatoFont = new System.Drawing.Font("Arial", 28F, System.Drawing.FontStyle.Bold);
+            this.ibV0FilterSpeedZero.DatoY = 55;
+            this.ibV0FilterSpeedZero.Idioma = -1;
+            this.ibV0FilterSpeedZero.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("ibV0Zoom.ImageBack0")));
+            this.ibV0FilterSpeedZero.Location = new System.Drawing.Point(9, 5);
+            this.ibV0FilterSpeedZero.MargenDatoUnit = ((System.Byte)(10));
+            this.ibV0FilterSpeedZero.Name = "ibV0Zoom";
+            this.ibV0FilterSpeedZero.Size = new System.Drawing.Size(190, 116);
+            this.ibV0FilterSpeedZero.TabIndex = 138;
+            this.ibV0FilterSpeedZero.Title0Color = System.Drawing.Color.White;
+            this.ibV0FilterSpeedZero.Title0Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold);
+            this.ibV0FilterSpeedZero.Title0Num = -1;
+            this.ibV0FilterSpeedZero.Title0Text = "";
+            this.ibV0FilterSpeedZero.Title0Y = 5;
+            this.ibV0FilterSpeedZero.Title1Color = System.Drawing.Color.White;
+            this.ibV0FilterSpeedZero.Title1Enabled = true;
+            this.ibV0FilterSpeedZero.Title1Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold);
+            this.ibV0FilterSpeedZero.Title1Num = 202;
+            this.ibV0FilterSpeedZero.Title1Text = "";
+            this.ibV0FilterSpeedZero.Title1Y = 25;
+            this.ibV0FilterSpeedZero.UnitColor = System.Drawing.Color.Black;
+            this.ibV0FilterSpeedZero.UnitFont = new System.Drawing.Font("Arial", 14F, System.Drawing.FontStyle.Bold);
+            this.ibV0FilterSpeedZero.UnitNum = -1;
+            this.ibV0FilterSpeedZero.UnitText = "";
+            this.ibV0FilterSpeedZero.UnitY = -1;
+            this.ibV0FilterSpeedZero.Click += new EventHandler(this.ibV0FilterSpeedZero_Click);
             // 
-            // ibV0AnchoPali
+            // ibV0SectionsMode
             // 
-            this.ibV0AnchoPali.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(255)), ((System.Byte)(255)), ((System.Byte)(192)));
-            this.ibV0AnchoPali.Dato = "incho";
-            this.ibV0AnchoPali.DatoColor = System.Drawing.Color.Black;
-            this.ibV0AnchoPali.DatoFont = new System.Drawing.Font("Arial", 16F, System.Drawing.FontStyle.Bold);
-            this.ibV0AnchoPali.DatoY = 65;
-            this.ibV0AnchoPali.Idioma = -1;
-            this.ibV0AnchoPali.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("ibV0AnchoPali.ImageBack0")));
-            this.ibV0AnchoPali.Location = new System.Drawing.Point(8, 127);
-            this.ibV0AnchoPali.MargenDatoUnit = ((System.Byte)(1));
-            this.ibV0AnchoPali.Name = "ibV0AnchoPali";
-            this.ibV0AnchoPali.Size = new System.Drawing.Size(190, 116);
-            this.ibV0AnchoPali.TabIndex = 139;
-            this.ibV0AnchoPali.Title0Color = System.Drawing.Color.White;
-            this.ibV0AnchoPali.Title0Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold);
-            this.ibV0AnchoPali.Title0Num = 220;
-            this.ibV0AnchoPali.Title0Text = "Ancho";
-            this.ibV0AnchoPali.Title0Y = 5;
-            this.ibV0AnchoPali.Title1Color = System.Drawing.Color.White;
-            this.ibV0AnchoPali.Title1Enabled = true;
-            this.ibV0AnchoPali.Title1Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold);
-            this.ibV0AnchoPali.Title1Num = 70;
-            this.ibV0AnchoPali.Title1Text = "";
-            this.ibV0AnchoPali.Title1Y = 25;
-            this.ibV0AnchoPali.UnitColor = System.Drawing.Color.Black;
-            this.ibV0AnchoPali.UnitFont = new System.Drawing.Font("Arial", 14F, System.Drawing.FontStyle.Bold);
-            this.ibV0AnchoPali.UnitNum = -1;
-            this.ibV0AnchoPali.UnitText = "";
-            this.ibV0AnchoPali.UnitY = 72;
-            this.ibV0AnchoPali.MouseDown += new MouseEventHandler(this.ibV0AnchoPali_MouseDown);
+            this.ibV0SectionsMode.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(255)), ((System.Byte)(255)), ((System.Byte)(192)));
+            this.ibV0SectionsMode.Dato = "incho";
+            this.ibV0SectionsMode.DatoColor = System.Drawing.Color.Black;
+            this.ibV0SectionsMode.DatoFont = new System.Drawing.Font("Arial", 16F, System.Drawing.FontStyle.Bold);
+            this.ibV0SectionsMode.DatoY = 65;
+            this.ibV0SectionsMode.Idioma = -1;
+            this.ibV0SectionsMode.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("ibV0AnchoPali.ImageBack0")));
+            this.ibV0SectionsMode.Location = new System.Drawing.Point(8, 127);
+            this.ibV0SectionsMode.MargenDatoUnit = ((System.Byte)(1));
+            this.ibV0SectionsMode.Name = "ibV0AnchoPali";
+            this.ibV0SectionsMode.Size = new System.Drawing.Size(190, 116);
+            this.ibV0SectionsMode.TabIndex = 139;
+            this.ibV0SectionsMode.Title0Color = System.Drawing.Color.White;
+            this.ibV0SectionsMode.Title0Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold);
+            this.ibV0SectionsMode.Title0Num = 220;
+            this.ibV0SectionsMode.Title0Text = "Ancho";
+            this.ibV0SectionsMode.Title0Y = 5;
+            this.ibV0SectionsMode.Title1Color = System.Drawing.Color.White;
+            this.ibV0SectionsMode.Title1Enabled = true;
+            this.ibV0SectionsMode.Title1Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold);
+            this.ibV0SectionsMode.Title1Num = 70;
+            this.ibV0SectionsMode.Title1Text = "";
+            this.ibV0SectionsMode.Title1Y = 25;
+            this.ibV0SectionsMode.UnitColor = System.Drawing.Color.Black;
+            this.ibV0SectionsMode.UnitFont = new System.Drawing.Font("Arial", 14F, System.Drawing.FontStyle.Bold);
+            this.ibV0SectionsMode.UnitNum = -1;
+            this.ibV0SectionsMode.UnitText = "";
+            this.ibV0SectionsMode.UnitY = 72;
+            this.ibV0SectionsMode.MouseDown += new MouseEventHandler(this.ibV0SectionsMode_MouseDown);
             // 
-            // ibV0LineLiberyCut
+            // ibV0ValvuleMode
             // 
-            this.ibV0LineLiberyCut.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(255)), ((System.Byte)(255)), ((System.Byte)(192)));
-            this.ibV0LineLiberyCut.Dato = "incho";
-            this.ibV0LineLiberyCut.DatoColor = System.Drawing.Color.Black;
-            this.ibV0LineLiberyCut.DatoFont = new System.Drawing.Font("Arial", 16F, System.Drawing.FontStyle.Bold);
-            this.ibV0LineLiberyCut.DatoY = 65;
-            this.ibV0LineLiberyCut.Idioma = -1;
-            this.ibV0LineLiberyCut.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("ibV0LineLiberyCut.ImageBack0")));
-            this.ibV0LineLiberyCut.Location = new System.Drawing.Point(205, 127);
-            this.ibV0LineLiberyCut.MargenDatoUnit = ((System.Byte)(1));
-            this.ibV0LineLiberyCut.Name = "ibV0LineLiberyCut";
-            this.ibV0LineLiberyCut.Size = new System.Drawing.Size(190, 116);
-            this.ibV0LineLiberyCut.TabIndex = 140;
-            this.ibV0LineLiberyCut.Title0Color = System.Drawing.Color.White;
-            this.ibV0LineLiberyCut.Title0Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold);
-            this.ibV0LineLiberyCut.Title0Num = 220;
-            this.ibV0LineLiberyCut.Title0Text = "Ancho";
-            this.ibV0LineLiberyCut.Title0Y = 5;
-            this.ibV0LineLiberyCut.Title1Color = System.Drawing.Color.White;
-            this.ibV0LineLiberyCut.Title1Enabled = true;
-            this.ibV0LineLiberyCut.Title1Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold);
-            this.ibV0LineLiberyCut.Title1Num = 351;
-            this.ibV0LineLiberyCut.Title1Text = "";
-            this.ibV0LineLiberyCut.Title1Y = 25;
-            this.ibV0LineLiberyCut.UnitColor = System.Drawing.Color.Black;
-            this.ibV0LineLiberyCut.UnitFont = new System.Drawing.Font("Arial", 14F, System.Drawing.FontStyle.Bold);
-            this.ibV0LineLiberyCut.UnitNum = -1;
-            this.ibV0LineLiberyCut.UnitText = "";
-            this.ibV0LineLiberyCut.UnitY = 72;
-            this.ibV0LineLiberyCut.MouseDown += new MouseEventHandler(this.ibV0LineLiberyCut_MouseDown);
+            this.ibV0ValvuleMode.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(255)), ((System.Byte)(255)), ((System.Byte)(192)));
+            this.ibV0ValvuleMode.Dato = "incho";
+            this.ibV0ValvuleMode.DatoColor = System.Drawing.Color.Black;
+            this.ibV0ValvuleMode.DatoFont = new System.Drawing.Font("Arial", 16F, System.Drawing.FontStyle.Bold);
+            this.ibV0ValvuleMode.DatoY = 65;
+            this.ibV0ValvuleMode.Idioma = -1;
+            this.ibV0ValvuleMode.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("ibV0LineLiberyCut.ImageBack0")));
+            this.ibV0ValvuleMode.Location = new System.Drawing.Point(205, 127);
+            this.ibV0ValvuleMode.MargenDatoUnit = ((System.Byte)(1));
+            this.ibV0ValvuleMode.Name = "ibV0LineLiberyCut";
+            this.ibV0ValvuleMode.Size = new System.Drawing.Size(190, 116);
+            this.ibV0ValvuleMode.TabIndex = 140;
+            this.ibV0ValvuleMode.Title0Color = System.Drawing.Color.White;
+            this.ibV0ValvuleMode.Title0Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold);
+            this.ibV0ValvuleMode.Title0Num = 220;
+            this.ibV0ValvuleMode.Title0Text = "Ancho";
+            this.ibV0ValvuleMode.Title0Y = 5;
+            this.ibV0ValvuleMode.Title1Color = System.Drawing.Color.White;
+            this.ibV0ValvuleMode.Title1Enabled = true;
+            this.ibV0ValvuleMode.Title1Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold);
+            this.ibV0ValvuleMode.Title1Num = 351;
+            this.ibV0ValvuleMode.Title1Text = "";
+            this.ibV0ValvuleMode.Title1Y = 25;
+            this.ibV0ValvuleMode.UnitColor = System.Drawing.Color.Black;
+            this.ibV0ValvuleMode.UnitFont = new System.Drawing.Font("Arial", 14F, System.Drawing.FontStyle.Bold);
+            this.ibV0ValvuleMode.UnitNum = -1;
+            this.ibV0ValvuleMode.UnitText = "";
+            this.ibV0ValvuleMode.UnitY = 72;
+            this.ibV0ValvuleMode.MouseDown += new MouseEventHandler(this.ibV0ValvuleMode_MouseDown);
             // 
             // ibV0CorteGeneral
             // 
@@ -884,14 +884,14 @@ namespace _SectConfMain
             this.pV1Paramet.Controls.Add(this.ibv1ResolutionFlowMtReport);
             this.pV1Paramet.Controls.Add(this.ibV0Caudal);
             this.pV1Paramet.Controls.Add(this.ibV0CorteGeneral);
-            this.pV1Paramet.Controls.Add(this.ibV0LineLiberyCut);
+            this.pV1Paramet.Controls.Add(this.ibV0ValvuleMode);
             this.pV1Paramet.Controls.Add(this.ibv1SwicheraPort);
-            this.pV1Paramet.Controls.Add(this.ibv2ConfigModulePort);
+            this.pV1Paramet.Controls.Add(this.ibv2MFRModulePort);
             this.pV1Paramet.Controls.Add(this.ibv1ConfigSectionsPort);
             this.pV1Paramet.Controls.Add(this.ibv2ProgramPortAnt);
             this.pV1Paramet.Controls.Add(this.ibv1ModuleSwichera);
             this.pV1Paramet.Controls.Add(this.ibv2MFRConfig);
-            this.pV1Paramet.Controls.Add(this.ibV0AnchoPali);
+            this.pV1Paramet.Controls.Add(this.ibV0SectionsMode);
             this.pV1Paramet.Location = new System.Drawing.Point(0, 0);
             this.pV1Paramet.Name = "pV1Paramet";
             this.pV1Paramet.Size = new System.Drawing.Size(800, 370);
@@ -960,37 +960,37 @@ namespace _SectConfMain
             this.ibv1SwicheraPort.UnitY = 72;
             this.ibv1SwicheraPort.MouseDown += new MouseEventHandler(this.ibv1SwicheraPort_MouseDown);
             // 
-            // ibv2ConfigModulePort
+            // ibv2MFRModulePort
             // 
-            this.ibv2ConfigModulePort.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(255)), ((System.Byte)(255)), ((System.Byte)(192)));
-            this.ibv2ConfigModulePort.Dato = "";
-            this.ibv2ConfigModulePort.DatoColor = System.Drawing.Color.Black;
-            this.ibv2ConfigModulePort.DatoFont = new System.Drawing.Font("Arial", 28F, System.Drawing.FontStyle.Bold);
-            this.ibv2ConfigModulePort.DatoY = 55;
-            this.ibv2ConfigModulePort.Idioma = -1;
-            this.ibv2ConfigModulePort.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("ibv2ConfigModulePort.ImageBack0")));
-            this.ibv2ConfigModulePort.Location = new System.Drawing.Point(402, 5);
-            this.ibv2ConfigModulePort.MargenDatoUnit = ((System.Byte)(2));
-            this.ibv2ConfigModulePort.Name = "ibv2ConfigModulePort";
-            this.ibv2ConfigModulePort.Size = new System.Drawing.Size(190, 116);
-            this.ibv2ConfigModulePort.TabIndex = 137;
-            this.ibv2ConfigModulePort.Title0Color = System.Drawing.Color.White;
-            this.ibv2ConfigModulePort.Title0Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold);
-            this.ibv2ConfigModulePort.Title0Num = 155;
-            this.ibv2ConfigModulePort.Title0Text = "";
-            this.ibv2ConfigModulePort.Title0Y = 5;
-            this.ibv2ConfigModulePort.Title1Color = System.Drawing.Color.White;
-            this.ibv2ConfigModulePort.Title1Enabled = true;
-            this.ibv2ConfigModulePort.Title1Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold);
-            this.ibv2ConfigModulePort.Title1Num = 405;
-            this.ibv2ConfigModulePort.Title1Text = "";
-            this.ibv2ConfigModulePort.Title1Y = 25;
-            this.ibv2ConfigModulePort.UnitColor = System.Drawing.Color.Black;
-            this.ibv2ConfigModulePort.UnitFont = new System.Drawing.Font("Arial", 14F, System.Drawing.FontStyle.Bold);
-            this.ibv2ConfigModulePort.UnitNum = -1;
-            this.ibv2ConfigModulePort.UnitText = "";
-            this.ibv2ConfigModulePort.UnitY = 72;
-            this.ibv2ConfigModulePort.MouseDown += new MouseEventHandler(this.ibv2ConfigModulePort_MouseDown);
+            this.ibv2MFRModulePort.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(255)), ((System.Byte)(255)), ((System.Byte)(192)));
+            this.ibv2MFRModulePort.Dato = "";
+            this.ibv2MFRModulePort.DatoColor = System.Drawing.Color.Black;
+            this.ibv2MFRModulePort.DatoFont = new System.Drawing.Font("Arial", 28F, System.Drawing.FontStyle.Bold);
+            this.ibv2MFRModulePort.DatoY = 55;
+            this.ibv2MFRModulePort.Idioma = -1;
+            this.ibv2MFRModulePort.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("ibv2ConfigModulePort.ImageBack0")));
+            this.ibv2MFRModulePort.Location = new System.Drawing.Point(402, 5);
+            this.ibv2MFRModulePort.MargenDatoUnit = ((System.Byte)(2));
+            this.ibv2MFRModulePort.Name = "ibv2ConfigModulePort";
+            this.ibv2MFRModulePort.Size = new System.Drawing.Size(190, 116);
+            this.ibv2MFRModulePort.TabIndex = 137;
+            this.ibv2MFRModulePort.Title0Color = System.Drawing.Color.White;
+            this.ibv2MFRModulePort.Title0Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold);
+            this.ibv2MFRModulePort.Title0Num = 155;
+            this.ibv2MFRModulePort.Title0Text = "";
+            this.ibv2MFRModulePort.Title0Y = 5;
+            this.ibv2MFRModulePort.Title1Color = System.Drawing.Color.White;
+            this.ibv2MFRModulePort.Title1Enabled = true;
+            this.ibv2MFRModulePort.Title1Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold);
+            this.ibv2MFRModulePort.Title1Num = 405;
+            this.ibv2MFRModulePort.Title1Text = "";
+            this.ibv2MFRModulePort.Title1Y = 25;
+            this.ibv2MFRModulePort.UnitColor = System.Drawing.Color.Black;
+            this.ibv2MFRModulePort.UnitFont = new System.Drawing.Font("Arial", 14F, System.Drawing.FontStyle.Bold);
+            this.ibv2MFRModulePort.UnitNum = -1;
+            this.ibv2MFRModulePort.UnitText = "";
+            this.ibv2MFRModulePort.UnitY = 72;
+            this.ibv2MFRModulePort.MouseDown += new MouseEventHandler(this.ibv2MFRModulePort_MouseDown);
             // 
             // ibv1ModuleSwichera
             // 
@@ -1091,47 +1091,47 @@ namespace _SectConfMain
             // pV2Paramet
             // 
             this.pV2Paramet.BackColor = System.Drawing.Color.Navy;
-            this.pV2Paramet.Controls.Add(this.ibv1SectionsON_OFF_Selections);
+            this.pV2Paramet.Controls.Add(this.ibv1MasterOffWithSpeedZero);
             this.pV2Paramet.Controls.Add(this.ibv2VersionModule);
             this.pV2Paramet.Controls.Add(this.ibV0BarssLight);
             this.pV2Paramet.Controls.Add(this.ibv1TankCapacity);
-            this.pV2Paramet.Controls.Add(this.ibv1Stop_Master_OffSectWithSpeedZero);
-            this.pV2Paramet.Controls.Add(this.ibV0Zoom);
+            this.pV2Paramet.Controls.Add(this.ibv1SectionOffWithPlayModeManual);
+            this.pV2Paramet.Controls.Add(this.ibV0FilterSpeedZero);
             this.pV2Paramet.Location = new System.Drawing.Point(0, 0);
             this.pV2Paramet.Name = "pV2Paramet";
             this.pV2Paramet.Size = new System.Drawing.Size(800, 370);
             // 
-            // ibv1SectionsON_OFF_Selections
+            // ibv1MasterOffWithSpeedZero
             // 
-            this.ibv1SectionsON_OFF_Selections.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(255)), ((System.Byte)(255)), ((System.Byte)(192)));
-            this.ibv1SectionsON_OFF_Selections.Dato = "";
-            this.ibv1SectionsON_OFF_Selections.DatoColor = System.Drawing.Color.Black;
-            this.ibv1SectionsON_OFF_Selections.DatoFont = new System.Drawing.Font("Arial", 28F, System.Drawing.FontStyle.Bold);
-            this.ibv1SectionsON_OFF_Selections.DatoY = 55;
-            this.ibv1SectionsON_OFF_Selections.Idioma = -1;
-            this.ibv1SectionsON_OFF_Selections.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("ibv1SectionsON_OFF_Selections.ImageBack0")));
-            this.ibv1SectionsON_OFF_Selections.Location = new System.Drawing.Point(207, 127);
-            this.ibv1SectionsON_OFF_Selections.MargenDatoUnit = ((System.Byte)(10));
-            this.ibv1SectionsON_OFF_Selections.Name = "ibv1SectionsON_OFF_Selections";
-            this.ibv1SectionsON_OFF_Selections.Size = new System.Drawing.Size(190, 116);
-            this.ibv1SectionsON_OFF_Selections.TabIndex = 150;
-            this.ibv1SectionsON_OFF_Selections.Title0Color = System.Drawing.Color.White;
-            this.ibv1SectionsON_OFF_Selections.Title0Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold);
-            this.ibv1SectionsON_OFF_Selections.Title0Num = 352;
-            this.ibv1SectionsON_OFF_Selections.Title0Text = "";
-            this.ibv1SectionsON_OFF_Selections.Title0Y = 5;
-            this.ibv1SectionsON_OFF_Selections.Title1Color = System.Drawing.Color.White;
-            this.ibv1SectionsON_OFF_Selections.Title1Enabled = true;
-            this.ibv1SectionsON_OFF_Selections.Title1Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold);
-            this.ibv1SectionsON_OFF_Selections.Title1Num = 549;
-            this.ibv1SectionsON_OFF_Selections.Title1Text = "";
-            this.ibv1SectionsON_OFF_Selections.Title1Y = 25;
-            this.ibv1SectionsON_OFF_Selections.UnitColor = System.Drawing.Color.Black;
-            this.ibv1SectionsON_OFF_Selections.UnitFont = new System.Drawing.Font("Arial", 14F, System.Drawing.FontStyle.Bold);
-            this.ibv1SectionsON_OFF_Selections.UnitNum = -1;
-            this.ibv1SectionsON_OFF_Selections.UnitText = "";
-            this.ibv1SectionsON_OFF_Selections.UnitY = -1;
-            this.ibv1SectionsON_OFF_Selections.Click += new EventHandler(this.ibv1SectionsON_OFF_Selections_Click);
+            this.ibv1MasterOffWithSpeedZero.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(255)), ((System.Byte)(255)), ((System.Byte)(192)));
+            this.ibv1MasterOffWithSpeedZero.Dato = "";
+            this.ibv1MasterOffWithSpeedZero.DatoColor = System.Drawing.Color.Black;
+            this.ibv1MasterOffWithSpeedZero.DatoFont = new System.Drawing.Font("Arial", 28F, System.Drawing.FontStyle.Bold);
+            this.ibv1MasterOffWithSpeedZero.DatoY = 55;
+            this.ibv1MasterOffWithSpeedZero.Idioma = -1;
+            this.ibv1MasterOffWithSpeedZero.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("ibv1SectionsON_OFF_Selections.ImageBack0")));
+            this.ibv1MasterOffWithSpeedZero.Location = new System.Drawing.Point(207, 127);
+            this.ibv1MasterOffWithSpeedZero.MargenDatoUnit = ((System.Byte)(10));
+            this.ibv1MasterOffWithSpeedZero.Name = "ibv1SectionsON_OFF_Selections";
+            this.ibv1MasterOffWithSpeedZero.Size = new System.Drawing.Size(190, 116);
+            this.ibv1MasterOffWithSpeedZero.TabIndex = 150;
+            this.ibv1MasterOffWithSpeedZero.Title0Color = System.Drawing.Color.White;
+            this.ibv1MasterOffWithSpeedZero.Title0Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold);
+            this.ibv1MasterOffWithSpeedZero.Title0Num = 352;
+            this.ibv1MasterOffWithSpeedZero.Title0Text = "";
+            this.ibv1MasterOffWithSpeedZero.Title0Y = 5;
+            this.ibv1MasterOffWithSpeedZero.Title1Color = System.Drawing.Color.White;
+            this.ibv1MasterOffWithSpeedZero.Title1Enabled = true;
+            this.ibv1MasterOffWithSpeedZero.Title1Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold);
+            this.ibv1MasterOffWithSpeedZero.Title1Num = 549;
+            this.ibv1MasterOffWithSpeedZero.Title1Text = "";
+            this.ibv1MasterOffWithSpeedZero.Title1Y = 25;
+            this.ibv1MasterOffWithSpeedZero.UnitColor = System.Drawing.Color.Black;
+            this.ibv1MasterOffWithSpeedZero.UnitFont = new System.Drawing.Font("Arial", 14F, System.Drawing.FontStyle.Bold);
+            this.ibv1MasterOffWithSpeedZero.UnitNum = -1;
+            this.ibv1MasterOffWithSpeedZero.UnitText = "";
+            this.ibv1MasterOffWithSpeedZero.UnitY = -1;
+            this.ibv1MasterOffWithSpeedZero.Click += new EventHandler(this.ibv1MasterOffWithSpeedZero_Click);
             // 
             // ibv2VersionModule
             // 
@@ -1165,37 +1165,37 @@ namespace _SectConfMain
             this.ibv2VersionModule.UnitY = 72;
             this.ibv2VersionModule.MouseDown += new MouseEventHandler(this.ibv2VersionModule_MouseDown);
             // 
-            // ibv1Stop_Master_OffSectWithSpeedZero
+            // ibv1SectionOffWithPlayModeManual
             // 
-            this.ibv1Stop_Master_OffSectWithSpeedZero.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(255)), ((System.Byte)(255)), ((System.Byte)(192)));
-            this.ibv1Stop_Master_OffSectWithSpeedZero.Dato = "";
-            this.ibv1Stop_Master_OffSectWithSpeedZero.DatoColor = System.Drawing.Color.Black;
-            this.ibv1Stop_Master_OffSectWithSpeedZero.DatoFont = new System.Drawing.Font("Arial", 28F, System.Drawing.FontStyle.Bold);
-            this.ibv1Stop_Master_OffSectWithSpeedZero.DatoY = 55;
-            this.ibv1Stop_Master_OffSectWithSpeedZero.Idioma = -1;
-            this.ibv1Stop_Master_OffSectWithSpeedZero.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("ibv1Stop_Master_OffSectWithSpeedZero.ImageBack0")));
-            this.ibv1Stop_Master_OffSectWithSpeedZero.Location = new System.Drawing.Point(599, 5);
-            this.ibv1Stop_Master_OffSectWithSpeedZero.MargenDatoUnit = ((System.Byte)(10));
-            this.ibv1Stop_Master_OffSectWithSpeedZero.Name = "ibv1Stop_Master_OffSectWithSpeedZero";
-            this.ibv1Stop_Master_OffSectWithSpeedZero.Size = new System.Drawing.Size(190, 116);
-            this.ibv1Stop_Master_OffSectWithSpeedZero.TabIndex = 138;
-            this.ibv1Stop_Master_OffSectWithSpeedZero.Title0Color = System.Drawing.Color.White;
-            this.ibv1Stop_Master_OffSectWithSpeedZero.Title0Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold);
-            this.ibv1Stop_Master_OffSectWithSpeedZero.Title0Num = 695;
-            this.ibv1Stop_Master_OffSectWithSpeedZero.Title0Text = "";
-            this.ibv1Stop_Master_OffSectWithSpeedZero.Title0Y = 5;
-            this.ibv1Stop_Master_OffSectWithSpeedZero.Title1Color = System.Drawing.Color.White;
-            this.ibv1Stop_Master_OffSectWithSpeedZero.Title1Enabled = true;
-            this.ibv1Stop_Master_OffSectWithSpeedZero.Title1Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold);
-            this.ibv1Stop_Master_OffSectWithSpeedZero.Title1Num = 696;
-            this.ibv1Stop_Master_OffSectWithSpeedZero.Title1Text = "";
-            this.ibv1Stop_Master_OffSectWithSpeedZero.Title1Y = 25;
-            this.ibv1Stop_Master_OffSectWithSpeedZero.UnitColor = System.Drawing.Color.Black;
-            this.ibv1Stop_Master_OffSectWithSpeedZero.UnitFont = new System.Drawing.Font("Arial", 14F, System.Drawing.FontStyle.Bold);
-            this.ibv1Stop_Master_OffSectWithSpeedZero.UnitNum = -1;
-            this.ibv1Stop_Master_OffSectWithSpeedZero.UnitText = "";
-            this.ibv1Stop_Master_OffSectWithSpeedZero.UnitY = -1;
-            this.ibv1Stop_Master_OffSectWithSpeedZero.MouseDown += new MouseEventHandler(this.ibv1Stop_Master_OffSectWithSpeedZero_MouseDown);
+            this.ibv1SectionOffWithPlayModeManual.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(255)), ((System.Byte)(255)), ((System.Byte)(192)));
+            this.ibv1SectionOffWithPlayModeManual.Dato = "";
+            this.ibv1SectionOffWithPlayModeManual.DatoColor = System.Drawing.Color.Black;
+            this.ibv1SectionOffWithPlayModeManual.DatoFont = new System.Drawing.Font("Arial", 28F, System.Drawing.FontStyle.Bold);
+            this.ibv1SectionOffWithPlayModeManual.DatoY = 55;
+            this.ibv1SectionOffWithPlayModeManual.Idioma = -1;
+            this.ibv1SectionOffWithPlayModeManual.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("ibv1Stop_Master_OffSectWithSpeedZero.ImageBack0")));
+            this.ibv1SectionOffWithPlayModeManual.Location = new System.Drawing.Point(599, 5);
+            this.ibv1SectionOffWithPlayModeManual.MargenDatoUnit = ((System.Byte)(10));
+            this.ibv1SectionOffWithPlayModeManual.Name = "ibv1Stop_Master_OffSectWithSpeedZero";
+            this.ibv1SectionOffWithPlayModeManual.Size = new System.Drawing.Size(190, 116);
+            this.ibv1SectionOffWithPlayModeManual.TabIndex = 138;
+            this.ibv1SectionOffWithPlayModeManual.Title0Color = System.Drawing.Color.White;
+            this.ibv1SectionOffWithPlayModeManual.Title0Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold);
+            this.ibv1SectionOffWithPlayModeManual.Title0Num = 695;
+            this.ibv1SectionOffWithPlayModeManual.Title0Text = "";
+            this.ibv1SectionOffWithPlayModeManual.Title0Y = 5;
+            this.ibv1SectionOffWithPlayModeManual.Title1Color = System.Drawing.Color.White;
+            this.ibv1SectionOffWithPlayModeManual.Title1Enabled = true;
+            this.ibv1SectionOffWithPlayModeManual.Title1Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold);
+            this.ibv1SectionOffWithPlayModeManual.Title1Num = 696;
+            this.ibv1SectionOffWithPlayModeManual.Title1Text = "";
+            this.ibv1SectionOffWithPlayModeManual.Title1Y = 25;
+            this.ibv1SectionOffWithPlayModeManual.UnitColor = System.Drawing.Color.Black;
+            this.ibv1SectionOffWithPlayModeManual.UnitFont = new System.Drawing.Font("Arial", 14F, System.Drawing.FontStyle.Bold);
+            this.ibv1SectionOffWithPlayModeManual.UnitNum = -1;
+            this.ibv1SectionOffWithPlayModeManual.UnitText = "";
+            this.ibv1SectionOffWithPlayModeManual.UnitY = -1;
+            this.ibv1SectionOffWithPlayModeManual.MouseDown += new MouseEventHandler(this.ibv1SectionOffWithPlayModeManual_MouseDown);
             // 
             // Reventa
             // 
@@ -1240,59 +1240,59 @@ namespace _SectConfMain
             ibv1AnticipeOns.Dato = (Math.Round(BackInfoSect.SectAnticipoOnTimerMs)).ToString();
             ibv1AnticipeOffs.Dato = (Math.Round(BackInfoSect.SectAnticipoOffTimerMs)).ToString();
             if (BackInfoSect.FilterSpeedZeroEnable)
-                ibV0Zoom.Dato = strAuto;
+                ibV0FilterSpeedZero.Dato = strAuto;
             else
-                ibV0Zoom.Dato = strActivado;
+                ibV0FilterSpeedZero.Dato = strActivado;
 
             #region Modo del Trabajo
 
             switch (BIC.SectionsModeWork1)
             {
                 case SectionsModeWork.True_GNSS:
-                    ibV0AnchoPali.Dato = StrMap;
+                    ibV0SectionsMode.Dato = StrMap;
                     break;
                 case SectionsModeWork.Full_OFF:
-                    ibV0AnchoPali.Dato = "SecMode OFF";
+                    ibV0SectionsMode.Dato = "SecMode OFF";
                     break;
                 // The section modes beyond True_GNSS and Full_OFF are shown only when
                 // LicenseMapSections is true.
                 case SectionsModeWork.SecsModCorteTirarDervie0ModModulo1:
                     if (LicenseMapSections)
-                        ibV0AnchoPali.Dato = "Reg Caudal";
+                        ibV0SectionsMode.Dato = "Reg Caudal";
                     else
                     {
                         BIC.SectionsModeWork1 = SectionsModeWork.True_GNSS;
-                        ibV0AnchoPali.Dato = StrMap;
+                        ibV0SectionsMode.Dato = StrMap;
                         _commitInfo_ = true;
                     }
                     break;
                 case SectionsModeWork.SecsModCorteTirarDervie2ModModulo3:
                     if (LicenseMapSections)
-                        ibV0AnchoPali.Dato = "SecMode TirarDervie2ModModulo3";
+                        ibV0SectionsMode.Dato = "SecMode TirarDervie2ModModulo3";
                     else
                     {
                         BIC.SectionsModeWork1 = SectionsModeWork.True_GNSS;
-                        ibV0AnchoPali.Dato = StrMap;
+                        ibV0SectionsMode.Dato = StrMap;
                         _commitInfo_ = true;
                     }
                     break;
                 case SectionsModeWork.SecsModTirarDervie4ModModulo5:
                     if (LicenseMapSections)
-                        ibV0AnchoPali.Dato = "SecMode TirarDervie4ModModulo5";
+                        ibV0SectionsMode.Dato = "SecMode TirarDervie4ModModulo5";
                     else
                     {
                         BIC.SectionsModeWork1 = SectionsModeWork.True_GNSS;
-                        ibV0AnchoPali.Dato = StrMap;
+                        ibV0SectionsMode.Dato = StrMap;
                         _commitInfo_ = true;
                     }
                     break;
                 case SectionsModeWork.SecsModTirarDervie5ModModulo4:
                     if (LicenseMapSections)
-                        ibV0AnchoPali.Dato = "SecMode TirarDervie5ModModulo4";
+                        ibV0SectionsMode.Dato = "SecMode TirarDervie5ModModulo4";
                     else
                     {
                         BIC.SectionsModeWork1 = SectionsModeWork.True_GNSS;
-                        ibV0AnchoPali.Dato = StrMap;
+                        ibV0SectionsMode.Dato = StrMap;
                         _commitInfo_ = true;
                     }
                     break;
@@ -1300,46 +1300,46 @@ namespace _SectConfMain
             switch (BIC.ValvuleRegModeWork1)
             {
                 case ValvuleRegModeWork.True_GNSS:
-                    ibV0LineLiberyCut.Dato = StrMap;
+                    ibV0ValvuleMode.Dato = StrMap;
                     break;
                 // Every valve mode except True_GNSS requires LicenseMapFlow.
                 case ValvuleRegModeWork.CaudalMap:
                     if (LicenseMapFlow)
-                        ibV0LineLiberyCut.Dato = "Reg Caudal";
+                        ibV0ValvuleMode.Dato = "Reg Caudal";
                     else
                     {
                         BIC.ValvuleRegModeWork1 = ValvuleRegModeWork.True_GNSS;
-                        ibV0LineLiberyCut.Dato = StrMap;
+                        ibV0ValvuleMode.Dato = StrMap;
                         _commitInfo_ = true;
                     }
                     break;
                 case ValvuleRegModeWork.LockManual:
                     if (LicenseMapFlow)
-                        ibV0LineLiberyCut.Dato = "Anti Fault";
+                        ibV0ValvuleMode.Dato = "Anti Fault";
                     else
                     {
                         BIC.ValvuleRegModeWork1 = ValvuleRegModeWork.True_GNSS;
-                        ibV0LineLiberyCut.Dato = StrMap;
+                        ibV0ValvuleMode.Dato = StrMap;
                         _commitInfo_ = true;
                     }
                     break;
                 case ValvuleRegModeWork.CaudalProp:
                     if (LicenseMapFlow)
-                        ibV0LineLiberyCut.Dato = "Reg FlojoProp";
+                        ibV0ValvuleMode.Dato = "Reg FlojoProp";
                     else
                     {
                         BIC.ValvuleRegModeWork1 = ValvuleRegModeWork.True_GNSS;
-                        ibV0LineLiberyCut.Dato = StrMap;
+                        ibV0ValvuleMode.Dato = StrMap;
                         _commitInfo_ = true;
                     }
                     break;
                 case ValvuleRegModeWork.CaudalSeg:
                     if (LicenseMapFlow)
-                        ibV0LineLiberyCut.Dato = "Reg FlojoCent";
+                        ibV0ValvuleMode.Dato = "Reg FlojoCent";
                     else
                     {
                         BIC.ValvuleRegModeWork1 = ValvuleRegModeWork.True_GNSS;
-                        ibV0LineLiberyCut.Dato = StrMap;
+                        ibV0ValvuleMode.Dato = StrMap;
                         _commitInfo_ = true;
                     }
                     break;
@@ -1400,14 +1400,14 @@ namespace _SectConfMain
                     break;
             }
             if (BackInfoSect.EnableSecctionOffWithPlayModeManual)
-                ibv1Stop_Master_OffSectWithSpeedZero.Dato = strAuto;
+                ibv1SectionOffWithPlayModeManual.Dato = strAuto;
             else
-                ibv1Stop_Master_OffSectWithSpeedZero.Dato = strActivado;
+                ibv1SectionOffWithPlayModeManual.Dato = strActivado;
 
             if (BackInfoSect.EnableMasterToOffWhitSpeedZero)
-                ibv1SectionsON_OFF_Selections.Dato = strAuto;
+                ibv1MasterOffWithSpeedZero.Dato = strAuto;
             else
-                ibv1SectionsON_OFF_Selections.Dato = strActivado;
+                ibv1MasterOffWithSpeedZero.Dato = strActivado;
 
             // Only BIC is saved here. The BackInfoSect values shown above are displayed, not
             // persisted.
@@ -1687,7 +1687,7 @@ namespace _SectConfMain
             ResuSyncro = true;
             BIC.SaveToRegistry();
         }
-        private void ibV0AnchoPali_MouseDown(object sender, MouseEventArgs e)
+        private void ibV0SectionsMode_MouseDown(object sender, MouseEventArgs e)
         {
             if (LicenseMapSections)
             {
@@ -1698,23 +1698,23 @@ namespace _SectConfMain
                 {
                     case SectionsModeWork.True_GNSS:
                         BIC.SectionsModeWork1 = SectionsModeWork.Full_OFF;
-                        ibV0AnchoPali.Dato = "SecMode OFF";
+                        ibV0SectionsMode.Dato = "SecMode OFF";
                         break;
                     case SectionsModeWork.Full_OFF:
                         BIC.SectionsModeWork1 = SectionsModeWork.SecsModCorteTirarDervie0ModModulo1;
-                        ibV0AnchoPali.Dato = "Reg Caudal";
+                        ibV0SectionsMode.Dato = "Reg Caudal";
                         break;
                     case SectionsModeWork.SecsModCorteTirarDervie0ModModulo1:
                         BIC.SectionsModeWork1 = SectionsModeWork.SecsModCorteTirarDervie2ModModulo3;
-                        ibV0AnchoPali.Dato = "SecMode TirarDervie2ModModulo3";
+                        ibV0SectionsMode.Dato = "SecMode TirarDervie2ModModulo3";
                         break;
                     case SectionsModeWork.SecsModCorteTirarDervie2ModModulo3:
                         BIC.SectionsModeWork1 = SectionsModeWork.True_GNSS;
-                        ibV0AnchoPali.Dato = StrMap;
+                        ibV0SectionsMode.Dato = StrMap;
                         break;
                     default:
                         BIC.SectionsModeWork1 = SectionsModeWork.True_GNSS;
-                        ibV0AnchoPali.Dato = StrMap;
+                        ibV0SectionsMode.Dato = StrMap;
                         break;
                 }
                 ResuSyncro = true;
@@ -1723,7 +1723,7 @@ namespace _SectConfMain
             else
                 msg.MostrarOK(BackInfoSect.Idioma, 389,383);
         }
-        private void ibV0LineLiberyCut_MouseDown(object sender, MouseEventArgs e)
+        private void ibV0ValvuleMode_MouseDown(object sender, MouseEventArgs e)
         {
             if (LicenseMapFlow)
             {
@@ -1733,19 +1733,19 @@ namespace _SectConfMain
                 {
                     case ValvuleRegModeWork.True_GNSS:
                         BIC.ValvuleRegModeWork1 = ValvuleRegModeWork.CaudalMap;
-                        ibV0LineLiberyCut.Dato = "Reg Caudal";
+                        ibV0ValvuleMode.Dato = "Reg Caudal";
                         break;
                     case ValvuleRegModeWork.CaudalMap:
                         BIC.ValvuleRegModeWork1 = ValvuleRegModeWork.LockManual;
-                        ibV0LineLiberyCut.Dato = "Anti Fault";
+                        ibV0ValvuleMode.Dato = "Anti Fault";
                         break;
                     case ValvuleRegModeWork.LockManual:
                         BIC.ValvuleRegModeWork1 = ValvuleRegModeWork.True_GNSS;
-                        ibV0LineLiberyCut.Dato = StrMap;
+                        ibV0ValvuleMode.Dato = StrMap;
                         break;
                     default:
                     BIC.ValvuleRegModeWork1 = ValvuleRegModeWork.True_GNSS;
-                    ibV0LineLiberyCut.Dato = StrMap;
+                    ibV0ValvuleMode.Dato = StrMap;
                         break;
                 }
                 ResuSyncro = true;
@@ -1814,7 +1814,7 @@ namespace _SectConfMain
             }
             SchangeParameters1();
         }
-        private void ibv2ConfigModulePort_MouseDown(object sender, MouseEventArgs e)
+        private void ibv2MFRModulePort_MouseDown(object sender, MouseEventArgs e)
         {
             // Applies the dialog's port and speed however it was closed, and saves BackInfoSect
             // right away. Any other pending BackInfoSect edits are saved with them.
@@ -1866,13 +1866,13 @@ namespace _SectConfMain
             P0.Close();
             BackInfoSect.SaveToRegistry();
         }
-        private void ibv1Stop_Master_OffSectWithSpeedZero_MouseDown(object sender, MouseEventArgs e)
+        private void ibv1SectionOffWithPlayModeManual_MouseDown(object sender, MouseEventArgs e)
         {
             BackInfoSect.EnableSecctionOffWithPlayModeManual = !BackInfoSect.EnableSecctionOffWithPlayModeManual;
             if (BackInfoSect.EnableSecctionOffWithPlayModeManual)
-                ibv1Stop_Master_OffSectWithSpeedZero.Dato = strAuto;
+                ibv1SectionOffWithPlayModeManual.Dato = strAuto;
             else
-                ibv1Stop_Master_OffSectWithSpeedZero.Dato = strActivado;
+                ibv1SectionOffWithPlayModeManual.Dato = strActivado;
         }
         private void ibv1ModuleSwichera_MouseDown(object sender, MouseEventArgs e)
         {
@@ -1966,26 +1966,26 @@ namespace _SectConfMain
                 }
         }
 
-        private void ibV0Zoom_Click(object sender, EventArgs e)
+        private void ibV0FilterSpeedZero_Click(object sender, EventArgs e)
         {
             // The label is strAuto when the setting is true and strActivado when it is false, the
             // same as in SchangeParameters.
             BackInfoSect.FilterSpeedZeroEnable = !BackInfoSect.FilterSpeedZeroEnable;
             if (BackInfoSect.FilterSpeedZeroEnable)
-                ibV0Zoom.Dato = strAuto;
+                ibV0FilterSpeedZero.Dato = strAuto;
             else
-                ibV0Zoom.Dato = strActivado;
+                ibV0FilterSpeedZero.Dato = strActivado;
         }
 
-        private void ibv1SectionsON_OFF_Selections_Click(object sender, EventArgs e)
+        private void ibv1MasterOffWithSpeedZero_Click(object sender, EventArgs e)
         {
             // Changes BackInfoSect only, so it is not saved until a later handler saves
             // BackInfoSect.
             BackInfoSect.EnableMasterToOffWhitSpeedZero = !BackInfoSect.EnableMasterToOffWhitSpeedZero;
             if (BackInfoSect.EnableMasterToOffWhitSpeedZero)
-                ibv1SectionsON_OFF_Selections.Dato = strAuto;
+                ibv1MasterOffWithSpeedZero.Dato = strAuto;
             else
-                ibv1SectionsON_OFF_Selections.Dato = strActivado;
+                ibv1MasterOffWithSpeedZero.Dato = strActivado;
         }
     }
 }
