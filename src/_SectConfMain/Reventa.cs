@@ -76,8 +76,8 @@ namespace _SectConfMain
         string strKmH = string.Empty;
         string strManual = string.Empty;
         string strManual0 = string.Empty;
-        string strAuto = string.Empty;
-        string strActivado = string.Empty;
+        string strSi = string.Empty;
+        string strNo = string.Empty;
         _BackInfoSectSyncro.BackInfoSectSyncro BIC = new _BackInfoSectSyncro.BackInfoSectSyncro();
         bool LicenseMapSections;
         bool LicenseMapFlow;
@@ -108,8 +108,8 @@ namespace _SectConfMain
             strKmH = GetStringIdioma.GetString(BackInfoSect.Idioma, 703);
             strManual = GetStringIdioma.GetString(BackInfoSect.Idioma, 704);
             strManual0 = GetStringIdioma.GetString(BackInfoSect.Idioma, 705);
-            strAuto = GetStringIdioma.GetString(BackInfoSect.Idioma, 701);
-            strActivado = GetStringIdioma.GetString(BackInfoSect.Idioma, 702);
+            strSi = GetStringIdioma.GetString(BackInfoSect.Idioma, 701);
+            strNo = GetStringIdioma.GetString(BackInfoSect.Idioma, 702);
             // Always opens on the first page, whatever page was shown last time.
             BackInfoSect.MenuConfReventa = 0;
             // Each tile's Idioma is set only after BackInfoSect.Idioma has been loaded from the
@@ -1240,9 +1240,9 @@ namespace _SectConfMain
             ibv1AnticipeOns.Dato = (Math.Round(BackInfoSect.SectAnticipoOnTimerMs)).ToString();
             ibv1AnticipeOffs.Dato = (Math.Round(BackInfoSect.SectAnticipoOffTimerMs)).ToString();
             if (BackInfoSect.FilterSpeedZeroEnable)
-                ibV0FilterSpeedZero.Dato = strAuto;
+                ibV0FilterSpeedZero.Dato = strSi;
             else
-                ibV0FilterSpeedZero.Dato = strActivado;
+                ibV0FilterSpeedZero.Dato = strNo;
 
             #region Modo del Trabajo
 
@@ -1400,14 +1400,14 @@ namespace _SectConfMain
                     break;
             }
             if (BackInfoSect.EnableSecctionOffWithPlayModeManual)
-                ibv1SectionOffWithPlayModeManual.Dato = strAuto;
+                ibv1SectionOffWithPlayModeManual.Dato = strSi;
             else
-                ibv1SectionOffWithPlayModeManual.Dato = strActivado;
+                ibv1SectionOffWithPlayModeManual.Dato = strNo;
 
             if (BackInfoSect.EnableMasterToOffWhitSpeedZero)
-                ibv1MasterOffWithSpeedZero.Dato = strAuto;
+                ibv1MasterOffWithSpeedZero.Dato = strSi;
             else
-                ibv1MasterOffWithSpeedZero.Dato = strActivado;
+                ibv1MasterOffWithSpeedZero.Dato = strNo;
 
             // Only BIC is saved here. The BackInfoSect values shown above are displayed, not
             // persisted.
@@ -1870,9 +1870,9 @@ namespace _SectConfMain
         {
             BackInfoSect.EnableSecctionOffWithPlayModeManual = !BackInfoSect.EnableSecctionOffWithPlayModeManual;
             if (BackInfoSect.EnableSecctionOffWithPlayModeManual)
-                ibv1SectionOffWithPlayModeManual.Dato = strAuto;
+                ibv1SectionOffWithPlayModeManual.Dato = strSi;
             else
-                ibv1SectionOffWithPlayModeManual.Dato = strActivado;
+                ibv1SectionOffWithPlayModeManual.Dato = strNo;
         }
         private void ibv1ModuleSwichera_MouseDown(object sender, MouseEventArgs e)
         {
@@ -1968,13 +1968,13 @@ namespace _SectConfMain
 
         private void ibV0FilterSpeedZero_Click(object sender, EventArgs e)
         {
-            // The label is strAuto when the setting is true and strActivado when it is false, the
+            // The label is strSi when the setting is true and strNo when it is false, the
             // same as in SchangeParameters.
             BackInfoSect.FilterSpeedZeroEnable = !BackInfoSect.FilterSpeedZeroEnable;
             if (BackInfoSect.FilterSpeedZeroEnable)
-                ibV0FilterSpeedZero.Dato = strAuto;
+                ibV0FilterSpeedZero.Dato = strSi;
             else
-                ibV0FilterSpeedZero.Dato = strActivado;
+                ibV0FilterSpeedZero.Dato = strNo;
         }
 
         private void ibv1MasterOffWithSpeedZero_Click(object sender, EventArgs e)
@@ -1983,9 +1983,9 @@ namespace _SectConfMain
             // BackInfoSect.
             BackInfoSect.EnableMasterToOffWhitSpeedZero = !BackInfoSect.EnableMasterToOffWhitSpeedZero;
             if (BackInfoSect.EnableMasterToOffWhitSpeedZero)
-                ibv1MasterOffWithSpeedZero.Dato = strAuto;
+                ibv1MasterOffWithSpeedZero.Dato = strSi;
             else
-                ibv1MasterOffWithSpeedZero.Dato = strActivado;
+                ibv1MasterOffWithSpeedZero.Dato = strNo;
         }
     }
 }
