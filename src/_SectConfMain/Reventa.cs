@@ -81,7 +81,7 @@ namespace _SectConfMain
         _BackInfoSectSyncro.BackInfoSectSyncro BIC = new _BackInfoSectSyncro.BackInfoSectSyncro();
         bool LicenseMapSections;
         bool LicenseMapFlow;
-        bool firmwareNew0;
+        bool FirmwareNew;
         #endregion
         /// <summary>
         /// Settings form with three pages that share one area: pV0Reventa, pV1Paramet and
@@ -92,7 +92,7 @@ namespace _SectConfMain
         {
             // Stored before anything else because GetArrayOfStruct uses it to choose which struct
             // layout goes to the module.
-            firmwareNew0 = firmwareNew;
+            FirmwareNew = firmwareNew;
             InitializeComponent();
             LicenseMapSections = licenseMapSections;
             LicenseMapFlow = licenseMapFlow;
@@ -1230,7 +1230,7 @@ namespace _SectConfMain
         private void SchangeParameters()
         {
             // Set by any license fallback below, so BIC is saved at most once per refresh.
-            bool _commitInfo_ = false;
+            bool saveBIC = false;
 
             ibV0Numcm.Dato = BackInfoSect.iCmPorLedF.ToString();
             ibV0ZoomBandera.Dato = BackInfoSect.ZoomBandera.ToString();
@@ -1263,7 +1263,7 @@ namespace _SectConfMain
                     {
                         BIC.SectionsModeWork1 = SectionsModeWork.True_GNSS;
                         ibV0SectionsMode.Dato = StrMap;
-                        _commitInfo_ = true;
+                        saveBIC = true;
                     }
                     break;
                 case SectionsModeWork.SecsModCorteTirarDervie2ModModulo3:
@@ -1273,7 +1273,7 @@ namespace _SectConfMain
                     {
                         BIC.SectionsModeWork1 = SectionsModeWork.True_GNSS;
                         ibV0SectionsMode.Dato = StrMap;
-                        _commitInfo_ = true;
+                        saveBIC = true;
                     }
                     break;
                 case SectionsModeWork.SecsModTirarDervie4ModModulo5:
@@ -1283,7 +1283,7 @@ namespace _SectConfMain
                     {
                         BIC.SectionsModeWork1 = SectionsModeWork.True_GNSS;
                         ibV0SectionsMode.Dato = StrMap;
-                        _commitInfo_ = true;
+                        saveBIC = true;
                     }
                     break;
                 case SectionsModeWork.SecsModTirarDervie5ModModulo4:
@@ -1293,7 +1293,7 @@ namespace _SectConfMain
                     {
                         BIC.SectionsModeWork1 = SectionsModeWork.True_GNSS;
                         ibV0SectionsMode.Dato = StrMap;
-                        _commitInfo_ = true;
+                        saveBIC = true;
                     }
                     break;
             }
@@ -1310,7 +1310,7 @@ namespace _SectConfMain
                     {
                         BIC.ValvuleRegModeWork1 = ValvuleRegModeWork.True_GNSS;
                         ibV0ValvuleMode.Dato = StrMap;
-                        _commitInfo_ = true;
+                        saveBIC = true;
                     }
                     break;
                 case ValvuleRegModeWork.LockManual:
@@ -1320,7 +1320,7 @@ namespace _SectConfMain
                     {
                         BIC.ValvuleRegModeWork1 = ValvuleRegModeWork.True_GNSS;
                         ibV0ValvuleMode.Dato = StrMap;
-                        _commitInfo_ = true;
+                        saveBIC = true;
                     }
                     break;
                 case ValvuleRegModeWork.CaudalProp:
@@ -1330,7 +1330,7 @@ namespace _SectConfMain
                     {
                         BIC.ValvuleRegModeWork1 = ValvuleRegModeWork.True_GNSS;
                         ibV0ValvuleMode.Dato = StrMap;
-                        _commitInfo_ = true;
+                        saveBIC = true;
                     }
                     break;
                 case ValvuleRegModeWork.CaudalSeg:
@@ -1340,7 +1340,7 @@ namespace _SectConfMain
                     {
                         BIC.ValvuleRegModeWork1 = ValvuleRegModeWork.True_GNSS;
                         ibV0ValvuleMode.Dato = StrMap;
-                        _commitInfo_ = true;
+                        saveBIC = true;
                     }
                     break;
             }
@@ -1358,7 +1358,7 @@ namespace _SectConfMain
                     {
                         ibV0CorteGeneral.Dato = StrMap;
                         BIC.CorteGeneralModeWork1 = CorteGeneralModeWork.True_GNSS;
-                        _commitInfo_ = true;
+                        saveBIC = true;
                     }
                     break;
                 case CorteGeneralModeWork.Velocidad3Mod:
@@ -1368,7 +1368,7 @@ namespace _SectConfMain
                     {
                         ibV0CorteGeneral.Dato = StrMap;
                         BIC.CorteGeneralModeWork1 = CorteGeneralModeWork.True_GNSS;
-                        _commitInfo_ = true;
+                        saveBIC = true;
                     }
                     break;
             }
@@ -1387,7 +1387,7 @@ namespace _SectConfMain
             else
                 ibV0BarssLight.Dato = "SecMode OFF";
             // Also called on its own by the MFR tile, so it must update only ibv2MFRConfig.
-            SchangeParameters1();
+            ShowModuleMFRMode();
             ibv1TankCapacity.Dato = BackInfoSect.RegCapacityTank.ToString();
 
             switch (BackInfoSect.ModuleSwichera1)
@@ -1411,7 +1411,7 @@ namespace _SectConfMain
 
             // Only BIC is saved here. The BackInfoSect values shown above are displayed, not
             // persisted.
-            if (_commitInfo_)
+            if (saveBIC)
                 BIC.SaveToRegistry();
 
             ibv1ResolutionFlowMtReport.Dato = BIC.FlowResolution.ToString();
@@ -1420,7 +1420,7 @@ namespace _SectConfMain
         /// <summary>
         /// Unknown MFR values show "Modulo MRF" and leave ModuleMFRMode1 as it is.
         /// </summary>
-        private void SchangeParameters1()
+        private void ShowModuleMFRMode()
         {
             switch (BackInfoSect.ModuleMFRMode1)
             {
@@ -1452,7 +1452,7 @@ namespace _SectConfMain
             selectAntena.Close();
         }
         /// <summary>
-        /// Returns the module payload as raw bytes. Uses the new layout when firmwareNew0 is true
+        /// Returns the module payload as raw bytes. Uses the new layout when FirmwareNew is true
         /// and the 1024 layout otherwise. It reads from the registry, not from this form's fields,
         /// so unsaved changes are not included.
         /// </summary>
@@ -1471,7 +1471,7 @@ namespace _SectConfMain
 
             // The buffer size comes from the chosen struct's marshalled size. The size and the
             // struct must both come from the same branch.
-            if (firmwareNew0)
+            if (FirmwareNew)
                 size = System.Runtime.InteropServices.Marshal.SizeOf(BIC);
             else
                 size = System.Runtime.InteropServices.Marshal.SizeOf(BIC1024);
@@ -1481,7 +1481,7 @@ namespace _SectConfMain
             // or Copy throws.
             try
             {
-                if (firmwareNew0)
+                if (FirmwareNew)
                     System.Runtime.InteropServices.Marshal.StructureToPtr(BIC, pBuff, false);
                 else
                     System.Runtime.InteropServices.Marshal.StructureToPtr(BIC1024, pBuff, false);
@@ -1638,7 +1638,7 @@ namespace _SectConfMain
                 BIC.SaveToRegistry();
                 BackInfoSect.SaveToRegistry();
 
-                SectConfModule ScM = new SectConfModule(firmwareNew0);
+                SectConfModule ScM = new SectConfModule(FirmwareNew);
                 ScM.ShowDialog();
                 ScM.Close();
 
@@ -1812,7 +1812,7 @@ namespace _SectConfMain
                     BackInfoSect.ModuleMFRMode1 = ModuleMFRMode.None;
                     break;
             }
-            SchangeParameters1();
+            ShowModuleMFRMode();
         }
         private void ibv2MFRModulePort_MouseDown(object sender, MouseEventArgs e)
         {
