@@ -72,26 +72,26 @@ namespace _SectConfMain
 			{
 				if(MyControl is _TeclaConfIbTd.TeclaConfIbTd) 
 				{
-					((_TeclaConfIbTd.TeclaConfIbTd)MyControl).Left=(int)(((_TeclaConfIbTd.TeclaConfIbTd)MyControl).Left*MyTamActual.Width);
-					((_TeclaConfIbTd.TeclaConfIbTd)MyControl).Top=(int)(((_TeclaConfIbTd.TeclaConfIbTd)MyControl).Top*MyTamActual.Height);
-					((_TeclaConfIbTd.TeclaConfIbTd)MyControl).Height=(int)(((_TeclaConfIbTd.TeclaConfIbTd)MyControl).Height*MyTamActual.Height);
-					((_TeclaConfIbTd.TeclaConfIbTd)MyControl).Width=(int)(((_TeclaConfIbTd.TeclaConfIbTd)MyControl).Width*MyTamActual.Width);
+					MyControl.Left=(int)(MyControl.Left*MyTamActual.Width);
+					MyControl.Top=(int)(MyControl.Top*MyTamActual.Height);
+					MyControl.Height=(int)(MyControl.Height*MyTamActual.Height);
+					MyControl.Width=(int)(MyControl.Width*MyTamActual.Width);
 				}
 
 				if(MyControl is _TeclaConfIbTdCo.TeclaConfIbTdCo) 
 				{
-					((_TeclaConfIbTdCo.TeclaConfIbTdCo)MyControl).Left=(int)(((_TeclaConfIbTdCo.TeclaConfIbTdCo)MyControl).Left*MyTamActual.Width);
-					((_TeclaConfIbTdCo.TeclaConfIbTdCo)MyControl).Top=(int)(((_TeclaConfIbTdCo.TeclaConfIbTdCo)MyControl).Top*MyTamActual.Height);
-					((_TeclaConfIbTdCo.TeclaConfIbTdCo)MyControl).Height=(int)(((_TeclaConfIbTdCo.TeclaConfIbTdCo)MyControl).Height*MyTamActual.Height);
-					((_TeclaConfIbTdCo.TeclaConfIbTdCo)MyControl).Width=(int)(((_TeclaConfIbTdCo.TeclaConfIbTdCo)MyControl).Width*MyTamActual.Width);
+					MyControl.Left=(int)(MyControl.Left*MyTamActual.Width);
+					MyControl.Top=(int)(MyControl.Top*MyTamActual.Height);
+					MyControl.Height=(int)(MyControl.Height*MyTamActual.Height);
+					MyControl.Width=(int)(MyControl.Width*MyTamActual.Width);
 				}
 
 				if(MyControl is _TeclaFPSimple.TeclaFPSimple) 
 				{
-					((_TeclaFPSimple.TeclaFPSimple)MyControl).Left=(int)(((_TeclaFPSimple.TeclaFPSimple)MyControl).Left*MyTamActual.Width);
-					((_TeclaFPSimple.TeclaFPSimple)MyControl).Top=(int)(((_TeclaFPSimple.TeclaFPSimple)MyControl).Top*MyTamActual.Height);
-					((_TeclaFPSimple.TeclaFPSimple)MyControl).Height=(int)(((_TeclaFPSimple.TeclaFPSimple)MyControl).Height*MyTamActual.Height);
-					((_TeclaFPSimple.TeclaFPSimple)MyControl).Width=(int)(((_TeclaFPSimple.TeclaFPSimple)MyControl).Width*MyTamActual.Width);
+					MyControl.Left=(int)(MyControl.Left*MyTamActual.Width);
+					MyControl.Top=(int)(MyControl.Top*MyTamActual.Height);
+					MyControl.Height=(int)(MyControl.Height*MyTamActual.Height);
+					MyControl.Width=(int)(MyControl.Width*MyTamActual.Width);
 				}
 			}
 		}

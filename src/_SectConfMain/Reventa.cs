@@ -218,7 +218,7 @@ namespace _SectConfMain
             // 
             // ibV0Antenna
             // 
-            this.ibV0Antenna.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(255)), ((System.Byte)(255)), ((System.Byte)(192)));
+            this.ibV0Antenna.BackColor = System.Drawing.Color.FromArgb(255, 255, 192);
             this.ibV0Antenna.Dato = "";
             this.ibV0Antenna.DatoColor = System.Drawing.Color.Black;
             this.ibV0Antenna.DatoFont = new System.Drawing.Font("Arial", 28F, System.Drawing.FontStyle.Bold);
@@ -226,7 +226,7 @@ namespace _SectConfMain
             this.ibV0Antenna.Idioma = -1;
             this.ibV0Antenna.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("ibV0Antenna.ImageBack0")));
             this.ibV0Antenna.Location = new System.Drawing.Point(9, 5);
-            this.ibV0Antenna.MargenDatoUnit = ((System.Byte)(1));
+            this.ibV0Antenna.MargenDatoUnit = 1;
             this.ibV0Antenna.Name = "ibV0Antenna";
             this.ibV0Antenna.Size = new System.Drawing.Size(190, 116);
             this.ibV0Antenna.TabIndex = 42;
@@ -250,7 +250,7 @@ namespace _SectConfMain
             // 
             // ibv1AnticipeOffs
             // 
-            this.ibv1AnticipeOffs.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(255)), ((System.Byte)(255)), ((System.Byte)(192)));
+            this.ibv1AnticipeOffs.BackColor = System.Drawing.Color.FromArgb(255, 255, 192);
             this.ibv1AnticipeOffs.Dato = "";
             this.ibv1AnticipeOffs.DatoColor = System.Drawing.Color.Black;
             this.ibv1AnticipeOffs.DatoFont = new System.Drawing.Font("Arial", 28F, System.Drawing.FontStyle.Bold);
@@ -258,7 +258,7 @@ namespace _SectConfMain
             this.ibv1AnticipeOffs.Idioma = -1;
             this.ibv1AnticipeOffs.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("ibv1AnticipeOffs.ImageBack0")));
             this.ibv1AnticipeOffs.Location = new System.Drawing.Point(403, 249);
-            this.ibv1AnticipeOffs.MargenDatoUnit = ((System.Byte)(5));
+            this.ibv1AnticipeOffs.MargenDatoUnit = 5;
             this.ibv1AnticipeOffs.Name = "ibv1AnticipeOffs";
             this.ibv1AnticipeOffs.Size = new System.Drawing.Size(190, 116);
             this.ibv1AnticipeOffs.TabIndex = 58;
@@ -282,7 +282,7 @@ namespace _SectConfMain
             // 
             // ibV0MapSections
             // 
-            this.ibV0MapSections.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(255)), ((System.Byte)(255)), ((System.Byte)(192)));
+            this.ibV0MapSections.BackColor = System.Drawing.Color.FromArgb(255, 255, 192);
             this.ibV0MapSections.Dato = "";
             this.ibV0MapSections.DatoColor = System.Drawing.Color.Black;
             this.ibV0MapSections.DatoFont = new System.Drawing.Font("Arial", 28F, System.Drawing.FontStyle.Bold);
@@ -290,7 +290,7 @@ namespace _SectConfMain
             this.ibV0MapSections.Idioma = -1;
             this.ibV0MapSections.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("ibV0MapSections.ImageBack0")));
             this.ibV0MapSections.Location = new System.Drawing.Point(9, 127);
-            this.ibV0MapSections.MargenDatoUnit = ((System.Byte)(1));
+            this.ibV0MapSections.MargenDatoUnit = 1;
             this.ibV0MapSections.Name = "ibV0MapSections";
             this.ibV0MapSections.Size = new System.Drawing.Size(190, 116);
             this.ibV0MapSections.TabIndex = 43;
@@ -314,7 +314,7 @@ namespace _SectConfMain
             // 
             // ibv1AnticipeOns
             // 
-            this.ibv1AnticipeOns.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(255)), ((System.Byte)(255)), ((System.Byte)(192)));
+            this.ibv1AnticipeOns.BackColor = System.Drawing.Color.FromArgb(255, 255, 192);
             this.ibv1AnticipeOns.Dato = "";
             this.ibv1AnticipeOns.DatoColor = System.Drawing.Color.Black;
             this.ibv1AnticipeOns.DatoFont = new System.Drawing.Font("Arial", 28F, System.Drawing.FontStyle.Bold);
@@ -322,7 +322,7 @@ namespace _SectConfMain
             this.ibv1AnticipeOns.Idioma = -1;
             this.ibv1AnticipeOns.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("ibv1AnticipeOns.ImageBack0")));
             this.ibv1AnticipeOns.Location = new System.Drawing.Point(206, 249);
-            this.ibv1AnticipeOns.MargenDatoUnit = ((System.Byte)(5));
+            this.ibv1AnticipeOns.MargenDatoUnit = 5;
             this.ibv1AnticipeOns.Name = "ibv1AnticipeOns";
             this.ibv1AnticipeOns.Size = new System.Drawing.Size(190, 116);
             this.ibv1AnticipeOns.TabIndex = 57;
@@ -346,7 +346,7 @@ namespace _SectConfMain
             // 
             // ibV0Paramet
             // 
-            this.ibV0Paramet.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(255)), ((System.Byte)(255)), ((System.Byte)(192)));
+            this.ibV0Paramet.BackColor = System.Drawing.Color.FromArgb(255, 255, 192);
             this.ibV0Paramet.Dato = "";
             this.ibV0Paramet.DatoColor = System.Drawing.Color.Black;
             this.ibV0Paramet.DatoFont = new System.Drawing.Font("Arial", 28F, System.Drawing.FontStyle.Bold);
@@ -354,7 +354,7 @@ namespace _SectConfMain
             this.ibV0Paramet.Idioma = -1;
             this.ibV0Paramet.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("ibV0Paramet.ImageBack0")));
             this.ibV0Paramet.Location = new System.Drawing.Point(403, 127);
-            this.ibV0Paramet.MargenDatoUnit = ((System.Byte)(1));
+            this.ibV0Paramet.MargenDatoUnit = 1;
             this.ibV0Paramet.Name = "ibV0Paramet";
             this.ibV0Paramet.Size = new System.Drawing.Size(190, 116);
             this.ibV0Paramet.TabIndex = 44;
@@ -378,7 +378,7 @@ namespace _SectConfMain
             // 
             // ibV0ConfModule
             // 
-            this.ibV0ConfModule.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(255)), ((System.Byte)(255)), ((System.Byte)(192)));
+            this.ibV0ConfModule.BackColor = System.Drawing.Color.FromArgb(255, 255, 192);
             this.ibV0ConfModule.Dato = "";
             this.ibV0ConfModule.DatoColor = System.Drawing.Color.Black;
             this.ibV0ConfModule.DatoFont = new System.Drawing.Font("Arial", 28F, System.Drawing.FontStyle.Bold);
@@ -386,7 +386,7 @@ namespace _SectConfMain
             this.ibV0ConfModule.Idioma = -1;
             this.ibV0ConfModule.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("ibV0ConfModule.ImageBack0")));
             this.ibV0ConfModule.Location = new System.Drawing.Point(600, 249);
-            this.ibV0ConfModule.MargenDatoUnit = ((System.Byte)(1));
+            this.ibV0ConfModule.MargenDatoUnit = 1;
             this.ibV0ConfModule.Name = "ibV0ConfModule";
             this.ibV0ConfModule.Size = new System.Drawing.Size(190, 116);
             this.ibV0ConfModule.TabIndex = 56;
@@ -410,7 +410,7 @@ namespace _SectConfMain
             // 
             // ibv2Default
             // 
-            this.ibv2Default.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(255)), ((System.Byte)(255)), ((System.Byte)(192)));
+            this.ibv2Default.BackColor = System.Drawing.Color.FromArgb(255, 255, 192);
             this.ibv2Default.Dato = "";
             this.ibv2Default.DatoColor = System.Drawing.Color.Black;
             this.ibv2Default.DatoFont = new System.Drawing.Font("Arial", 28F, System.Drawing.FontStyle.Bold);
@@ -418,7 +418,7 @@ namespace _SectConfMain
             this.ibv2Default.Idioma = -1;
             this.ibv2Default.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("ibv2Default.ImageBack0")));
             this.ibv2Default.Location = new System.Drawing.Point(206, 127);
-            this.ibv2Default.MargenDatoUnit = ((System.Byte)(1));
+            this.ibv2Default.MargenDatoUnit = 1;
             this.ibv2Default.Name = "ibv2Default";
             this.ibv2Default.Size = new System.Drawing.Size(190, 116);
             this.ibv2Default.TabIndex = 45;
@@ -442,7 +442,7 @@ namespace _SectConfMain
             // 
             // ibv1GnssConfig
             // 
-            this.ibv1GnssConfig.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(255)), ((System.Byte)(255)), ((System.Byte)(192)));
+            this.ibv1GnssConfig.BackColor = System.Drawing.Color.FromArgb(255, 255, 192);
             this.ibv1GnssConfig.Dato = "";
             this.ibv1GnssConfig.DatoColor = System.Drawing.Color.Black;
             this.ibv1GnssConfig.DatoFont = new System.Drawing.Font("Arial", 28F, System.Drawing.FontStyle.Bold);
@@ -450,7 +450,7 @@ namespace _SectConfMain
             this.ibv1GnssConfig.Idioma = -1;
             this.ibv1GnssConfig.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("ibv1GnssConfig.ImageBack0")));
             this.ibv1GnssConfig.Location = new System.Drawing.Point(9, 249);
-            this.ibv1GnssConfig.MargenDatoUnit = ((System.Byte)(1));
+            this.ibv1GnssConfig.MargenDatoUnit = 1;
             this.ibv1GnssConfig.Name = "ibv1GnssConfig";
             this.ibv1GnssConfig.Size = new System.Drawing.Size(190, 116);
             this.ibv1GnssConfig.TabIndex = 55;
@@ -474,7 +474,7 @@ namespace _SectConfMain
             // 
             // ibV0Numcm
             // 
-            this.ibV0Numcm.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(255)), ((System.Byte)(255)), ((System.Byte)(192)));
+            this.ibV0Numcm.BackColor = System.Drawing.Color.FromArgb(255, 255, 192);
             this.ibV0Numcm.Dato = "";
             this.ibV0Numcm.DatoColor = System.Drawing.Color.Black;
             this.ibV0Numcm.DatoFont = new System.Drawing.Font("Arial", 28F, System.Drawing.FontStyle.Bold);
@@ -482,7 +482,7 @@ namespace _SectConfMain
             this.ibV0Numcm.Idioma = -1;
             this.ibV0Numcm.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("ibV0Numcm.ImageBack0")));
             this.ibV0Numcm.Location = new System.Drawing.Point(206, 5);
-            this.ibV0Numcm.MargenDatoUnit = ((System.Byte)(1));
+            this.ibV0Numcm.MargenDatoUnit = 1;
             this.ibV0Numcm.Name = "ibV0Numcm";
             this.ibV0Numcm.Size = new System.Drawing.Size(190, 116);
             this.ibV0Numcm.TabIndex = 51;
@@ -506,7 +506,7 @@ namespace _SectConfMain
             // 
             // ibv2Updater
             // 
-            this.ibv2Updater.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(255)), ((System.Byte)(255)), ((System.Byte)(192)));
+            this.ibv2Updater.BackColor = System.Drawing.Color.FromArgb(255, 255, 192);
             this.ibv2Updater.Dato = "";
             this.ibv2Updater.DatoColor = System.Drawing.Color.Black;
             this.ibv2Updater.DatoFont = new System.Drawing.Font("Arial", 28F, System.Drawing.FontStyle.Bold);
@@ -514,7 +514,7 @@ namespace _SectConfMain
             this.ibv2Updater.Idioma = -1;
             this.ibv2Updater.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("ibv2Updater.ImageBack0")));
             this.ibv2Updater.Location = new System.Drawing.Point(600, 127);
-            this.ibv2Updater.MargenDatoUnit = ((System.Byte)(1));
+            this.ibv2Updater.MargenDatoUnit = 1;
             this.ibv2Updater.Name = "ibv2Updater";
             this.ibv2Updater.Size = new System.Drawing.Size(190, 116);
             this.ibv2Updater.TabIndex = 54;
@@ -538,7 +538,7 @@ namespace _SectConfMain
             // 
             // ibV0ZoomBandera
             // 
-            this.ibV0ZoomBandera.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(255)), ((System.Byte)(255)), ((System.Byte)(192)));
+            this.ibV0ZoomBandera.BackColor = System.Drawing.Color.FromArgb(255, 255, 192);
             this.ibV0ZoomBandera.Dato = "";
             this.ibV0ZoomBandera.DatoColor = System.Drawing.Color.Black;
             this.ibV0ZoomBandera.DatoFont = new System.Drawing.Font("Arial", 28F, System.Drawing.FontStyle.Bold);
@@ -546,7 +546,7 @@ namespace _SectConfMain
             this.ibV0ZoomBandera.Idioma = -1;
             this.ibV0ZoomBandera.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("ibV0ZoomBandera.ImageBack0")));
             this.ibV0ZoomBandera.Location = new System.Drawing.Point(403, 5);
-            this.ibV0ZoomBandera.MargenDatoUnit = ((System.Byte)(1));
+            this.ibV0ZoomBandera.MargenDatoUnit = 1;
             this.ibV0ZoomBandera.Name = "ibV0ZoomBandera";
             this.ibV0ZoomBandera.Size = new System.Drawing.Size(190, 116);
             this.ibV0ZoomBandera.TabIndex = 52;
@@ -570,7 +570,7 @@ namespace _SectConfMain
             // 
             // ibExtendRect
             // 
-            this.ibExtendRect.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(255)), ((System.Byte)(255)), ((System.Byte)(192)));
+            this.ibExtendRect.BackColor = System.Drawing.Color.FromArgb(255, 255, 192);
             this.ibExtendRect.Dato = "";
             this.ibExtendRect.DatoColor = System.Drawing.Color.Black;
             this.ibExtendRect.DatoFont = new System.Drawing.Font("Arial", 28F, System.Drawing.FontStyle.Bold);
@@ -578,7 +578,7 @@ namespace _SectConfMain
             this.ibExtendRect.Idioma = -1;
             this.ibExtendRect.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("ibExtendRect.ImageBack0")));
             this.ibExtendRect.Location = new System.Drawing.Point(600, 5);
-            this.ibExtendRect.MargenDatoUnit = ((System.Byte)(1));
+            this.ibExtendRect.MargenDatoUnit = 1;
             this.ibExtendRect.Name = "ibExtendRect";
             this.ibExtendRect.Size = new System.Drawing.Size(190, 116);
             this.ibExtendRect.TabIndex = 53;
@@ -602,7 +602,7 @@ namespace _SectConfMain
             // 
             // pV0Reventa_ButtonMas
             // 
-            this.pV0Reventa_ButtonMas.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(255)), ((System.Byte)(255)), ((System.Byte)(192)));
+            this.pV0Reventa_ButtonMas.BackColor = System.Drawing.Color.FromArgb(255, 255, 192);
             this.pV0Reventa_ButtonMas.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("pV0Reventa_ButtonMas.ImageBack0")));
             this.pV0Reventa_ButtonMas.ImageBack1 = ((System.Drawing.Image)(resources.GetObject("pV0Reventa_ButtonMas.ImageBack1")));
             this.pV0Reventa_ButtonMas.Location = new System.Drawing.Point(722, 379);
@@ -613,7 +613,7 @@ namespace _SectConfMain
             // 
             // teclaAtras
             // 
-            this.teclaAtras.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(255)), ((System.Byte)(255)), ((System.Byte)(192)));
+            this.teclaAtras.BackColor = System.Drawing.Color.FromArgb(255, 255, 192);
             this.teclaAtras.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("teclaAtras.ImageBack0")));
             this.teclaAtras.ImageBack1 = ((System.Drawing.Image)(resources.GetObject("teclaAtras.ImageBack1")));
             this.teclaAtras.Location = new System.Drawing.Point(5, 379);
@@ -624,7 +624,7 @@ namespace _SectConfMain
             // 
             // ibv2ProgramPortAnt
             // 
-            this.ibv2ProgramPortAnt.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(255)), ((System.Byte)(255)), ((System.Byte)(192)));
+            this.ibv2ProgramPortAnt.BackColor = System.Drawing.Color.FromArgb(255, 255, 192);
             this.ibv2ProgramPortAnt.Dato = "";
             this.ibv2ProgramPortAnt.DatoColor = System.Drawing.Color.Black;
             this.ibv2ProgramPortAnt.DatoFont = new System.Drawing.Font("Arial", 28F, System.Drawing.FontStyle.Bold);
@@ -632,7 +632,7 @@ namespace _SectConfMain
             this.ibv2ProgramPortAnt.Idioma = -1;
             this.ibv2ProgramPortAnt.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("ibv2ProgramPortAnt.ImageBack0")));
             this.ibv2ProgramPortAnt.Location = new System.Drawing.Point(8, 4);
-            this.ibv2ProgramPortAnt.MargenDatoUnit = ((System.Byte)(2));
+            this.ibv2ProgramPortAnt.MargenDatoUnit = 2;
             this.ibv2ProgramPortAnt.Name = "ibv2ProgramPortAnt";
             this.ibv2ProgramPortAnt.Size = new System.Drawing.Size(190, 116);
             this.ibv2ProgramPortAnt.TabIndex = 136;
@@ -656,7 +656,7 @@ namespace _SectConfMain
             // 
             // ibv1ConfigSectionsPort
             // 
-            this.ibv1ConfigSectionsPort.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(255)), ((System.Byte)(255)), ((System.Byte)(192)));
+            this.ibv1ConfigSectionsPort.BackColor = System.Drawing.Color.FromArgb(255, 255, 192);
             this.ibv1ConfigSectionsPort.Dato = "";
             this.ibv1ConfigSectionsPort.DatoColor = System.Drawing.Color.Black;
             this.ibv1ConfigSectionsPort.DatoFont = new System.Drawing.Font("Arial", 28F, System.Drawing.FontStyle.Bold);
@@ -664,7 +664,7 @@ namespace _SectConfMain
             this.ibv1ConfigSectionsPort.Idioma = -1;
             this.ibv1ConfigSectionsPort.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("ibv1ConfigSectionsPort.ImageBack0")));
             this.ibv1ConfigSectionsPort.Location = new System.Drawing.Point(205, 4);
-            this.ibv1ConfigSectionsPort.MargenDatoUnit = ((System.Byte)(2));
+            this.ibv1ConfigSectionsPort.MargenDatoUnit = 2;
             this.ibv1ConfigSectionsPort.Name = "ibv1ConfigSectionsPort";
             this.ibv1ConfigSectionsPort.Size = new System.Drawing.Size(190, 116);
             this.ibv1ConfigSectionsPort.TabIndex = 137;
@@ -688,7 +688,7 @@ namespace _SectConfMain
             // 
             // ibV0FilterSpeedZero
             // 
-            this.ibV0FilterSpeedZero.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(255)), ((System.Byte)(255)), ((System.Byte)(192)));
+            this.ibV0FilterSpeedZero.BackColor = System.Drawing.Color.FromArgb(255, 255, 192);
             this.ibV0FilterSpeedZero.Dato = "";
             this.ibV0FilterSpeedZero.DatoColor = System.Drawing.Color.Black;
             this.ibV0FilterSpeedZero.DatoFont = new System.Drawing.Font("Arial", 28F, System.Drawing.FontStyle.Bold);
@@ -696,7 +696,7 @@ namespace _SectConfMain
             this.ibV0FilterSpeedZero.Idioma = -1;
             this.ibV0FilterSpeedZero.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("ibV0Zoom.ImageBack0")));
             this.ibV0FilterSpeedZero.Location = new System.Drawing.Point(9, 5);
-            this.ibV0FilterSpeedZero.MargenDatoUnit = ((System.Byte)(10));
+            this.ibV0FilterSpeedZero.MargenDatoUnit = 10;
             this.ibV0FilterSpeedZero.Name = "ibV0Zoom";
             this.ibV0FilterSpeedZero.Size = new System.Drawing.Size(190, 116);
             this.ibV0FilterSpeedZero.TabIndex = 138;
@@ -720,7 +720,7 @@ namespace _SectConfMain
             // 
             // ibV0SectionsMode
             // 
-            this.ibV0SectionsMode.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(255)), ((System.Byte)(255)), ((System.Byte)(192)));
+            this.ibV0SectionsMode.BackColor = System.Drawing.Color.FromArgb(255, 255, 192);
             this.ibV0SectionsMode.Dato = "incho";
             this.ibV0SectionsMode.DatoColor = System.Drawing.Color.Black;
             this.ibV0SectionsMode.DatoFont = new System.Drawing.Font("Arial", 16F, System.Drawing.FontStyle.Bold);
@@ -728,7 +728,7 @@ namespace _SectConfMain
             this.ibV0SectionsMode.Idioma = -1;
             this.ibV0SectionsMode.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("ibV0AnchoPali.ImageBack0")));
             this.ibV0SectionsMode.Location = new System.Drawing.Point(8, 127);
-            this.ibV0SectionsMode.MargenDatoUnit = ((System.Byte)(1));
+            this.ibV0SectionsMode.MargenDatoUnit = 1;
             this.ibV0SectionsMode.Name = "ibV0AnchoPali";
             this.ibV0SectionsMode.Size = new System.Drawing.Size(190, 116);
             this.ibV0SectionsMode.TabIndex = 139;
@@ -752,7 +752,7 @@ namespace _SectConfMain
             // 
             // ibV0ValvuleMode
             // 
-            this.ibV0ValvuleMode.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(255)), ((System.Byte)(255)), ((System.Byte)(192)));
+            this.ibV0ValvuleMode.BackColor = System.Drawing.Color.FromArgb(255, 255, 192);
             this.ibV0ValvuleMode.Dato = "incho";
             this.ibV0ValvuleMode.DatoColor = System.Drawing.Color.Black;
             this.ibV0ValvuleMode.DatoFont = new System.Drawing.Font("Arial", 16F, System.Drawing.FontStyle.Bold);
@@ -760,7 +760,7 @@ namespace _SectConfMain
             this.ibV0ValvuleMode.Idioma = -1;
             this.ibV0ValvuleMode.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("ibV0LineLiberyCut.ImageBack0")));
             this.ibV0ValvuleMode.Location = new System.Drawing.Point(205, 127);
-            this.ibV0ValvuleMode.MargenDatoUnit = ((System.Byte)(1));
+            this.ibV0ValvuleMode.MargenDatoUnit = 1;
             this.ibV0ValvuleMode.Name = "ibV0LineLiberyCut";
             this.ibV0ValvuleMode.Size = new System.Drawing.Size(190, 116);
             this.ibV0ValvuleMode.TabIndex = 140;
@@ -784,7 +784,7 @@ namespace _SectConfMain
             // 
             // ibV0CorteGeneral
             // 
-            this.ibV0CorteGeneral.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(255)), ((System.Byte)(255)), ((System.Byte)(192)));
+            this.ibV0CorteGeneral.BackColor = System.Drawing.Color.FromArgb(255, 255, 192);
             this.ibV0CorteGeneral.Dato = "incho";
             this.ibV0CorteGeneral.DatoColor = System.Drawing.Color.Black;
             this.ibV0CorteGeneral.DatoFont = new System.Drawing.Font("Arial", 16F, System.Drawing.FontStyle.Bold);
@@ -792,7 +792,7 @@ namespace _SectConfMain
             this.ibV0CorteGeneral.Idioma = -1;
             this.ibV0CorteGeneral.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("ibV0CorteGeneral.ImageBack0")));
             this.ibV0CorteGeneral.Location = new System.Drawing.Point(599, 127);
-            this.ibV0CorteGeneral.MargenDatoUnit = ((System.Byte)(1));
+            this.ibV0CorteGeneral.MargenDatoUnit = 1;
             this.ibV0CorteGeneral.Name = "ibV0CorteGeneral";
             this.ibV0CorteGeneral.Size = new System.Drawing.Size(190, 116);
             this.ibV0CorteGeneral.TabIndex = 141;
@@ -816,7 +816,7 @@ namespace _SectConfMain
             // 
             // ibV0Caudal
             // 
-            this.ibV0Caudal.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(255)), ((System.Byte)(255)), ((System.Byte)(192)));
+            this.ibV0Caudal.BackColor = System.Drawing.Color.FromArgb(255, 255, 192);
             this.ibV0Caudal.Dato = "incho";
             this.ibV0Caudal.DatoColor = System.Drawing.Color.Black;
             this.ibV0Caudal.DatoFont = new System.Drawing.Font("Arial", 16F, System.Drawing.FontStyle.Bold);
@@ -824,7 +824,7 @@ namespace _SectConfMain
             this.ibV0Caudal.Idioma = -1;
             this.ibV0Caudal.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("ibV0Caudal.ImageBack0")));
             this.ibV0Caudal.Location = new System.Drawing.Point(402, 127);
-            this.ibV0Caudal.MargenDatoUnit = ((System.Byte)(1));
+            this.ibV0Caudal.MargenDatoUnit = 1;
             this.ibV0Caudal.Name = "ibV0Caudal";
             this.ibV0Caudal.Size = new System.Drawing.Size(190, 116);
             this.ibV0Caudal.TabIndex = 142;
@@ -848,7 +848,7 @@ namespace _SectConfMain
             // 
             // ibV0BarssLight
             // 
-            this.ibV0BarssLight.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(255)), ((System.Byte)(255)), ((System.Byte)(192)));
+            this.ibV0BarssLight.BackColor = System.Drawing.Color.FromArgb(255, 255, 192);
             this.ibV0BarssLight.Dato = "SecMode OFF";
             this.ibV0BarssLight.DatoColor = System.Drawing.Color.Black;
             this.ibV0BarssLight.DatoFont = new System.Drawing.Font("Arial", 28F, System.Drawing.FontStyle.Bold);
@@ -856,7 +856,7 @@ namespace _SectConfMain
             this.ibV0BarssLight.Idioma = -1;
             this.ibV0BarssLight.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("ibV0BarssLight.ImageBack0")));
             this.ibV0BarssLight.Location = new System.Drawing.Point(403, 5);
-            this.ibV0BarssLight.MargenDatoUnit = ((System.Byte)(10));
+            this.ibV0BarssLight.MargenDatoUnit = 10;
             this.ibV0BarssLight.Name = "ibV0BarssLight";
             this.ibV0BarssLight.Size = new System.Drawing.Size(190, 116);
             this.ibV0BarssLight.TabIndex = 143;
@@ -898,7 +898,7 @@ namespace _SectConfMain
             // 
             // ibv1ResolutionFlowMtReport
             // 
-            this.ibv1ResolutionFlowMtReport.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(255)), ((System.Byte)(255)), ((System.Byte)(192)));
+            this.ibv1ResolutionFlowMtReport.BackColor = System.Drawing.Color.FromArgb(255, 255, 192);
             this.ibv1ResolutionFlowMtReport.Dato = "GNSS";
             this.ibv1ResolutionFlowMtReport.DatoColor = System.Drawing.Color.Black;
             this.ibv1ResolutionFlowMtReport.DatoFont = new System.Drawing.Font("Arial", 28F, System.Drawing.FontStyle.Bold);
@@ -906,7 +906,7 @@ namespace _SectConfMain
             this.ibv1ResolutionFlowMtReport.Idioma = -1;
             this.ibv1ResolutionFlowMtReport.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("ibv1ResolutionFlowMtReport.ImageBack0")));
             this.ibv1ResolutionFlowMtReport.Location = new System.Drawing.Point(205, 249);
-            this.ibv1ResolutionFlowMtReport.MargenDatoUnit = ((System.Byte)(2));
+            this.ibv1ResolutionFlowMtReport.MargenDatoUnit = 2;
             this.ibv1ResolutionFlowMtReport.Name = "ibv1ResolutionFlowMtReport";
             this.ibv1ResolutionFlowMtReport.Size = new System.Drawing.Size(190, 116);
             this.ibv1ResolutionFlowMtReport.TabIndex = 143;
@@ -930,7 +930,7 @@ namespace _SectConfMain
             // 
             // ibv1SwicheraPort
             // 
-            this.ibv1SwicheraPort.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(255)), ((System.Byte)(255)), ((System.Byte)(192)));
+            this.ibv1SwicheraPort.BackColor = System.Drawing.Color.FromArgb(255, 255, 192);
             this.ibv1SwicheraPort.Dato = "";
             this.ibv1SwicheraPort.DatoColor = System.Drawing.Color.Black;
             this.ibv1SwicheraPort.DatoFont = new System.Drawing.Font("Arial", 28F, System.Drawing.FontStyle.Bold);
@@ -938,7 +938,7 @@ namespace _SectConfMain
             this.ibv1SwicheraPort.Idioma = -1;
             this.ibv1SwicheraPort.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("ibv1SwicheraPort.ImageBack0")));
             this.ibv1SwicheraPort.Location = new System.Drawing.Point(598, 5);
-            this.ibv1SwicheraPort.MargenDatoUnit = ((System.Byte)(2));
+            this.ibv1SwicheraPort.MargenDatoUnit = 2;
             this.ibv1SwicheraPort.Name = "ibv1SwicheraPort";
             this.ibv1SwicheraPort.Size = new System.Drawing.Size(190, 116);
             this.ibv1SwicheraPort.TabIndex = 137;
@@ -962,7 +962,7 @@ namespace _SectConfMain
             // 
             // ibv2MFRModulePort
             // 
-            this.ibv2MFRModulePort.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(255)), ((System.Byte)(255)), ((System.Byte)(192)));
+            this.ibv2MFRModulePort.BackColor = System.Drawing.Color.FromArgb(255, 255, 192);
             this.ibv2MFRModulePort.Dato = "";
             this.ibv2MFRModulePort.DatoColor = System.Drawing.Color.Black;
             this.ibv2MFRModulePort.DatoFont = new System.Drawing.Font("Arial", 28F, System.Drawing.FontStyle.Bold);
@@ -970,7 +970,7 @@ namespace _SectConfMain
             this.ibv2MFRModulePort.Idioma = -1;
             this.ibv2MFRModulePort.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("ibv2ConfigModulePort.ImageBack0")));
             this.ibv2MFRModulePort.Location = new System.Drawing.Point(402, 5);
-            this.ibv2MFRModulePort.MargenDatoUnit = ((System.Byte)(2));
+            this.ibv2MFRModulePort.MargenDatoUnit = 2;
             this.ibv2MFRModulePort.Name = "ibv2ConfigModulePort";
             this.ibv2MFRModulePort.Size = new System.Drawing.Size(190, 116);
             this.ibv2MFRModulePort.TabIndex = 137;
@@ -994,7 +994,7 @@ namespace _SectConfMain
             // 
             // ibv1ModuleSwichera
             // 
-            this.ibv1ModuleSwichera.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(255)), ((System.Byte)(255)), ((System.Byte)(192)));
+            this.ibv1ModuleSwichera.BackColor = System.Drawing.Color.FromArgb(255, 255, 192);
             this.ibv1ModuleSwichera.Dato = "incho";
             this.ibv1ModuleSwichera.DatoColor = System.Drawing.Color.Black;
             this.ibv1ModuleSwichera.DatoFont = new System.Drawing.Font("Arial", 16F, System.Drawing.FontStyle.Bold);
@@ -1002,7 +1002,7 @@ namespace _SectConfMain
             this.ibv1ModuleSwichera.Idioma = -1;
             this.ibv1ModuleSwichera.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("ibv1ModuleSwichera.ImageBack0")));
             this.ibv1ModuleSwichera.Location = new System.Drawing.Point(402, 249);
-            this.ibv1ModuleSwichera.MargenDatoUnit = ((System.Byte)(1));
+            this.ibv1ModuleSwichera.MargenDatoUnit = 1;
             this.ibv1ModuleSwichera.Name = "ibv1ModuleSwichera";
             this.ibv1ModuleSwichera.Size = new System.Drawing.Size(190, 116);
             this.ibv1ModuleSwichera.TabIndex = 139;
@@ -1026,7 +1026,7 @@ namespace _SectConfMain
             // 
             // ibv2MFRConfig
             // 
-            this.ibv2MFRConfig.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(255)), ((System.Byte)(255)), ((System.Byte)(192)));
+            this.ibv2MFRConfig.BackColor = System.Drawing.Color.FromArgb(255, 255, 192);
             this.ibv2MFRConfig.Dato = "incho";
             this.ibv2MFRConfig.DatoColor = System.Drawing.Color.Black;
             this.ibv2MFRConfig.DatoFont = new System.Drawing.Font("Arial", 16F, System.Drawing.FontStyle.Bold);
@@ -1034,7 +1034,7 @@ namespace _SectConfMain
             this.ibv2MFRConfig.Idioma = -1;
             this.ibv2MFRConfig.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("ibv2MFRConfig.ImageBack0")));
             this.ibv2MFRConfig.Location = new System.Drawing.Point(8, 249);
-            this.ibv2MFRConfig.MargenDatoUnit = ((System.Byte)(1));
+            this.ibv2MFRConfig.MargenDatoUnit = 1;
             this.ibv2MFRConfig.Name = "ibv2MFRConfig";
             this.ibv2MFRConfig.Size = new System.Drawing.Size(190, 116);
             this.ibv2MFRConfig.TabIndex = 139;
@@ -1058,7 +1058,7 @@ namespace _SectConfMain
             // 
             // ibv1TankCapacity
             // 
-            this.ibv1TankCapacity.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(255)), ((System.Byte)(255)), ((System.Byte)(192)));
+            this.ibv1TankCapacity.BackColor = System.Drawing.Color.FromArgb(255, 255, 192);
             this.ibv1TankCapacity.Dato = "ntes led";
             this.ibv1TankCapacity.DatoColor = System.Drawing.Color.Black;
             this.ibv1TankCapacity.DatoFont = new System.Drawing.Font("Arial", 28F, System.Drawing.FontStyle.Bold);
@@ -1066,7 +1066,7 @@ namespace _SectConfMain
             this.ibv1TankCapacity.Idioma = -1;
             this.ibv1TankCapacity.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("ibv1TankCapacity.ImageBack0")));
             this.ibv1TankCapacity.Location = new System.Drawing.Point(206, 5);
-            this.ibv1TankCapacity.MargenDatoUnit = ((System.Byte)(5));
+            this.ibv1TankCapacity.MargenDatoUnit = 5;
             this.ibv1TankCapacity.Name = "ibv1TankCapacity";
             this.ibv1TankCapacity.Size = new System.Drawing.Size(190, 116);
             this.ibv1TankCapacity.TabIndex = 144;
@@ -1103,7 +1103,7 @@ namespace _SectConfMain
             // 
             // ibv1MasterOffWithSpeedZero
             // 
-            this.ibv1MasterOffWithSpeedZero.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(255)), ((System.Byte)(255)), ((System.Byte)(192)));
+            this.ibv1MasterOffWithSpeedZero.BackColor = System.Drawing.Color.FromArgb(255, 255, 192);
             this.ibv1MasterOffWithSpeedZero.Dato = "";
             this.ibv1MasterOffWithSpeedZero.DatoColor = System.Drawing.Color.Black;
             this.ibv1MasterOffWithSpeedZero.DatoFont = new System.Drawing.Font("Arial", 28F, System.Drawing.FontStyle.Bold);
@@ -1111,7 +1111,7 @@ namespace _SectConfMain
             this.ibv1MasterOffWithSpeedZero.Idioma = -1;
             this.ibv1MasterOffWithSpeedZero.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("ibv1SectionsON_OFF_Selections.ImageBack0")));
             this.ibv1MasterOffWithSpeedZero.Location = new System.Drawing.Point(207, 127);
-            this.ibv1MasterOffWithSpeedZero.MargenDatoUnit = ((System.Byte)(10));
+            this.ibv1MasterOffWithSpeedZero.MargenDatoUnit = 10;
             this.ibv1MasterOffWithSpeedZero.Name = "ibv1SectionsON_OFF_Selections";
             this.ibv1MasterOffWithSpeedZero.Size = new System.Drawing.Size(190, 116);
             this.ibv1MasterOffWithSpeedZero.TabIndex = 150;
@@ -1135,7 +1135,7 @@ namespace _SectConfMain
             // 
             // ibv2VersionModule
             // 
-            this.ibv2VersionModule.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(255)), ((System.Byte)(255)), ((System.Byte)(192)));
+            this.ibv2VersionModule.BackColor = System.Drawing.Color.FromArgb(255, 255, 192);
             this.ibv2VersionModule.Dato = "";
             this.ibv2VersionModule.DatoColor = System.Drawing.Color.Black;
             this.ibv2VersionModule.DatoFont = new System.Drawing.Font("Arial", 28F, System.Drawing.FontStyle.Bold);
@@ -1143,7 +1143,7 @@ namespace _SectConfMain
             this.ibv2VersionModule.Idioma = -1;
             this.ibv2VersionModule.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("ibv2VersionModule.ImageBack0")));
             this.ibv2VersionModule.Location = new System.Drawing.Point(10, 127);
-            this.ibv2VersionModule.MargenDatoUnit = ((System.Byte)(1));
+            this.ibv2VersionModule.MargenDatoUnit = 1;
             this.ibv2VersionModule.Name = "ibv2VersionModule";
             this.ibv2VersionModule.Size = new System.Drawing.Size(190, 116);
             this.ibv2VersionModule.TabIndex = 146;
@@ -1167,7 +1167,7 @@ namespace _SectConfMain
             // 
             // ibv1SectionOffWithPlayModeManual
             // 
-            this.ibv1SectionOffWithPlayModeManual.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(255)), ((System.Byte)(255)), ((System.Byte)(192)));
+            this.ibv1SectionOffWithPlayModeManual.BackColor = System.Drawing.Color.FromArgb(255, 255, 192);
             this.ibv1SectionOffWithPlayModeManual.Dato = "";
             this.ibv1SectionOffWithPlayModeManual.DatoColor = System.Drawing.Color.Black;
             this.ibv1SectionOffWithPlayModeManual.DatoFont = new System.Drawing.Font("Arial", 28F, System.Drawing.FontStyle.Bold);
@@ -1175,7 +1175,7 @@ namespace _SectConfMain
             this.ibv1SectionOffWithPlayModeManual.Idioma = -1;
             this.ibv1SectionOffWithPlayModeManual.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("ibv1Stop_Master_OffSectWithSpeedZero.ImageBack0")));
             this.ibv1SectionOffWithPlayModeManual.Location = new System.Drawing.Point(599, 5);
-            this.ibv1SectionOffWithPlayModeManual.MargenDatoUnit = ((System.Byte)(10));
+            this.ibv1SectionOffWithPlayModeManual.MargenDatoUnit = 10;
             this.ibv1SectionOffWithPlayModeManual.Name = "ibv1Stop_Master_OffSectWithSpeedZero";
             this.ibv1SectionOffWithPlayModeManual.Size = new System.Drawing.Size(190, 116);
             this.ibv1SectionOffWithPlayModeManual.TabIndex = 138;
@@ -1448,7 +1448,7 @@ namespace _SectConfMain
             selectAntena.ShowDialog();
             // Takes TypeAntena after the dialog however it was closed. It is saved only when a
             // later handler saves BackInfoSect.
-            BackInfoSect.TypeAntena = (int)selectAntena.TypeAntena;
+            BackInfoSect.TypeAntena = selectAntena.TypeAntena;
             selectAntena.Close();
         }
         /// <summary>

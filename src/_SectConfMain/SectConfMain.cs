@@ -119,7 +119,7 @@ namespace _SectConfMain
             // 
             // teclaFPSimple1
             // 
-            this.teclaFPSimple1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.teclaFPSimple1.BackColor = System.Drawing.Color.FromArgb(255, 255, 192);
             this.teclaFPSimple1.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("teclaFPSimple1.ImageBack0")));
             this.teclaFPSimple1.ImageBack1 = ((System.Drawing.Image)(resources.GetObject("teclaFPSimple1.ImageBack1")));
             this.teclaFPSimple1.Location = new System.Drawing.Point(4, 125);
@@ -130,7 +130,7 @@ namespace _SectConfMain
             // 
             // teclaConfIbTdX
             // 
-            this.teclaConfIbTdX.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.teclaConfIbTdX.BackColor = System.Drawing.Color.FromArgb(255, 255, 192);
             this.teclaConfIbTdX.Dato = "0";
             this.teclaConfIbTdX.DatoColor = System.Drawing.Color.Black;
             this.teclaConfIbTdX.DatoFont = new System.Drawing.Font("Arial", 28F, System.Drawing.FontStyle.Bold);
@@ -162,7 +162,7 @@ namespace _SectConfMain
             // 
             // teclaConfIbTdY
             // 
-            this.teclaConfIbTdY.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.teclaConfIbTdY.BackColor = System.Drawing.Color.FromArgb(255, 255, 192);
             this.teclaConfIbTdY.Dato = "0";
             this.teclaConfIbTdY.DatoColor = System.Drawing.Color.Black;
             this.teclaConfIbTdY.DatoFont = new System.Drawing.Font("Arial", 28F, System.Drawing.FontStyle.Bold);
@@ -318,7 +318,7 @@ namespace _SectConfMain
             // 
             // teclaConfIbTd1
             // 
-            this.teclaConfIbTd1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.teclaConfIbTd1.BackColor = System.Drawing.Color.FromArgb(255, 255, 192);
             this.teclaConfIbTd1.Dato = "";
             this.teclaConfIbTd1.DatoColor = System.Drawing.Color.Black;
             this.teclaConfIbTd1.DatoFont = new System.Drawing.Font("Arial", 28F, System.Drawing.FontStyle.Bold);
@@ -350,7 +350,7 @@ namespace _SectConfMain
             // 
             // teclaConfIbTd2
             // 
-            this.teclaConfIbTd2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.teclaConfIbTd2.BackColor = System.Drawing.Color.FromArgb(255, 255, 192);
             this.teclaConfIbTd2.Dato = "";
             this.teclaConfIbTd2.DatoColor = System.Drawing.Color.Black;
             this.teclaConfIbTd2.DatoFont = new System.Drawing.Font("Arial", 28F, System.Drawing.FontStyle.Bold);
@@ -382,7 +382,7 @@ namespace _SectConfMain
             // 
             // teclaFPSimple1
             // 
-            this.teclaFPSimple1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.teclaFPSimple1.BackColor = System.Drawing.Color.FromArgb(255, 255, 192);
             this.teclaFPSimple1.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("teclaFPSimple1.ImageBack0")));
             this.teclaFPSimple1.ImageBack1 = ((System.Drawing.Image)(resources.GetObject("teclaFPSimple1.ImageBack1")));
             this.teclaFPSimple1.Location = new System.Drawing.Point(3, 125);
