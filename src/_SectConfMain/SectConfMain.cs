@@ -39,7 +39,7 @@ namespace _SectConfMain
             UpdateTeclas();
         }
 
-        private void Teclas(object sender, System.EventArgs e)
+        private void Salir_Click(object sender, System.EventArgs e)
         {
             // Edits only change the in-memory values; they are written to the registry only when
             // this key closes the dialog.
@@ -126,7 +126,7 @@ namespace _SectConfMain
             this.teclaFPSimple1.Name = "teclaFPSimple1";
             this.teclaFPSimple1.Size = new System.Drawing.Size(70, 70);
             this.teclaFPSimple1.TabIndex = 37;
-            this.teclaFPSimple1.Click += new System.EventHandler(this.Teclas);
+            this.teclaFPSimple1.Click += new System.EventHandler(this.Salir_Click);
             // 
             // teclaConfIbTdX
             // 
