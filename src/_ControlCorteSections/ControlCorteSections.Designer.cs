@@ -46,7 +46,7 @@ namespace _ControlCorteSections
             this.pictureBoxOptions.BackColor = System.Drawing.Color.Gold;
             resources.ApplyResources(this.pictureBoxOptions, "pictureBoxOptions");
             this.pictureBoxOptions.Name = "pictureBoxOptions";
-            this.pictureBoxOptions.Click += new System.EventHandler(this.pictureBox1_MouseDown);
+            this.pictureBoxOptions.Click += new System.EventHandler(this.pictureBoxOptions_Click);
             // 
             // labelInfoReg
             // 

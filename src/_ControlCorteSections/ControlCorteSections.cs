@@ -1303,7 +1303,7 @@ namespace _ControlCorteSections
 
         #endregion
 
-        private void pictureBox1_MouseDown(object sender, EventArgs e)
+        private void pictureBoxOptions_Click(object sender, EventArgs e)
         {
             OnClickOptions(EventArgs.Empty);
         }
