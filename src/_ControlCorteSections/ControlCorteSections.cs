@@ -1023,8 +1023,8 @@ namespace _ControlCorteSections
 
                             if ((strTypeMsn == "1024") && (strRecibido == "41"))
                             {
-                                ReceiveState.SectionMsn = parser[cntPos];
-                                ReceiveState.HasSectionMsn = true;
+                                ReceiveState.AcumMsn = parser[cntPos];
+                                ReceiveState.HasAcumMsn = true;
                                 StatusRs232.NewMsn = true;
                             }
 
@@ -1061,7 +1061,7 @@ namespace _ControlCorteSections
 
         /// <summary>
         /// Call from the UI thread after StatusRs232.NewMsn is seen. It consumes the pending
-        /// module, section and fail lines; each is applied at most once.
+        /// module, accumulated totals and fail lines; each is applied at most once.
         /// </summary>
         public void ProccesMsnReceived()
         {
@@ -1167,11 +1167,11 @@ namespace _ControlCorteSections
             }
 
 
-            if (ReceiveState.HasSectionMsn)
+            if (ReceiveState.HasAcumMsn)
             {
-                ReceiveState.HasSectionMsn = false;
+                ReceiveState.HasAcumMsn = false;
 
-                StrSplit = ReceiveState.SectionMsn.Split(',');
+                StrSplit = ReceiveState.AcumMsn.Split(',');
 
                 try
                 {
@@ -1415,9 +1415,9 @@ namespace _ControlCorteSections
 
             public static string ReceiveBuffer = string.Empty;
 
-            public static bool HasModuleMsn = false, HasSectionMsn = false, HasFailMsn = false, HasTestMsn = false;
+            public static bool HasModuleMsn = false, HasAcumMsn = false, HasFailMsn = false, HasTestMsn = false;
 
-            public static string ModuleMsn, SectionMsn, FailMsn, TestMsn;
+            public static string ModuleMsn, AcumMsn, FailMsn, TestMsn;
         }
         #endregion
 
