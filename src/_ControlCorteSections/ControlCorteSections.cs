@@ -958,7 +958,6 @@ namespace _ControlCorteSections
                 string strTypeMsn;
 
                 string strRecibido = string.Empty;
-                string strChecksums = string.Empty;
 
                 byte[] buffer;
 
