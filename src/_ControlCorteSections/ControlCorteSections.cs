@@ -1064,7 +1064,7 @@ namespace _ControlCorteSections
         /// </summary>
         public void ProccesMsnReceived()
         {
-            byte Byte;
+            byte status;
             string[] StrSplit;
 
             // Cleared before decoding. A line stored by the serial thread while this runs sets it
@@ -1081,14 +1081,14 @@ namespace _ControlCorteSections
                 {
                     // Field 3 is a hex status byte. Bits 0–2 are the external play, regulator auto
                     // and sections auto states, and bits 3–5 are the failure flags.
-                    Byte = Convert.ToByte(StrSplit[3], 16);
-                    InfoModule.PlayExtern = CFuncionesRS232.IsBitSet(Byte, 0);
-                    InfoModule.ReguladoraAuto = CFuncionesRS232.IsBitSet(Byte, 1);
-                    InfoModule.SectionsAuto = CFuncionesRS232.IsBitSet(Byte, 2);
+                    status = Convert.ToByte(StrSplit[3], 16);
+                    InfoModule.PlayExtern = CFuncionesRS232.IsBitSet(status, 0);
+                    InfoModule.ReguladoraAuto = CFuncionesRS232.IsBitSet(status, 1);
+                    InfoModule.SectionsAuto = CFuncionesRS232.IsBitSet(status, 2);
 
-                    Fail.FlagRegulator = CFuncionesRS232.IsBitSet(Byte, 3);
-                    Fail.FlagSection = CFuncionesRS232.IsBitSet(Byte, 4);
-                    Fail.FlagMaster = CFuncionesRS232.IsBitSet(Byte, 5);
+                    Fail.FlagRegulator = CFuncionesRS232.IsBitSet(status, 3);
+                    Fail.FlagSection = CFuncionesRS232.IsBitSet(status, 4);
+                    Fail.FlagMaster = CFuncionesRS232.IsBitSet(status, 5);
 
                     // SomeFail mirrors the three flag bits of this line. It is recomputed here and
                     // also by the fail line below, whichever is processed last.
@@ -1250,7 +1250,7 @@ namespace _ControlCorteSections
         /// </summary>
         public void ProccesMsnReceived36_03()
         {
-            byte Byte;
+            byte status;
             string[] StrSplit;
 
             if (ReceiveState.HasTestMsn == true)
@@ -1268,10 +1268,10 @@ namespace _ControlCorteSections
                     InfoTestReceived.Output = Convert.ToSingle(StrSplit[7], CultureInfo.InvariantCulture);
                     InfoTestReceived.LxM = Convert.ToSingle(StrSplit[8], CultureInfo.InvariantCulture);
 
-                    Byte = Convert.ToByte(StrSplit[9], 16);
-                    InfoModule.PlayExtern = CFuncionesRS232.IsBitSet(Byte, 0);
-                    InfoModule.ReguladoraAuto = CFuncionesRS232.IsBitSet(Byte, 1);
-                    InfoModule.SectionsAuto = CFuncionesRS232.IsBitSet(Byte, 2);
+                    status = Convert.ToByte(StrSplit[9], 16);
+                    InfoModule.PlayExtern = CFuncionesRS232.IsBitSet(status, 0);
+                    InfoModule.ReguladoraAuto = CFuncionesRS232.IsBitSet(status, 1);
+                    InfoModule.SectionsAuto = CFuncionesRS232.IsBitSet(status, 2);
 
                     if (mEnablePlayGeneral == false)
                     {
