@@ -38,14 +38,14 @@ namespace _SectFailView
             public static int InvalidMessageCount;
             public static int BlinkPeriod = 3;
             public static bool SendEnabled = true;
-            public static bool enableMessagePending = false;
-            public static string enableMessage;
+            public static bool mfailMessagePending = false;
+            public static string mfailMessage;
             public static bool vccMessagePending = false;
             public static string vccMessage;
-            public static bool failMessagePending = false;
-            public static string failMessage;
-            public static bool masterMessagePending = false;
-            public static string masterMessage;
+            public static bool statusMessagePending = false;
+            public static string statusMessage;
+            public static bool mpreMessagePending = false;
+            public static string mpreMessage;
             /// <summary>
             /// Partial text that is carried between DataReceived calls. Because it is static it
             /// also carries over into a later instance of the form.
@@ -154,13 +154,13 @@ namespace _SectFailView
         /// </summary>
         public void ProccesMsnReceived()
         {
-            if (MessageState.failMessagePending)
+            if (MessageState.statusMessagePending)
             {
                 // The flag is cleared before parsing, so a bad line is dropped and not tried again
                 // on the next tick.
-                MessageState.failMessagePending = false;
+                MessageState.statusMessagePending = false;
 
-                string[] Comand = MessageState.failMessage.Split(new Char[] { ',' });
+                string[] Comand = MessageState.statusMessage.Split(new Char[] { ',' });
                 try
                 {
                     Fail.SectionFail = System.Convert.ToByte(Comand[3], 16);
@@ -347,8 +347,8 @@ namespace _SectFailView
                             Instrumento = Comand[2];
                             if (Comando == "$MFAIL" && Instrumento == "SFT")
                             {
-                                MessageState.enableMessage = subs[i];
-                                MessageState.enableMessagePending = true;
+                                MessageState.mfailMessage = subs[i];
+                                MessageState.mfailMessagePending = true;
                                 StatusRs232.NewMsn = true;
                             }
                             if (Comando == "$MVCC" && Instrumento == "SFT")
@@ -362,14 +362,14 @@ namespace _SectFailView
                             // never read in this file.
                             if (Comando == "$MSTA" && Instrumento == "SFT")
                             {
-                                MessageState.failMessage = subs[i];
-                                MessageState.failMessagePending = true;
+                                MessageState.statusMessage = subs[i];
+                                MessageState.statusMessagePending = true;
                                 StatusRs232.NewMsn = true;
                             }
                             if (Comando == "$MPRE" && Instrumento == "SFT")
                             {
-                                MessageState.masterMessage = subs[i];
-                                MessageState.masterMessagePending = true;
+                                MessageState.mpreMessage = subs[i];
+                                MessageState.mpreMessagePending = true;
                                 StatusRs232.NewMsn = true;
                             }
                         }
