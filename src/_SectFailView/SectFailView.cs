@@ -193,21 +193,21 @@ namespace _SectFailView
             {
                 if (ctl is PictureBox)
                 {
-                    PictureBox ctl1 = (PictureBox)ctl;
-                    if (CFuncionesRS232.IsBitSet(Fail.SectionEnable, Convert.ToInt32(ctl1.Tag)))
+                    PictureBox picture = (PictureBox)ctl;
+                    if (CFuncionesRS232.IsBitSet(Fail.SectionEnable, Convert.ToInt32(picture.Tag)))
                     {
-                        if (CFuncionesRS232.IsBitSet(Fail.SectionFail, Convert.ToInt32(ctl1.Tag)))
+                        if (CFuncionesRS232.IsBitSet(Fail.SectionFail, Convert.ToInt32(picture.Tag)))
                         {
-                            ctl1.Image = ImageResources.SecFail();
+                            picture.Image = ImageResources.SecFail();
                         }
                         else
                         {
-                            ctl1.Image = ImageResources.SecOk();
+                            picture.Image = ImageResources.SecOk();
                         }
                     }
                     else 
                     {
-                        ctl1.Image = ImageResources.SecNone();
+                        picture.Image = ImageResources.SecNone();
                     }
                 }
             }
@@ -218,21 +218,21 @@ namespace _SectFailView
             {
                 if (ctl is PictureBox)
                 {
-                    PictureBox ctl1 = (PictureBox)ctl;
-                    if (CFuncionesRS232.IsBitSet(Fail.SectionEnable, Convert.ToInt32(ctl1.Tag)))
+                    PictureBox picture = (PictureBox)ctl;
+                    if (CFuncionesRS232.IsBitSet(Fail.SectionEnable, Convert.ToInt32(picture.Tag)))
                     {
-                        if (CFuncionesRS232.IsBitSet(Fail.SectionVcc, Convert.ToInt32(ctl1.Tag)))
+                        if (CFuncionesRS232.IsBitSet(Fail.SectionVcc, Convert.ToInt32(picture.Tag)))
                         {
-                            ctl1.Image = ImageResources.SecFail();
+                            picture.Image = ImageResources.SecFail();
                         }
                         else
                         {
-                            ctl1.Image = ImageResources.SecOk();
+                            picture.Image = ImageResources.SecOk();
                         }
                     }
                     else 
                     {
-                        ctl1.Image = ImageResources.SecNone();
+                        picture.Image = ImageResources.SecNone();
                     }
                 }
             }
@@ -244,21 +244,21 @@ namespace _SectFailView
             {
                 if (ctl is PictureBox)
                 {
-                    PictureBox ctl1 = (PictureBox)ctl;
+                    PictureBox picture = (PictureBox)ctl;
                     if (SectNew.CorteGeneralModeWork1 != CorteGeneralModeWork.Ninguna)
                     {
-                        if (CFuncionesRS232.IsBitSet(Fail.Master, Convert.ToInt32(ctl1.Tag)))
+                        if (CFuncionesRS232.IsBitSet(Fail.Master, Convert.ToInt32(picture.Tag)))
                         {
-                            ctl1.Image = ImageResources.SecFail();
+                            picture.Image = ImageResources.SecFail();
                         }
                         else
                         {
-                            ctl1.Image = ImageResources.SecOk();
+                            picture.Image = ImageResources.SecOk();
                         }
                     }
                     else 
                     {
-                        ctl1.Image = ImageResources.SecNone();
+                        picture.Image = ImageResources.SecNone();
                     }
                 }
             }
@@ -267,21 +267,21 @@ namespace _SectFailView
             {
                 if (ctl is PictureBox)
                 {
-                    PictureBox ctl1 = (PictureBox)ctl;
+                    PictureBox picture = (PictureBox)ctl;
                     if (SectNew.ValvuleRegModeWork1 != ValvuleRegModeWork.Ninguna)
                     {
-                        if (CFuncionesRS232.IsBitSet(Fail.Regulator, Convert.ToInt32(ctl1.Tag)))
+                        if (CFuncionesRS232.IsBitSet(Fail.Regulator, Convert.ToInt32(picture.Tag)))
                         {
-                            ctl1.Image = ImageResources.SecFail();
+                            picture.Image = ImageResources.SecFail();
                         }
                         else
                         {
-                            ctl1.Image = ImageResources.SecOk();
+                            picture.Image = ImageResources.SecOk();
                         }
                     }
                     else 
                     {
-                        ctl1.Image = ImageResources.SecNone();
+                        picture.Image = ImageResources.SecNone();
                     }
                 }
             }
