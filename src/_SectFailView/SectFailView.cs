@@ -398,7 +398,7 @@ namespace _SectFailView
             TimerParpa++;
             // The blink phase only changes every fourth tick, since the counter runs 1..4 before
             // it resets.
-            if (TimerParpa > 3)
+            if (TimerParpa > MessageState.BlinkPeriod)
             {
                 TimerParpa = 0;
                 Parpa = !Parpa;
