@@ -393,13 +393,13 @@ public sealed partial class MainForm : Form
 	{
 		switch (BackInfoSect.TypeOfGuie)
 		{
-		case TypesPoint.TypeCuves.TypeAb:
+		case TypesPoint.TypeCuves.CURVE_AB:
 			this.backgroundPanel.ImageBack0 = ImageResources.at();
 			break;
-		case TypesPoint.TypeCuves.TypeAa:
+		case TypesPoint.TypeCuves.CURVE_ID:
 			this.backgroundPanel.ImageBack0 = ImageResources.ar();
 			break;
-		case TypesPoint.TypeCuves.TypeB:
+		case TypesPoint.TypeCuves.Line:
 			this.backgroundPanel.ImageBack0 = ImageResources.au();
 			break;
 		}

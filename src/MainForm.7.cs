@@ -95,7 +95,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
         simpleKey21.Visible=false;
         simpleKey22.Visible=false;
         backgroundPanel.ImageBack0=ImageResources.ImageToControlSectionReverseAuto1;
-        _BackInfoSect.BackInfoSect.TypeOfGuie=TypesPoint.TypeCuves.Automatic1;
+        _BackInfoSect.BackInfoSect.TypeOfGuie=TypesPoint.TypeCuves.CURVE_AB;
     }
 
     private void ShowAlternateBackground(object sender, System.EventArgs e)
@@ -103,7 +103,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
         simpleKey21.Visible=false;
         simpleKey22.Visible=false;
         backgroundPanel.ImageBack0=ImageResources.ImageToControlSectionAuto1 ;
-        _BackInfoSect.BackInfoSect.TypeOfGuie=TypesPoint.TypeCuves.Manual ;
+        _BackInfoSect.BackInfoSect.TypeOfGuie=TypesPoint.TypeCuves.Line ;
     }
 
     private void OpenClientConfig(object sender, System.EventArgs e)

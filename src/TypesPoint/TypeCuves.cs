@@ -12,18 +12,13 @@ namespace TypesPoint
         LINE_AB = Line,
         TypeLine = Line,
         DosPuntosLinea = Line,
-        TypeB = Line,
-        Manual = Line,
 
         CURVE_AB = 2,
         TypeCurve = CURVE_AB,
         CURVE_GUIE = CURVE_AB,
-        TypeAb = CURVE_AB,
-        Automatic1 = CURVE_AB,
 
         CURVE_ID = 3,
-        TypeLineCurveIdenty = CURVE_ID,
-        TypeAa = CURVE_ID
+        TypeLineCurveIdenty = CURVE_ID
     }
 
     /// <summary>
