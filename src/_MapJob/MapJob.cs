@@ -566,7 +566,7 @@ namespace _MapJob
         private static bool IsOverDistanceMinimum()
         {
             distanceToLast = (float)Math.Sqrt(Math.Pow(pointLast.Y - pointCurrent.Y, 2) + Math.Pow(pointLast.X - pointCurrent.X, 2));
-            distanceToLast = (float)Math.Abs(distanceToLast);
+            distanceToLast = Math.Abs(distanceToLast);
             if (distanceToLast > DistanceMinimumTwoPoint)
             {
                 return true;
@@ -581,7 +581,7 @@ namespace _MapJob
         private static bool IsOverDistanceMaximum()
         {
             float b = (float)Math.Sqrt(Math.Pow(pointLast.Y - pointCurrent.Y, 2) + Math.Pow(pointLast.X - pointCurrent.X, 2));
-            b = (float)Math.Abs(distanceToLast);
+            b = Math.Abs(distanceToLast);
             if (b > DistanceMaximumTwoPoint)
             {
                 return true;
@@ -600,7 +600,7 @@ namespace _MapJob
         {
             float X = (float)Math.Sqrt(Math.Pow(a.Y - b.Y, 2) + Math.Pow(a.X - b.X, 2));
             // A result of 5 comes from (0,0) and (30,40): distance 50, divided by 10.
-            X = (float)Math.Abs(X) / 10;
+            X = Math.Abs(X) / 10;
             return X;
 
         }
@@ -1279,14 +1279,14 @@ namespace _MapJob
                         // gives (48 + 160) / 2 = 104.
                         cc1 = (48 + polygonLength[a] * 16) / 2;//tamaño de los puntos en (16 bits) celda mas los parametros de lecturas
                         Escribe.Write(_ShpSupport.ShpSupport.ExtractInt32(BitConverter.GetBytes(cc1), 0, true));
-                        Escribe.Write((int)(5));//tipo de dato
+                        Escribe.Write(5);//tipo de dato
                         Escribe.Write((double)(5));//max1
                         Escribe.Write((double)(5));////max2
                         Escribe.Write((double)(5));//max3
                         Escribe.Write((double)(5));//max4
-                        Escribe.Write((int)(1));
+                        Escribe.Write(1);
                         Escribe.Write(polygonLength[a]);
-                        Escribe.Write((int)(0));
+                        Escribe.Write(0);
 
                         for (int j = 0; j < polygonLength[a]; j++)
                         {
