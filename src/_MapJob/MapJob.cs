@@ -1473,15 +1473,13 @@ namespace _MapJob
         /// <returns></returns>
         public static int CountPointMap()
         {
-            int count1 = 0;
             int b = 0;
             for (int a = 0; a < MapJob.ProcessSects.TrackUse.Count; a++)
             {
                 b += ProcessSects.TrackUse[a].Points.Count;
             }
             // Stored points plus the points of every open strip.
-            count1 = pointCount + b;
-            return count1;
+            return pointCount + b;
         }
 
         /// <summary>
