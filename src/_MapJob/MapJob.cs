@@ -1201,7 +1201,7 @@ namespace _MapJob
         /// <summary>
         /// Lee del .shx la cantidad de registros y el offset del ultimo registro
         /// </summary>
-        static private void ReadShxInfo(out int count, out int count2)
+        static private void ReadShxInfo(out int count, out int lastOffset)
         {
             count = -1;
             Stream data = null;
@@ -1210,7 +1210,7 @@ namespace _MapJob
             if (!File.Exists(filePath + ".shx"))
             {
                 count = 0;
-                count2 = 50;
+                lastOffset = 50;
                 return;
             }
             data = System.IO.File.OpenRead(filePath + ".shx");
@@ -1226,7 +1226,7 @@ namespace _MapJob
                 if (count == 0)
                 {
                     // With no records, the first record offset is 50, the header size in 16-bit words.
-                    count2 = 50;
+                    lastOffset = 50;
                 }
                 else
                 {
@@ -1234,7 +1234,7 @@ namespace _MapJob
                     data.Seek(-8, SeekOrigin.End);
                     byte[] Puntero = new byte[4];
                     data.Read(Puntero, 0, 4);
-                    count2 = _ShpSupport.ShpSupport.ExtractInt32(Puntero, 0, true);
+                    lastOffset = _ShpSupport.ShpSupport.ExtractInt32(Puntero, 0, true);
                 }
             }
             finally
@@ -1252,8 +1252,8 @@ namespace _MapJob
         {
             if (fileOpenOk == true && EnableSaveToFile == true)
             {
-                int cc1, a, cc3;
-                ReadShxInfo(out a, out cc3);
+                int contentLength, a, lastOffset;
+                ReadShxInfo(out a, out lastOffset);
 
                 // Only polygons not yet in the index are appended. Records already in the file are
                 // left as they are.
@@ -1268,7 +1268,7 @@ namespace _MapJob
 
                     Escribe.Seek(0, SeekOrigin.End);
                     Escribe2.Seek(0, SeekOrigin.End);
-                    // A new file keeps its first 100 bytes for the header that UpdateFileNew4
+                    // A new file keeps its first 100 bytes for the header that WriteFileHeaders
                     // writes; the first record starts at 50 words.
                     if (Archivo.Length < 100) Escribe.Seek(100, SeekOrigin.Begin);
                     if (Archivo2.Length < 100) Escribe2.Seek(100, SeekOrigin.Begin);
@@ -1277,8 +1277,8 @@ namespace _MapJob
                         Escribe.Write(_ShpSupport.ShpSupport.ExtractInt32(BitConverter.GetBytes(a + 1), 0, true));
                         // Content length in 16-bit words, 16 bytes per point. A polygon of 10 points
                         // gives (48 + 160) / 2 = 104.
-                        cc1 = (48 + polygonLength[a] * 16) / 2;//tamaño de los puntos en (16 bits) celda mas los parametros de lecturas
-                        Escribe.Write(_ShpSupport.ShpSupport.ExtractInt32(BitConverter.GetBytes(cc1), 0, true));
+                        contentLength = (48 + polygonLength[a] * 16) / 2;//tamaño de los puntos en (16 bits) celda mas los parametros de lecturas
+                        Escribe.Write(_ShpSupport.ShpSupport.ExtractInt32(BitConverter.GetBytes(contentLength), 0, true));
                         Escribe.Write(5);//tipo de dato
                         Escribe.Write((double)(5));//max1
                         Escribe.Write((double)(5));////max2
@@ -1294,38 +1294,38 @@ namespace _MapJob
                             Escribe.Write((double)(pointsY[polygonStart[a] + j]));
                         }
                         //***PARTE DEL SHX *******
-                        int cc5 = 50;
+                        int offset = 50;
 
                         if (a > 0)
                         {
                             // Each record's offset follows the previous record, in 16-bit words.
                             // It is based on the offset of record a-1 and on the length of
                             // polygon a-1.
-                            cc5 = cc3 + (56 + polygonLength[a - 1] * 16) / 2;
+                            offset = lastOffset + (56 + polygonLength[a - 1] * 16) / 2;
                         }
 
-                        Escribe2.Write(_ShpSupport.ShpSupport.ExtractInt32(BitConverter.GetBytes(cc5), 0, true));
+                        Escribe2.Write(_ShpSupport.ShpSupport.ExtractInt32(BitConverter.GetBytes(offset), 0, true));
                         // The next record follows this one.
-                        cc3 = cc5;
+                        lastOffset = offset;
 
-                        Escribe2.Write(_ShpSupport.ShpSupport.ExtractInt32(BitConverter.GetBytes(cc1), 0, true));
+                        Escribe2.Write(_ShpSupport.ShpSupport.ExtractInt32(BitConverter.GetBytes(contentLength), 0, true));
                     }
                     Escribe.Close();
                     Escribe2.Close();
-                    UpdateFileNew4();
+                    WriteFileHeaders();
                 }
 
             }
         }
 
-        static private void UpdateFileNew4()
+        static private void WriteFileHeaders()
         {
             BinaryWriter Escribe;
-            int numPuntos, Count;
-            ReadShxInfo(out numPuntos, out Count);
+            int recordCount, lastOffset;
+            ReadShxInfo(out recordCount, out lastOffset);
 
             // The file length is in 16-bit words. Two index records give (100 + 2 * 28) / 2 = 78.
-            MainFileHeader.iFileLength = (100 + numPuntos * 28) / 2;
+            MainFileHeader.iFileLength = (100 + recordCount * 28) / 2;
             MainFileHeader.iFileCode = 9994;      //file .shp
             MainFileHeader.TypeFile = (_ShpSupport.TypeFile)12;
 
