@@ -460,7 +460,7 @@ namespace _MapJob
                     if (ProcessSects.ModeAuto)
                     {
                         CorVirPro1.UpdatePoints(origin, angleCurrent);
-                        IsPointsOnlineBox();
+                        UpdatePointsInPolygons();
                     }
                     ProcessSects.PointSect[0] = leftPoint;
                     for (int i = 1; i < ProcessSects.PointSect.Count; i++)
@@ -580,9 +580,9 @@ namespace _MapJob
         /// </summary>
         private static bool IsOverDistanceMaximum()
         {
-            float b = (float)Math.Sqrt(Math.Pow(pointLast.Y - pointCurrent.Y, 2) + Math.Pow(pointLast.X - pointCurrent.X, 2));
-            b = Math.Abs(distanceToLast);
-            if (b > DistanceMaximumTwoPoint)
+            float distance = (float)Math.Sqrt(Math.Pow(pointLast.Y - pointCurrent.Y, 2) + Math.Pow(pointLast.X - pointCurrent.X, 2));
+            distance = Math.Abs(distanceToLast);
+            if (distance > DistanceMaximumTwoPoint)
             {
                 return true;
             }
@@ -1007,9 +1007,9 @@ namespace _MapJob
                     {
                         for (int Cont2 = 0; Cont2 < polygonLength[Cont]; Cont2++)
                         {
-                            int Aux1 = polygonStart[Cont] + Cont2;
-                            Escribe.Write((double)pointsX[Aux1]);
-                            Escribe.Write((double)pointsY[Aux1]);
+                            int pointIndex = polygonStart[Cont] + Cont2;
+                            Escribe.Write((double)pointsX[pointIndex]);
+                            Escribe.Write((double)pointsY[pointIndex]);
                         }
                     }
                     Escribe.Close();
@@ -1343,24 +1343,24 @@ namespace _MapJob
             }
             for (int i = 0; i < pointCount; i++)
             {
-                TypesPoint.CPointF pf1;
-                pf1.X = pointsX[i];
-                pf1.Y = pointsY[i];
-                if (pf1.X < Ext_A.X)
+                TypesPoint.CPointF point;
+                point.X = pointsX[i];
+                point.Y = pointsY[i];
+                if (point.X < Ext_A.X)
                 {
-                    Ext_A.X = pf1.X;
+                    Ext_A.X = point.X;
                 }
-                if (pf1.Y < Ext_A.Y)
+                if (point.Y < Ext_A.Y)
                 {
-                    Ext_A.Y = pf1.Y;
+                    Ext_A.Y = point.Y;
                 }
-                if (pf1.X > Ext_B.X)
+                if (point.X > Ext_B.X)
                 {
-                    Ext_B.X = pf1.X;
+                    Ext_B.X = point.X;
                 }
-                if (pf1.Y > Ext_B.Y)
+                if (point.Y > Ext_B.Y)
                 {
-                    Ext_B.Y = pf1.Y;
+                    Ext_B.Y = point.Y;
                 }
             }
             MainFileHeader.BoundingBoxXmax = Ext_B.X;
@@ -1434,24 +1434,24 @@ namespace _MapJob
             }
             for (int i = 0; i < pointCount; i++)
             {
-                TypesPoint.CPointF pf1;
-                pf1.X = pointsX[i];
-                pf1.Y = pointsY[i];
-                if (pf1.X < Ext_A.X)
+                TypesPoint.CPointF point;
+                point.X = pointsX[i];
+                point.Y = pointsY[i];
+                if (point.X < Ext_A.X)
                 {
-                    Ext_A.X = pf1.X;
+                    Ext_A.X = point.X;
                 }
-                if (pf1.Y < Ext_A.Y)
+                if (point.Y < Ext_A.Y)
                 {
-                    Ext_A.Y = pf1.Y;
+                    Ext_A.Y = point.Y;
                 }
-                if (pf1.X > Ext_B.X)
+                if (point.X > Ext_B.X)
                 {
-                    Ext_B.X = pf1.X;
+                    Ext_B.X = point.X;
                 }
-                if (pf1.Y > Ext_B.Y)
+                if (point.Y > Ext_B.Y)
                 {
-                    Ext_B.Y = pf1.Y;
+                    Ext_B.Y = point.Y;
                 }
             }
             MainFileHeader.BoundingBoxXmax = Ext_B.X;
@@ -1796,16 +1796,16 @@ namespace _MapJob
             int i, b, Count2, e, f;
             for (i = 0; i < polygonsActiveCount; i++)
             {
-                int f1;
-                f1 = polygonsActive[i];
-                int j = polygonStart[f1];
-                int WorkCount = polygonLength[f1];
+                int polygon;
+                polygon = polygonsActive[i];
+                int j = polygonStart[polygon];
+                int WorkCount = polygonLength[polygon];
 
 
                 // A cheap bounding-box test runs first, so the ring is only built for polygons
                 // whose box holds the point.
-                if (P.X >= boundMinMin[f1].X && P.X <= boundMaxMax[f1].X &&
-                    P.Y >= boundMinMin[f1].Y && P.Y <= boundMaxMax[f1].Y)
+                if (P.X >= boundMinMin[polygon].X && P.X <= boundMaxMax[polygon].X &&
+                    P.Y >= boundMinMin[polygon].Y && P.Y <= boundMaxMax[polygon].Y)
                 {
 
                     WorkPol.Clear();
@@ -1832,8 +1832,8 @@ namespace _MapJob
             }
 
 
-            int d1 = MapJob.ProcessSects.TrackUse.Count;
-            for (e = 0; e < d1; e++)
+            int trackCount = MapJob.ProcessSects.TrackUse.Count;
+            for (e = 0; e < trackCount; e++)
             {
                 // More than 8 points means at least five pairs. Shorter in-process strips never
                 // count as covered ground, so the strip the machine is laying does not switch off
@@ -1865,7 +1865,7 @@ namespace _MapJob
         }
 
 
-        private static void IsPointsOnlineBox()
+        private static void UpdatePointsInPolygons()
         {
             for (int a = 0; a < CorVirPro1.PointEspecials.Count; a++)
             {
@@ -1910,18 +1910,18 @@ namespace _MapJob
                 pointLast = PointCurrentRelative;
                 // The same left-edge geometry as AddPointsToTracks. The anticipation points line
                 // up with the boundaries the strips would use.
-                float Angle1 = angleCurrent + (float)(Math.PI / 2); // 90 degree for angle left-right
-                CPointF P1 = GeometryGua.GetNewPointOrgRadLong(pointCurrent,
+                float angleAcross = angleCurrent + (float)(Math.PI / 2); // 90 degree for angle left-right
+                CPointF leftPoint = GeometryGua.GetNewPointOrgRadLong(pointCurrent,
                     angleCurrent - (float)(Math.PI / 2), widthWork / 2);
-                ProcessSects.PointSect[0] = P1;
+                ProcessSects.PointSect[0] = leftPoint;
                 for (int i = 1; i < ProcessSects.PointSect.Count; i++)
                 {
-                    ProcessSects.PointSect[i] = GeometryGua.GetNewPointOrgRadLong(P1,
-                        Angle1, ProcessSects.PtLengthLeftToRight[i]);
+                    ProcessSects.PointSect[i] = GeometryGua.GetNewPointOrgRadLong(leftPoint,
+                        angleAcross, ProcessSects.PtLengthLeftToRight[i]);
                 }
                 CorVirPro1.UpdatePoints(pointCurrent, angleCurrent);
 
-                IsPointsOnlineBox();
+                UpdatePointsInPolygons();
             }
         }
 
@@ -2007,13 +2007,13 @@ namespace _MapJob
                 for (PolInTotal = 0; PolInTotal < polygonsActiveCount; PolInTotal++)
                 {
                     WorkPt.Clear();
-                    int a1 = polygonStart[polygonsActive[PolInTotal]];
+                    int start = polygonStart[polygonsActive[PolInTotal]];
                     int WorkCount = polygonLength[polygonsActive[PolInTotal]];
                     for (j = 0; j < WorkCount; j = j + 1)
                     {
 
-                        WorkPt.Add(new TypesPoint.CPointF(pointsX[a1 + j],
-                            pointsY[a1 + j]));
+                        WorkPt.Add(new TypesPoint.CPointF(pointsX[start + j],
+                            pointsY[start + j]));
 
                     }
                     _OpenGL.OpenGl.DibujarPoligono(WorkPt.ToArray(), colorNoOverlap, Alfa);
@@ -2081,13 +2081,13 @@ namespace _MapJob
                     // Points are projected around the shape center. Y is subtracted the other way
                     // because screen Y grows downward.
                     WorkPt.Clear();
-                    int a1 = polygonStart[polygonsActive[PolInTotal]];
+                    int start = polygonStart[polygonsActive[PolInTotal]];
                     int WorkCount = polygonLength[polygonsActive[PolInTotal]];
                     for (j = 0; j < WorkCount; j = j + 1)
                     {
-                        float ff1 = (pointsX[a1 + j] - PointCentralUtmShape.X) * 0.259512f * zoomAllScreenStd + positionMachineOther.X;
-                        float ff2 = (PointCentralUtmShape.Y - pointsY[a1 + j]) * 0.259512f * zoomAllScreenStd + positionMachineOther.Y;
-                        WorkPt.Add(new System.Drawing.Point((int)ff1, (int)ff2));
+                        float screenX = (pointsX[start + j] - PointCentralUtmShape.X) * 0.259512f * zoomAllScreenStd + positionMachineOther.X;
+                        float screenY = (PointCentralUtmShape.Y - pointsY[start + j]) * 0.259512f * zoomAllScreenStd + positionMachineOther.Y;
+                        WorkPt.Add(new System.Drawing.Point((int)screenX, (int)screenY));
                     }
                     // Pairs alternate between the two sides, so every three consecutive points
                     // form one triangle of the strip. A polygon of n points is filled as n-2
