@@ -292,7 +292,7 @@ public sealed partial class MainForm : Form
 		else
 		{
 			// The stored area is divided by 10000, e.g. 25000 shows as 2.5.
-			this.seriInfo.MainInfoCompu.LoteMap.Hectareas = MapJob.Hectareas / 10000f;
+			this.seriInfo.MainInfoCompu.LoteMap.Hectareas = MapJob.AreaM2 / 10000f;
 			this.keyOption2.UpdateDato(0, this.seriInfo.MainInfoCompu.LoteMap.Hectareas.ToString(TextLookup.cq(283609772)));
 		}
 		int index3 = this.keyOption3.ItemIndex;
@@ -313,7 +313,7 @@ public sealed partial class MainForm : Form
 				{
 					// Without a module or master, amount is area / 10000 * manual dose / 1000,
 					// e.g. 50000 and 200 give 5 * 200 / 1000 = 1.0.
-					this.seriInfo.MainInfoCompu.LoteMap.Fertilizante = MapJob.Hectareas / 10000f * (float)BackInfoSect.VariDosisManual / 1000f;
+					this.seriInfo.MainInfoCompu.LoteMap.Fertilizante = MapJob.AreaM2 / 10000f * (float)BackInfoSect.VariDosisManual / 1000f;
 				}
 				float fertilizante = this.seriInfo.MainInfoCompu.LoteMap.Fertilizante;
 				// Values above 9 keep one format and unit text. Values up to 9 are multiplied by

@@ -867,7 +867,7 @@ public sealed partial class MainForm : Form
     {
         MapJob.CloseMap();
         // Clearing the map also zeroes the lot counters held in seriInfo.
-        MapJob.Hectareas = 0;
+        MapJob.AreaM2 = 0;
         seriInfo.MainInfoCompu.LoteMap.Hectareas = 0;
         seriInfo.MainInfoCompu.LoteMap.SpeedMaxima = 0;
         seriInfo.MainInfoCompu.LoteMap.Fertilizante = 0;

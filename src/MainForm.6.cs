@@ -128,7 +128,7 @@ public sealed partial class MainForm : Form
 
     private void StartNewWork(string fileName)
     {
-        _MapJob.MapJob.Hectareas = 0.0f;
+        _MapJob.MapJob.AreaM2 = 0.0f;
         _BackInfoSect.BackInfoSect.FileToJob = fileName;
         // The reference point is set first because CreateNewWork receives PointReferenceGrade.
         _Gps.Gps.SetPointReference();

@@ -106,7 +106,7 @@ namespace Terminal.Tests
             BuildOnSimulator(North(400));
             PlayNewJob();
             Assert.Equal("WORK00", BackInfoSect.FileToJob);
-            Assert.True(Dialogs.Pump(() => MapJob.Hectareas > 0, 15000));
+            Assert.True(Dialogs.Pump(() => MapJob.AreaM2 > 0, 15000));
 
             Press(Key<Control>(form, "modeKey"));
             Assert.False(MainForm.GlobalState.IsBusy);
@@ -123,11 +123,11 @@ namespace Terminal.Tests
             Assert.True(MainForm.GlobalState.IsFailed);
 
             Press(Key<Control>(form, "modeKey"));
-            Assert.True(Dialogs.Pump(() => MapJob.Hectareas > 0, 15000));
+            Assert.True(Dialogs.Pump(() => MapJob.AreaM2 > 0, 15000));
             Press(Key<Control>(form, "modeKey"));
             // the stop's save, on the next one-second pass
             Assert.True(Dialogs.Pump(() => !MainForm.GlobalState.IsDrawn));
-            float area = MapJob.Hectareas;
+            float area = MapJob.AreaM2;
             // save (and stay)
             Assert.Equal(new[] { "58" }, Dialogs.Run(() => Press(Key<Control>(form, "simpleKey2")), f => DialogResult.No));
             Assert.True(File.Exists(Path.Combine(works, "WORK00.shp")));
@@ -154,7 +154,7 @@ namespace Terminal.Tests
                 {
                     return DialogResult.OK;
                 }
-                whileClosed = MapJob.Hectareas;
+                whileClosed = MapJob.AreaM2;
                 ListBox jobs = (ListBox)f.Controls.Find("listJobs", false)[0];
                 jobs.SelectedItem = "WORK00";
                 return Type(f, "keyLoadJob");
@@ -162,8 +162,8 @@ namespace Terminal.Tests
             Assert.Equal(0, whileClosed);
             Assert.True(MainForm.GlobalState.IsFailed);
             // the area shown is refreshed every 5 s
-            Assert.True(Dialogs.Pump(() => MapJob.Hectareas > 0, 15000));
-            Assert.Equal(area, MapJob.Hectareas, 0);
+            Assert.True(Dialogs.Pump(() => MapJob.AreaM2 > 0, 15000));
+            Assert.Equal(area, MapJob.AreaM2, 0);
         }
 
         [Fact]

@@ -73,7 +73,7 @@ namespace Terminal.Tests
                 Tick(0, y, 0, 7);
             }
             MapJob.UpdateHectares();
-            Assert.Equal(450f, MapJob.Hectareas, 1);
+            Assert.Equal(450f, MapJob.AreaM2, 1);
             MapJob.MainFileHeader.TypeGuie = 2;
             MapJob.MainFileHeader.OffsetSimulator = 37;
             StopMap();
@@ -238,7 +238,7 @@ namespace Terminal.Tests
             }
             StopMap();
             MapJob.UpdateHectares();
-            Assert.Equal(40 * 9 + 19 * 9 + 21 * 6, MapJob.Hectareas, 1);
+            Assert.Equal(40 * 9 + 19 * 9 + 21 * 6, MapJob.AreaM2, 1);
             MapJob.CloseMap();
             Directory.Delete(MapJob.PathWorks, true);
         }

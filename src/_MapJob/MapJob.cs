@@ -17,7 +17,7 @@ namespace _MapJob
         private static float areaInProcess;
         public static bool MapJobEnableMarkAnticipo = false;
 
-        public static float Hectareas;
+        public static float AreaM2;
         private static float areaStored = 0;
         private static string fileName;
         private static string filePath = "c:\\";
@@ -1622,12 +1622,12 @@ namespace _MapJob
 
             // areaStored holds committed polygons. The open strips are recomputed from scratch on
             // each call.
-            Hectareas = areaStored + areaInProcess;
+            AreaM2 = areaStored + areaInProcess;
         }
 
         public static void ClearHectares()
         {
-            Hectareas = 0;
+            AreaM2 = 0;
             areaStored = 0;
         }
 
