@@ -15,12 +15,12 @@ public enum ErrorsShpHead { OK, NoEsFileTrabajo, NoEsFilePrescripcion, NoOpenFil
 public static class ShpSupport
 {
     /// <summary>
-    /// Mode true reads the four bytes in reversed order, which decodes big-endian data on a
-    /// little-endian machine. Mode false uses the platform's native order.
+    /// BigEndian true reads the four bytes in reversed order, which decodes big-endian data on a
+    /// little-endian machine. BigEndian false uses the platform's native order.
     /// </summary>
-    public static int ExtractInt32(byte[] Data, int StartIndex, bool Mode)
+    public static int ExtractInt32(byte[] Data, int StartIndex, bool BigEndian)
     {
-        if (Mode)
+        if (BigEndian)
         {
             var TempArray = new byte[4];
             TempArray[0] = Data[StartIndex + 3];
@@ -34,14 +34,14 @@ public static class ShpSupport
     }
 
     /// <summary>
-    /// Mode false writes the bytes in the order BitConverter gives, so the result matches
-    /// ExtractInt32 with the same Mode on the same machine.
+    /// BigEndian false writes the bytes in the order BitConverter gives, so the result matches
+    /// ExtractInt32 with the same BigEndian value on the same machine.
     /// </summary>
-    public static void InsertInt32ToArray(int Value, ref byte[] Data, int StartIndex, bool Mode)
+    public static void InsertInt32ToArray(int Value, ref byte[] Data, int StartIndex, bool BigEndian)
     {
         var TempArray = new byte[4];
         TempArray = BitConverter.GetBytes(Value);
-        if (Mode)
+        if (BigEndian)
         {
             Data[StartIndex + 3] = TempArray[0];
             Data[StartIndex + 2] = TempArray[1];
@@ -61,11 +61,11 @@ public static class ShpSupport
     /// Needs StartIndex + 7 inside Data; the last bounding box value at 92 fills the header exactly
     /// up to byte 99.
     /// </summary>
-    public static void InsertDoubleToArray(double Value, ref byte[] Data, int StartIndex, bool Mode)
+    public static void InsertDoubleToArray(double Value, ref byte[] Data, int StartIndex, bool BigEndian)
     {
         var TempArray = new byte[8];
         TempArray = BitConverter.GetBytes(Value);
-        if (Mode)
+        if (BigEndian)
         {
             Data[StartIndex + 7] = TempArray[0];
             Data[StartIndex + 6] = TempArray[1];
@@ -89,9 +89,9 @@ public static class ShpSupport
         }
     }
 
-    public static double ExtractDouble(byte[] Data, int StartIndex, bool Mode)
+    public static double ExtractDouble(byte[] Data, int StartIndex, bool BigEndian)
     {
-        if (Mode)
+        if (BigEndian)
         {
             var TempArray = new byte[8];
             TempArray[0] = Data[StartIndex + 7];
