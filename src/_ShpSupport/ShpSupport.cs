@@ -39,8 +39,7 @@ public static class ShpSupport
     /// </summary>
     public static void InsertInt32ToArray(int Value, ref byte[] Data, int StartIndex, bool BigEndian)
     {
-        var TempArray = new byte[4];
-        TempArray = BitConverter.GetBytes(Value);
+        var TempArray = BitConverter.GetBytes(Value);
         if (BigEndian)
         {
             Data[StartIndex + 3] = TempArray[0];
@@ -63,8 +62,7 @@ public static class ShpSupport
     /// </summary>
     public static void InsertDoubleToArray(double Value, ref byte[] Data, int StartIndex, bool BigEndian)
     {
-        var TempArray = new byte[8];
-        TempArray = BitConverter.GetBytes(Value);
+        var TempArray = BitConverter.GetBytes(Value);
         if (BigEndian)
         {
             Data[StartIndex + 7] = TempArray[0];
@@ -224,11 +222,9 @@ public static class ShpSupport
         PolyTemp[0] = Poly[0];
         for (i = 1; i < Pt; i++)
         {
-            var Res = i % 2;
-            if (Res == 0)
+            if (i % 2 == 0)
             {
-                var Index = Pt - Conti;
-                PolyTemp[i] = Poly[Index];
+                PolyTemp[i] = Poly[Pt - Conti];
                 Conti++;
             }
             else
@@ -262,16 +258,14 @@ public static class ShpSupport
         var Conti = 0;
         for (i = 0; i < Pt; i++)
         {
-            var Res = i % 2;
-            if (Res == 0)
+            if (i % 2 == 0)
             {
                 PolyTemp[i] = Poly[Contp];
                 Contp++;
             }
             else
             {
-                var Index = Pt - 1 - Conti;
-                PolyTemp[i] = Poly[Index];
+                PolyTemp[i] = Poly[Pt - 1 - Conti];
                 Conti++;
             }
         }
