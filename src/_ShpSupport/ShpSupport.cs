@@ -114,7 +114,7 @@ public static class ShpSupport
     /// </summary>
     public static CPointF ConvertGradeToUtmV0(CPointD PointReferenceGrade, CPointD PointCurrentGrade)
     {
-        float k, r1, r2, e, e2, Coseno, z, x4, g, x, re;
+        float k, r1, r2, e, e2, N, z, x4, g, x, re;
         var PointRectangularReference = new CPointF();
         // Degrees times 60 gives arc-minutes. For example 0.01 degree is 0.6 min, which gives 0.6
         // * 1849.1, about 1109 m.
@@ -127,7 +127,7 @@ public static class ShpSupport
         e2 = 0.0067394967F;
         // Radius of curvature in the prime vertical for WGS84, with a = 6378137 and e^2 =
         // 0.00669438.
-        Coseno = (float)(6.378137E+06 / Math.Sqrt(1 - 0.00669438019394874600 * Math.Sin(k) * Math.Sin(k)));
+        N = (float)(6.378137E+06 / Math.Sqrt(1 - 0.00669438019394874600 * Math.Sin(k) * Math.Sin(k)));
 
         e = (float)(Math.Tan(k) * Math.Tan(k));
         g = (float)(e2 * Math.Cos(k) * Math.Cos(k));
@@ -135,7 +135,7 @@ public static class ShpSupport
         r1 = r2 * r2 * r2;
         x = 5 - 18 * e + e * e + 72 * g - 58 * e2;
         re = r2 + (1 - e + g) * r1 / 6 + x * r1 * r2 * r2 / 120;
-        PointRectangularReference.X = 0.9996F * Coseno * re;
+        PointRectangularReference.X = 0.9996F * N * re;
         return PointRectangularReference;
     }
 
