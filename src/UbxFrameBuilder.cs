@@ -25,8 +25,8 @@ sealed class UbxFrameBuilder
     public void BuildHeader(Clase clase, ID id, Int16 len)
     {
 
-        OutgoingBuffer[0] = (byte)0xB5;
-        OutgoingBuffer[1] = (byte)0x62;
+        OutgoingBuffer[0] = 0xB5;
+        OutgoingBuffer[1] = 0x62;
         OutgoingBuffer[2] = (byte)clase;	//Class
         OutgoingBuffer[3] = (byte)id;	//ID
         OutgoingBuffer[4] = (byte)(len);	//len
