@@ -13,7 +13,7 @@ sealed class UbxFrameBuilder
     public byte[] OutgoingBuffer = new byte[200];
 
 
-    public ParsedFrame2 ParsedFrame = new ParsedFrame2();
+    public UbxFrame ParsedFrame = new UbxFrame();
 
 
     public UbxFrameBuilder()
@@ -91,16 +91,16 @@ sealed class UbxFrameBuilder
         return sChecksumString;
     }
 
-    public sealed class ParsedFrame2
+    public sealed class UbxFrame
     {
         public string Text;
         public int Length;
-        public byte Kind;
-        public byte Flags;
+        public byte MsgClass;
+        public byte MsgId;
         public short Status;
         public byte[] Payload = new byte[264];
 
-        public ParsedFrame2()
+        public UbxFrame()
         {
         }
     }

@@ -125,8 +125,8 @@ namespace _UbloxConfGnss
                         break;
                     if (Ubx.CalculateChecksum(b) == (Int16)(b[6 + len] | (b[7 + len] << 8)))
                     {
-                        Ubx.ParsedFrame.Kind = b[2];
-                        Ubx.ParsedFrame.Flags = b[3];
+                        Ubx.ParsedFrame.MsgClass = b[2];
+                        Ubx.ParsedFrame.MsgId = b[3];
                         Ubx.ParsedFrame.Length = len;
                         Array.Copy(b, 6, Ubx.ParsedFrame.Payload, 0, len);
                         Ubx.FrameCount++;
@@ -147,9 +147,9 @@ namespace _UbloxConfGnss
 
         private void ProcesarFrame()
         {
-            UbxFrameBuilder.ParsedFrame2 f = Ubx.ParsedFrame;
+            UbxFrameBuilder.UbxFrame f = Ubx.ParsedFrame;
             byte[] p = f.Payload;
-            if (f.Kind == (byte)Clase.CFG && f.Flags == (byte)ID.CFG_GNSS && f.Length >= 4 && EstadoUbx == Estado.Leyendo)
+            if (f.MsgClass == (byte)Clase.CFG && f.MsgId == (byte)ID.CFG_GNSS && f.Length >= 4 && EstadoUbx == Estado.Leyendo)
             {
                 GnssConfig c = Ubx.GnssConfig;
                 c.msgVer = p[0];
@@ -168,9 +168,9 @@ namespace _UbloxConfGnss
                 EstadoUbx = Estado.Listo;
                 Refrescar = true;
             }
-            else if (f.Kind == (byte)Clase.ACK && f.Length >= 2 && p[0] == (byte)Clase.CFG)
+            else if (f.MsgClass == (byte)Clase.ACK && f.Length >= 2 && p[0] == (byte)Clase.CFG)
             {
-                if (f.Flags == (byte)ID.ACK_NAK)
+                if (f.MsgId == (byte)ID.ACK_NAK)
                     EstadoUbx = Estado.Rechazado;
                 else if (p[1] == (byte)ID.CFG_GNSS && EstadoUbx == Estado.Enviando)
                 {
