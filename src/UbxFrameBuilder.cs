@@ -76,7 +76,6 @@ sealed class UbxFrameBuilder
 
     public string ComputeNmeaChecksum(string sentence)
     {
-        String sChecksumString = String.Empty;
         byte ChecksumLocal = 0;
         int i = 1;
 
@@ -86,9 +85,7 @@ sealed class UbxFrameBuilder
             i++;
         }
         i++;
-        sChecksumString = String.Format("{0:X2}", ChecksumLocal);
-
-        return sChecksumString;
+        return String.Format("{0:X2}", ChecksumLocal);
     }
 
     public sealed class UbxFrame
