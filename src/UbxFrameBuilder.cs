@@ -40,16 +40,16 @@ sealed class UbxFrameBuilder
         byte CK_A = 0, CK_B = 0;
 
         Int32 length;
-        Int32 post;
+        Int32 payloadLength;
         length = OutgoingBuffer[4] + 4;
-        post = OutgoingBuffer[4];
+        payloadLength = OutgoingBuffer[4];
         for (Int32 i = 0; i < length; i++)
         {
             CK_A = (byte)(CK_A + OutgoingBuffer[2 + i]);
             CK_B = (byte)(CK_B + CK_A);
         }
-        OutgoingBuffer[6 + post] = CK_A;
-        OutgoingBuffer[7 + post] = CK_B;
+        OutgoingBuffer[6 + payloadLength] = CK_A;
+        OutgoingBuffer[7 + payloadLength] = CK_B;
     }
 
 
