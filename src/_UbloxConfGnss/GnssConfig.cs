@@ -6,6 +6,6 @@ namespace _UbloxConfGnss
         public byte HardwareTrackChannels = new byte();
         public byte numTrkChUse = new byte();
         public byte numConfigBlocks = new byte();
-        public BlockGnss[] BlockGnss1 = new BlockGnss[8];
+        public BlockGnss[] Blocks = new BlockGnss[8];
     }
 }

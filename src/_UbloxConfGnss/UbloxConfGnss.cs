@@ -155,15 +155,15 @@ namespace _UbloxConfGnss
                 c.msgVer = p[0];
                 c.HardwareTrackChannels = p[1];
                 c.numTrkChUse = p[2];
-                c.numConfigBlocks = (byte)Math.Min(Math.Min((int)p[3], c.BlockGnss1.Length), (f.Length - 4) / 8);
+                c.numConfigBlocks = (byte)Math.Min(Math.Min((int)p[3], c.Blocks.Length), (f.Length - 4) / 8);
                 for (int i = 0; i < c.numConfigBlocks; i++)
                 {
                     int o = 4 + 8 * i;
-                    c.BlockGnss1[i].gnssId = p[o];
-                    c.BlockGnss1[i].resTrkCh = p[o + 1];
-                    c.BlockGnss1[i].maxTrkCh = p[o + 2];
-                    c.BlockGnss1[i].reserved1 = p[o + 3];
-                    c.BlockGnss1[i].flags = BitConverter.ToUInt32(p, o + 4);
+                    c.Blocks[i].gnssId = p[o];
+                    c.Blocks[i].resTrkCh = p[o + 1];
+                    c.Blocks[i].maxTrkCh = p[o + 2];
+                    c.Blocks[i].reserved1 = p[o + 3];
+                    c.Blocks[i].flags = BitConverter.ToUInt32(p, o + 4);
                 }
                 EstadoUbx = Estado.Listo;
                 Refrescar = true;
@@ -226,9 +226,9 @@ namespace _UbloxConfGnss
                 Teclas[i].Visible = i < c.numConfigBlocks;
                 if (i < c.numConfigBlocks)
                 {
-                    int id = c.BlockGnss1[i].gnssId;
+                    int id = c.Blocks[i].gnssId;
                     Teclas[i].Title0Text = id < NombreGnss.Length ? NombreGnss[id] : id.ToString();
-                    Teclas[i].Dato = (c.BlockGnss1[i].flags & 1) != 0 ? StrSi : StrNo;
+                    Teclas[i].Dato = (c.Blocks[i].flags & 1) != 0 ? StrSi : StrNo;
                 }
             }
             switch (EstadoUbx)
@@ -254,7 +254,7 @@ namespace _UbloxConfGnss
             lock (Ubx)
             {
                 int i = (int)((TeclaConfIbTd)sender).Tag;
-                Ubx.GnssConfig.BlockGnss1[i].flags ^= 1;
+                Ubx.GnssConfig.Blocks[i].flags ^= 1;
                 UpdateTeclas();
             }
         }
@@ -276,11 +276,11 @@ namespace _UbloxConfGnss
                 for (int i = 0; i < c.numConfigBlocks; i++)
                 {
                     int n = 10 + 8 * i;
-                    o[n] = c.BlockGnss1[i].gnssId;
-                    o[n + 1] = c.BlockGnss1[i].resTrkCh;
-                    o[n + 2] = c.BlockGnss1[i].maxTrkCh;
-                    o[n + 3] = c.BlockGnss1[i].reserved1;
-                    BitConverter.GetBytes(c.BlockGnss1[i].flags).CopyTo(o, n + 4);
+                    o[n] = c.Blocks[i].gnssId;
+                    o[n + 1] = c.Blocks[i].resTrkCh;
+                    o[n + 2] = c.Blocks[i].maxTrkCh;
+                    o[n + 3] = c.Blocks[i].reserved1;
+                    BitConverter.GetBytes(c.Blocks[i].flags).CopyTo(o, n + 4);
                 }
                 EstadoUbx = Estado.Enviando;
                 Enviar(len);
