@@ -2,10 +2,10 @@ using System.Windows.Forms;
 namespace _UbloxConfGnss
 {
     public class GnssConfig { 
-        public byte msgVer = new byte();
-        public byte HardwareTrackChannels = new byte();
-        public byte numTrkChUse = new byte();
-        public byte numConfigBlocks = new byte();
+        public byte msgVer;
+        public byte HardwareTrackChannels;
+        public byte numTrkChUse;
+        public byte numConfigBlocks;
         public BlockGnss[] Blocks = new BlockGnss[8];
     }
 }
