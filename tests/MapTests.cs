@@ -12,7 +12,7 @@ using Xunit;
 
 namespace Terminal.Tests
 {
-    /// <summary>Coverage map, automatic sections, virtual antenna, shapefile support (issue 3).</summary>
+    /// <summary>Coverage map, automatic sections, virtual antenna, shapefile support.</summary>
     public class MapTests
     {
         // The map settings MainForm.4.cs:195-228 gives MapJob: 9 m boom in three sections of 3 m.
@@ -165,7 +165,7 @@ namespace Terminal.Tests
             Directory.Delete(dir, true);
         }
 
-        // The job files as notes D.md section 4 lays them out: 100-byte header, then (x, y)
+        // The job files as MapJob writes them: 100-byte header, then (x, y)
         // doubles; the .shx holds one point count per strip.
         private static List<CPointF[]> ReadStrips(string path)
         {
