@@ -788,7 +788,7 @@ public sealed partial class MainForm : Form
 				{
 					switch (this.backInfoSync.SectionsModeWork1)
 					{
-					case SectionsModeWork.SECTION_SEND_MANUAL:
+					case SectionsModeWork.ManualFull:
 						// In manual send mode, nothing is sent unless IsTracked is set.
 						if (false == GlobalState.IsTracked)
 						{
@@ -796,7 +796,7 @@ public sealed partial class MainForm : Form
 						}
 						this.sectionsControl.SendMsnToSyncroManual(GlobalState.IsBusy, GlobalState.IsSelectable, GlobalState.IsExpanded, GlobalState.Speed, GlobalState.Offset);
 						break;
-					case SectionsModeWork.SECTION_SEND_AUTO:
+					case SectionsModeWork.ManualSimple:
 						if (false == BackInfoSect.ForceSectionVirtualSpecial)
 						{
 							GlobalState.MaxIndex = this.sectionsControl.UpdateGetSectionsManual();
@@ -807,7 +807,7 @@ public sealed partial class MainForm : Form
 						GlobalState.MaxIndex = MapJob.GetSectionsBitsActive();
 						this.sectionsControl.SendMsnToSyncroManual(GlobalState.IsBusy, GlobalState.IsSelectable, GlobalState.IsExpanded, GlobalState.Speed, GlobalState.Offset);
 						break;
-					case SectionsModeWork.SECTION_SEND_SPEED_DOSE:
+					case SectionsModeWork.AutoSimple:
 					{
 						bool sendSections = true;
 						// When the dose is below 0.1 and the setting allows it, all sections are
@@ -826,14 +826,14 @@ public sealed partial class MainForm : Form
 						GlobalState.MaxIndex = MapJob.GetSectionsBitsActive();
 						break;
 					}
-					case SectionsModeWork.SECTION_SEND_MANUAL_EVERY_SPEED:
+					case SectionsModeWork.Test:
 						// The casts drop fractions: speed 7.9 is sent as 7, and dose 12.7 as 12.
 						this.sectionsControl.SendMsnTest(GlobalState.IsBusy, GlobalState.IsSelectable, GlobalState.IsSelectable, false, (byte)GlobalState.Speed, (short)GlobalState.Offset, 100);
 						break;
-					case SectionsModeWork.SECTION_SEND_MANUAL_EVERY_SECOND:
+					case SectionsModeWork.Calibration:
 						this.sectionsControl.SendMsnTest(GlobalState.IsBusy, GlobalState.IsSelectable, GlobalState.IsSelectable, false, (byte)GlobalState.Speed, (short)GlobalState.Offset, 100);
 						break;
-					case SectionsModeWork.SECTION_SEND_AUTO_VIRTUAL_FROM_MAP:
+					case SectionsModeWork.True_GNSS:
 						if (BackInfoSect.ForceSectionVirtualSpecial)
 						{
 							GlobalState.MaxIndex = this.sectionsControl.UpdateGetSectionsManual();
@@ -845,7 +845,7 @@ public sealed partial class MainForm : Form
 						break;
 					}
 				}
-				else if (this.backInfoSync.SectionsModeWork1 == SectionsModeWork.SECTION_SEND_AUTO_VIRTUAL_FROM_MAP)
+				else if (this.backInfoSync.SectionsModeWork1 == SectionsModeWork.True_GNSS)
 				{
 					if (BackInfoSect.ForceSectionVirtualSpecial)
 					{
@@ -1027,13 +1027,13 @@ public sealed partial class MainForm : Form
 				// to both places that hold it.
 				if (this.sectionsControl.InfoModule.SectionsAuto)
 				{
-					this.sectionsControl.UModeWork = SectionsModeWork.SECTION_SEND_SPEED_DOSE;
-					this.backInfoSync.SectionsModeWork1 = SectionsModeWork.SECTION_SEND_SPEED_DOSE;
+					this.sectionsControl.UModeWork = SectionsModeWork.AutoSimple;
+					this.backInfoSync.SectionsModeWork1 = SectionsModeWork.AutoSimple;
 				}
 				else
 				{
-					this.sectionsControl.UModeWork = SectionsModeWork.SECTION_SEND_AUTO;
-					this.backInfoSync.SectionsModeWork1 = SectionsModeWork.SECTION_SEND_AUTO;
+					this.sectionsControl.UModeWork = SectionsModeWork.ManualSimple;
+					this.backInfoSync.SectionsModeWork1 = SectionsModeWork.ManualSimple;
 				}
 				UpdateModeImages();
 			}

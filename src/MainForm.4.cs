@@ -512,7 +512,7 @@ public sealed partial class MainForm : Form
         {
             switch (backInfoSync.ValvuleRegModeWork1)
             {
-                case ValvuleRegModeWork.NivelMinimoTanque:
+                case ValvuleRegModeWork.LockManual:
                     autoPanel.Visible = true;
                     autoPanel.BringToFront();
                     // The two panels swap the same pair of Tag strings between this case and the

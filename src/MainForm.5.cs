@@ -79,25 +79,25 @@ public sealed partial class MainForm : Form
         bool isTotalWorking = false;
         switch (sectionsControl.UModeWork)
         {
-            case SectionsModeWork.TOTAL:
+            case SectionsModeWork.True_GNSS:
                 isTotalWorking = true;
                 break;
-            case SectionsModeWork.PARCIAL:
+            case SectionsModeWork.Full_OFF:
                 isTotalWorking = true;
                 break;
-            case SectionsModeWork.INVERTED:
+            case SectionsModeWork.Regulador:
                 isTotalWorking = true;
                 break;
-            case SectionsModeWork.PWM4:
+            case SectionsModeWork.AutoSimple:
                 break;
-            case SectionsModeWork.PWM8:
+            case SectionsModeWork.ManualSimple:
                 break;
-            case SectionsModeWork.PWM12:
+            case SectionsModeWork.ManualFull:
                 break;
         }
 
-        // AnchoLabor becomes the sum of the first SectionsCount widths only in TOTAL, PARCIAL and
-        // INVERTED. For example, 1.5 + 2.0 + 1.5 gives 5.0. In the PWM modes AnchoLabor keeps its
+        // AnchoLabor becomes the sum of the first SectionsCount widths only in True_GNSS, Full_OFF and
+        // Regulador. For example, 1.5 + 2.0 + 1.5 gives 5.0. In the other modes AnchoLabor keeps its
         // previous value.
         if (isTotalWorking)
         {

@@ -41,21 +41,21 @@ public sealed partial class MainForm : System.Windows.Forms.Form
     private void HandleSectionsModeChanged(object sender, System.EventArgs e)
     {
         //Comprobar que el controlCorte Esta en un Mode que se puede cambiar el Mode 
-        if ((backInfoSync.SectionsModeWork1 ==SectionsModeWork.ModeSimpleAuto1)||(backInfoSync.SectionsModeWork1 ==SectionsModeWork.ModeSimpleManual))
+        if ((backInfoSync.SectionsModeWork1 ==SectionsModeWork.AutoSimple)||(backInfoSync.SectionsModeWork1 ==SectionsModeWork.ManualSimple))
         {
             //Depende de la info Ponemos
             if (_SwicherRs232Com.SwicherRs232Com.Status.ModeSect == true)
             {
                 // Control, stored settings and job processing are set together so the three never
                 // disagree on auto or manual.
-                sectionsControl.UModeWork=SectionsModeWork.ModeSimpleAuto1;
-                backInfoSync.SectionsModeWork1=SectionsModeWork.ModeSimpleAuto1;
+                sectionsControl.UModeWork=SectionsModeWork.AutoSimple;
+                backInfoSync.SectionsModeWork1=SectionsModeWork.AutoSimple;
                 _MapJob.MapJob.ProcessSects.ModeAuto=true ;
             }
             else
             {
-                sectionsControl.UModeWork=SectionsModeWork.ModeSimpleManual ;
-                backInfoSync.SectionsModeWork1=SectionsModeWork.ModeSimpleManual;
+                sectionsControl.UModeWork=SectionsModeWork.ManualSimple ;
+                backInfoSync.SectionsModeWork1=SectionsModeWork.ManualSimple;
                 _MapJob.MapJob.ProcessSects.ModeAuto=false ;
             }
             UpdateModeImages();

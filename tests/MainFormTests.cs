@@ -241,7 +241,7 @@ namespace Terminal.Tests
                     BackInfoSect.VariModeWorkSystem = ModeWorkSystem.ModeWorkModulo04;
                     BackInfoSect.PortModuleNumber = pty.ProgramEnd;
                     _BackInfoSectSyncro.BackInfoSectSyncro sync = (_BackInfoSectSyncro.BackInfoSectSyncro)Get(f, "backInfoSync");
-                    sync.SectionsModeWork1 = SectionsModeWork.SECTION_SEND_MANUAL;
+                    sync.SectionsModeWork1 = SectionsModeWork.ManualFull;
                     Set(f, "backInfoSync", sync);
                 });
                 ControlCorteSections strip = Key<ControlCorteSections>(form, "sectionsControl");

@@ -93,7 +93,7 @@ namespace Terminal.Tests
         {
             FirstRun();
             Syncro module = default(Syncro);
-            module.SectionsModeWork1 = SectionsModeWork.SecsModCorteTirarDervie0ModModulo1;
+            module.SectionsModeWork1 = SectionsModeWork.Regulador;
             Dialogs.Run(() => module.SaveToRegistry());
 
             // Without the sections licence the stored mode falls back, and its key refuses.

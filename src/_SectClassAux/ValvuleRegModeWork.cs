@@ -15,7 +15,6 @@ namespace _SectClassAux
         /// <summary>Regulator held manual (+/- keys).</summary>
         LockManual = 2,
         ModeManually = LockManual,
-        NivelMinimoTanque = LockManual,
 
         CaudalProp = 3,
         CaudalSeg = 4,

@@ -1256,7 +1256,7 @@ namespace _SectConfMain
                     break;
                 // The section modes beyond True_GNSS and Full_OFF are shown only when
                 // LicenseMapSections is true.
-                case SectionsModeWork.SecsModCorteTirarDervie0ModModulo1:
+                case SectionsModeWork.Regulador:
                     if (LicenseMapSections)
                         ibV0SectionsMode.Dato = "Reg Caudal";
                     else
@@ -1266,7 +1266,7 @@ namespace _SectConfMain
                         saveBIC = true;
                     }
                     break;
-                case SectionsModeWork.SecsModCorteTirarDervie2ModModulo3:
+                case SectionsModeWork.AutoSimple:
                     if (LicenseMapSections)
                         ibV0SectionsMode.Dato = "SecMode TirarDervie2ModModulo3";
                     else
@@ -1276,7 +1276,7 @@ namespace _SectConfMain
                         saveBIC = true;
                     }
                     break;
-                case SectionsModeWork.SecsModTirarDervie4ModModulo5:
+                case SectionsModeWork.ManualSimple:
                     if (LicenseMapSections)
                         ibV0SectionsMode.Dato = "SecMode TirarDervie4ModModulo5";
                     else
@@ -1286,7 +1286,7 @@ namespace _SectConfMain
                         saveBIC = true;
                     }
                     break;
-                case SectionsModeWork.SecsModTirarDervie5ModModulo4:
+                case SectionsModeWork.ManualFull:
                     if (LicenseMapSections)
                         ibV0SectionsMode.Dato = "SecMode TirarDervie5ModModulo4";
                     else
@@ -1691,8 +1691,8 @@ namespace _SectConfMain
         {
             if (LicenseMapSections)
             {
-                // Cycles True_GNSS, Full_OFF, SecsModCorteTirarDervie0ModModulo1,
-                // SecsModCorteTirarDervie2ModModulo3. Any other stored mode, including those
+                // Cycles True_GNSS, Full_OFF, Regulador,
+                // AutoSimple. Any other stored mode, including those
                 // SchangeParameters can display, goes back to True_GNSS.
                 switch (BIC.SectionsModeWork1)
                 {
@@ -1701,14 +1701,14 @@ namespace _SectConfMain
                         ibV0SectionsMode.Dato = "SecMode OFF";
                         break;
                     case SectionsModeWork.Full_OFF:
-                        BIC.SectionsModeWork1 = SectionsModeWork.SecsModCorteTirarDervie0ModModulo1;
+                        BIC.SectionsModeWork1 = SectionsModeWork.Regulador;
                         ibV0SectionsMode.Dato = "Reg Caudal";
                         break;
-                    case SectionsModeWork.SecsModCorteTirarDervie0ModModulo1:
-                        BIC.SectionsModeWork1 = SectionsModeWork.SecsModCorteTirarDervie2ModModulo3;
+                    case SectionsModeWork.Regulador:
+                        BIC.SectionsModeWork1 = SectionsModeWork.AutoSimple;
                         ibV0SectionsMode.Dato = "SecMode TirarDervie2ModModulo3";
                         break;
-                    case SectionsModeWork.SecsModCorteTirarDervie2ModModulo3:
+                    case SectionsModeWork.AutoSimple:
                         BIC.SectionsModeWork1 = SectionsModeWork.True_GNSS;
                         ibV0SectionsMode.Dato = StrMap;
                         break;
