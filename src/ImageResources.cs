@@ -95,82 +95,62 @@ public static class ImageResources
         return Blank();
     }
 
-    public static Image ao()
+    public static Image ConsignaMapImage()
     {
         return Blank();
     }
 
-    public static Image ba()
+    public static Image ValveAutoImage()
     {
         return Blank();
     }
 
-    public static Image bb()
+    public static Image ValveManualImage()
     {
         return Blank();
     }
 
-    public static Image bc()
+    public static Image SectionsAutoImage()
     {
         return Blank();
     }
 
-    public static Image bd()
+    public static Image SectionsManualImage()
     {
         return Blank();
     }
 
-    public static Image bf()
+    public static Image MappingStoppedImage()
     {
         return Blank();
     }
 
-    public static Image bk()
+    public static Image GpsReferenceOffImage()
     {
         return Blank();
     }
 
-    public static Image bl()
+    public static Image GpsReferenceOnImage()
     {
         return Blank();
     }
 
-    public static Image bo()
+    public static Image MappingPausedImage()
     {
         return Blank();
     }
 
-    public static Image bp()
+    public static Image MappingPlayingImage()
     {
         return Blank();
     }
 
-    public static Image ns()
+    public static Image ConsignaManualImage()
     {
         return Blank();
     }
 
     // Other names the code uses for the same images.
-
-    public static Image ay()
-    {
-        return ArrowExpandImage();
-    }
-
-    public static Image at()
-    {
-        return CurveABIndicatorImage();
-    }
-
-    public static Image ar()
-    {
-        return CurveIDIndicatorImage();
-    }
-
-    public static Image au()
-    {
-        return LineABIndicatorImage();
-    }
 
     public static Image HeadProcessOn()
     {

@@ -98,10 +98,10 @@ public sealed partial class MainForm : Form
 		{
 			if (GlobalState.IsCancelled)
 			{
-				this.modeKey.ImageBack0 = ImageResources.bp();
+				this.modeKey.ImageBack0 = ImageResources.MappingPlayingImage();
 				return;
 			}
-			this.modeKey.ImageBack0 = ImageResources.bf();
+			this.modeKey.ImageBack0 = ImageResources.MappingStoppedImage();
 			return;
 		}
 		else
@@ -114,31 +114,31 @@ public sealed partial class MainForm : Form
 					{
 						if (GlobalState.IsBusy)
 						{
-							this.modeKey.ImageBack0 = ImageResources.bp();
+							this.modeKey.ImageBack0 = ImageResources.MappingPlayingImage();
 							return;
 						}
-						this.modeKey.ImageBack0 = ImageResources.bo();
+						this.modeKey.ImageBack0 = ImageResources.MappingPausedImage();
 						return;
 					}
 					else
 					{
-						this.modeKey.ImageBack0 = ImageResources.bf();
+						this.modeKey.ImageBack0 = ImageResources.MappingStoppedImage();
 					}
 				}
 				else if (GlobalState.IsBusy)
 				{
-					this.modeKey.ImageBack0 = ImageResources.bp();
+					this.modeKey.ImageBack0 = ImageResources.MappingPlayingImage();
 					return;
 				}
 				else
 				{
-					this.modeKey.ImageBack0 = ImageResources.bf();
+					this.modeKey.ImageBack0 = ImageResources.MappingStoppedImage();
 					return;
 				}
 			}
 			else
 			{
-				this.modeKey.ImageBack0 = ImageResources.bf();
+				this.modeKey.ImageBack0 = ImageResources.MappingStoppedImage();
 			}
 			return;
 		}
@@ -394,13 +394,13 @@ public sealed partial class MainForm : Form
 		switch (BackInfoSect.TypeOfGuie)
 		{
 		case TypesPoint.TypeCuves.CURVE_AB:
-			this.backgroundPanel.ImageBack0 = ImageResources.at();
+			this.backgroundPanel.ImageBack0 = ImageResources.CurveABIndicatorImage();
 			break;
 		case TypesPoint.TypeCuves.CURVE_ID:
-			this.backgroundPanel.ImageBack0 = ImageResources.ar();
+			this.backgroundPanel.ImageBack0 = ImageResources.CurveIDIndicatorImage();
 			break;
 		case TypesPoint.TypeCuves.Line:
-			this.backgroundPanel.ImageBack0 = ImageResources.au();
+			this.backgroundPanel.ImageBack0 = ImageResources.LineABIndicatorImage();
 			break;
 		}
 		this.UpdateBackImage();
@@ -423,25 +423,25 @@ public sealed partial class MainForm : Form
 		}
 		if (BackInfoSect.VariModeConsigna == ModeConsigna.VelGlob)
 		{
-			this.consignaPictureBox.Image = ImageResources.ns();
+			this.consignaPictureBox.Image = ImageResources.ConsignaManualImage();
 		}
 		else
 		{
-			this.consignaPictureBox.Image = ImageResources.ao();
+			this.consignaPictureBox.Image = ImageResources.ConsignaMapImage();
 		}
 		if (ShpApp.ToReferenceToGps)
 		{
-			this.gpsImage.Image = ImageResources.bl();
+			this.gpsImage.Image = ImageResources.GpsReferenceOnImage();
 		}
 		else
 		{
-			this.gpsImage.Image = ImageResources.bk();
+			this.gpsImage.Image = ImageResources.GpsReferenceOffImage();
 		}
 		if (BackInfoSect.VariModeConsigna == ModeConsigna.VelGlob)
 		{
-			this.panelKeyB.ImageBack0 = ImageResources.ns();
+			this.panelKeyB.ImageBack0 = ImageResources.ConsignaManualImage();
 			return;
 		}
-		this.panelKeyB.ImageBack0 = ImageResources.ao();
+		this.panelKeyB.ImageBack0 = ImageResources.ConsignaMapImage();
 	}
 }

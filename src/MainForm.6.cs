@@ -112,14 +112,14 @@ public sealed partial class MainForm : Form
                 break;
         }
         _BackInfoShpApp.BackInfoShpApp.GetInfoFromRegistry();
-        this.backKey.ImageBack0 = ImageResources.ay();
+        this.backKey.ImageBack0 = ImageResources.ArrowExpandImage();
         if (_ShpApp.ShpApp.ToReferenceToGps)
         {
-            this.gpsImage.Image = ImageResources.bl();
+            this.gpsImage.Image = ImageResources.GpsReferenceOnImage();
         }
         else
         {
-            this.gpsImage.Image = ImageResources.bk();
+            this.gpsImage.Image = ImageResources.GpsReferenceOffImage();
         }
         GlobalState.IsFrozen = true;
         this.UpdateSectionsVisibility();
@@ -804,18 +804,18 @@ public sealed partial class MainForm : Form
     {
         if (this.backInfoSync.ValvuleRegModeWork1 == ValvuleRegModeWork.ModeAutomatic)
         {
-            this.modulIcon.Image = ImageResources.ba();
+            this.modulIcon.Image = ImageResources.ValveAutoImage();
         }
         else
         {
-            this.modulIcon.Image = ImageResources.bb();
+            this.modulIcon.Image = ImageResources.ValveManualImage();
         }
         if (this.backInfoSync.SectionsModeWork1 == SectionsModeWork.ModeAutomatic)
         {
-            this.pictureG.Image = ImageResources.bc();
+            this.pictureG.Image = ImageResources.SectionsAutoImage();
             return;
         }
-        this.pictureG.Image = ImageResources.bd();
+        this.pictureG.Image = ImageResources.SectionsManualImage();
     }
 
     private void OnValveModeClick(object sender, MouseEventArgs e)
