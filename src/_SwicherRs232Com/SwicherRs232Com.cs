@@ -100,11 +100,11 @@ namespace _SwicherRs232Com
             {
                 string[] StrSplit = ReceiveState.Msn28_01.Split(',');
 
-                byte Byte = Convert.ToByte(StrSplit[3], 16);
-                bool master = CFuncionesRS232.IsBitSet(Byte, 0);
-                bool modeSect = CFuncionesRS232.IsBitSet(Byte, 1);
-                bool plas = CFuncionesRS232.IsBitSet(Byte, 2);
-                bool minus = CFuncionesRS232.IsBitSet(Byte, 3);
+                byte status = Convert.ToByte(StrSplit[3], 16);
+                bool master = CFuncionesRS232.IsBitSet(status, 0);
+                bool modeSect = CFuncionesRS232.IsBitSet(status, 1);
+                bool plas = CFuncionesRS232.IsBitSet(status, 2);
+                bool minus = CFuncionesRS232.IsBitSet(status, 3);
                 ushort sections = Convert.ToUInt16(StrSplit[4], 16);
 
                 // Each event is raised once per change, after its part of Status is updated.
