@@ -660,7 +660,7 @@ public sealed partial class MainForm : Form
 				}
 				switch (BackInfoSect.VariModeWorkSystem)
 				{
-				case ModeWorkSystem.MODE_WORK_SYSTEM_NOVEL_A:
+				case ModeWorkSystem.MapFull:
 					fileExists = File.Exists(BackInfoSect.DriveSD + TextLookup.Get(283610162));
 					if (!fileExists)
 					{
@@ -694,7 +694,7 @@ public sealed partial class MainForm : Form
 						this.fileChecks.SecondKeyMissingCount = 0;
 					}
 					break;
-				case ModeWorkSystem.MODE_WORK_SYSTEM_MECALC:
+				case ModeWorkSystem.MapFlow:
 					fileExists = File.Exists(BackInfoSect.DriveSD + TextLookup.Get(283610148));
 					if (!fileExists)
 					{
@@ -712,7 +712,7 @@ public sealed partial class MainForm : Form
 						this.fileChecks.SecondKeyMissingCount = 0;
 					}
 					break;
-				case ModeWorkSystem.MODE_WORK_SYSTEM_MARC:
+				case ModeWorkSystem.MapSections:
 					fileExists = File.Exists(BackInfoSect.DriveSD + TextLookup.Get(283610162));
 					if (!fileExists)
 					{

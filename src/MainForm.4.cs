@@ -492,15 +492,15 @@ public sealed partial class MainForm : Form
 
         switch (_BackInfoSect.BackInfoSect.VariModeWorkSystem)
         {
-            case _BackInfoSect.ModeWorkSystem.ModeWorkModulo04:
+            case _BackInfoSect.ModeWorkSystem.MapSections:
                 GlobalState.IsTracked = true;
                 sectionsControl.UEnableModulo = true; //habilitar el control 
                 break;
-            case _BackInfoSect.ModeWorkSystem.ModeWorkModulo16:
+            case _BackInfoSect.ModeWorkSystem.MapFull:
                 GlobalState.IsTracked = true;
                 sectionsControl.UEnableModulo = true; //habilitar el control 
                 break;
-            case _BackInfoSect.ModeWorkSystem.ModeWorkOff: //No se usa ningún botón en el sistema
+            case _BackInfoSect.ModeWorkSystem.Map: //No se usa ningún botón en el sistema
                 break;
         }
 

@@ -363,40 +363,40 @@ public sealed partial class MainForm : Form
 
             switch (BackInfoSect.VariModeWorkSystem)
             {
-                case ModeWorkSystem.SemiAutomatico:
+                case ModeWorkSystem.MapFull:
                     if (!GlobalState.IsReversed)
                     {
-                        BackInfoSect.VariModeWorkSystem = ModeWorkSystem.Manual;
+                        BackInfoSect.VariModeWorkSystem = ModeWorkSystem.Map;
                     }
                     if (!GlobalState.IsSilent)
                     {
-                        BackInfoSect.VariModeWorkSystem = ModeWorkSystem.Manual;
+                        BackInfoSect.VariModeWorkSystem = ModeWorkSystem.Map;
                     }
                     break;
-                case ModeWorkSystem.Mixto:
+                case ModeWorkSystem.MapFlow:
                     if (!GlobalState.IsSilent)
                     {
-                        BackInfoSect.VariModeWorkSystem = ModeWorkSystem.Manual;
+                        BackInfoSect.VariModeWorkSystem = ModeWorkSystem.Map;
                     }
                     break;
-                case ModeWorkSystem.Automatico:
+                case ModeWorkSystem.MapSections:
                     if (!GlobalState.IsReversed)
                     {
-                        BackInfoSect.VariModeWorkSystem = ModeWorkSystem.Manual;
+                        BackInfoSect.VariModeWorkSystem = ModeWorkSystem.Map;
                     }
                     break;
             }
 
             switch (BackInfoSect.VariModeWorkSystem)
             {
-                case ModeWorkSystem.Manual:
+                case ModeWorkSystem.Map:
                     if (this.backInfoSync.SectionsModeWork1 != _SectClassAux.SectionsModeWork.Off && this.backInfoSync.SectionsModeWork1 != _SectClassAux.SectionsModeWork.SectionOFF)
                     {
                         this.backInfoSync.SectionsModeWork1 = _SectClassAux.SectionsModeWork.Off;
                         this.backInfoSync.SaveToRegistry();
                     }
                     break;
-                case ModeWorkSystem.Mixto:
+                case ModeWorkSystem.MapFlow:
                     if (this.backInfoSync.SectionsModeWork1 != _SectClassAux.SectionsModeWork.Off && this.backInfoSync.SectionsModeWork1 != _SectClassAux.SectionsModeWork.SectionOFF)
                     {
                         this.backInfoSync.SectionsModeWork1 = _SectClassAux.SectionsModeWork.Off;

@@ -22,7 +22,7 @@ namespace Terminal.Tests
 
             BackInfoSect.Zoom = 70;
             BackInfoSect.PortModuleNumber = "/dev/ttyS7";
-            BackInfoSect.VariModeWorkSystem = ModeWorkSystem.Mixto;
+            BackInfoSect.VariModeWorkSystem = ModeWorkSystem.MapFlow;
             Assert.Empty(Dialogs.Run(BackInfoSect.SaveToRegistry));
             BackInfoSect.Zoom = 1;
             BackInfoSect.PortModuleNumber = "";

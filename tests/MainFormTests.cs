@@ -238,7 +238,7 @@ namespace Terminal.Tests
             {
                 form = Build(f =>
                 {
-                    BackInfoSect.VariModeWorkSystem = ModeWorkSystem.ModeWorkModulo04;
+                    BackInfoSect.VariModeWorkSystem = ModeWorkSystem.MapSections;
                     BackInfoSect.PortModuleNumber = pty.ProgramEnd;
                     _BackInfoSectSyncro.BackInfoSectSyncro sync = (_BackInfoSectSyncro.BackInfoSectSyncro)Get(f, "backInfoSync");
                     sync.SectionsModeWork1 = SectionsModeWork.ManualFull;

@@ -8,18 +8,7 @@ namespace _BackInfoSect
          Map =0,
          MapFull,
          MapSections,
-         MapFlow,
-         // Other names the code uses for the same modes.
-         Manual = Map,
-         ModeWorkOff = Map,
-         SemiAutomatico = MapFull,
-         MODE_WORK_SYSTEM_NOVEL_A = MapFull,
-         ModeWorkModulo16 = MapFull,
-         Automatico = MapSections,
-         MODE_WORK_SYSTEM_MARC = MapSections,
-         ModeWorkModulo04 = MapSections,
-         Mixto = MapFlow,
-         MODE_WORK_SYSTEM_MECALC = MapFlow
+         MapFlow
      }
 
    /// <summary>
