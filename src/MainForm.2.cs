@@ -118,7 +118,7 @@ public sealed partial class MainForm : Form
 			{
 				this.stateCode = 0;
 				this.guideKey.RotateNameMap();
-				if (BackInfoSect.VariModeConsigna == ModeConsigna.MODE_CONSIGNA_MANUAL)
+				if (BackInfoSect.VariModeConsigna == ModeConsigna.Manual)
 				{
 					GlobalState.Offset = this.seriInfo.MainInfoCompu.LoteMap.DosisManual;
 				}
@@ -993,14 +993,14 @@ public sealed partial class MainForm : Form
 				{
 					switch (BackInfoSect.VariModeConsigna)
 					{
-					case ModeConsigna.MODE_CONSIGNA_MANUAL:
+					case ModeConsigna.Manual:
 						this.autoPanel.Visible = false;
 						this.manualPanel.Visible = false;
 						this.consignaPanel.Visible = true;
 						this.consignaPanel.Tag = "Menus/ConsignaMan.bmp";
 						this.autoPanel.Tag = "";
 						break;
-					case ModeConsigna.MODE_CONSIGNA_MAP:
+					case ModeConsigna.Map:
 						this.autoPanel.Visible = false;
 						this.consignaPanel.Visible = false;
 						if (GlobalState.IsComplete && GlobalState.IsFailed)

@@ -421,7 +421,7 @@ public sealed partial class MainForm : Form
 		{
 			this.buttonH.Text = TextLookup.cq(283610241);
 		}
-		if (BackInfoSect.VariModeConsigna == ModeConsigna.VelGlob)
+		if (BackInfoSect.VariModeConsigna == ModeConsigna.Manual)
 		{
 			this.consignaPictureBox.Image = ImageResources.ConsignaManualImage();
 		}
@@ -437,7 +437,7 @@ public sealed partial class MainForm : Form
 		{
 			this.gpsImage.Image = ImageResources.GpsReferenceOffImage();
 		}
-		if (BackInfoSect.VariModeConsigna == ModeConsigna.VelGlob)
+		if (BackInfoSect.VariModeConsigna == ModeConsigna.Manual)
 		{
 			this.panelKeyB.ImageBack0 = ImageResources.ConsignaManualImage();
 			return;

@@ -74,7 +74,7 @@ public sealed partial class MainForm : Form
         VirtualAntenna.Setup.ResuAzimutRadAverageCount = _BackInfoSect.BackInfoSect.CuMaTrayectoryAverageCount;
 
         // modo normal. OpenGL Manual
-        if (_BackInfoSect.BackInfoSect.ModeLightingMap == _BackInfoSect.ModeLighting.LigtingModeNormal)
+        if (_BackInfoSect.BackInfoSect.ModeLightingMap == _BackInfoSect.ModeLighting.Day)
         {
             OpenGl.OpenGlAux(this, Color.FromArgb(Convert.ToInt32(_BackInfoSect.BackInfoSect.ColorBackgroundDay)));
         }
@@ -523,13 +523,13 @@ public sealed partial class MainForm : Form
                 case ValvuleRegModeWork.PorcentajeDosis:
                     switch (_BackInfoSect.BackInfoSect.VariModeConsigna)
                     {
-                        case _BackInfoSect.ModeConsigna.ModeNumericData: //Datos numéricos
+                        case _BackInfoSect.ModeConsigna.Manual: //Datos numéricos
                             consignaPanel.Visible = true;
                             consignaPanel.BringToFront();
                             autoPanel.Tag = TextLookup.Get(283609459);
                             consignaPanel.Tag = TextLookup.Get(283610237);
                             break;
-                        case _BackInfoSect.ModeConsigna.ModeKeyPounded: //Teclado inteligente
+                        case _BackInfoSect.ModeConsigna.Map: //Teclado inteligente
                             // The keypad panel appears only when IsComplete and IsFailed are both
                             // true. Otherwise this mode shows no set-point panel.
                             if (GlobalState.IsComplete == true && GlobalState.IsFailed == true)

@@ -375,7 +375,7 @@ public sealed partial class MainForm : Form
                 {
                     // The setpoint mode is switched off before the parse. A rejected value still
                     // leaves it off.
-                    _BackInfoSect.BackInfoSect.VariModeConsigna = ModeConsigna.ModeOff;
+                    _BackInfoSect.BackInfoSect.VariModeConsigna = ModeConsigna.Manual;
                     this.seriInfo.MainInfoCompu.LoteMap.DosisManual = Convert.ToSingle(resultEnterValue.ResuValue);
                     // In manual-speed mode the new dose is kept only in memory. It is not saved to
                     // the job file.
@@ -730,18 +730,18 @@ public sealed partial class MainForm : Form
 
     private void OnConsignaModeClick(object sender, MouseEventArgs e)
     {
-        if (_BackInfoSect.BackInfoSect.VariModeConsigna == ModeConsigna.ModeOff)
+        if (_BackInfoSect.BackInfoSect.VariModeConsigna == ModeConsigna.Manual)
         {
             // Turning the setpoint on needs an open work. Turning it off needs no checks.
             if (this.CheckPreconditions(false, false, false, true, true, true))
             {
-                _BackInfoSect.BackInfoSect.VariModeConsigna = ModeConsigna.ModeOnCross;
+                _BackInfoSect.BackInfoSect.VariModeConsigna = ModeConsigna.Map;
                 this.consignaPanel.Visible = false;
             }
         }
         else
         {
-            _BackInfoSect.BackInfoSect.VariModeConsigna = ModeConsigna.ModeOff;
+            _BackInfoSect.BackInfoSect.VariModeConsigna = ModeConsigna.Manual;
             if (_BackInfoSect.BackInfoSect.VariPanelConsignaManualEnable)
             {
                 this.manualPanel.Visible = false;
@@ -845,7 +845,7 @@ public sealed partial class MainForm : Form
         // listed leaves the panels as they are.
         switch (_BackInfoSect.BackInfoSect.VariModeConsigna)
         {
-            case ModeConsigna.ModeOff:
+            case ModeConsigna.Manual:
                 switch (this.backInfoSync.ValvuleRegModeWork1)
                 {
                     case ValvuleRegModeWork.ModeAutomatic:
@@ -862,7 +862,7 @@ public sealed partial class MainForm : Form
                     default:
                         return;
                 }
-            case ModeConsigna.ModeOnCross:
+            case ModeConsigna.Map:
                 switch (this.backInfoSync.ValvuleRegModeWork1)
                 {
                     case ValvuleRegModeWork.ModeAutomatic:

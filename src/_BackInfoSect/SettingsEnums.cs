@@ -17,21 +17,13 @@ namespace _BackInfoSect
    public enum ModeConsigna :byte
      {
          Manual,
-         Map,
-         MODE_CONSIGNA_MANUAL = Manual,
-         ModeNumericData = Manual,
-         ModeOff = Manual,
-         VelGlob = Manual,
-         MODE_CONSIGNA_MAP = Map,
-         ModeKeyPounded = Map,
-         ModeOnCross = Map
+         Map
      }
 
    public enum ModeLighting:byte
      {
          Day=0,
-         Night,
-         LigtingModeNormal = Day
+         Night
      }
 
    public enum ModuleMFRMode:byte
