@@ -425,16 +425,16 @@ public sealed partial class MainForm : Form
         masterFlowCom.EnableUseFlow = false;
         switch (_BackInfoSect.BackInfoSect.ModuleMFRMode1)
         {
-            case _BackInfoSect.ModuleMFRMode.ModeDosis:
+            case _BackInfoSect.ModuleMFRMode.OnlyMaster:
                 masterFlowCom.EnableModulo = true;
                 masterFlowCom.EnableUseMaster = true;
                 break;
-            case _BackInfoSect.ModuleMFRMode.ModeMasterCaudalimetro:
+            case _BackInfoSect.ModuleMFRMode.MasteAndFlow:
                 masterFlowCom.EnableModulo = true;
                 masterFlowCom.EnableUseMaster = true;
                 masterFlowCom.EnableUseFlow = true;
                 break;
-            case _BackInfoSect.ModuleMFRMode.ModeCaudalimetro:
+            case _BackInfoSect.ModuleMFRMode.OnlyFlow:
                 masterFlowCom.EnableModulo = true;
                 masterFlowCom.EnableUseFlow = true;
                 break;
@@ -446,9 +446,9 @@ public sealed partial class MainForm : Form
         {
             swicherPort.serialPort1.PortName = _BackInfoSect.BackInfoSect.PortModuleSwicheraNumber;
         }
-        // The module is enabled only for ModuleSwitcher01. Any other value leaves it off.
+        // The module is enabled only for Active. Any other value leaves it off.
         SwicherRs232Com.EnableModulo = false;
-        if (_BackInfoSect.BackInfoSect.ModuleSwichera1 == _BackInfoSect.ModuleSwichera.ModuleSwitcher01)
+        if (_BackInfoSect.BackInfoSect.ModuleSwichera1 == _BackInfoSect.ModuleSwichera.Active)
         {
             SwicherRs232Com.EnableModulo = true;
         }

@@ -34,23 +34,13 @@ namespace _BackInfoSect
          /// <summary>
          /// Values follow implicitly, so MasteAndFlow is 3.
          /// </summary>
-         MasteAndFlow,
-         None = NoUse,
-         YanmarIso14830_2016 = OnlyMaster,
-         ModeDosis = OnlyMaster,
-         FendtAzpringDef = OnlyFlow,
-         ModeCaudalimetro = OnlyFlow,
-         FendtCategoryseA = MasteAndFlow,
-         ModeMasterCaudalimetro = MasteAndFlow
+         MasteAndFlow
      }
 
    public enum ModuleSwichera :byte
      {
          NoUse=0,
-         Active,
-         Off = NoUse,
-         On = Active,
-         ModuleSwitcher01 = Active
+         Active
      }
 
    public enum TypeOfCorretion :byte

@@ -1392,10 +1392,10 @@ namespace _SectConfMain
 
             switch (BackInfoSect.ModuleSwichera1)
             {
-                case ModuleSwichera.Off:
+                case ModuleSwichera.NoUse:
                     ibv1ModuleSwichera.Dato = StrMap;
                     break;
-                case ModuleSwichera.On:
+                case ModuleSwichera.Active:
                     ibv1ModuleSwichera.Dato = strManual0;
                     break;
             }
@@ -1424,16 +1424,16 @@ namespace _SectConfMain
         {
             switch (BackInfoSect.ModuleMFRMode1)
             {
-                case ModuleMFRMode.None:
+                case ModuleMFRMode.NoUse:
                     ibv2MFRConfig.Dato = StrMap;
                     break;
-                case ModuleMFRMode.YanmarIso14830_2016:
+                case ModuleMFRMode.OnlyMaster:
                     ibv2MFRConfig.Dato = strPorM_s;
                     break;
-                case ModuleMFRMode.FendtAzpringDef:
+                case ModuleMFRMode.OnlyFlow:
                     ibv2MFRConfig.Dato = strKmH;
                     break;
-                case ModuleMFRMode.FendtCategoryseA:
+                case ModuleMFRMode.MasteAndFlow:
                     ibv2MFRConfig.Dato = strManual;
                     break;
                 default:
@@ -1792,24 +1792,24 @@ namespace _SectConfMain
         }
         private void ibv2MFRConfig_MouseDown(object sender, MouseEventArgs e)
         {
-            // Cycles None, YanmarIso14830_2016, FendtAzpringDef, FendtCategoryseA, then back to
-            // None. Not saved here.
+            // Cycles NoUse, OnlyMaster, OnlyFlow, MasteAndFlow, then back to
+            // NoUse. Not saved here.
             switch (BackInfoSect.ModuleMFRMode1)
             {
-                case ModuleMFRMode.None:
-                    BackInfoSect.ModuleMFRMode1 = ModuleMFRMode.YanmarIso14830_2016;
+                case ModuleMFRMode.NoUse:
+                    BackInfoSect.ModuleMFRMode1 = ModuleMFRMode.OnlyMaster;
                     break;
-                case ModuleMFRMode.YanmarIso14830_2016:
-                    BackInfoSect.ModuleMFRMode1 = ModuleMFRMode.FendtAzpringDef;
+                case ModuleMFRMode.OnlyMaster:
+                    BackInfoSect.ModuleMFRMode1 = ModuleMFRMode.OnlyFlow;
                     break;
-                case ModuleMFRMode.FendtAzpringDef:
-                    BackInfoSect.ModuleMFRMode1 = ModuleMFRMode.FendtCategoryseA;
+                case ModuleMFRMode.OnlyFlow:
+                    BackInfoSect.ModuleMFRMode1 = ModuleMFRMode.MasteAndFlow;
                     break;
-                case ModuleMFRMode.FendtCategoryseA:
-                    BackInfoSect.ModuleMFRMode1 = ModuleMFRMode.None;
+                case ModuleMFRMode.MasteAndFlow:
+                    BackInfoSect.ModuleMFRMode1 = ModuleMFRMode.NoUse;
                     break;
                 default:
-                    BackInfoSect.ModuleMFRMode1 = ModuleMFRMode.None;
+                    BackInfoSect.ModuleMFRMode1 = ModuleMFRMode.NoUse;
                     break;
             }
             ShowModuleMFRMode();
@@ -1876,17 +1876,17 @@ namespace _SectConfMain
         }
         private void ibv1ModuleSwichera_MouseDown(object sender, MouseEventArgs e)
         {
-            // Values other than Off and On are left unchanged, and the tile is not redrawn.
+            // Values other than NoUse and Active are left unchanged, and the tile is not redrawn.
             switch (BackInfoSect.ModuleSwichera1)
             {
                 default:
                     break;
-                case ModuleSwichera.Off:
-                    BackInfoSect.ModuleSwichera1 = ModuleSwichera.On;
+                case ModuleSwichera.NoUse:
+                    BackInfoSect.ModuleSwichera1 = ModuleSwichera.Active;
                     ibv1ModuleSwichera.Dato = strManual0;
                     break;
-                case ModuleSwichera.On:
-                    BackInfoSect.ModuleSwichera1 = ModuleSwichera.Off;
+                case ModuleSwichera.Active:
+                    BackInfoSect.ModuleSwichera1 = ModuleSwichera.NoUse;
                     ibv1ModuleSwichera.Dato = StrMap;
                     break;
             }
