@@ -308,7 +308,7 @@ public sealed partial class MainForm : Form
 
         //POST-SETUP. Conf. forms
         //=============================================================
-        controlBar.CmPorLedFino = _BackInfoSect.BackInfoSect.iCmPorLedF;
+        controlBar.CmPorLedFino = _BackInfoSect.BackInfoSect.CmPerLed;
         controlBar.ModoTrabajoBarra = _BackInfoSect.BackInfoSect.ModoTrabajoBarra;
         
         //

@@ -314,8 +314,6 @@ namespace _BackInfoSect
         public static bool ModoTrabajoBarra = false ;
         public static double dKMetrosLatitud = 1849.1;
         public static int CmPerLed = 30;
-        // The name Reventa and MainForm use for CmPerLed (registry "iCmPorLedFv3").
-        public static int iCmPorLedF { get { return CmPerLed; } set { CmPerLed = value; } }
         
         public static int TypeAntena = 0;
         public static int iApertura = 45 ;

@@ -1232,7 +1232,7 @@ namespace _SectConfMain
             // Set by any license fallback below, so BIC is saved at most once per refresh.
             bool saveBIC = false;
 
-            ibV0Numcm.Dato = BackInfoSect.iCmPorLedF.ToString();
+            ibV0Numcm.Dato = BackInfoSect.CmPerLed.ToString();
             ibV0ZoomBandera.Dato = BackInfoSect.ZoomBandera.ToString();
             ibExtendRect.Dato = BackInfoSect.ExtendRectaAB.ToString();
             // Math.Round rounds halves to even, so a stored 12.5 ms shows as 12 and 13.5 ms shows
@@ -1535,7 +1535,7 @@ namespace _SectConfMain
                 {
                     // Text that is not an integer, or is outside the Int32 range, goes to the
                     // catch.
-                    BackInfoSect.iCmPorLedF = Convert.ToInt32(ibV0Numcm.Dato);
+                    BackInfoSect.CmPerLed = Convert.ToInt32(ibV0Numcm.Dato);
                 }
                 catch
                 {
