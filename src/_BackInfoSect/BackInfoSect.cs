@@ -45,8 +45,8 @@ namespace _BackInfoSect
         public static int AlarmSonoraTimerEnable = 0;
 
         public static bool BarLightWithAntReal = true;
-        public static string ColorBackgroundDay = ((int)Color.Yellow.ToArgb()).ToString();
-        public static string ColorBackgroundNight = ((int)Color.Blue.ToArgb()).ToString();
+        public static string ColorBackgroundDay = Color.Yellow.ToArgb().ToString();
+        public static string ColorBackgroundNight = Color.Blue.ToArgb().ToString();
 
         // Enums
         public static ModeLighting ModeLightingMap;
@@ -445,13 +445,13 @@ namespace _BackInfoSect
                 ColorBackgroundDay = (string)_RegistryRoot.GetValue("ColorBackgroundDayv3");
                 if(ColorBackgroundDay == String.Empty || ColorBackgroundDay == null)
                 {
-                    ColorBackgroundDay = ((int)Color.Yellow.ToArgb()).ToString();
+                    ColorBackgroundDay = Color.Yellow.ToArgb().ToString();
                 }
 
                 ColorBackgroundNight = (string)_RegistryRoot.GetValue("ColorBackgroundNightv3");
                 if(ColorBackgroundNight == String.Empty || ColorBackgroundNight == null)
                 {
-                    ColorBackgroundNight =  ((int)Color.Blue.ToArgb()).ToString();
+                    ColorBackgroundNight =  Color.Blue.ToArgb().ToString();
                 }
 
                 // Enums are read back through a byte, matching the byte cast in SaveToRegistry.
@@ -1205,13 +1205,13 @@ namespace _BackInfoSect
                 _RegistryRoot.SetValue("GuieControlDoubleBv3", Convert.ToString(GuieControlDoubleB));
                 _RegistryRoot.SetValue("GuieControlDoubleCv3", Convert.ToString(GuieControlDoubleC));
 
-                _RegistryRoot.SetValue("PortAntenaNumberv3",(string) PortAntenaNumber);
+                _RegistryRoot.SetValue("PortAntenaNumberv3", PortAntenaNumber);
                 _RegistryRoot.SetValue("PortAntenaSpeedv3", Convert.ToString(PortAntenaSpeed));
 
-                _RegistryRoot.SetValue("PortAntenaNumberExv3", (string)PortAntenaNumberEx);
+                _RegistryRoot.SetValue("PortAntenaNumberExv3", PortAntenaNumberEx);
                 _RegistryRoot.SetValue("PortAntenaSpeedExv3", Convert.ToString(PortAntenaSpeedEx));
 
-                _RegistryRoot.SetValue("PortModuleNumberv3",(string) PortModuleNumber);
+                _RegistryRoot.SetValue("PortModuleNumberv3", PortModuleNumber);
                 _RegistryRoot.SetValue("PortModuleSpeedv3", Convert.ToString(PortModuleSpeed));
 
                 _RegistryRoot.SetValue("PortModuleMFRNumberv3", PortModuleMFRNumber);
@@ -1310,8 +1310,8 @@ namespace _BackInfoSect
             MapAppTimerCheckColor = 6;
 
             BarLightWithAntReal = true ;
-            ColorBackgroundDay = ((int)Color.Yellow.ToArgb()).ToString();
-            ColorBackgroundNight = ((int)Color.Blue.ToArgb()).ToString();
+            ColorBackgroundDay = Color.Yellow.ToArgb().ToString();
+            ColorBackgroundNight = Color.Blue.ToArgb().ToString();
             ModeLightingMap = ModeLighting.Day;
             ForceSectionVirtualSpecial = false;
             EnableMasterToOffWhitSpeedZero = false;
