@@ -608,13 +608,11 @@ namespace _BackInfoSect
                 // entries load as 0.
                 for (int T = 0; T < MapAppRangePorcent.Length; T++)
                 {
-                    string Nem = "MapAppRangePorcentv3" + T.ToString();
-                    MapAppRangePorcent[T] = Convert.ToInt32(_RegistryRoot.GetValue(Nem));
+                    MapAppRangePorcent[T] = Convert.ToInt32(_RegistryRoot.GetValue("MapAppRangePorcentv3" + T.ToString()));
                 }
                 for (int T = 0; T < MapAppRangeColor.Length; T++)
                 {
-                    string Nem = "MapAppRangeColorv3" + T.ToString();
-                    MapAppRangeColor[T] = Convert.ToInt32(_RegistryRoot.GetValue(Nem));
+                    MapAppRangeColor[T] = Convert.ToInt32(_RegistryRoot.GetValue("MapAppRangeColorv3" + T.ToString()));
                 }
 
                 MapAppTimerCheckColor = Convert.ToInt32(_RegistryRoot.GetValue("MapAppTimerCheckColorv3"));
@@ -742,8 +740,7 @@ namespace _BackInfoSect
                 }
                 else
                 {
-                    var X =  GuiaLineaColorLinea.Split('-');
-                    if (X.Length != 3)
+                    if (GuiaLineaColorLinea.Split('-').Length != 3)
                     {
                         GuiaLineaColorLinea = sColorNS.Yellow;
                     }
@@ -758,8 +755,7 @@ namespace _BackInfoSect
                 }
                 else
                 {
-                    var X =  GuiaCurvaColorLinea.Split('-');
-                    if (X.Length != 3)
+                    if (GuiaCurvaColorLinea.Split('-').Length != 3)
                     {
                         GuiaCurvaColorLinea = sColorNS.Yellow;
                     }
@@ -774,8 +770,7 @@ namespace _BackInfoSect
                 }
                 else
                 {
-                    var X = GuiaHeadColorLinea.Split('-');
-                    if (X.Length != 3)
+                    if (GuiaHeadColorLinea.Split('-').Length != 3)
                     {
                         GuiaHeadColorLinea = sColorNS.Yellow;
                     }
@@ -789,8 +784,7 @@ namespace _BackInfoSect
                 }
                 else
                 {
-                    var X = GuiaParallelColorLinea.Split('-');
-                    if (X.Length != 3)
+                    if (GuiaParallelColorLinea.Split('-').Length != 3)
                     {
                         GuiaParallelColorLinea = sColorNS.Yellow;
                     }
@@ -1090,13 +1084,11 @@ namespace _BackInfoSect
 
                 for (int T = 0; T < MapAppRangePorcent.Length; T++)
                 {
-                    string Nem = "MapAppRangePorcentv3" + Convert.ToString(T);
-                    _RegistryRoot.SetValue(Nem, Convert.ToString(MapAppRangePorcent[T]));
+                    _RegistryRoot.SetValue("MapAppRangePorcentv3" + Convert.ToString(T), Convert.ToString(MapAppRangePorcent[T]));
                 }
                 for (int T = 0; T < MapAppRangeColor.Length; T++)
                 {
-                    string Nem = "MapAppRangeColorv3" + Convert.ToString(T);
-                    _RegistryRoot.SetValue(Nem, Convert.ToString(MapAppRangeColor[T]));
+                    _RegistryRoot.SetValue("MapAppRangeColorv3" + Convert.ToString(T), Convert.ToString(MapAppRangeColor[T]));
                 }
                 _RegistryRoot.SetValue("MapAppTimerCheckColorv3", Convert.ToString(MapAppTimerCheckColor));
                 _RegistryRoot.SetValue("MapAppFilev3", MapAppFile);
@@ -1123,8 +1115,7 @@ namespace _BackInfoSect
                 
                 for (int T = 0; T < SectionsLength.Length; T++)
                 {
-                    string Nem = "SectionsLength" + Convert.ToString(T);
-                    _RegistryRoot.SetValue(Nem, Convert.ToString(SectionsLength[T]));
+                    _RegistryRoot.SetValue("SectionsLength" + Convert.ToString(T), Convert.ToString(SectionsLength[T]));
                 }
                     
 
@@ -1506,8 +1497,7 @@ namespace _BackInfoSect
             SpeedAverageCount = 5;
             // Only version 1504 uses 2 heading samples; every other version, including 0 when
             // unset, uses 10.
-            uint Version = VersionAppMain;
-            if (Version == 1504)
+            if (VersionAppMain == 1504)
             {
                 GradesAverageCount = 2;
             }
