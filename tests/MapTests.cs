@@ -15,7 +15,7 @@ namespace Terminal.Tests
     /// <summary>Coverage map, automatic sections, virtual antenna, shapefile support.</summary>
     public class MapTests
     {
-        // The map settings MainForm.4.cs:195-228 gives MapJob: 9 m boom in three sections of 3 m.
+        // The map settings MainForm.Configuration.cs:195-228 gives MapJob: 9 m boom in three sections of 3 m.
         private static string NewJobFolder()
         {
             string dir = Path.Combine(Path.GetTempPath(), "map" + Guid.NewGuid().ToString("N"));
@@ -41,7 +41,7 @@ namespace Terminal.Tests
             return dir;
         }
 
-        // One pass of the map tick (MainForm.2.cs:885-910) at 10 km/h, heading in radians.
+        // One pass of the map tick (MainForm.Timer.cs:885-910) at 10 km/h, heading in radians.
         private static void Tick(float x, float y, float rad, ushort sections)
         {
             MapJob.UpdateSpeeds(10f, 0f, rad);
@@ -79,7 +79,7 @@ namespace Terminal.Tests
             StopMap();
             MapJob.SaveListsToFileV1(true);
 
-            // OnCloseMap closes, and ResetApplicationState closes again (MainForm.5.cs:868/936).
+            // OnCloseMap closes, and ResetApplicationState closes again (MainForm.KeysAndPorts.cs:868/936).
             MapJob.CloseMap();
             MapJob.CloseMap();
             Assert.True(MapJob.LoadListsFromFileV1("WORK00"));
