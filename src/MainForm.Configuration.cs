@@ -55,13 +55,13 @@ public sealed partial class MainForm : Form
             _BackInfoSect.BackInfoSect.OffsetAntenaY = _BackInfoSect.BackInfoSect.OffsetAntenaY < 0 ? -10 : 10;
         }
 
-        // IsRunning is cleared first, so running this again with an offset of 0.1 or less turns
+        // UseVirtualAntenna is cleared first, so running this again with an offset of 0.1 or less turns
         // the curve model off. MapJob.ToUseCurveMachine copies this flag further down, so that
         // assignment must stay after this block.
-        GlobalState.IsRunning = false;
+        GlobalState.UseVirtualAntenna = false;
         if (TempF1 > 0.1f) //Usar modelo con curva
         {
-            GlobalState.IsRunning = true;
+            GlobalState.UseVirtualAntenna = true;
             if (TempF1 < 2.5f) //No siendo menor a 2.5
             {
                 TempF1 = 2.5f; //Menor valor permitido
@@ -216,7 +216,7 @@ public sealed partial class MainForm : Form
         MapJob.EnableAngularComponent = _BackInfoSect.BackInfoSect.CorVirProEnableAngularComponent;
         MapJob.CorVirPro1.CountDivisionSeccion = _BackInfoSect.BackInfoSect.CorVirCountDivisionSeccion;
         //=============
-        MapJob.ToUseCurveMachine = GlobalState.IsRunning;//Ojo... si la maquina y el modelo a curva...
+        MapJob.ToUseCurveMachine = GlobalState.UseVirtualAntenna;//Ojo... si la maquina y el modelo a curva...
 
         // These are the same averaging counts given to VirtualAntenna above.
         MapJob.SpAnAverageCount = _BackInfoSect.BackInfoSect.CuMaSpAnAverageCount;
@@ -245,7 +245,7 @@ public sealed partial class MainForm : Form
         ShpApp.DosisCol = _BackInfoShpApp.BackInfoShpApp.ColumnaDosis;
         ShpApp.ZoomGrf = _BackInfoSect.BackInfoSect.MapAppZoomGrf;
         //
-        if (!GlobalState.IsComplete)
+        if (!GlobalState.IsAppMapLoaded)
         {
             ShpApp.ToReferenceToGps = false;
             ShpApp.ToReferenceToCentro = true;
@@ -468,9 +468,9 @@ public sealed partial class MainForm : Form
     /// </summary>
     private void UpdateSectionsVisibility() //PostConfiguración de los módulos
     {
-        GlobalState.IsTracked = false;
-        GlobalState.IsMuted = false;
-        GlobalState.IsCollapsed = false;
+        GlobalState.IsModuleSystem = false;
+        GlobalState.IsAutomaticTotal = false;
+        GlobalState.AutoPlayStop = false;
 
         autoPanel.Visible = false;
         consignaPanel.Visible = false;
@@ -481,7 +481,7 @@ public sealed partial class MainForm : Form
 
         sectionsControl.UEnableModulo = false;
         sectionsControl.UCountSections = 0;
-        GlobalState.IsLocal = false;
+        GlobalState.SectionsInUse = false;
         MapJob.SectionsToUse = false;
         MachineFP.SectionsToUse = false;
         MapJob.ProcessSects.ModeAuto = false;
@@ -493,11 +493,11 @@ public sealed partial class MainForm : Form
         switch (_BackInfoSect.BackInfoSect.VariModeWorkSystem)
         {
             case _BackInfoSect.ModeWorkSystem.MapSections:
-                GlobalState.IsTracked = true;
+                GlobalState.IsModuleSystem = true;
                 sectionsControl.UEnableModulo = true; //habilitar el control 
                 break;
             case _BackInfoSect.ModeWorkSystem.MapFull:
-                GlobalState.IsTracked = true;
+                GlobalState.IsModuleSystem = true;
                 sectionsControl.UEnableModulo = true; //habilitar el control 
                 break;
             case _BackInfoSect.ModeWorkSystem.Map: //No se usa ningún botón en el sistema
@@ -508,7 +508,7 @@ public sealed partial class MainForm : Form
 
         // Panels and the module icon are shown only for modules 04 and 16. A valve mode other than
         // the two handled shows no panel but still shows the icon.
-        if (GlobalState.IsTracked == true)
+        if (GlobalState.IsModuleSystem == true)
         {
             switch (backInfoSync.ValvuleRegModeWork1)
             {
@@ -530,9 +530,9 @@ public sealed partial class MainForm : Form
                             consignaPanel.Tag = TextLookup.Get(283610237);
                             break;
                         case _BackInfoSect.ModeConsigna.Map: //Teclado inteligente
-                            // The keypad panel appears only when IsComplete and IsFailed are both
+                            // The keypad panel appears only when IsAppMapLoaded and IsWorkOpen are both
                             // true. Otherwise this mode shows no set-point panel.
-                            if (GlobalState.IsComplete == true && GlobalState.IsFailed == true)
+                            if (GlobalState.IsAppMapLoaded == true && GlobalState.IsWorkOpen == true)
                             {
                                 manualPanel.Visible = true;
                                 manualPanel.BringToFront();
@@ -551,13 +551,13 @@ public sealed partial class MainForm : Form
         switch (backInfoSync.SectionsModeWork1)
         {
             case SectionsModeWork.AutomaticoTotal:
-                GlobalState.IsMuted = true;
+                GlobalState.IsAutomaticTotal = true;
                 sectionsControl.UCountSections = _BackInfoSect.BackInfoSect.SectionsCount;
-                GlobalState.IsLocal = true;
+                GlobalState.SectionsInUse = true;
                 MapJob.SectionsToUse = true;
                 MachineFP.SectionsToUse = true;
                 MapJob.ProcessSects.ModeAuto = true;
-                GlobalState.IsCollapsed = true; //Datos en general. Manipulación
+                GlobalState.AutoPlayStop = true; //Datos en general. Manipulación
                 // With the forced special section, the automatic mode is shown as fully manual
                 // with the saved manual sections, and automatic processing is turned off.
                 if (_BackInfoSect.BackInfoSect.ForceSectionVirtualSpecial)
@@ -571,7 +571,7 @@ public sealed partial class MainForm : Form
                 sectionsControl.UCountSections = _BackInfoSect.BackInfoSect.SectionsCount;
                 sectionsControl.UpdateSetSectionsManual(_BackInfoSect.BackInfoSect.SectionsManualBack);
                 pictureG.Visible = true;
-                GlobalState.IsLocal = true;
+                GlobalState.SectionsInUse = true;
                 MachineFP.SectionsToUse = true;
                 MapJob.SectionsToUse = true;
                 sectionsControl.UEnableModulo = true;
@@ -599,12 +599,12 @@ public sealed partial class MainForm : Form
                 sectionsControl.UpdateSetSectionsManual(_BackInfoSect.BackInfoSect.SectionsManualBack);
 
                 
-                GlobalState.IsLocal = true;
+                GlobalState.SectionsInUse = true;
                 MapJob.SectionsToUse = true;
                 MapJob.ProcessSects.ModeAuto = true;
                 MachineFP.SectionsToUse = true;
                 pictureG.Visible = true;
-                GlobalState.IsCollapsed = true; //Datos en general. Manipulación
+                GlobalState.AutoPlayStop = true; //Datos en general. Manipulación
 
                 sectionsControl.UEnableModulo = true; //habilitar controles 
                 break; //Seccionamiento del sistema Automatic
@@ -629,22 +629,22 @@ public sealed partial class MainForm : Form
             sectionsControl.PortConfig(_BackInfoSect.BackInfoSect.PortModuleNumber, _BackInfoSect.BackInfoSect.PortModuleSpeed);
         }
 
-        // This runs after the mode switch and clears the IsCollapsed set there by the automatic
+        // This runs after the mode switch and clears the AutoPlayStop set there by the automatic
         // and simulator-auto modes.
         if (_BackInfoSect.BackInfoSect.PlayStopAutoEnable == false)
         {
-            GlobalState.IsCollapsed = false;//Definida en el sistema
+            GlobalState.AutoPlayStop = false;//Definida en el sistema
         }
 
         //Actividad esencial. No tocar.
         if (backInfoSync.SectionsModeWork1 == SectionsModeWork.AutomaticoTotal)//Auto
         {
-            // IsCollapsed was set true in the automatic case before the forced check. It is
+            // AutoPlayStop was set true in the automatic case before the forced check. It is
             // cleared here, after the play/stop rule, so the forced manual display always ends
             // with it off.
             if (_BackInfoSect.BackInfoSect.ForceSectionVirtualSpecial)//Forzado la sección en manual
             {
-                GlobalState.IsCollapsed = false;
+                GlobalState.AutoPlayStop = false;
             }
         }
     }

@@ -264,7 +264,7 @@ public sealed partial class MainForm : Form
 
     private void SaveAllData(object sender, EventArgs e)
     {
-        if (GlobalState.IsFailed == true)
+        if (GlobalState.IsWorkOpen == true)
         {
             // si hay sesion de trabajo guardarla
             MapJob.SaveListsToFileV1(true);
@@ -295,7 +295,7 @@ public sealed partial class MainForm : Form
     // boton que marca una bandera en el work
     private void OnSaveFlagClicked(object sender, EventArgs e)
     {
-        if (CheckPreconditions(false, false, false, true, !GlobalState.IsRunning, true))
+        if (CheckPreconditions(false, false, false, true, !GlobalState.UseVirtualAntenna, true))
         {
             // The flag is placed at the current anchor, and the whole flag list is written to the
             // job file at once.
@@ -337,7 +337,7 @@ public sealed partial class MainForm : Form
         if (e.X > r1.X && e.X < r1.X + r1.Width && e.Y > r1.Y && e.Y < r1.Y + r1.Height)
         {
             //guardar estado previo para salir
-            if (GlobalState.IsFailed)
+            if (GlobalState.IsWorkOpen)
             {
                 // si hay sesion de trabajo guardarla
                 MapJob.SaveListsToFileV1(true);
@@ -412,7 +412,7 @@ public sealed partial class MainForm : Form
         string perimeterText;
         TypesPoint.TypeReferToGenerateCurve typeRefer = TypesPoint.TypeReferToGenerateCurve.CENTER;
 
-        if (CheckPreconditions(false, false, false, !sectionsControl.UEnableModulo, !GlobalState.IsRunning, true))
+        if (CheckPreconditions(false, false, false, !sectionsControl.UEnableModulo, !GlobalState.UseVirtualAntenna, true))
         {
             if (areaPerimetral.Visible)
             {
@@ -523,7 +523,7 @@ public sealed partial class MainForm : Form
     // iniciar o terminar la guia segun el tipo
     private void OnProcessGuideMode(object sender, EventArgs e)
     {
-        if (CheckPreconditions(false, false, false, !sectionsControl.UEnableModulo, !GlobalState.IsRunning, true))
+        if (CheckPreconditions(false, false, false, !sectionsControl.UEnableModulo, !GlobalState.UseVirtualAntenna, true))
         {
             switch (_BackInfoSect.BackInfoSect.TypeOfGuie)
             {
@@ -560,8 +560,8 @@ public sealed partial class MainForm : Form
             MapJob.MainFileHeader.TypeGuie = (int)_BackInfoSect.BackInfoSect.TypeOfGuie;
         }
 
-        // IsFrozen is set even when the preconditions fail.
-        GlobalState.IsFrozen = true;
+        // RefreshImagesRequested is set even when the preconditions fail.
+        GlobalState.RefreshImagesRequested = true;
     }
 
     // funcion para aumentar el zoom del mapeo
@@ -647,7 +647,7 @@ public sealed partial class MainForm : Form
 
     private void OpenConfiguration(object sender, EventArgs e)
     {
-        if (!GlobalState.IsCancelled)
+        if (!GlobalState.IsStarted)
         {
             // Ports stay closed while the configuration dialog is open and are reopened only after
             // the new settings have been applied.
@@ -670,7 +670,7 @@ public sealed partial class MainForm : Form
             ApplyConfiguration();
             // A loaded work is reloaded under the new configuration; with none loaded, only the
             // lists are cleared.
-            if (GlobalState.IsFailed)
+            if (GlobalState.IsWorkOpen)
             {
                 // si hay work cargado
                 // ahora se cargan de nuevo
@@ -878,9 +878,9 @@ public sealed partial class MainForm : Form
         }
 
         MapJob.PlayMapeo = false;
-        GlobalState.IsBusy = false;
-        GlobalState.IsCancelled = false;
-        GlobalState.IsFrozen = true;
+        GlobalState.IsMapping = false;
+        GlobalState.IsStarted = false;
+        GlobalState.RefreshImagesRequested = true;
     }
 
     // funcion para habilitar la simulacion
@@ -920,18 +920,18 @@ public sealed partial class MainForm : Form
     private void ResetApplicationState()
     {
 
-        GlobalState.IsBusy = false;
-        GlobalState.IsCancelled = false;
+        GlobalState.IsMapping = false;
+        GlobalState.IsStarted = false;
         // guardar la informacion que este cambiando en ese momento
         _BackInfoSect.BackInfoSect.SaveToRegistry();
         backInfoSync.SaveToRegistry();
 
         // The loaded work is closed and its info file written before the lists are cleared.
         // seriInfo still saves to the FileToJob path of that work.
-        if (GlobalState.IsFailed)
+        if (GlobalState.IsWorkOpen)
         {
             //cerrar los archivos anteriores
-            GlobalState.IsFailed = false;
+            GlobalState.IsWorkOpen = false;
             _Gps.Gps.ReferenceActive = false;
             _MapJob.MapJob.CloseMap();
 
@@ -948,7 +948,7 @@ public sealed partial class MainForm : Form
         // OnToggleBackImage expects.
         HideMainControls();
         backKey.ImageBack0 = ImageResources.ArrowExpandImage();
-        GlobalState.IsFrozen = true;
+        GlobalState.RefreshImagesRequested = true;
     }
 
     /// <summary>
@@ -1234,7 +1234,7 @@ public sealed partial class MainForm : Form
         Rectangle r1 = new Rectangle(287, 196, 230, 141);
         if (e.X > r1.X && e.X < r1.X + r1.Width && e.Y > r1.Y && e.Y < r1.Y + r1.Height)
         {
-            if (CheckPreconditions(false, false, false, !sectionsControl.UEnableModulo, !GlobalState.IsRunning, true))
+            if (CheckPreconditions(false, false, false, !sectionsControl.UEnableModulo, !GlobalState.UseVirtualAntenna, true))
             {
                 if (BackInfoSect.TypeOfGuie == TypesPoint.TypeCuves.LINE_AB)
                 {

@@ -15,47 +15,47 @@ public sealed partial class MainForm : Form
 	{
 		this.lastTickStamp = Environment.TickCount;
 		this.sessionStartTick = Environment.TickCount;
-		GlobalState.IsBusy = true;
+		GlobalState.IsMapping = true;
 		MapJob.PlayMapeo = true;
 		Gps.PlayMapeo = true;
-		GlobalState.IsFrozen = true;
+		GlobalState.RefreshImagesRequested = true;
 	}
 
 	private void StopMapping()
 	{
-		// IsDrawn is set only when mapping was running. The play flags are always cleared.
-		if (GlobalState.IsBusy)
+		// SaveRequested is set only when mapping was running. The play flags are always cleared.
+		if (GlobalState.IsMapping)
 		{
-			GlobalState.IsBusy = false;
-			GlobalState.IsDrawn = true;
+			GlobalState.IsMapping = false;
+			GlobalState.SaveRequested = true;
 		}
 		MapJob.PlayMapeo = false;
 		Gps.PlayMapeo = false;
-		GlobalState.IsFrozen = true;
+		GlobalState.RefreshImagesRequested = true;
 	}
 
 	private void StopAndSaveSections()
 	{
 		this.lastTickStamp = Environment.TickCount;
-		GlobalState.IsCancelled = false;
+		GlobalState.IsStarted = false;
 		this.StopMapping();
-		GlobalState.IsDrawn = true;
-		GlobalState.IsFrozen = true;
+		GlobalState.SaveRequested = true;
+		GlobalState.RefreshImagesRequested = true;
 		// The manual section state is read back only after mapping has stopped.
 		BackInfoSect.SectionsManualBack = this.sectionsControl.UpdateGetSectionsManual();
 	}
 
 	private void RunMappingCycle()
 	{
-		// In manual speed mode the cycle does nothing but set IsFrozen.
+		// In manual speed mode the cycle does nothing but set RefreshImagesRequested.
 		if (!BackInfoSect.SpeedManualMode)
 		{
 			this.lastTickStamp = Environment.TickCount;
 			this.pollTimer.Enabled = false;
 			// The poll timer stays off while preconditions and the yes/no question run. It is
 			// turned back on whatever the answer.
-			GlobalState.IsCancelled = this.CheckPreconditions(false, false, true, !this.sectionsControl.UEnableModulo, true, true);
-			if (GlobalState.IsCancelled && !GlobalState.IsFailed)
+			GlobalState.IsStarted = this.CheckPreconditions(false, false, true, !this.sectionsControl.UEnableModulo, true, true);
+			if (GlobalState.IsStarted && !GlobalState.IsWorkOpen)
 			{
 				if (this.messages.MostrarSiNo(BackInfoSect.Idioma, 16, 24))
 				{
@@ -67,24 +67,24 @@ public sealed partial class MainForm : Form
 				}
 				else
 				{
-					// Declining leaves IsCancelled false, so mapping is not started below.
-					GlobalState.IsCancelled = false;
+					// Declining leaves IsStarted false, so mapping is not started below.
+					GlobalState.IsStarted = false;
 				}
 			}
-			if (GlobalState.IsCancelled)
+			if (GlobalState.IsStarted)
 			{
 				this.StartMapping();
 			}
 			this.pollTimer.Enabled = true;
 		}
-		GlobalState.IsFrozen = true;
+		GlobalState.RefreshImagesRequested = true;
 	}
 
 	private void OnMappingTick(object sender, EventArgs e)
 	{
-		// Each tick alternates on IsCancelled: true stops and saves sections, false runs a mapping
+		// Each tick alternates on IsStarted: true stops and saves sections, false runs a mapping
 		// cycle.
-		if (GlobalState.IsCancelled)
+		if (GlobalState.IsStarted)
 		{
 			this.StopAndSaveSections();
 			return;
@@ -96,7 +96,7 @@ public sealed partial class MainForm : Form
 	{
 		if (BackInfoSect.SpeedManualMode)
 		{
-			if (GlobalState.IsCancelled)
+			if (GlobalState.IsStarted)
 			{
 				this.modeKey.ImageBack0 = ImageResources.MappingPlayingImage();
 				return;
@@ -106,13 +106,13 @@ public sealed partial class MainForm : Form
 		}
 		else
 		{
-			if (GlobalState.IsFailed)
+			if (GlobalState.IsWorkOpen)
 			{
-				if (GlobalState.IsCollapsed || BackInfoSect.EnableMasterToOffWhitSpeedZero)
+				if (GlobalState.AutoPlayStop || BackInfoSect.EnableMasterToOffWhitSpeedZero)
 				{
-					if (GlobalState.IsCancelled)
+					if (GlobalState.IsStarted)
 					{
-						if (GlobalState.IsBusy)
+						if (GlobalState.IsMapping)
 						{
 							this.modeKey.ImageBack0 = ImageResources.MappingPlayingImage();
 							return;
@@ -125,7 +125,7 @@ public sealed partial class MainForm : Form
 						this.modeKey.ImageBack0 = ImageResources.MappingStoppedImage();
 					}
 				}
-				else if (GlobalState.IsBusy)
+				else if (GlobalState.IsMapping)
 				{
 					this.modeKey.ImageBack0 = ImageResources.MappingPlayingImage();
 					return;
@@ -149,7 +149,7 @@ public sealed partial class MainForm : Form
 		bool flag = false;
 		bool flag2 = false;
 		bool flag3 = false;
-		if (GlobalState.IsCollapsed)
+		if (GlobalState.AutoPlayStop)
 		{
 			flag = MapJob.SectionsAnyActive;
 			flag3 = true;
@@ -158,26 +158,26 @@ public sealed partial class MainForm : Form
 		{
 			flag3 = true;
 			// Speeds under 0.15 count as stopped, so 0.15 itself keeps mapping allowed.
-			// IsCompressed is rewritten on every call while this option is on.
+			// IsStopped is rewritten on every call while this option is on.
 			if (GlobalState.Speed < 0.15f)
 			{
-				GlobalState.IsCompressed = true;
+				GlobalState.IsStopped = true;
 			}
 			else
 			{
-				GlobalState.IsCompressed = false;
+				GlobalState.IsStopped = false;
 			}
-			flag2 = !GlobalState.IsCompressed;
+			flag2 = !GlobalState.IsStopped;
 		}
-		// With neither IsCollapsed nor the speed option set, this method never starts or stops
+		// With neither AutoPlayStop nor the speed option set, this method never starts or stops
 		// mapping.
 		if (flag3)
 		{
-			if (GlobalState.IsBusy)
+			if (GlobalState.IsMapping)
 			{
 				// While mapping, stop if either enabled gate fails: no section active under
-				// IsCollapsed, or stopped speed under the speed option.
-				bool flag4 = (!flag && GlobalState.IsCollapsed) || (!flag2 && BackInfoSect.EnableMasterToOffWhitSpeedZero);
+				// AutoPlayStop, or stopped speed under the speed option.
+				bool flag4 = (!flag && GlobalState.AutoPlayStop) || (!flag2 && BackInfoSect.EnableMasterToOffWhitSpeedZero);
 				if (flag4)
 				{
 					this.StopMapping();
@@ -188,7 +188,7 @@ public sealed partial class MainForm : Form
 			{
 				// While idle, start only when every enabled gate passes. A gate whose option is
 				// off counts as passed.
-				bool flag5 = (flag && GlobalState.IsCollapsed) || !GlobalState.IsCollapsed;
+				bool flag5 = (flag && GlobalState.AutoPlayStop) || !GlobalState.AutoPlayStop;
 				bool flag6 = (flag2 && BackInfoSect.EnableMasterToOffWhitSpeedZero) || !BackInfoSect.EnableMasterToOffWhitSpeedZero;
 				if (flag5 && flag6)
 				{
@@ -301,7 +301,7 @@ public sealed partial class MainForm : Form
 			if (index3 == 1)
 			{
 				// Source order is tracked sections, then master, then the manual dose estimate.
-				if (GlobalState.IsTracked)
+				if (GlobalState.IsModuleSystem)
 				{
 					this.seriInfo.MainInfoCompu.LoteMap.Fertilizante = this.sectionsControl.InfoMain.Tn;
 				}
@@ -352,33 +352,33 @@ public sealed partial class MainForm : Form
 			{
 				return;
 			}
-			this.displayKey.UpdateDato(1, GlobalState.Offset.ToString(TextLookup.cq(283609459)));
+			this.displayKey.UpdateDato(1, GlobalState.Setpoint.ToString(TextLookup.cq(283609459)));
 		}
 		else
 		{
-			GlobalState.Progress = 0f;
-			// Progress stays 0 at speeds of 0.1 or less.
+			GlobalState.AppliedDose = 0f;
+			// AppliedDose stays 0 at speeds of 0.1 or less.
 			if ((double)GlobalState.Speed > 0.1)
 			{
-				if (GlobalState.IsTracked)
+				if (GlobalState.IsModuleSystem)
 				{
-					GlobalState.Progress = this.sectionsControl.InfoModule.LxHa;
+					GlobalState.AppliedDose = this.sectionsControl.InfoModule.LxHa;
 				}
 				else if (this.masterFlowCom.EnableUseFlow)
 				{
-					GlobalState.Progress = MasterFlowRs232Com.Status.LxHa;
+					GlobalState.AppliedDose = MasterFlowRs232Com.Status.LxHa;
 				}
 				else
 				{
-					GlobalState.Progress = GlobalState.Offset;
+					GlobalState.AppliedDose = GlobalState.Setpoint;
 				}
 			}
 			if (withLabels)
 			{
-				this.displayKey.UpdateDato(0, TextLookup.cq(283609532), GlobalState.Progress.ToString(TextLookup.cq(283609459)), TextLookup.cq(283609514));
+				this.displayKey.UpdateDato(0, TextLookup.cq(283609532), GlobalState.AppliedDose.ToString(TextLookup.cq(283609459)), TextLookup.cq(283609514));
 				return;
 			}
-			this.displayKey.UpdateDato(0, GlobalState.Progress.ToString(TextLookup.cq(283609459)));
+			this.displayKey.UpdateDato(0, GlobalState.AppliedDose.ToString(TextLookup.cq(283609459)));
 			return;
 		}
 	}
@@ -404,8 +404,8 @@ public sealed partial class MainForm : Form
 			break;
 		}
 		this.UpdateBackImage();
-		this.guideKey.SelectImage = GlobalState.IsFailed;
-		if (GlobalState.IsFailed)
+		this.guideKey.SelectImage = GlobalState.IsWorkOpen;
+		if (GlobalState.IsWorkOpen)
 		{
 			this.guideKey.DatoText = BackInfoSect.FileToJob;
 		}

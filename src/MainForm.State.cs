@@ -8,41 +8,40 @@ using System.Windows.Forms;
 public sealed partial class MainForm : Form
 {
     /// <summary>
-    /// Flags and values the timer, the keys and the module links share. The names are those the
-    /// form uses; what each one means is told by where it is set.
+    /// Flags and values the timer, the keys and the module links share.
     /// </summary>
     internal static class GlobalState
     {
         public static float Speed;
-        public static float Offset;
-        public static float Progress;
-        public static float Ratio;
-        public static ushort MaxIndex;
+        public static float Setpoint;
+        public static float AppliedDose;
+        public static float DrawHeading;
+        public static ushort SectionsBits;
 
-        public static bool IsCancelled;
-        public static bool IsBusy;
-        public static bool IsFailed;
-        public static bool IsComplete;
-        public static bool IsRunning;
-        public static bool IsCompressed;
-        public static bool IsFrozen;
-        public static bool IsDrawn;
-        public static bool IsQueued;
-        public static bool IsVerified;
-        public static bool IsOpaque;
-        public static bool IsLocal;
-        public static bool IsTracked;
-        public static bool IsMuted;
-        public static bool IsCollapsed;
-        public static bool IsSelectable;
-        public static bool IsExpanded;
-        public static bool IsEditable;
-        public static bool IsMarked;
-        public static bool IsPinned;
-        public static bool IsRemote;
-        public static bool IsLoaded;
-        public static bool IsSaved;
-        public static bool IsClosed;
+        public static bool IsStarted;
+        public static bool IsMapping;
+        public static bool IsWorkOpen;
+        public static bool IsAppMapLoaded;
+        public static bool UseVirtualAntenna;
+        public static bool IsStopped;
+        public static bool RefreshImagesRequested;
+        public static bool SaveRequested;
+        public static bool DrawMapEnabled;
+        public static bool SimulatorRestartArmed;
+        public static bool IsMoving;
+        public static bool SectionsInUse;
+        public static bool IsModuleSystem;
+        public static bool IsAutomaticTotal;
+        public static bool AutoPlayStop;
+        public static bool IsRegulatorUp;
+        public static bool IsRegulatorDown;
+        public static bool ModuleCheckRequested;
+        public static bool VersionRequested;
+        public static bool SyncRequested;
+        public static bool IsFirmwareNew;
+        public static bool PlayRequested;
+        public static bool RegulatorModeChanged;
+        public static bool SectionsModeChanged;
         public static bool IsReversed;
         public static bool IsSilent;
     }

@@ -14,19 +14,19 @@ public sealed partial class MainForm : System.Windows.Forms.Form
         if (_SwicherRs232Com.SwicherRs232Com.Status.Master == true)
         {
             //Si ya tenia el master no hago ninguna operacion 
-            if (GlobalState.IsCancelled == false)
+            if (GlobalState.IsStarted == false)
             {
-                // A cancelled state keeps the switch box's master signal from marking the form as
-                // loaded.
-                GlobalState.IsLoaded = true;
+                // A started state keeps the switch box's master signal from requesting a
+                // play.
+                GlobalState.PlayRequested = true;
             }
         }
         else
         {//Si quiero que se termine el máster sin terminar la aplicación por ejemplo para conectarme a otro dispositivo no ser master
             //para no tener problemas con el lan del otro disp 
-            if (GlobalState.IsCancelled == true)
+            if (GlobalState.IsStarted == true)
             {
-                // Sections are stopped and saved only when the state is cancelled as the master
+                // Sections are stopped and saved only when the state is started as the master
                 // turns off.
                 StopAndSaveSections();
             }
@@ -66,8 +66,8 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 
     private void CopyPlasMinusStatus(object sender, System.EventArgs e)
     {
-        GlobalState.IsSelectable=_SwicherRs232Com.SwicherRs232Com.Status.Plas;
-        GlobalState.IsExpanded=_SwicherRs232Com.SwicherRs232Com.Status.Minus;
+        GlobalState.IsRegulatorUp=_SwicherRs232Com.SwicherRs232Com.Status.Plas;
+        GlobalState.IsRegulatorDown=_SwicherRs232Com.SwicherRs232Com.Status.Minus;
     }
 
     private void SyncSectionsManualState(object sender, System.EventArgs e)
@@ -110,27 +110,27 @@ public sealed partial class MainForm : System.Windows.Forms.Form
     {
         try
         {
-            if (GlobalState.IsCancelled == false)
+            if (GlobalState.IsStarted == false)
             {  
 
                 //Salvamos en un auxiliar el estado del trabjo si esta anadiendo puntos para no cancelar 
-                bool aux = GlobalState.IsFailed ;
+                bool aux = GlobalState.IsWorkOpen ;
 
                 SetPortsEnabled(false);
                 ResetApplicationState();
                     
                 antennaType=_BackInfoSect.BackInfoSect .TypeAntena ;
 
-                Reventa clientForm=new Reventa (TextLookup.Get( 283611035),GlobalState.IsReversed ,GlobalState.IsSilent ,GlobalState.IsRemote );
+                Reventa clientForm=new Reventa (TextLookup.Get( 283611035),GlobalState.IsReversed ,GlobalState.IsSilent ,GlobalState.IsFirmwareNew );
                 clientForm.ShowDialog();
-                // A failed sync leaves IsPinned as it was; it is never cleared here.
+                // A failed sync leaves SyncRequested as it was; it is never cleared here.
                 if (clientForm.ResuSyncro==true )
                 {
-                    GlobalState.IsPinned =true ;
+                    GlobalState.SyncRequested =true ;
                 }
                 // The dialog's results are read before Close.
                 bool aux6=clientForm.ResuCreateLicense ;
-                GlobalState.IsMarked =clientForm.ResuGetVersion ;
+                GlobalState.VersionRequested =clientForm.ResuGetVersion ;
                 clientForm.Close();
                 clientForm.Dispose();
                 if (aux6==true)
@@ -171,9 +171,9 @@ public sealed partial class MainForm : System.Windows.Forms.Form
                 // The value saved before ResetApplicationState is put back here, so the choice
                 // below between reloading the job and clearing lists uses the state from before
                 // the dialog.
-                GlobalState.IsFailed=aux ;
+                GlobalState.IsWorkOpen=aux ;
 
-                if (GlobalState.IsFailed ==true )
+                if (GlobalState.IsWorkOpen ==true )
                 {
                     this.LoadWork (_BackInfoSect.BackInfoSect.FileToJob ,true,false );
                 }
@@ -183,7 +183,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
                 }
            
 
-                GlobalState.IsFrozen =true;
+                GlobalState.RefreshImagesRequested =true;
                 HideMainControls();
 
                 if (_BackInfoSect.BackInfoSect.ToUpdateApplication==true )
@@ -215,7 +215,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
             }
             else
             {
-                // While cancelled, the client dialog is not opened and only a message is shown.
+                // While started, the client dialog is not opened and only a message is shown.
                 messages.MostrarOK(_BackInfoSect.BackInfoSect.Idioma ,16, 59);
             }
         }

@@ -47,12 +47,12 @@ public sealed partial class MainForm : Form
 					this.clockState.IsActive = true;
 					this.clockState.IsDefault = true;
 					Gps.IsSignAvailable = true;
-					if (GlobalState.IsCancelled)
+					if (GlobalState.IsStarted)
 					{
 						this.ProcessSimulatorFile();
-						if (GlobalState.IsRunning)
+						if (GlobalState.UseVirtualAntenna)
 						{
-							VirtualAntenna.UpdatePoint(Gps.PointCurrentUtmRelativeFiltered, false == GlobalState.IsCompressed);
+							VirtualAntenna.UpdatePoint(Gps.PointCurrentUtmRelativeFiltered, false == GlobalState.IsStopped);
 							if (VirtualAntenna.Status.IsValid)
 							{
 								AnchorState.Anchor = VirtualAntenna.ResuPoint;
@@ -65,11 +65,11 @@ public sealed partial class MainForm : Form
 							AnchorState.Scale = (float)Gps.Grados;
 						}
 					}
-					// Clearing IsVerified makes this start happen only once per run. It is armed
+					// Clearing SimulatorRestartArmed makes this start happen only once per run. It is armed
 					// again at simulator end of file.
-					if (GlobalState.Speed > 1f && GlobalState.IsVerified)
+					if (GlobalState.Speed > 1f && GlobalState.SimulatorRestartArmed)
 					{
-						GlobalState.IsVerified = false;
+						GlobalState.SimulatorRestartArmed = false;
 						StartMapping();
 					}
 				}
@@ -81,9 +81,9 @@ public sealed partial class MainForm : Form
 					{
 						this.clockState.IsLocked = false;
 						Gps.ProcessMsnRMC(this.clockState.Path);
-						if (GlobalState.IsRunning)
+						if (GlobalState.UseVirtualAntenna)
 						{
-							VirtualAntenna.UpdatePoint(Gps.PointCurrentUtmRelativeFiltered, false == GlobalState.IsCompressed);
+							VirtualAntenna.UpdatePoint(Gps.PointCurrentUtmRelativeFiltered, false == GlobalState.IsStopped);
 							if (VirtualAntenna.Status.IsValid)
 							{
 								AnchorState.Anchor = VirtualAntenna.ResuPoint;
@@ -120,17 +120,17 @@ public sealed partial class MainForm : Form
 				this.guideKey.RotateNameMap();
 				if (BackInfoSect.VariModeConsigna == ModeConsigna.Manual)
 				{
-					GlobalState.Offset = this.seriInfo.MainInfoCompu.LoteMap.DosisManual;
+					GlobalState.Setpoint = this.seriInfo.MainInfoCompu.LoteMap.DosisManual;
 				}
 				else
 				{
 					// Reads the dose from the map image pixel under the machine position. The copy
 					// is disposed right after the read.
 					Bitmap bitmap = new Bitmap((global::System.Drawing.Image)this.mapPictureBox.Image);
-					GlobalState.Offset = ShpApp.GetDosisFromColorV2(bitmap.GetPixel((int)ShpApp.PositionMachine.X, (int)ShpApp.PositionMachine.Y).ToArgb());
+					GlobalState.Setpoint = ShpApp.GetDosisFromColorV2(bitmap.GetPixel((int)ShpApp.PositionMachine.X, (int)ShpApp.PositionMachine.Y).ToArgb());
 					bitmap.Dispose();
 				}
-				if (GlobalState.IsComplete && this.manualPanel.Visible)
+				if (GlobalState.IsAppMapLoaded && this.manualPanel.Visible)
 				{
 					if (ShpApp.ToReferenceToGps)
 					{
@@ -156,7 +156,7 @@ public sealed partial class MainForm : Form
 				// isReady flips on every pass, so the On and Off images below alternate as a
 				// blink.
 				this.isReady = !this.isReady;
-				if (GlobalState.IsRunning)
+				if (GlobalState.UseVirtualAntenna)
 				{
 					if (VirtualAntenna.Status.IsValid)
 					{
@@ -211,7 +211,7 @@ public sealed partial class MainForm : Form
 						this.backgroundPanel.ImageBack0 = ImageResources.CurveProcessOff();
 					}
 				}
-				if (CurvaClass.IsProcessHead && GlobalState.IsFailed)
+				if (CurvaClass.IsProcessHead && GlobalState.IsWorkOpen)
 				{
 					if (this.isReady)
 					{
@@ -230,7 +230,7 @@ public sealed partial class MainForm : Form
 				this.backgroundPanel.TimerCurrent = Environment.TickCount;
 				if (BackInfoSect.EnablePanelCorteVirtualInfoTest)
 				{
-					if (GlobalState.IsRunning)
+					if (GlobalState.UseVirtualAntenna)
 					{
 						this.labelO.Text = VirtualAntenna.SpeedAngular.ToString("###0.000");
 					}
@@ -248,15 +248,15 @@ public sealed partial class MainForm : Form
 				{
 					this.masterFlowCom.UpdateSpeed(GlobalState.Speed);
 				}
-				// IsOpaque (speed above 2) gates the regulation check and the critical-level
+				// IsMoving (speed above 2) gates the regulation check and the critical-level
 				// sound.
 				if (GlobalState.Speed > 2f)
 				{
-					GlobalState.IsOpaque = true;
+					GlobalState.IsMoving = true;
 				}
 				else
 				{
-					GlobalState.IsOpaque = false;
+					GlobalState.IsMoving = false;
 				}
 				if (this.sidePanelKey.Visible)
 				{
@@ -270,11 +270,11 @@ public sealed partial class MainForm : Form
 						this.frameCount--;
 					}
 				}
-				// IsDrawn is raised periodically by the TimerSaveMapshp block. It is cleared here,
+				// SaveRequested is raised periodically by the TimerSaveMapshp block. It is cleared here,
 				// so the job is saved at most once per raise.
-				if (GlobalState.IsDrawn && GlobalState.IsFailed)
+				if (GlobalState.SaveRequested && GlobalState.IsWorkOpen)
 				{
-					GlobalState.IsDrawn = false;
+					GlobalState.SaveRequested = false;
 					if (this.isUpdating)
 					{
 						MapJob.MainFileHeader.OffsetSimulator = Gps.SimulatorMsnCount;
@@ -309,7 +309,7 @@ public sealed partial class MainForm : Form
 					int percent = (int)(position * 100L / length);
 					this.labelB.Text = "Msn(%)" + percent.ToString("###0") + "%";
 					// At the end of the simulator file, the job closes and its counters reset.
-					// IsVerified is set so that mapping starts again once speed passes 1.
+					// SimulatorRestartArmed is set so that mapping starts again once speed passes 1.
 					if (BackInfoSect.SimulatorContinue && Gps.SimulatorEventEndFile)
 					{
 						Gps.SimulatorEventEndFile = false;
@@ -319,12 +319,12 @@ public sealed partial class MainForm : Form
 						this.seriInfo.MainInfoCompu.LoteMap.Tiempo = 0f;
 						MapJob.ClearHectares();
 						StopMapping();
-						GlobalState.IsVerified = true;
+						GlobalState.SimulatorRestartArmed = true;
 						this.needsRedraw = true;
-						GlobalState.IsFrozen = true;
+						GlobalState.RefreshImagesRequested = true;
 					}
 				}
-				if (GlobalState.IsBusy && GlobalState.Speed > this.seriInfo.MainInfoCompu.LoteMap.SpeedMaxima)
+				if (GlobalState.IsMapping && GlobalState.Speed > this.seriInfo.MainInfoCompu.LoteMap.SpeedMaxima)
 				{
 					this.seriInfo.MainInfoCompu.LoteMap.SpeedMaxima = GlobalState.Speed;
 				}
@@ -351,20 +351,20 @@ public sealed partial class MainForm : Form
 				{
 					this.displayKey.SelectImage = false;
 				}
-				if (GlobalState.IsFailed && MapJob.NewDataWasAdded)
+				if (GlobalState.IsWorkOpen && MapJob.NewDataWasAdded)
 				{
 					MapJob.NewDataWasAdded = false;
 					string xText = Gps.PointCurrentGradesAbolute.X.ToString("##########0.000000");
 					string yText = Gps.PointCurrentGradesAbolute.Y.ToString("##########0.000000");
 					float width;
-					if (GlobalState.IsLocal)
+					if (GlobalState.SectionsInUse)
 					{
 						width = 0f;
-						// Sums the lengths of sections whose bit is set in MaxIndex. With bits 0
+						// Sums the lengths of sections whose bit is set in SectionsBits. With bits 0
 						// and 2 set and lengths 3 and 3, the width is 6.
 						for (short section = 0; section < BackInfoSect.SectionsCount; section = (short)(section + 1))
 						{
-							if (CFuncionesRS232.IsBitSet((int)GlobalState.MaxIndex, (int)section))
+							if (CFuncionesRS232.IsBitSet((int)GlobalState.SectionsBits, (int)section))
 							{
 								width += BackInfoSect.SectionsLength[section];
 							}
@@ -379,8 +379,8 @@ public sealed partial class MainForm : Form
 					{
 						width = 0.05f;
 					}
-					// Each line holds x;y;time;speed;width;progress, in that order.
-					MapCsv.AddLine(xText + ";" + yText + ";" + this.lastTickTime.ToString() + ";" + GlobalState.Speed.ToString("###0.00") + ";" + width.ToString("##0.00") + ";" + GlobalState.Progress.ToString("###0.0"));
+					// Each line holds x;y;time;speed;width;applied dose, in that order.
+					MapCsv.AddLine(xText + ";" + yText + ";" + this.lastTickTime.ToString() + ";" + GlobalState.Speed.ToString("###0.00") + ";" + width.ToString("##0.00") + ";" + GlobalState.AppliedDose.ToString("###0.0"));
 				}
 			}
 			this.selectedIndex++;
@@ -412,7 +412,7 @@ public sealed partial class MainForm : Form
 				{
 					this.sectionsControl.labelInfoReg.Text = "Manual";
 				}
-				if (GlobalState.IsFailed)
+				if (GlobalState.IsWorkOpen)
 				{
 					Gps.GetSignDirection();
 				}
@@ -426,24 +426,24 @@ public sealed partial class MainForm : Form
 					this.clockState.IsVisible = false;
 					Gps.ProcessMsnGSA(this.clockState.Label);
 				}
-				// IsComplete and IsBusy switch the map to follow the GPS once, and force an image
+				// IsAppMapLoaded and IsMapping switch the map to follow the GPS once, and force an image
 				// refresh.
-				if (GlobalState.IsComplete && GlobalState.IsBusy && !ShpApp.ToReferenceToGps)
+				if (GlobalState.IsAppMapLoaded && GlobalState.IsMapping && !ShpApp.ToReferenceToGps)
 				{
 					ShpApp.ToReferenceToGps = true;
-					GlobalState.IsFrozen = true;
+					GlobalState.RefreshImagesRequested = true;
 				}
-				// IsQueued is recomputed on every pass. It ends true only when isBusy and IsFailed
+				// DrawMapEnabled is recomputed on every pass. It ends true only when isBusy and IsWorkOpen
 				// hold, and either the virtual antenna is not running or its status is valid. It
 				// gates the map drawing in the TimerShp block.
-				GlobalState.IsQueued = false;
-				if (this.isBusy && GlobalState.IsFailed)
+				GlobalState.DrawMapEnabled = false;
+				if (this.isBusy && GlobalState.IsWorkOpen)
 				{
-					if (GlobalState.IsRunning)
+					if (GlobalState.UseVirtualAntenna)
 					{
 						if (VirtualAntenna.Status.IsValid)
 						{
-							GlobalState.IsQueued = true;
+							GlobalState.DrawMapEnabled = true;
 							if (this.panelI.Visible)
 							{
 								this.panelI.Visible = false;
@@ -456,7 +456,7 @@ public sealed partial class MainForm : Form
 					}
 					else
 					{
-						GlobalState.IsQueued = true;
+						GlobalState.DrawMapEnabled = true;
 					}
 				}
 			}
@@ -464,13 +464,13 @@ public sealed partial class MainForm : Form
 			if (this.retryIndex >= this.lineIndex)
 			{
 				this.retryIndex = 0;
-				// IsMarked and IsPinned are set together here, so the module version check and the
+				// VersionRequested and SyncRequested are set together here, so the module version check and the
 				// sync run in the same later tick.
-				if (GlobalState.IsEditable)
+				if (GlobalState.ModuleCheckRequested)
 				{
-					GlobalState.IsEditable = false;
-					GlobalState.IsMarked = true;
-					GlobalState.IsPinned = true;
+					GlobalState.ModuleCheckRequested = false;
+					GlobalState.VersionRequested = true;
+					GlobalState.SyncRequested = true;
 				}
 				if (Gps.IsSignAvailable)
 				{
@@ -492,7 +492,7 @@ public sealed partial class MainForm : Form
 				{
 					this.labelH.Text = "σ½";
 				}
-				if (GlobalState.IsFailed && GlobalState.IsCancelled)
+				if (GlobalState.IsWorkOpen && GlobalState.IsStarted)
 				{
 					MapJob.UpdateDiscriminate();
 				}
@@ -531,17 +531,17 @@ public sealed partial class MainForm : Form
 				RegulationFlags.OutOfTolerance = false;
 				ReloadFlags.LevelLow = false;
 				ReloadFlags.LevelCritical = false;
-				if (GlobalState.IsBusy && (GlobalState.IsTracked || this.masterFlowCom.EnableUseFlow))
+				if (GlobalState.IsMapping && (GlobalState.IsModuleSystem || this.masterFlowCom.EnableUseFlow))
 				{
-					if (RegulationFlags.YesEnable && (this.sectionsControl.InfoModule.ReguladoraAuto || this.masterFlowCom.EnableUseFlow) && GlobalState.IsOpaque)
+					if (RegulationFlags.YesEnable && (this.sectionsControl.InfoModule.ReguladoraAuto || this.masterFlowCom.EnableUseFlow) && GlobalState.IsMoving)
 					{
 						// Deviation is a percentage of the target. With target 100 and applied 85,
 						// it is 15, and the alarm fires only above the configured tolerance. A
 						// zero target with a nonzero difference gives Infinity, which is always
 						// above the tolerance. When both are zero the result is NaN, and no
 						// comparison with NaN succeeds.
-						float deviation = Math.Abs(GlobalState.Offset - GlobalState.Progress);
-						deviation = deviation / GlobalState.Offset * 100f;
+						float deviation = Math.Abs(GlobalState.Setpoint - GlobalState.AppliedDose);
+						deviation = deviation / GlobalState.Setpoint * 100f;
 						if (deviation > BackInfoSect.RegPorcentToleranceRegulation)
 						{
 							this.alarmSound.Play();
@@ -560,9 +560,9 @@ public sealed partial class MainForm : Form
 						}
 					}
 					// The low-level sound is skipped when the regulation alarm already sounded
-					// this pass. The critical level (below 10) sounds only while IsOpaque is set,
+					// this pass. The critical level (below 10) sounds only while IsMoving is set,
 					// which needs speed above 2.
-					if ((ReloadFlags.LevelSoundEnabled && ReloadFlags.LevelLow && !RegulationFlags.OutOfTolerance) || (ReloadFlags.LevelCritical && GlobalState.IsOpaque))
+					if ((ReloadFlags.LevelSoundEnabled && ReloadFlags.LevelLow && !RegulationFlags.OutOfTolerance) || (ReloadFlags.LevelCritical && GlobalState.IsMoving))
 					{
 						playAlarm = true;
 					}
@@ -614,14 +614,14 @@ public sealed partial class MainForm : Form
 			if (this.pressCount >= this.stepIndex)
 			{
 				this.pressCount = 0;
-				if (GlobalState.IsFailed && GlobalState.IsCancelled)
+				if (GlobalState.IsWorkOpen && GlobalState.IsStarted)
 				{
 					if (!Gps.ReferenceDistanceOk && !this.awaitingConfirm)
 					{
-						// The chained assignment sets both IsCancelled and IsBusy to false.
+						// The chained assignment sets both IsStarted and IsMapping to false.
 						// awaitingConfirm latches, so this message appears only once.
-						GlobalState.IsCancelled = (GlobalState.IsBusy = false);
-						GlobalState.IsDrawn = true;
+						GlobalState.IsStarted = (GlobalState.IsMapping = false);
+						GlobalState.SaveRequested = true;
 						MapJob.PlayMapeo = false;
 						Gps.PlayMapeo = false;
 						this.messages.MostrarOK(BackInfoSect.Idioma, 20, 168);
@@ -630,9 +630,9 @@ public sealed partial class MainForm : Form
 					// isEmergency latches, so the capacity message appears only once.
 					if (MapJob.LimitCapacityReached && !this.isEmergency)
 					{
-						GlobalState.IsBusy = false;
-						GlobalState.IsCancelled = (GlobalState.IsBusy = false);
-						GlobalState.IsDrawn = true;
+						GlobalState.IsMapping = false;
+						GlobalState.IsStarted = (GlobalState.IsMapping = false);
+						GlobalState.SaveRequested = true;
 						MapJob.PlayMapeo = false;
 						Gps.PlayMapeo = false;
 						this.messages.MostrarOK(BackInfoSect.Idioma, 20, 132);
@@ -731,7 +731,7 @@ public sealed partial class MainForm : Form
 					}
 					break;
 				}
-				if (Gps.IsSignAvailable && GlobalState.IsBusy && GlobalState.IsFailed)
+				if (Gps.IsSignAvailable && GlobalState.IsMapping && GlobalState.IsWorkOpen)
 				{
 					// Milliseconds are converted to hours: 1800000 ms adds 0.5.
 					float elapsedMs = Environment.TickCount - this.lastTickStamp;
@@ -749,9 +749,9 @@ public sealed partial class MainForm : Form
 			if (this.sectionIndex >= BackInfoSect.TimerSaveMapshp)
 			{
 				this.sectionIndex = 0;
-				if (GlobalState.IsFailed)
+				if (GlobalState.IsWorkOpen)
 				{
-					GlobalState.IsDrawn = true;
+					GlobalState.SaveRequested = true;
 				}
 			}
 			this.speedMode++;
@@ -780,7 +780,7 @@ public sealed partial class MainForm : Form
 			if (this.tickCounter >= BackInfoSect.TimerUpdateCorteAll)
 			{
 				this.tickCounter = 0;
-				if (GlobalState.IsCancelled)
+				if (GlobalState.IsStarted)
 				{
 					CheckMappingState();
 				}
@@ -789,59 +789,59 @@ public sealed partial class MainForm : Form
 					switch (this.backInfoSync.SectionsModeWork1)
 					{
 					case SectionsModeWork.ManualFull:
-						// In manual send mode, nothing is sent unless IsTracked is set.
-						if (false == GlobalState.IsTracked)
+						// In manual send mode, nothing is sent unless IsModuleSystem is set.
+						if (false == GlobalState.IsModuleSystem)
 						{
 							break;
 						}
-						this.sectionsControl.SendMsnToSyncroManual(GlobalState.IsBusy, GlobalState.IsSelectable, GlobalState.IsExpanded, GlobalState.Speed, GlobalState.Offset);
+						this.sectionsControl.SendMsnToSyncroManual(GlobalState.IsMapping, GlobalState.IsRegulatorUp, GlobalState.IsRegulatorDown, GlobalState.Speed, GlobalState.Setpoint);
 						break;
 					case SectionsModeWork.ManualSimple:
 						if (false == BackInfoSect.ForceSectionVirtualSpecial)
 						{
-							GlobalState.MaxIndex = this.sectionsControl.UpdateGetSectionsManual();
-							this.sectionsControl.SendMsnToSyncroManual(GlobalState.IsBusy, GlobalState.IsSelectable, GlobalState.IsExpanded, GlobalState.Speed, GlobalState.Offset);
+							GlobalState.SectionsBits = this.sectionsControl.UpdateGetSectionsManual();
+							this.sectionsControl.SendMsnToSyncroManual(GlobalState.IsMapping, GlobalState.IsRegulatorUp, GlobalState.IsRegulatorDown, GlobalState.Speed, GlobalState.Setpoint);
 							break;
 						}
-						this.sectionsControl.UpdateSetSectionsVirtual(GlobalState.IsBusy, MapJob.GetSectionsActiveV0());
-						GlobalState.MaxIndex = MapJob.GetSectionsBitsActive();
-						this.sectionsControl.SendMsnToSyncroManual(GlobalState.IsBusy, GlobalState.IsSelectable, GlobalState.IsExpanded, GlobalState.Speed, GlobalState.Offset);
+						this.sectionsControl.UpdateSetSectionsVirtual(GlobalState.IsMapping, MapJob.GetSectionsActiveV0());
+						GlobalState.SectionsBits = MapJob.GetSectionsBitsActive();
+						this.sectionsControl.SendMsnToSyncroManual(GlobalState.IsMapping, GlobalState.IsRegulatorUp, GlobalState.IsRegulatorDown, GlobalState.Speed, GlobalState.Setpoint);
 						break;
 					case SectionsModeWork.AutoSimple:
 					{
 						bool sendSections = true;
 						// When the dose is below 0.1 and the setting allows it, all sections are
-						// sent closed and MaxIndex becomes 0. The regular send below is skipped.
-						if (GlobalState.Offset < 0.1f && BackInfoShpApp.SectionOffWithFlowEnable)
+						// sent closed and SectionsBits becomes 0. The regular send below is skipped.
+						if (GlobalState.Setpoint < 0.1f && BackInfoShpApp.SectionOffWithFlowEnable)
 						{
-							this.sectionsControl.SendMsnToSyncroAuto(GlobalState.IsBusy, GlobalState.IsSelectable, GlobalState.IsExpanded, GlobalState.Speed, GlobalState.Offset, MapJob.GetSectionsActiveAllZero());
-							GlobalState.MaxIndex = 0;
+							this.sectionsControl.SendMsnToSyncroAuto(GlobalState.IsMapping, GlobalState.IsRegulatorUp, GlobalState.IsRegulatorDown, GlobalState.Speed, GlobalState.Setpoint, MapJob.GetSectionsActiveAllZero());
+							GlobalState.SectionsBits = 0;
 							sendSections = false;
 						}
 						if (true != sendSections)
 						{
 							break;
 						}
-						this.sectionsControl.SendMsnToSyncroAuto(GlobalState.IsBusy, GlobalState.IsSelectable, GlobalState.IsExpanded, GlobalState.Speed, GlobalState.Offset, MapJob.GetSectionsActiveV0());
-						GlobalState.MaxIndex = MapJob.GetSectionsBitsActive();
+						this.sectionsControl.SendMsnToSyncroAuto(GlobalState.IsMapping, GlobalState.IsRegulatorUp, GlobalState.IsRegulatorDown, GlobalState.Speed, GlobalState.Setpoint, MapJob.GetSectionsActiveV0());
+						GlobalState.SectionsBits = MapJob.GetSectionsBitsActive();
 						break;
 					}
 					case SectionsModeWork.Test:
 						// The casts drop fractions: speed 7.9 is sent as 7, and dose 12.7 as 12.
-						this.sectionsControl.SendMsnTest(GlobalState.IsBusy, GlobalState.IsSelectable, GlobalState.IsSelectable, false, (byte)GlobalState.Speed, (short)GlobalState.Offset, 100);
+						this.sectionsControl.SendMsnTest(GlobalState.IsMapping, GlobalState.IsRegulatorUp, GlobalState.IsRegulatorUp, false, (byte)GlobalState.Speed, (short)GlobalState.Setpoint, 100);
 						break;
 					case SectionsModeWork.Calibration:
-						this.sectionsControl.SendMsnTest(GlobalState.IsBusy, GlobalState.IsSelectable, GlobalState.IsSelectable, false, (byte)GlobalState.Speed, (short)GlobalState.Offset, 100);
+						this.sectionsControl.SendMsnTest(GlobalState.IsMapping, GlobalState.IsRegulatorUp, GlobalState.IsRegulatorUp, false, (byte)GlobalState.Speed, (short)GlobalState.Setpoint, 100);
 						break;
 					case SectionsModeWork.True_GNSS:
 						if (BackInfoSect.ForceSectionVirtualSpecial)
 						{
-							GlobalState.MaxIndex = this.sectionsControl.UpdateGetSectionsManual();
-							this.sectionsControl.SendMsnToSyncroManual(GlobalState.IsBusy, GlobalState.IsSelectable, GlobalState.IsExpanded, GlobalState.Speed, GlobalState.Offset);
+							GlobalState.SectionsBits = this.sectionsControl.UpdateGetSectionsManual();
+							this.sectionsControl.SendMsnToSyncroManual(GlobalState.IsMapping, GlobalState.IsRegulatorUp, GlobalState.IsRegulatorDown, GlobalState.Speed, GlobalState.Setpoint);
 							break;
 						}
-						this.sectionsControl.SendMsnToSyncroAuto(GlobalState.IsBusy, GlobalState.IsSelectable, GlobalState.IsExpanded, GlobalState.Speed, GlobalState.Offset, MapJob.GetSectionsActiveV0());
-						GlobalState.MaxIndex = MapJob.GetSectionsBitsActive();
+						this.sectionsControl.SendMsnToSyncroAuto(GlobalState.IsMapping, GlobalState.IsRegulatorUp, GlobalState.IsRegulatorDown, GlobalState.Speed, GlobalState.Setpoint, MapJob.GetSectionsActiveV0());
+						GlobalState.SectionsBits = MapJob.GetSectionsBitsActive();
 						break;
 					}
 				}
@@ -849,13 +849,13 @@ public sealed partial class MainForm : Form
 				{
 					if (BackInfoSect.ForceSectionVirtualSpecial)
 					{
-						GlobalState.MaxIndex = this.sectionsControl.UpdateGetSectionsManual();
-						this.sectionsControl.SendMsnToSyncroManual(GlobalState.IsBusy, GlobalState.IsSelectable, GlobalState.IsExpanded, GlobalState.Speed, GlobalState.Offset);
+						GlobalState.SectionsBits = this.sectionsControl.UpdateGetSectionsManual();
+						this.sectionsControl.SendMsnToSyncroManual(GlobalState.IsMapping, GlobalState.IsRegulatorUp, GlobalState.IsRegulatorDown, GlobalState.Speed, GlobalState.Setpoint);
 					}
 					else
 					{
-						this.sectionsControl.SendMsnToSyncroAuto(GlobalState.IsBusy, GlobalState.IsSelectable, GlobalState.IsExpanded, GlobalState.Speed, GlobalState.Offset, MapJob.GetSectionsActiveV0());
-						GlobalState.MaxIndex = MapJob.GetSectionsBitsActive();
+						this.sectionsControl.SendMsnToSyncroAuto(GlobalState.IsMapping, GlobalState.IsRegulatorUp, GlobalState.IsRegulatorDown, GlobalState.Speed, GlobalState.Setpoint, MapJob.GetSectionsActiveV0());
+						GlobalState.SectionsBits = MapJob.GetSectionsBitsActive();
 					}
 				}
 			}
@@ -871,28 +871,28 @@ public sealed partial class MainForm : Form
 					this.elapsedSeconds = Environment.TickCount;
 					this.labelD.Text = "FPS:" + Math.Round(1000.0 / frameMs, 2) + "~";
 				}
-				// Without IsFailed, the heading is forced to 0 for drawing and for the speeds
+				// Without IsWorkOpen, the heading is forced to 0 for drawing and for the speeds
 				// passed to MapJob.
-				if (!GlobalState.IsFailed)
+				if (!GlobalState.IsWorkOpen)
 				{
 					AnchorState.Scale = 0f;
 				}
-				if (!GlobalState.IsCompressed)
+				if (!GlobalState.IsStopped)
 				{
-					GlobalState.Ratio = Gps.Grados;
+					GlobalState.DrawHeading = Gps.Grados;
 				}
 				// A reversed virtual antenna overrides the heading set just above.
-				if (GlobalState.IsRunning && VirtualAntenna.Status.IsReverse)
+				if (GlobalState.UseVirtualAntenna && VirtualAntenna.Status.IsReverse)
 				{
-					GlobalState.Ratio = Gps.GradosInvert;
+					GlobalState.DrawHeading = Gps.GradosInvert;
 				}
 				// The camera is moved before the model view opens, and the view is closed before
-				// Refresh. The machine is drawn even when IsQueued is false.
-				OpenGl.MoveCamara(AnchorState.Anchor.X, AnchorState.Anchor.Y, this.scaleFactor2, GlobalState.Ratio);
+				// Refresh. The machine is drawn even when DrawMapEnabled is false.
+				OpenGl.MoveCamara(AnchorState.Anchor.X, AnchorState.Anchor.Y, this.scaleFactor2, GlobalState.DrawHeading);
 				OpenGl.OpenModelView();
-				if (GlobalState.IsQueued)
+				if (GlobalState.DrawMapEnabled)
 				{
-					if (GlobalState.IsRunning)
+					if (GlobalState.UseVirtualAntenna)
 					{
 						MapJob.UpdateSpeeds(GlobalState.Speed, VirtualAntenna.SpeedAngular, VirtualAntenna.ResuAzimutRad);
 					}
@@ -900,9 +900,9 @@ public sealed partial class MainForm : Form
 					{
 						MapJob.UpdateSpeeds(GlobalState.Speed, VirtualAntenna.SpeedAngular, AnchorState.Scale);
 					}
-					if (GlobalState.IsLocal)
+					if (GlobalState.SectionsInUse)
 					{
-						MapJob.ProcessSects.UpdateSectionsPaint(GlobalState.MaxIndex);
+						MapJob.ProcessSects.UpdateSectionsPaint(GlobalState.SectionsBits);
 					}
 					else
 					{
@@ -926,21 +926,21 @@ public sealed partial class MainForm : Form
 					CurvaClass.DrawGuieLine();
 					Bandera.DrawFlag(AnchorState.Scale);
 				}
-				MachineFP.DrawMachine(AnchorState.Anchor.X, AnchorState.Anchor.Y, AnchorState.Scale, GlobalState.Ratio);
+				MachineFP.DrawMachine(AnchorState.Anchor.X, AnchorState.Anchor.Y, AnchorState.Scale, GlobalState.DrawHeading);
 				OpenGl.CloseModelView();
 				base.Refresh();
 			}
-			if (GlobalState.IsFrozen)
+			if (GlobalState.RefreshImagesRequested)
 			{
-				GlobalState.IsFrozen = false;
+				GlobalState.RefreshImagesRequested = false;
 				RefreshImages();
 			}
 			if (this.sectionsControl.UEnableModulo)
 			{
 				bool versionChecked = false;
-				if (GlobalState.IsMarked)
+				if (GlobalState.VersionRequested)
 				{
-					GlobalState.IsMarked = false;
+					GlobalState.VersionRequested = false;
 					versionChecked = true;
 					// Ports are disabled while the modal module dialogs use them.
 					SetPortsEnabled(false);
@@ -949,20 +949,20 @@ public sealed partial class MainForm : Form
 					VersionSect version = getVersionModuloForm.ResuVersion;
 					getVersionModuloForm.Close();
 					getVersionModuloForm.Dispose();
-					// The reply code decides IsRemote: 250 or less clears it, and anything higher
+					// The reply code decides IsFirmwareNew: 250 or less clears it, and anything higher
 					// sets it.
 					if (version.Code <= 250)
 					{
-						GlobalState.IsRemote = false;
+						GlobalState.IsFirmwareNew = false;
 					}
 					else
 					{
-						GlobalState.IsRemote = true;
+						GlobalState.IsFirmwareNew = true;
 					}
 				}
-				if (GlobalState.IsPinned)
+				if (GlobalState.SyncRequested)
 				{
-					GlobalState.IsPinned = false;
+					GlobalState.SyncRequested = false;
 					// The ports were already disabled if the version check ran in this tick. They
 					// are re-enabled after the sync whatever its result.
 					if (false == versionChecked)
@@ -981,14 +981,14 @@ public sealed partial class MainForm : Form
 					SetPortsEnabled(true);
 				}
 			}
-			if (GlobalState.IsLoaded)
+			if (GlobalState.PlayRequested)
 			{
-				GlobalState.IsLoaded = false;
+				GlobalState.PlayRequested = false;
 				RunMappingCycle();
 			}
-			if (GlobalState.IsSaved && GlobalState.IsTracked)
+			if (GlobalState.RegulatorModeChanged && GlobalState.IsModuleSystem)
 			{
-				GlobalState.IsSaved = false;
+				GlobalState.RegulatorModeChanged = false;
 				if (this.sectionsControl.InfoModule.ReguladoraAuto)
 				{
 					switch (BackInfoSect.VariModeConsigna)
@@ -1003,7 +1003,7 @@ public sealed partial class MainForm : Form
 					case ModeConsigna.Map:
 						this.autoPanel.Visible = false;
 						this.consignaPanel.Visible = false;
-						if (GlobalState.IsComplete && GlobalState.IsFailed)
+						if (GlobalState.IsAppMapLoaded && GlobalState.IsWorkOpen)
 						{
 							this.manualPanel.Visible = true;
 							this.manualPanel.BringToFront();
@@ -1020,10 +1020,10 @@ public sealed partial class MainForm : Form
 					this.autoPanel.Tag = "Menus/ConsignaMan.bmp";
 				}
 			}
-			if (GlobalState.IsClosed)
+			if (GlobalState.SectionsModeChanged)
 			{
-				GlobalState.IsClosed = false;
-				// IsClosed picks the send mode from the module's SectionsAuto flag and writes it
+				GlobalState.SectionsModeChanged = false;
+				// SectionsModeChanged picks the send mode from the module's SectionsAuto flag and writes it
 				// to both places that hold it.
 				if (this.sectionsControl.InfoModule.SectionsAuto)
 				{

@@ -16,14 +16,14 @@ public sealed partial class MainForm : Form
 {
     private void OnOpenWorkClick(object sender, EventArgs e)
     {
-        if (GlobalState.IsCancelled)
+        if (GlobalState.IsStarted)
         {
             messages.MostrarOK(_BackInfoSect.BackInfoSect.Idioma, 16, 59);
             return;
         }
-        // Read before anything else runs. StartNewWork and LoadWork set IsFailed to true, and the
+        // Read before anything else runs. StartNewWork and LoadWork set IsWorkOpen to true, and the
         // NoSelected branches below must see the value from before the dialog.
-        bool flag = GlobalState.IsFailed;
+        bool flag = GlobalState.IsWorkOpen;
         this.isBusy = false;
         this.sectorCount = 2;
         this.SetPortsEnabled(false);
@@ -89,12 +89,12 @@ public sealed partial class MainForm : Form
         {
             case  GestionMapStates.GestionMapStatesNoSelected:
                 // The previous application map is reloaded only if one had been loaded before,
-                // shown by IsComplete.
+                // shown by IsAppMapLoaded.
                 if (flag)
                 {
                     if (this.CheckPreconditions(false, false, true, true, true, true))
                     {
-                        if (GlobalState.IsComplete)
+                        if (GlobalState.IsAppMapLoaded)
                         {
                             _ShpApp.ShpApp.LoadListsFromFile(_BackInfoSect.BackInfoSect.MapAppFile, true, _Gps.Gps.PointReferenceGrade);
                         }
@@ -106,8 +106,8 @@ public sealed partial class MainForm : Form
                 {
                     _BackInfoSect.BackInfoSect.MapAppFile = resuItemSelectedApp;
                     _ShpApp.ShpApp.LoadListsFromFile(_BackInfoSect.BackInfoSect.MapAppFile, false, _Gps.Gps.PointReferenceGrade);
-                    // IsComplete is what later lets CheckPreconditions pass its app check.
-                    GlobalState.IsComplete = true;
+                    // IsAppMapLoaded is what later lets CheckPreconditions pass its app check.
+                    GlobalState.IsAppMapLoaded = true;
                 }
                 break;
         }
@@ -121,7 +121,7 @@ public sealed partial class MainForm : Form
         {
             this.gpsImage.Image = ImageResources.GpsReferenceOffImage();
         }
-        GlobalState.IsFrozen = true;
+        GlobalState.RefreshImagesRequested = true;
         this.UpdateSectionsVisibility();
         this.SetPortsEnabled(true);
     }
@@ -181,7 +181,7 @@ public sealed partial class MainForm : Form
             }
         }
         _MapJob.MapJob.ListPointsHead.Clear();
-        GlobalState.IsFailed = true;
+        GlobalState.IsWorkOpen = true;
     }
 
     private void LoadWork(string fileName, bool keepGuideType, bool syncModule)
@@ -238,7 +238,7 @@ public sealed partial class MainForm : Form
         Bandera.LoadFromFile1(_BackInfoSect.BackInfoSect.FileToJob);
         _Malla.Malla.CheckPoint(AnchorState.Anchor, true);
         _MapCsv.MapCsv.OpenFile(_BackInfoSect.BackInfoSect.FileToJob);
-        GlobalState.IsFailed = true;
+        GlobalState.IsWorkOpen = true;
         if (isUpdating)
         {
             this.RunSimulatorToCount(_MapJob.MapJob.MainFileHeader.OffsetSimulator);
@@ -300,9 +300,9 @@ public sealed partial class MainForm : Form
             }
             else
             {
-                // IsFailed true is what counts here as having a work open. StartNewWork and
+                // IsWorkOpen true is what counts here as having a work open. StartNewWork and
                 // LoadWork are the places that set it.
-                if (!GlobalState.IsFailed && !ignoreWork)
+                if (!GlobalState.IsWorkOpen && !ignoreWork)
                 {
                     this.messages.MostrarOK(_BackInfoSect.BackInfoSect.Idioma, 16, 63);
                     result = false;
@@ -323,7 +323,7 @@ public sealed partial class MainForm : Form
                         }
                         else
                         {
-                            if (!GlobalState.IsComplete && !ignoreApp)
+                            if (!GlobalState.IsAppMapLoaded && !ignoreApp)
                             {
                                 this.messages.MostrarOK(_BackInfoSect.BackInfoSect.Idioma, 16, 228);
                                 result = false;
@@ -484,7 +484,7 @@ public sealed partial class MainForm : Form
     {
         // Switching the reference is refused while busy. Switching it off needs no checks, and
         // switching it on needs an open work.
-        if (!GlobalState.IsBusy)
+        if (!GlobalState.IsMapping)
         {
             if (_ShpApp.ShpApp.ToReferenceToGps)
             {
@@ -499,8 +499,8 @@ public sealed partial class MainForm : Form
                     _ShpApp.ShpApp.LoadListsFromFile(_BackInfoSect.BackInfoSect.MapAppFile, true, _Gps.Gps.PointReferenceGrade);
                 }
             }
-            // IsFrozen is set after either direction.
-            GlobalState.IsFrozen = true;
+            // RefreshImagesRequested is set after either direction.
+            GlobalState.RefreshImagesRequested = true;
             return;
         }
         this.messages.MostrarOK(_BackInfoSect.BackInfoSect.Idioma, 225, 227);
@@ -649,9 +649,9 @@ public sealed partial class MainForm : Form
         backInfoSectSyncro.GetInfoFromRegistry();
         backInfoSectSyncro1023.GetInfoFromRegistry();
         int length;
-        // IsRemote picks which structure layout is serialized. The byte length always comes from
+        // IsFirmwareNew picks which structure layout is serialized. The byte length always comes from
         // that same structure.
-        if (GlobalState.IsRemote)
+        if (GlobalState.IsFirmwareNew)
         {
             length = Marshal.SizeOf(backInfoSectSyncro);
         }
@@ -663,7 +663,7 @@ public sealed partial class MainForm : Form
         IntPtr intPtr = Marshal.AllocHGlobal(length);
         try
         {
-            if (GlobalState.IsRemote)
+            if (GlobalState.IsFirmwareNew)
             {
                 // fDeleteOld is false because the memory was just allocated and holds no earlier
                 // structure.
@@ -685,39 +685,39 @@ public sealed partial class MainForm : Form
 
     private void OnHideShowDown(object sender, MouseEventArgs e)
     {
-        GlobalState.IsSelectable = true;
+        GlobalState.IsRegulatorUp = true;
         this.sidePanelKey.Visible = true;
         this.frameCount = 5;
     }
 
     private void OnRightPanelUp(object sender, MouseEventArgs e)
     {
-        GlobalState.IsSelectable = false;
+        GlobalState.IsRegulatorUp = false;
     }
 
     private void OnLeftPanelDown(object sender, MouseEventArgs e)
     {
-        GlobalState.IsExpanded = true;
+        GlobalState.IsRegulatorDown = true;
     }
 
     private void OnLeftPanelUp(object sender, MouseEventArgs e)
     {
-        GlobalState.IsExpanded = false;
+        GlobalState.IsRegulatorDown = false;
         this.sidePanelKey.Visible = true;
         this.frameCount = 5;
     }
 
     private void OnPlayExternPressed(object sender, EventArgs e)
     {
-        if (!GlobalState.IsCancelled && _BackInfoSect.BackInfoSect.PlayStopExternEnable)
+        if (!GlobalState.IsStarted && _BackInfoSect.BackInfoSect.PlayStopExternEnable)
         {
-            GlobalState.IsLoaded = true;
+            GlobalState.PlayRequested = true;
         }
     }
 
     private void OnStopExternPressed(object sender, EventArgs e)
     {
-        if (GlobalState.IsCancelled && _BackInfoSect.BackInfoSect.PlayStopExternEnable)
+        if (GlobalState.IsStarted && _BackInfoSect.BackInfoSect.PlayStopExternEnable)
         {
             this.StopAndSaveSections();
         }
@@ -749,7 +749,7 @@ public sealed partial class MainForm : Form
                 this.consignaPanel.BringToFront();
             }
         }
-        GlobalState.IsFrozen = true;
+        GlobalState.RefreshImagesRequested = true;
         this.SetMainControlsVisible(false);
     }
 
@@ -792,12 +792,12 @@ public sealed partial class MainForm : Form
 
     private void OnFirstPress(object sender, EventArgs e)
     {
-        GlobalState.IsSaved = true;
+        GlobalState.RegulatorModeChanged = true;
     }
 
     private void OnSecondPress(object sender, EventArgs e)
     {
-        GlobalState.IsClosed = true;
+        GlobalState.SectionsModeChanged = true;
     }
 
     private void UpdateModeImages()
@@ -830,8 +830,8 @@ public sealed partial class MainForm : Form
         }
         this.UpdateModeImages();
         this.ApplyPanelVisibility();
-        // A remote module gets only the regulator mode. Otherwise both modes are sent together.
-        if (GlobalState.IsRemote)
+        // A module with new firmware gets only the regulator mode. Otherwise both modes are sent together.
+        if (GlobalState.IsFirmwareNew)
         {
             this.sectionsControl.SendMsnSetModesWorkRegulator(this.backInfoSync.ValvuleRegModeWork1);
             return;
@@ -899,7 +899,7 @@ public sealed partial class MainForm : Form
         // The same mode is mirrored to the section processor and the control before it is sent.
         this.sectionsControl.UModeWork = this.backInfoSync.SectionsModeWork1;
         this.UpdateModeImages();
-        if (GlobalState.IsRemote)
+        if (GlobalState.IsFirmwareNew)
         {
             this.sectionsControl.SendMsnSetModesWorkSections(this.backInfoSync.SectionsModeWork1);
             return;
@@ -911,7 +911,7 @@ public sealed partial class MainForm : Form
     {
         // The port is checked only when the module is enabled. The antenna is checked only while
         // running.
-        if (this.CheckPreconditions(false, false, false, !this.sectionsControl.UEnableModulo, !GlobalState.IsRunning, true))
+        if (this.CheckPreconditions(false, false, false, !this.sectionsControl.UEnableModulo, !GlobalState.UseVirtualAntenna, true))
         {
             if (_BackInfoSect.BackInfoSect.TypeOfGuie == TypeCuves.TypeLine)
             {
@@ -1005,15 +1005,15 @@ public sealed partial class MainForm : Form
         // off, sections stop and are saved.
         if (_MasterFlowRs232Com.MasterFlowRs232Com.Status.Master)
         {
-            if (!GlobalState.IsCancelled && this.masterFlowCom.EnableUseMaster)
+            if (!GlobalState.IsStarted && this.masterFlowCom.EnableUseMaster)
             {
-                GlobalState.IsLoaded = true;
+                GlobalState.PlayRequested = true;
                 return;
             }
         }
         else
         {
-            if (GlobalState.IsCancelled && this.masterFlowCom.EnableUseMaster)
+            if (GlobalState.IsStarted && this.masterFlowCom.EnableUseMaster)
             {
                 this.StopAndSaveSections();
             }

@@ -411,7 +411,7 @@ public sealed partial class MainForm : Form
             this.UpdateSectionsVisibility();
             this.ApplyConfiguration();
 
-            GlobalState.IsFrozen = true;
+            GlobalState.RefreshImagesRequested = true;
             this.SetPortsEnabled(true);
         }
     }// metodo constructor

@@ -90,7 +90,7 @@ namespace Terminal.Tests
                 BackInfoSect.SpeedManualMode = false;
                 Call(form, "UpdateSectionsVisibility");
                 Call(form, "ApplyConfiguration");
-                MainForm.GlobalState.IsFrozen = true;
+                MainForm.GlobalState.RefreshImagesRequested = true;
                 Call(form, "SetPortsEnabled", true);
                 // what Application.Run does for Program.Main
                 form.Show();

@@ -71,7 +71,7 @@ namespace Terminal.Tests
         {
             var titles = Dialogs.Run(() => Press(Key<Control>(form, "modeKey")), f => DialogResult.Yes);
             Assert.Equal(new[] { "16" }, titles);
-            Assert.True(MainForm.GlobalState.IsBusy);
+            Assert.True(MainForm.GlobalState.IsMapping);
         }
 
         static DialogResult Type(Form dialog, params string[] keys)
@@ -109,7 +109,7 @@ namespace Terminal.Tests
             Assert.True(Dialogs.Pump(() => MapJob.AreaM2 > 0, 15000));
 
             Press(Key<Control>(form, "modeKey"));
-            Assert.False(MainForm.GlobalState.IsBusy);
+            Assert.False(MainForm.GlobalState.IsMapping);
             Assert.False(MapJob.PlayMapeo); // no strip grows after the stop
         }
 
@@ -120,13 +120,13 @@ namespace Terminal.Tests
             Control jobKey = Key<Control>(form, "guideKey");
             Dialogs.Run(() => Press(jobKey), f => f is GestionWorksSectEx ? Type(f, "keyNewJob") : DialogResult.OK);
             Assert.Equal("WORK00", BackInfoSect.FileToJob);
-            Assert.True(MainForm.GlobalState.IsFailed);
+            Assert.True(MainForm.GlobalState.IsWorkOpen);
 
             Press(Key<Control>(form, "modeKey"));
             Assert.True(Dialogs.Pump(() => MapJob.AreaM2 > 0, 15000));
             Press(Key<Control>(form, "modeKey"));
             // the stop's save, on the next one-second pass
-            Assert.True(Dialogs.Pump(() => !MainForm.GlobalState.IsDrawn));
+            Assert.True(Dialogs.Pump(() => !MainForm.GlobalState.SaveRequested));
             float area = MapJob.AreaM2;
             // save (and stay)
             Assert.Equal(new[] { "58" }, Dialogs.Run(() => Press(Key<Control>(form, "simpleKey2")), f => DialogResult.No));
@@ -144,7 +144,7 @@ namespace Terminal.Tests
                 return Type(f, "keyNewJob");
             });
             Assert.Contains("Nombre del Archivo", refused);
-            Assert.False(MainForm.GlobalState.IsFailed);
+            Assert.False(MainForm.GlobalState.IsWorkOpen);
             Assert.Equal(csv, new FileInfo(Path.Combine(works, "WORK00.csv")).Length);
 
             float whileClosed = -1;
@@ -160,7 +160,7 @@ namespace Terminal.Tests
                 return Type(f, "keyLoadJob");
             });
             Assert.Equal(0, whileClosed);
-            Assert.True(MainForm.GlobalState.IsFailed);
+            Assert.True(MainForm.GlobalState.IsWorkOpen);
             // the area shown is refreshed every 5 s
             Assert.True(Dialogs.Pump(() => MapJob.AreaM2 > 0, 15000));
             Assert.Equal(area, MapJob.AreaM2, 0);
@@ -214,7 +214,7 @@ namespace Terminal.Tests
             var titles = Dialogs.Run(() => Hold(doseKey, (int)doseKey.TimerSetMs + 1200), f => Type(f, "C", "1", "5", "0", "OK"));
             Assert.Single(titles);
             Assert.Equal(ModeConsigna.Manual, BackInfoSect.VariModeConsigna);
-            Assert.True(Dialogs.Pump(() => MainForm.GlobalState.Offset == 150f));
+            Assert.True(Dialogs.Pump(() => MainForm.GlobalState.Setpoint == 150f));
         }
 
         [Fact]
