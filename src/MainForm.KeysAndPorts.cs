@@ -297,9 +297,9 @@ public sealed partial class MainForm : Form
     {
         if (CheckPreconditions(false, false, false, true, !GlobalState.UseVirtualAntenna, true))
         {
-            // The flag is placed at the current anchor, and the whole flag list is written to the
+            // The flag is placed at the current position, and the whole flag list is written to the
             // job file at once.
-            Bandera.SumarBandera(AnchorState.Anchor);
+            Bandera.SumarBandera(MachineState.Position);
             // guardar banderas
             Bandera.SaveToFile1(_BackInfoSect.BackInfoSect.FileToJob);
         }
@@ -465,7 +465,7 @@ public sealed partial class MainForm : Form
                     // iniciar la cabecera
                     MapJob.ListPointsHead.Clear();
                     simpleKeyExtra.Visible = true;
-                    CurvaClass.ProcessTypePoint(AnchorState.Anchor, TypesPoint.TypePointCuves.HEAD_BEGIN, typeRefer);
+                    CurvaClass.ProcessTypePoint(MachineState.Position, TypesPoint.TypePointCuves.HEAD_BEGIN, typeRefer);
                     return;
                 }
 
@@ -476,7 +476,7 @@ public sealed partial class MainForm : Form
             }
 
             // terminar la cabecera
-            CurvaClass.ProcessTypePoint(AnchorState.Anchor, TypesPoint.TypePointCuves.HEAD_END, typeRefer);
+            CurvaClass.ProcessTypePoint(MachineState.Position, TypesPoint.TypePointCuves.HEAD_END, typeRefer);
             simpleKey7.ImageBack0 = ImageResources.HeadKeyDoneImage();
             simpleKeyExtra.Visible = false;
 
@@ -534,23 +534,23 @@ public sealed partial class MainForm : Form
                     if (!CurvaClass.IsProcessCurve)
                     {
                         simpleKey11.Visible = true;
-                        CurvaClass.ProcessTypePoint(AnchorState.Anchor, TypesPoint.TypePointCuves.CURVE_BEGIN, TypesPoint.TypeReferToGenerateCurve.CENTER);
+                        CurvaClass.ProcessTypePoint(MachineState.Position, TypesPoint.TypePointCuves.CURVE_BEGIN, TypesPoint.TypeReferToGenerateCurve.CENTER);
                     }
                     else
                     {
                         simpleKey11.Visible = false;
-                        CurvaClass.ProcessTypePoint(AnchorState.Anchor, TypesPoint.TypePointCuves.CURVE_END, TypesPoint.TypeReferToGenerateCurve.CENTER);
+                        CurvaClass.ProcessTypePoint(MachineState.Position, TypesPoint.TypePointCuves.CURVE_END, TypesPoint.TypeReferToGenerateCurve.CENTER);
                     }
                     break;
                 case TypesPoint.TypeCuves.LINE_AB:
                     if (!CurvaClass.IsProcessLine)
                     {
                         simpleKey11.Visible = true;
-                        CurvaClass.ProcessTypePoint(AnchorState.Anchor, TypesPoint.TypePointCuves.LINE_POINT_A, TypesPoint.TypeReferToGenerateCurve.CENTER);
+                        CurvaClass.ProcessTypePoint(MachineState.Position, TypesPoint.TypePointCuves.LINE_POINT_A, TypesPoint.TypeReferToGenerateCurve.CENTER);
                     }
                     else
                     {
-                        CurvaClass.ProcessTypePoint(AnchorState.Anchor, TypesPoint.TypePointCuves.LINE_POINT_B, TypesPoint.TypeReferToGenerateCurve.CENTER);
+                        CurvaClass.ProcessTypePoint(MachineState.Position, TypesPoint.TypePointCuves.LINE_POINT_B, TypesPoint.TypeReferToGenerateCurve.CENTER);
                         simpleKey11.Visible = false;
                     }
                     break;

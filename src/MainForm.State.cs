@@ -49,10 +49,10 @@ public sealed partial class MainForm : Form
     /// <summary>
     /// The machine position (relative metres) and heading (degrees) used to draw and guide.
     /// </summary>
-    internal static class AnchorState
+    internal static class MachineState
     {
-        public static TypesPoint.CPointF Anchor;
-        public static float Scale;
+        public static TypesPoint.CPointF Position;
+        public static float Heading;
     }
 
     /// <summary>

@@ -55,14 +55,14 @@ public sealed partial class MainForm : Form
 							VirtualAntenna.UpdatePoint(Gps.PointCurrentUtmRelativeFiltered, false == GlobalState.IsStopped);
 							if (VirtualAntenna.Status.IsValid)
 							{
-								AnchorState.Anchor = VirtualAntenna.ResuPoint;
-								AnchorState.Scale = (float)VirtualAntenna.ResuAzimutGrade;
+								MachineState.Position = VirtualAntenna.ResuPoint;
+								MachineState.Heading = (float)VirtualAntenna.ResuAzimutGrade;
 							}
 						}
 						else
 						{
-							AnchorState.Anchor = Gps.PointCurrentUtmRelativeFiltered;
-							AnchorState.Scale = (float)Gps.Grados;
+							MachineState.Position = Gps.PointCurrentUtmRelativeFiltered;
+							MachineState.Heading = (float)Gps.Grados;
 						}
 					}
 					// Clearing SimulatorRestartArmed makes this start happen only once per run. It is armed
@@ -86,14 +86,14 @@ public sealed partial class MainForm : Form
 							VirtualAntenna.UpdatePoint(Gps.PointCurrentUtmRelativeFiltered, false == GlobalState.IsStopped);
 							if (VirtualAntenna.Status.IsValid)
 							{
-								AnchorState.Anchor = VirtualAntenna.ResuPoint;
-								AnchorState.Scale = (float)VirtualAntenna.ResuAzimutGrade;
+								MachineState.Position = VirtualAntenna.ResuPoint;
+								MachineState.Heading = (float)VirtualAntenna.ResuAzimutGrade;
 							}
 						}
 						else
 						{
-							AnchorState.Anchor = Gps.PointCurrentUtmRelativeFiltered;
-							AnchorState.Scale = (float)Gps.Grados;
+							MachineState.Position = Gps.PointCurrentUtmRelativeFiltered;
+							MachineState.Heading = (float)Gps.Grados;
 						}
 					}
 					if (this.clockState.IsSelected)
@@ -135,7 +135,7 @@ public sealed partial class MainForm : Form
 					if (ShpApp.ToReferenceToGps)
 					{
 						ShpApp.MaquinaShow = !ShpApp.MaquinaShow;
-						ShpApp.DrawPolygonsGrfLight(AnchorState.Anchor, AnchorState.Scale);
+						ShpApp.DrawPolygonsGrfLight(MachineState.Position, MachineState.Heading);
 					}
 					else
 					{
@@ -189,9 +189,9 @@ public sealed partial class MainForm : Form
 				}
 				if (BackInfoSect.EnableInfoFabricante)
 				{
-					this.labelInfo1.Text = "ARumbo:" + AnchorState.Scale.ToString("###0.00");
-					this.labelInfo2.Text = "NS:" + AnchorState.Anchor.Y.ToString("##########0.00");
-					this.labelInfo3.Text = "EW:" + AnchorState.Anchor.X.ToString("##########0.00");
+					this.labelInfo1.Text = "ARumbo:" + MachineState.Heading.ToString("###0.00");
+					this.labelInfo2.Text = "NS:" + MachineState.Position.Y.ToString("##########0.00");
+					this.labelInfo3.Text = "EW:" + MachineState.Position.X.ToString("##########0.00");
 					this.labelA.Text = $"ActPol:{(MapJob.DiscrPolygonActives).ToString()}/{(MapJob.DiscrPolygonAll).ToString()}";
 					this.labelC.Text = $"(→) {(MapJob.CountPointMap()).ToString()}";
 					this.labelE.Text = $"Zomm:{(BackInfoSect.Zoom).ToString("###0.00")}";
@@ -289,11 +289,11 @@ public sealed partial class MainForm : Form
 				if (this.needsRedraw)
 				{
 					this.needsRedraw = false;
-					Malla.CheckPoint(AnchorState.Anchor, true);
+					Malla.CheckPoint(MachineState.Position, true);
 				}
 				else
 				{
-					Malla.CheckPoint(AnchorState.Anchor, false);
+					Malla.CheckPoint(MachineState.Position, false);
 				}
 				if (this.isLocked)
 				{
@@ -330,7 +330,7 @@ public sealed partial class MainForm : Form
 				}
 				if (this.areaPerimetral.Visible && GlobalState.Speed > 1f)
 				{
-					this.areaPerimetral.UpdateInfo(AnchorState.Anchor, AnchorState.Scale);
+					this.areaPerimetral.UpdateInfo(MachineState.Position, MachineState.Heading);
 				}
 				if (BackInfoSect.TypeOfGuie == TypesPoint.TypeCuves.CURVE_GUIE)
 				{
@@ -764,7 +764,7 @@ public sealed partial class MainForm : Form
 				}
 				else
 				{
-					Gps.UpdateDistanceToRectAB0(AnchorState.Anchor);
+					Gps.UpdateDistanceToRectAB0(MachineState.Position);
 				}
 				this.controlBar.EnabledGuia = this.clockState.IsActive && Gps.IsSignAvailable;
 				// NaN or Infinity is replaced by 0, so the bar and arrow always get a finite
@@ -875,7 +875,7 @@ public sealed partial class MainForm : Form
 				// passed to MapJob.
 				if (!GlobalState.IsWorkOpen)
 				{
-					AnchorState.Scale = 0f;
+					MachineState.Heading = 0f;
 				}
 				if (!GlobalState.IsStopped)
 				{
@@ -888,7 +888,7 @@ public sealed partial class MainForm : Form
 				}
 				// The camera is moved before the model view opens, and the view is closed before
 				// Refresh. The machine is drawn even when DrawMapEnabled is false.
-				OpenGl.MoveCamara(AnchorState.Anchor.X, AnchorState.Anchor.Y, this.scaleFactor2, GlobalState.DrawHeading);
+				OpenGl.MoveCamara(MachineState.Position.X, MachineState.Position.Y, this.scaleFactor2, GlobalState.DrawHeading);
 				OpenGl.OpenModelView();
 				if (GlobalState.DrawMapEnabled)
 				{
@@ -898,7 +898,7 @@ public sealed partial class MainForm : Form
 					}
 					else
 					{
-						MapJob.UpdateSpeeds(GlobalState.Speed, VirtualAntenna.SpeedAngular, AnchorState.Scale);
+						MapJob.UpdateSpeeds(GlobalState.Speed, VirtualAntenna.SpeedAngular, MachineState.Heading);
 					}
 					if (GlobalState.SectionsInUse)
 					{
@@ -908,9 +908,9 @@ public sealed partial class MainForm : Form
 					{
 						MapJob.ProcessSects.UpdateSectionsPaint(byte.MaxValue);
 					}
-					MapJob.PointCurrentRelative = AnchorState.Anchor;
-					CurvaClass.PointCurrentRelative = AnchorState.Anchor;
-					CurvaClass.Grados = AnchorState.Scale;
+					MapJob.PointCurrentRelative = MachineState.Position;
+					CurvaClass.PointCurrentRelative = MachineState.Position;
+					CurvaClass.Grados = MachineState.Heading;
 					CurvaClass.CheckChangeSegemntAndThreeParallel();
 					if (CurvaClass.NewChangeOfSegment)
 					{
@@ -918,15 +918,15 @@ public sealed partial class MainForm : Form
 						Gps.LoadNewRect(CurvaClass.SegmentPointA, CurvaClass.SegmentPointB, CurvaClass.SegmentTrajectoryG, CurvaClass.SegmentTrajectoryR);
 					}
 					Malla.Draw();
-					MapJob.DrawAllPolygones(AnchorState.Scale);
+					MapJob.DrawAllPolygones(MachineState.Heading);
 					CurvaClass.DrawCurveInProcess();
 					CurvaClass.DrawThreeParalell();
 					CurvaClass.DrawGuieHead();
 					CurvaClass.DrawGuieCurve();
 					CurvaClass.DrawGuieLine();
-					Bandera.DrawFlag(AnchorState.Scale);
+					Bandera.DrawFlag(MachineState.Heading);
 				}
-				MachineFP.DrawMachine(AnchorState.Anchor.X, AnchorState.Anchor.Y, AnchorState.Scale, GlobalState.DrawHeading);
+				MachineFP.DrawMachine(MachineState.Position.X, MachineState.Position.Y, MachineState.Heading, GlobalState.DrawHeading);
 				OpenGl.CloseModelView();
 				base.Refresh();
 			}

@@ -73,11 +73,11 @@ public sealed partial class MainForm : Form
                 }
                 break;
         }
-        // This is copied only after the job branch has run, so the anchor from any load is the one
+        // This is copied only after the job branch has run, so the position from any load is the one
         // used.
-        _MapJob.MapJob.PointCurrentRelative = AnchorState.Anchor;
-        CurvaClass.PointCurrentRelative = AnchorState.Anchor;
-        CurvaClass.Grados = (double)AnchorState.Scale;
+        _MapJob.MapJob.PointCurrentRelative = MachineState.Position;
+        CurvaClass.PointCurrentRelative = MachineState.Position;
+        CurvaClass.Grados = (double)MachineState.Heading;
         switch (resuKeyGestionRange)
         {
             // The range is applied without precondition checks.
@@ -138,7 +138,7 @@ public sealed partial class MainForm : Form
         }
         CurvaClass.CreateNewWork(_BackInfoSect.BackInfoSect.FileToJob);
         Bandera.CreateNewWork(_BackInfoSect.BackInfoSect.FileToJob);
-        _Malla.Malla.CheckPoint(AnchorState.Anchor, true);
+        _Malla.Malla.CheckPoint(MachineState.Position, true);
         _MapCsv.MapCsv.CreateNewWork(_BackInfoSect.BackInfoSect.FileToJob);
         // Two header lines start every new CSV.
         _MapCsv.MapCsv.AddLine(TextLookup.cq(283610924));
@@ -236,7 +236,7 @@ public sealed partial class MainForm : Form
         // The stored value is multiplied by 10000 before it is passed on, so 2.5 becomes 25000.
         _MapJob.MapJob.SetHectares(this.seriInfo.MainInfoCompu.LoteMap.Hectareas * 10000f);
         Bandera.LoadFromFile1(_BackInfoSect.BackInfoSect.FileToJob);
-        _Malla.Malla.CheckPoint(AnchorState.Anchor, true);
+        _Malla.Malla.CheckPoint(MachineState.Position, true);
         _MapCsv.MapCsv.OpenFile(_BackInfoSect.BackInfoSect.FileToJob);
         GlobalState.IsWorkOpen = true;
         if (isUpdating)

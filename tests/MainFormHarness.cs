@@ -26,7 +26,7 @@ namespace Terminal.Tests
         public static MainForm Build(Action<MainForm> settings = null)
         {
             TestRegistry.Clear();
-            foreach (Type state in new[] { typeof(MainForm.GlobalState), typeof(MainForm.AnchorState), typeof(MainForm.RegulationFlags), typeof(MainForm.ReloadFlags) })
+            foreach (Type state in new[] { typeof(MainForm.GlobalState), typeof(MainForm.MachineState), typeof(MainForm.RegulationFlags), typeof(MainForm.ReloadFlags) })
             {
                 foreach (FieldInfo field in state.GetFields())
                 {
