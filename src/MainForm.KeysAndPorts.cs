@@ -1001,44 +1001,44 @@ public sealed partial class MainForm : Form
                     if (array[i].Length > 10)
                     {
                         // Only sentences whose stated checksum matches the computed one reach
-                        // clockState; a mismatch only increments clockState.Level.
+                        // nmeaInput; a mismatch only increments nmeaInput.ChecksumErrors.
                         byte ChecksumReception = _FuncionesRS232.CFuncionesRS232.ChecksumNMEAExtract(array[i]);
                         if (ChecksumReception == (byte.Parse(_FuncionesRS232.CFuncionesRS232.ChecksumNMEAGenerar(array[i]), System.Globalization.NumberStyles.HexNumber)))
                         {
-                            // The sentence fields are written while the lock on clockState is
+                            // The sentence fields are written while the lock on nmeaInput is
                             // held. SerialPort raises DataReceived on a worker thread, not the UI
                             // thread.
-                            Monitor.Enter(clockState);
-                            clockState.IsActive = true;
-                            clockState.IsDefault = true;
+                            Monitor.Enter(nmeaInput);
+                            nmeaInput.IsActive = true;
+                            nmeaInput.HasNewData = true;
                             // Characters 3 to 5 are the NMEA sentence type after the "$" and the
                             // two-letter talker id, so "$GPRMC,..." yields "RMC".
                             tramaGPS = array[i].Substring(3, 3);
                             if (tramaGPS == "GGA")
                             {
-                                clockState.Name = array[i];
-                                clockState.IsEnabled = true;
+                                nmeaInput.Gga = array[i];
+                                nmeaInput.IsGgaNew = true;
                             }
                             if (tramaGPS == "RMC")
                             {
-                                clockState.Path = array[i];
-                                clockState.IsLocked = true;
+                                nmeaInput.Rmc = array[i];
+                                nmeaInput.IsRmcNew = true;
                             }
                             if (tramaGPS == "GSA")
                             {
-                                clockState.Label = array[i];
-                                clockState.IsVisible = true;
+                                nmeaInput.Gsa = array[i];
+                                nmeaInput.IsGsaNew = true;
                             }
                             if (tramaGPS == "VTG")
                             {
-                                clockState.Tag = array[i];
-                                clockState.IsSelected = true;
+                                nmeaInput.Vtg = array[i];
+                                nmeaInput.IsVtgNew = true;
                             }
-                            Monitor.Exit(clockState);
+                            Monitor.Exit(nmeaInput);
                         }
                         else
                         {
-                            clockState.Level++;
+                            nmeaInput.ChecksumErrors++;
                         }
                     }
                 }
@@ -1047,7 +1047,7 @@ public sealed partial class MainForm : Form
         catch
         {
             // incremantar los errores del GPS
-            clockState.Index++;
+            nmeaInput.ReceiveErrors++;
         }
 
 
@@ -1084,8 +1084,8 @@ public sealed partial class MainForm : Form
                         tramaGPS = s8.Substring(3, 3);
                         if (tramaGPS == "RMC")
                         {
-                            clockState.Path = s8;
-                            Gps.ProcessMsnRMC(clockState.Path);
+                            nmeaInput.Rmc = s8;
+                            Gps.ProcessMsnRMC(nmeaInput.Rmc);
                             Gps.SimulatorMsnCount += 1;
                         }
                     }
@@ -1117,8 +1117,8 @@ public sealed partial class MainForm : Form
                         tramaGPS = s8.Substring(3, 3);
                         if (tramaGPS == "RMC")
                         {
-                            clockState.Path = s8;
-                            Gps.ProcessMsnRMC(clockState.Path);
+                            nmeaInput.Rmc = s8;
+                            Gps.ProcessMsnRMC(nmeaInput.Rmc);
                             Gps.SetPointReference();
                             needsRedraw = true;
                         }
@@ -1151,13 +1151,13 @@ public sealed partial class MainForm : Form
                         tramaGPS = s8.Substring(3, 3);
                         if (tramaGPS == "GGA")
                         {
-                            clockState.Name = s8;
-                            Gps.ProcessMsnGGA(clockState.Name);
+                            nmeaInput.Gga = s8;
+                            Gps.ProcessMsnGGA(nmeaInput.Gga);
                         }
                         if (tramaGPS == "RMC")
                         {
-                            clockState.Path = s8;
-                            Gps.ProcessMsnRMC(clockState.Path);
+                            nmeaInput.Rmc = s8;
+                            Gps.ProcessMsnRMC(nmeaInput.Rmc);
                             // The reference point is taken from the first RMC of a pass, and only
                             // when auto reference is on. SimulatorMsnCount is 0 only before the
                             // first RMC or after a rewind.
@@ -1170,8 +1170,8 @@ public sealed partial class MainForm : Form
                         }
                         if (tramaGPS == "GSA")
                         {
-                            clockState.Label = s8;
-                            Gps.ProcessMsnGSA(clockState.Label);
+                            nmeaInput.Gsa = s8;
+                            Gps.ProcessMsnGSA(nmeaInput.Gsa);
                         }
                     }
                 }

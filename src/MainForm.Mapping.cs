@@ -222,13 +222,13 @@ public sealed partial class MainForm : Form
 
 	private void RefreshDisplays(bool withLabels)
 	{
-		// IsActive takes the value of IsDefault, which is then cleared. It stays true only if
-		// IsDefault was set again before the next refresh.
-		this.clockState.IsActive = this.clockState.IsDefault;
-		this.clockState.IsDefault = false;
-		this.keyPrimary.SelectImage = this.clockState.IsActive;
+		// IsActive takes the value of HasNewData, which is then cleared. It stays true only if
+		// HasNewData was set again before the next refresh.
+		this.nmeaInput.IsActive = this.nmeaInput.HasNewData;
+		this.nmeaInput.HasNewData = false;
+		this.keyPrimary.SelectImage = this.nmeaInput.IsActive;
 		string datoText = TextLookup.cq(283610213);
-		if (this.clockState.IsActive)
+		if (this.nmeaInput.IsActive)
 		{
 			if (Gps.IsSignAvailable)
 			{

@@ -59,28 +59,28 @@ public sealed partial class MainForm : Form
     /// The last NMEA sentences received on the antenna port, each with its new-data flag, and
     /// the error counts. The receive handler locks it.
     /// </summary>
-    internal class ClockState
+    internal class NmeaInput
     {
         public bool IsActive;
-        public bool IsDefault;
+        public bool HasNewData;
 
         // GGA
-        public string Name;
-        public bool IsEnabled;
+        public string Gga;
+        public bool IsGgaNew;
         // RMC
-        public string Path;
-        public bool IsLocked;
+        public string Rmc;
+        public bool IsRmcNew;
         // GSA
-        public string Label;
-        public bool IsVisible;
+        public string Gsa;
+        public bool IsGsaNew;
         // VTG
-        public string Tag;
-        public bool IsSelected;
+        public string Vtg;
+        public bool IsVtgNew;
 
         // sentences with a wrong checksum
-        public int Level;
+        public int ChecksumErrors;
         // receive errors
-        public int Index;
+        public int ReceiveErrors;
     }
 
     /// <summary>

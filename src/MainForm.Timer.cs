@@ -44,8 +44,8 @@ public sealed partial class MainForm : Form
 				this.lastSectionIndex = 0;
 				if (Gps.SimulatorEnable)
 				{
-					this.clockState.IsActive = true;
-					this.clockState.IsDefault = true;
+					this.nmeaInput.IsActive = true;
+					this.nmeaInput.HasNewData = true;
 					Gps.IsSignAvailable = true;
 					if (GlobalState.IsStarted)
 					{
@@ -77,10 +77,10 @@ public sealed partial class MainForm : Form
 				{
 					// An RMC sentence is processed only when one is flagged as new and the signal
 					// is available. The flag is cleared first.
-					if (this.clockState.IsLocked && Gps.IsSignAvailable)
+					if (this.nmeaInput.IsRmcNew && Gps.IsSignAvailable)
 					{
-						this.clockState.IsLocked = false;
-						Gps.ProcessMsnRMC(this.clockState.Path);
+						this.nmeaInput.IsRmcNew = false;
+						Gps.ProcessMsnRMC(this.nmeaInput.Rmc);
 						if (GlobalState.UseVirtualAntenna)
 						{
 							VirtualAntenna.UpdatePoint(Gps.PointCurrentUtmRelativeFiltered, false == GlobalState.IsStopped);
@@ -96,10 +96,10 @@ public sealed partial class MainForm : Form
 							MachineState.Heading = (float)Gps.Grados;
 						}
 					}
-					if (this.clockState.IsSelected)
+					if (this.nmeaInput.IsVtgNew)
 					{
-						this.clockState.IsSelected = false;
-						Gps.ProcessMsnVTG(this.clockState.Tag);
+						this.nmeaInput.IsVtgNew = false;
+						Gps.ProcessMsnVTG(this.nmeaInput.Vtg);
 					}
 				}
 				// The manual speed override is applied after the GPS update, so it wins over the
@@ -195,8 +195,8 @@ public sealed partial class MainForm : Form
 					this.labelA.Text = $"ActPol:{(MapJob.DiscrPolygonActives).ToString()}/{(MapJob.DiscrPolygonAll).ToString()}";
 					this.labelC.Text = $"(→) {(MapJob.CountPointMap()).ToString()}";
 					this.labelE.Text = $"Zomm:{(BackInfoSect.Zoom).ToString("###0.00")}";
-					this.labelG.Text = "GpsMs:" + this.clockState.Level.ToString();
-					this.labelF.Text = "GsaMs:" + this.clockState.Index.ToString();
+					this.labelG.Text = "GpsMs:" + this.nmeaInput.ChecksumErrors.ToString();
+					this.labelF.Text = "GsaMs:" + this.nmeaInput.ReceiveErrors.ToString();
 					this.labelJ.Text = "Derro:" + Gps.PointSpeedEdgeDelta.X.ToString("###0.00");
 					this.labelI.Text = "DErro:" + Gps.PointSpeedEdgeDelta.Y.ToString("###0.00");
 				}
@@ -416,15 +416,15 @@ public sealed partial class MainForm : Form
 				{
 					Gps.GetSignDirection();
 				}
-				if (this.clockState.IsEnabled)
+				if (this.nmeaInput.IsGgaNew)
 				{
-					this.clockState.IsEnabled = false;
-					Gps.ProcessMsnGGA(this.clockState.Name);
+					this.nmeaInput.IsGgaNew = false;
+					Gps.ProcessMsnGGA(this.nmeaInput.Gga);
 				}
-				if (this.clockState.IsVisible)
+				if (this.nmeaInput.IsGsaNew)
 				{
-					this.clockState.IsVisible = false;
-					Gps.ProcessMsnGSA(this.clockState.Label);
+					this.nmeaInput.IsGsaNew = false;
+					Gps.ProcessMsnGSA(this.nmeaInput.Gsa);
 				}
 				// IsAppMapLoaded and IsMapping switch the map to follow the GPS once, and force an image
 				// refresh.
@@ -766,7 +766,7 @@ public sealed partial class MainForm : Form
 				{
 					Gps.UpdateDistanceToRectAB0(MachineState.Position);
 				}
-				this.controlBar.EnabledGuia = this.clockState.IsActive && Gps.IsSignAvailable;
+				this.controlBar.EnabledGuia = this.nmeaInput.IsActive && Gps.IsSignAvailable;
 				// NaN or Infinity is replaced by 0, so the bar and arrow always get a finite
 				// distance.
 				if (double.IsNaN(Gps.DistanciaBar) || double.IsInfinity(Gps.DistanciaBar))

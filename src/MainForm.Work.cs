@@ -286,7 +286,7 @@ public sealed partial class MainForm : Form
         }
         // Only the first failing check in this chain shows a message. Each ignore flag skips its
         // own check and lets the next one run.
-        if (!clockState.IsActive && !ignoreClock)
+        if (!nmeaInput.IsActive && !ignoreClock)
         {
             this.messages.MostrarOK(_BackInfoSect.BackInfoSect.Idioma, 20, 21);
             result = false;

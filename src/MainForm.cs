@@ -183,7 +183,7 @@ public sealed partial class MainForm : Form
 
     bool isFirstRun = true;
 
-    ClockState clockState = new ClockState();
+    NmeaInput nmeaInput = new NmeaInput();
 
     System.Random random = new System.Random();
 

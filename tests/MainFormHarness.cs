@@ -40,7 +40,7 @@ namespace Terminal.Tests
             Set(form, "backInfoSync", new _BackInfoSectSyncro.BackInfoSectSyncro());
             Set(form, "pollIntervalMs", 5000);
             Set(form, "isFirstRun", true);
-            Set(form, "clockState", new MainForm.ClockState());
+            Set(form, "nmeaInput", new MainForm.NmeaInput());
             Set(form, "random", new Random());
             Set(form, "talkBar", new CWinceSpecial.CTalkBar());
             Set(form, "idReaderV01", new GetID_V01.GetID());

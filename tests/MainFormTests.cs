@@ -63,7 +63,7 @@ namespace Terminal.Tests
                     settings(f);
                 }
             });
-            Assert.True(Dialogs.Pump(() => ((MainForm.ClockState)Get(form, "clockState")).IsActive));
+            Assert.True(Dialogs.Pump(() => ((MainForm.NmeaInput)Get(form, "nmeaInput")).IsActive));
         }
 
         /// <summary>Play with no job open: a new one is started (its question answered yes).</summary>
