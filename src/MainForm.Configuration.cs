@@ -28,9 +28,9 @@ public sealed partial class MainForm : Form
 
         //Language form
 
-        Captions.Title = GetStringIdioma.GetString(_BackInfoSect.BackInfoSect.Idioma, 400);
-        Captions.Caption = GetStringIdioma.GetString(_BackInfoSect.BackInfoSect.Idioma, 401);
-        Captions.Footer = GetStringIdioma.GetString(_BackInfoSect.BackInfoSect.Idioma, 420);
+        AlarmTexts.Regulation = GetStringIdioma.GetString(_BackInfoSect.BackInfoSect.Idioma, 400);
+        AlarmTexts.Level = GetStringIdioma.GetString(_BackInfoSect.BackInfoSect.Idioma, 401);
+        AlarmTexts.SectionFailure = GetStringIdioma.GetString(_BackInfoSect.BackInfoSect.Idioma, 420);
 
         // The zoom is clamped before scaleFactor2 is derived from it, so the map scale never uses
         // a zoom above 80. A value below 46 becomes 46.8, while one from 46 up to 46.8 is kept as

@@ -86,11 +86,11 @@ public sealed partial class MainForm : Form
     /// <summary>
     /// Alarm texts of the regulation, tank level and section failure lines.
     /// </summary>
-    internal static class Captions
+    internal static class AlarmTexts
     {
-        public static string Title;
-        public static string Caption;
-        public static string Footer;
+        public static string Regulation;
+        public static string Level;
+        public static string SectionFailure;
     }
 
     internal static class RegulationFlags
@@ -127,13 +127,13 @@ public sealed partial class MainForm : Form
     [StructLayout(LayoutKind.Sequential)]
     internal struct SystemTime
     {
-        public ushort Word1;
-        public ushort Word2;
-        public ushort Word3;
-        public ushort Word4;
-        public ushort Word5;
-        public ushort Word6;
-        public ushort Word7;
-        public ushort Word8;
+        public ushort Year;
+        public ushort Month;
+        public ushort DayOfWeek;
+        public ushort Day;
+        public ushort Hour;
+        public ushort Minute;
+        public ushort Second;
+        public ushort Milliseconds;
     }
 }

@@ -508,16 +508,16 @@ public sealed partial class MainForm : Form
 					{
 						this.startTime = new DateTime((int)Gps.TimeAnio, (int)Gps.TimeMes, (int)Gps.TimeDia, (int)Gps.TimeHora, (int)Gps.TimeMin, (int)Gps.TimeSeg);
 						this.startTime = this.startTime.AddHours(BackInfoSect.HoraAjusteDevice);
-						// Fields not assigned below, such as Word3, keep the values read back by
+						// Fields not assigned below, such as DayOfWeek, keep the values read back by
 						// GetSystemTime.
 						GetSystemTime(ref systemTime);
-						systemTime.Word1 = Convert.ToUInt16(this.startTime.Year);
-						systemTime.Word2 = Convert.ToUInt16(this.startTime.Month);
-						systemTime.Word4 = Convert.ToUInt16(this.startTime.Day);
-						systemTime.Word5 = Convert.ToUInt16(this.startTime.Hour);
-						systemTime.Word6 = Convert.ToUInt16(this.startTime.Minute);
-						systemTime.Word7 = Convert.ToUInt16(this.startTime.Second);
-						systemTime.Word8 = 0;
+						systemTime.Year = Convert.ToUInt16(this.startTime.Year);
+						systemTime.Month = Convert.ToUInt16(this.startTime.Month);
+						systemTime.Day = Convert.ToUInt16(this.startTime.Day);
+						systemTime.Hour = Convert.ToUInt16(this.startTime.Hour);
+						systemTime.Minute = Convert.ToUInt16(this.startTime.Minute);
+						systemTime.Second = Convert.ToUInt16(this.startTime.Second);
+						systemTime.Milliseconds = 0;
 						SetSystemTime(ref systemTime);
 						this.isCardPresent = true;
 					}
@@ -595,17 +595,17 @@ public sealed partial class MainForm : Form
 					// and level texts are joined.
 					if (ControlCorteSections.Fail.SomeFail)
 					{
-						this.labelP.Text = Captions.Footer;
+						this.labelP.Text = AlarmTexts.SectionFailure;
 					}
 					else
 					{
 						if (RegulationFlags.OutOfTolerance)
 						{
-							this.labelP.Text = "ARegulacion: " + Captions.Title;
+							this.labelP.Text = "ARegulacion: " + AlarmTexts.Regulation;
 						}
 						if (ReloadFlags.LevelLow)
 						{
-							this.labelP.Text = this.labelP.Text + "ANivel: " + Captions.Caption;
+							this.labelP.Text = this.labelP.Text + "ANivel: " + AlarmTexts.Level;
 						}
 					}
 				}
