@@ -342,17 +342,17 @@ public sealed partial class MainForm : Form
 
 
         // Each count below is the number of ticks of this interval in a fixed time. With
-        // TimerPatron 100, stepIndex is 50 for 5000 ms, pendingIndex 15 for 1500 ms and
-        // stateCounter 3 for 300 ms. TimerPatron must not be zero, since every count divides by
+        // TimerPatron 100, ticksPer5s is 50 for 5000 ms, ticksPer1500ms 15 for 1500 ms and
+        // ticksPer300ms 3 for 300 ms. TimerPatron must not be zero, since every count divides by
         // it.
         pollTimer.Interval = _BackInfoSect.BackInfoSect.TimerPatron;
-        stepIndex = 5000 / _BackInfoSect.BackInfoSect.TimerPatron;
-        lineIndex = 3000 / _BackInfoSect.BackInfoSect.TimerPatron;
-        keyCount = 2000 / _BackInfoSect.BackInfoSect.TimerPatron;
-        pendingIndex = 1500 / _BackInfoSect.BackInfoSect.TimerPatron;
-        idleCounter = 1000 / _BackInfoSect.BackInfoSect.TimerPatron;
-        readCounter = 500 / _BackInfoSect.BackInfoSect.TimerPatron;
-        stateCounter = 300 / _BackInfoSect.BackInfoSect.TimerPatron;
+        ticksPer5s = 5000 / _BackInfoSect.BackInfoSect.TimerPatron;
+        ticksPer3s = 3000 / _BackInfoSect.BackInfoSect.TimerPatron;
+        ticksPer2s = 2000 / _BackInfoSect.BackInfoSect.TimerPatron;
+        ticksPer1500ms = 1500 / _BackInfoSect.BackInfoSect.TimerPatron;
+        ticksPer1s = 1000 / _BackInfoSect.BackInfoSect.TimerPatron;
+        ticksPer500ms = 500 / _BackInfoSect.BackInfoSect.TimerPatron;
+        ticksPer300ms = 300 / _BackInfoSect.BackInfoSect.TimerPatron;
 
         sectionsControl.UModeAutoAjustWidthSection = true;
         sectionsControl.UMarginInterSection = 1;

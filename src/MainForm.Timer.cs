@@ -38,10 +38,10 @@ public sealed partial class MainForm : Form
 				this.OnSerialDataReceived(this.antennaPort, null);
 			}
 			this.sectionsControl.ReadPort();
-			this.lastSectionIndex++;
-			if (this.lastSectionIndex >= BackInfoSect.TimerRMCandVTG)
+			this.gpsTicks++;
+			if (this.gpsTicks >= BackInfoSect.TimerRMCandVTG)
 			{
-				this.lastSectionIndex = 0;
+				this.gpsTicks = 0;
 				if (Gps.SimulatorEnable)
 				{
 					this.nmeaInput.IsActive = true;
@@ -113,10 +113,10 @@ public sealed partial class MainForm : Form
 					GlobalState.Speed = Gps.Speed;
 				}
 			}
-			this.stateCode++;
-			if (this.stateCode >= this.stateCounter)
+			this.ticks300ms++;
+			if (this.ticks300ms >= this.ticksPer300ms)
 			{
-				this.stateCode = 0;
+				this.ticks300ms = 0;
 				this.guideKey.RotateNameMap();
 				if (BackInfoSect.VariModeConsigna == ModeConsigna.Manual)
 				{
@@ -149,10 +149,10 @@ public sealed partial class MainForm : Form
 					this.sectionsControl.ProccesMsnReceived();
 				}
 			}
-			this.scanCounter++;
-			if (this.scanCounter >= this.readCounter)
+			this.ticks500ms++;
+			if (this.ticks500ms >= this.ticksPer500ms)
 			{
-				this.scanCounter = 0;
+				this.ticks500ms = 0;
 				// isReady flips on every pass, so the On and Off images below alternate as a
 				// blink.
 				this.isReady = !this.isReady;
@@ -240,10 +240,10 @@ public sealed partial class MainForm : Form
 					}
 				}
 			}
-			this.errorCount++;
-			if (this.errorCount >= this.idleCounter)
+			this.ticks1s++;
+			if (this.ticks1s >= this.ticksPer1s)
 			{
-				this.errorCount = 0;
+				this.ticks1s = 0;
 				if (this.masterFlowCom.EnableUseFlow)
 				{
 					this.masterFlowCom.UpdateSpeed(GlobalState.Speed);
@@ -383,10 +383,10 @@ public sealed partial class MainForm : Form
 					MapCsv.AddLine(xText + ";" + yText + ";" + this.lastTickTime.ToString() + ";" + GlobalState.Speed.ToString("###0.00") + ";" + width.ToString("##0.00") + ";" + GlobalState.AppliedDose.ToString("###0.0"));
 				}
 			}
-			this.selectedIndex++;
-			if (this.selectedIndex >= this.pendingIndex)
+			this.ticks1500ms++;
+			if (this.ticks1500ms >= this.ticksPer1500ms)
 			{
-				this.selectedIndex = 0;
+				this.ticks1500ms = 0;
 				// Above the polygon threshold, the longer work draw distance is used only above
 				// speed 3. Otherwise the stop distance always applies.
 				if (ShpApp.InfoMap.CountShapes > BackInfoShpApp.ThresholdPolygonsChangeMethod)
@@ -460,10 +460,10 @@ public sealed partial class MainForm : Form
 					}
 				}
 			}
-			this.retryIndex++;
-			if (this.retryIndex >= this.lineIndex)
+			this.ticks3s++;
+			if (this.ticks3s >= this.ticksPer3s)
 			{
-				this.retryIndex = 0;
+				this.ticks3s = 0;
 				// VersionRequested and SyncRequested are set together here, so the module version check and the
 				// sync run in the same later tick.
 				if (GlobalState.ModuleCheckRequested)
@@ -610,10 +610,10 @@ public sealed partial class MainForm : Form
 					}
 				}
 			}
-			this.pressCount++;
-			if (this.pressCount >= this.stepIndex)
+			this.ticks5s++;
+			if (this.ticks5s >= this.ticksPer5s)
 			{
-				this.pressCount = 0;
+				this.ticks5s = 0;
 				if (GlobalState.IsWorkOpen && GlobalState.IsStarted)
 				{
 					if (!Gps.ReferenceDistanceOk && !this.awaitingConfirm)
@@ -745,19 +745,19 @@ public sealed partial class MainForm : Form
 				}
 				MapJob.UpdateHectares();
 			}
-			this.sectionIndex++;
-			if (this.sectionIndex >= BackInfoSect.TimerSaveMapshp)
+			this.saveTicks++;
+			if (this.saveTicks >= BackInfoSect.TimerSaveMapshp)
 			{
-				this.sectionIndex = 0;
+				this.saveTicks = 0;
 				if (GlobalState.IsWorkOpen)
 				{
 					GlobalState.SaveRequested = true;
 				}
 			}
-			this.speedMode++;
-			if (this.speedMode >= BackInfoSect.TimerBar)
+			this.barTicks++;
+			if (this.barTicks >= BackInfoSect.TimerBar)
 			{
-				this.speedMode = 0;
+				this.barTicks = 0;
 				if (BackInfoSect.BarLightWithAntReal)
 				{
 					Gps.UpdateDistanceToRectAB0(Gps.PointCurrentUtmRelativeFiltered);
@@ -776,10 +776,10 @@ public sealed partial class MainForm : Form
 				this.controlBar.PaintBar(Gps.DistanciaBar, Gps.SignBar);
 				this.arrowGuide.UpdateDrawInfo(Gps.DistanciaBar, Gps.SignBar);
 			}
-			this.tickCounter++;
-			if (this.tickCounter >= BackInfoSect.TimerUpdateCorteAll)
+			this.sectionSendTicks++;
+			if (this.sectionSendTicks >= BackInfoSect.TimerUpdateCorteAll)
 			{
-				this.tickCounter = 0;
+				this.sectionSendTicks = 0;
 				if (GlobalState.IsStarted)
 				{
 					CheckMappingState();
@@ -859,10 +859,10 @@ public sealed partial class MainForm : Form
 					}
 				}
 			}
-			this.cycleCount++;
-			if (this.cycleCount >= BackInfoSect.TimerShp)
+			this.drawTicks++;
+			if (this.drawTicks >= BackInfoSect.TimerShp)
 			{
-				this.cycleCount = 0;
+				this.drawTicks = 0;
 				if (BackInfoSect.EnableInfoFabricante)
 				{
 					// This measures the interval between runs of this block, not between ticks. 50

@@ -40,28 +40,28 @@ public sealed partial class MainForm : Form
     bool awaitingConfirm;
     bool isEmergency;
 
-    int speedMode;
-    int cycleCount;
-    int sectionIndex;
-    int lastSectionIndex;
+    int barTicks;
+    int drawTicks;
+    int saveTicks;
+    int gpsTicks;
     int blinkCounter;
-    int tickCounter;
-    int pressCount;
-    int stepIndex;
-    int retryIndex;
-    int lineIndex;
+    int sectionSendTicks;
+    int ticks5s;
+    int ticksPer5s;
+    int ticks3s;
+    int ticksPer3s;
     int menuIndex;
-    int keyCount;
-    int selectedIndex;
-    int pendingIndex;
-    int errorCount;
-    int idleCounter;
-    int scanCounter;
-    int readCounter;
+    int ticksPer2s;
+    int ticks1500ms;
+    int ticksPer1500ms;
+    int ticks1s;
+    int ticksPer1s;
+    int ticks500ms;
+    int ticksPer500ms;
     bool isReady;
 
-    int stateCode;
-    int stateCounter;
+    int ticks300ms;
+    int ticksPer300ms;
 
     CMensajesFP.Mensaje messages;
 
