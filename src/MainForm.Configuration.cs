@@ -32,9 +32,9 @@ public sealed partial class MainForm : Form
         AlarmTexts.Level = GetStringIdioma.GetString(_BackInfoSect.BackInfoSect.Idioma, 401);
         AlarmTexts.SectionFailure = GetStringIdioma.GetString(_BackInfoSect.BackInfoSect.Idioma, 420);
 
-        // The zoom is clamped before scaleFactor2 is derived from it, so the map scale never uses
+        // The zoom is clamped before mapZoom is derived from it, so the map scale never uses
         // a zoom above 80. A value below 46 becomes 46.8, while one from 46 up to 46.8 is kept as
-        // it is. With AnchoLabor 10 and zoom 60, scaleFactor2 is 10 / 20 * 60 = 30.
+        // it is. With AnchoLabor 10 and zoom 60, mapZoom is 10 / 20 * 60 = 30.
         if (_BackInfoSect.BackInfoSect.Zoom < 46)
         {
             _BackInfoSect.BackInfoSect.Zoom = 46.8; //Zoom mínimo
@@ -44,7 +44,7 @@ public sealed partial class MainForm : Form
             _BackInfoSect.BackInfoSect.Zoom = 80; //Zoom máximo
         }
         //Torna a convertir la variable: ANCHO DE LABOR. Esta es la escala cm por pixeles
-        scaleFactor2 = (float)(_BackInfoSect.BackInfoSect.AnchoLabor / 20.0 * _BackInfoSect.BackInfoSect.Zoom);
+        mapZoom = (float)(_BackInfoSect.BackInfoSect.AnchoLabor / 20.0 * _BackInfoSect.BackInfoSect.Zoom);
 
         // Only the magnitude of the vertical antenna offset is tested. A magnitude above 10 is
         // saved back as 10 with its sign kept, so -12 is stored as -10.
@@ -151,7 +151,7 @@ public sealed partial class MainForm : Form
             if (Gps.LoadFileForSimulator(TextLookup.Get(283610250) + bTempSimu.ToString(), bRefresh))
             {
                 labelB.Visible = true;
-                isUpdating = true;
+                isSimulatorLoaded = true;
                 ProcessSimulatorUntilRmc();
             }
             else
@@ -162,14 +162,14 @@ public sealed partial class MainForm : Form
                 labelB.Visible = false;
                 // A failed load shows the message and turns the simulator off, the same state as
                 // the non-simulator branch.
-                isUpdating = false;
+                isSimulatorLoaded = false;
                 Gps.SimulatorEnable = false;
             }
         }
         else
         {
             labelB.Visible = false;
-            isUpdating = false;
+            isSimulatorLoaded = false;
             Gps.SimulatorEnable = false;
             if (Gps.StreamReaderSimulator != null)
             {
@@ -192,7 +192,7 @@ public sealed partial class MainForm : Form
 
         MapJob.PathWorks = _BackInfoSect.BackInfoSect.PathWorksJob;
         MapJob.WidthWork = (float)_BackInfoSect.BackInfoSect.AnchoLabor;
-        MapJob.ZoomGeneral = scaleFactor2;
+        MapJob.ZoomGeneral = mapZoom;
         MapJob.ToReferenceToGps = _BackInfoSect.BackInfoSect.ShpJobToReferenceToGps;
         MapJob.DesDistanceRectToPoint = _BackInfoSect.BackInfoSect.DesDistanceRectToPoint;
         MapJob.DistanceMinimumTwoPoint = _BackInfoSect.BackInfoSect.DistanceMinimumTwoPoint;
@@ -323,7 +323,7 @@ public sealed partial class MainForm : Form
 
         //
         this.areaPerimetral.AnchoLabor = _BackInfoSect.BackInfoSect.AnchoLabor;
-        // This ratio is not the scaleFactor2 one. Zoom 60 with AnchoLabor 10 gives 6 here, against
+        // This ratio is not the mapZoom one. Zoom 60 with AnchoLabor 10 gives 6 here, against
         // 30 for MapJob.ZoomGeneral.
         this.areaPerimetral.ZoomGeneral = _BackInfoSect.BackInfoSect.Zoom / _BackInfoSect.BackInfoSect.AnchoLabor;
         this.areaPerimetral.ColorLine = MapJob.ColorNoOverlap;

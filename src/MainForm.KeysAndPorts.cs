@@ -378,8 +378,8 @@ public sealed partial class MainForm : Form
             if (File.Exists(_BackInfoSect.BackInfoSect.PathRunApplication + TextLookup.Get(283610313)))
             {
                 talkBar.CamaraOpen(_BackInfoSect.BackInfoSect.PathRunApplication + TextLookup.Get(283610313));
-                // isLocked and panelA change only after CamaraOpen returns without throwing.
-                isLocked = true;
+                // cameraMovePending and panelA change only after CamaraOpen returns without throwing.
+                cameraMovePending = true;
                 panelA.Visible = true;
             }
             else
@@ -586,8 +586,8 @@ public sealed partial class MainForm : Form
 
             // The map scale grows with both working width and Zoom. For example, AnchoLabor 20 and
             // Zoom 80 give 20 / 20 * 80 = 80.
-            scaleFactor2 = (float)(BackInfoSect.AnchoLabor / 20 * BackInfoSect.Zoom);
-            MapJob.ZoomGeneral = scaleFactor2;
+            mapZoom = (float)(BackInfoSect.AnchoLabor / 20 * BackInfoSect.Zoom);
+            MapJob.ZoomGeneral = mapZoom;
         }
     }
 
@@ -610,8 +610,8 @@ public sealed partial class MainForm : Form
                 BackInfoSect.Zoom = 80;
             }
 
-            scaleFactor2 = (float)(BackInfoSect.AnchoLabor / 20 * BackInfoSect.Zoom);
-            MapJob.ZoomGeneral = scaleFactor2;
+            mapZoom = (float)(BackInfoSect.AnchoLabor / 20 * BackInfoSect.Zoom);
+            MapJob.ZoomGeneral = mapZoom;
         }
     }
 
@@ -981,18 +981,18 @@ public sealed partial class MainForm : Form
             antennaPort.Read(bytes, 0, iBytesToRead);
             //convertir a string
             saux = Encoding.UTF8.GetString(bytes, 0, bytes.Length);
-            // Incoming bytes are appended to pathBuffer so that a sentence split across two
+            // Incoming bytes are appended to nmeaBuffer so that a sentence split across two
             // receive events is joined before parsing.
-            pathBuffer += saux;
+            nmeaBuffer += saux;
             
             //verificar hay almenos un \n
-            string[] array = pathBuffer.Split('\n');
+            string[] array = nmeaBuffer.Split('\n');
             if (array.Length > 1)
             {
-                // Whatever follows the last '\n' is an unfinished sentence and stays in pathBuffer
+                // Whatever follows the last '\n' is an unfinished sentence and stays in nmeaBuffer
                 // for the next event. For example, "$GPGGA,...*5A\r\n$GPRMC,12" processes the GGA
                 // line and keeps "$GPRMC,12".
-                pathBuffer = array[array.Length - 1];
+                nmeaBuffer = array[array.Length - 1];
                 //tengo cadenas listas para ser procesadas
                 for (int i = 0; i < array.Length - 1; i++)
                 {
@@ -1090,7 +1090,7 @@ public sealed partial class MainForm : Form
                         }
                     }
                 }
-                needsRedraw = true;
+                forceGridCheck = true;
             }
         }
     }
@@ -1120,7 +1120,7 @@ public sealed partial class MainForm : Form
                             nmeaInput.Rmc = s8;
                             Gps.ProcessMsnRMC(nmeaInput.Rmc);
                             Gps.SetPointReference();
-                            needsRedraw = true;
+                            forceGridCheck = true;
                         }
                     }
                 }
@@ -1164,7 +1164,7 @@ public sealed partial class MainForm : Form
                             if (_BackInfoSect.BackInfoSect.SimulatorAutoRef == true && Gps.SimulatorMsnCount == 0)
                             {
                                 Gps.SetPointReference();
-                                needsRedraw = true;
+                                forceGridCheck = true;
                             }
                             Gps.SimulatorMsnCount += 1;
                         }
@@ -1294,7 +1294,7 @@ public sealed partial class MainForm : Form
         }
         mapPicture.Enabled = false;
         mapPicture.Visible = false;
-        blinkCounter = 0;
+        mapButtonArmTicks = 0;
         // The bar is disarmed after every use. It opens again only after allowMapButton is set
         // true once more.
         allowMapButton = false;
@@ -1302,7 +1302,7 @@ public sealed partial class MainForm : Form
 
     private void ShowGuideIfEnabled(object sender, EventArgs e)
     {
-        if (isUpdating)
+        if (isSimulatorLoaded)
         {
             panelB.Visible = true;
         }

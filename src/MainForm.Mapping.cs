@@ -13,7 +13,7 @@ public sealed partial class MainForm : Form
 {
 	private void StartMapping()
 	{
-		this.lastTickStamp = Environment.TickCount;
+		this.workTimeTick = Environment.TickCount;
 		this.sessionStartTick = Environment.TickCount;
 		GlobalState.IsMapping = true;
 		MapJob.PlayMapeo = true;
@@ -36,7 +36,7 @@ public sealed partial class MainForm : Form
 
 	private void StopAndSaveSections()
 	{
-		this.lastTickStamp = Environment.TickCount;
+		this.workTimeTick = Environment.TickCount;
 		GlobalState.IsStarted = false;
 		this.StopMapping();
 		GlobalState.SaveRequested = true;
@@ -50,7 +50,7 @@ public sealed partial class MainForm : Form
 		// In manual speed mode the cycle does nothing but set RefreshImagesRequested.
 		if (!BackInfoSect.SpeedManualMode)
 		{
-			this.lastTickStamp = Environment.TickCount;
+			this.workTimeTick = Environment.TickCount;
 			this.pollTimer.Enabled = false;
 			// The poll timer stays off while preconditions and the yes/no question run. It is
 			// turned back on whatever the answer.
@@ -62,8 +62,8 @@ public sealed partial class MainForm : Form
 					// The job file and session start are renewed only after a yes.
 					this.StartNewWork(this.GetNextJobFileName());
 					this.sessionStartTick = Environment.TickCount;
-					this.awaitingConfirm = false;
-					this.isEmergency = false;
+					this.referenceDistanceNotified = false;
+					this.capacityNotified = false;
 				}
 				else
 				{

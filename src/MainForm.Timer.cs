@@ -153,9 +153,9 @@ public sealed partial class MainForm : Form
 			if (this.ticks500ms >= this.ticksPer500ms)
 			{
 				this.ticks500ms = 0;
-				// isReady flips on every pass, so the On and Off images below alternate as a
+				// blinkOn flips on every pass, so the On and Off images below alternate as a
 				// blink.
-				this.isReady = !this.isReady;
+				this.blinkOn = !this.blinkOn;
 				if (GlobalState.UseVirtualAntenna)
 				{
 					if (VirtualAntenna.Status.IsValid)
@@ -170,21 +170,21 @@ public sealed partial class MainForm : Form
 				if (!this.allowMapButton)
 				{
 					// allowMapButton becomes true on the fourth pass after it is cleared.
-					this.blinkCounter++;
-					if (this.blinkCounter > 3)
+					this.mapButtonArmTicks++;
+					if (this.mapButtonArmTicks > 3)
 					{
 						this.allowMapButton = true;
 					}
 				}
-				if (!this.isBusy)
+				if (!this.mapDrawReady)
 				{
-					// sectorCount counts down once per pass. isBusy is set on the pass where it
+					// mapDrawDelay counts down once per pass. mapDrawReady is set on the pass where it
 					// would go below zero, so a start of 2 takes 3 passes.
-					this.sectorCount--;
-					if (this.sectorCount < 0)
+					this.mapDrawDelay--;
+					if (this.mapDrawDelay < 0)
 					{
-						this.sectorCount = 0;
-						this.isBusy = true;
+						this.mapDrawDelay = 0;
+						this.mapDrawReady = true;
 					}
 				}
 				if (BackInfoSect.EnableInfoFabricante)
@@ -202,7 +202,7 @@ public sealed partial class MainForm : Form
 				}
 				if (CurvaClass.IsProcessCurve || CurvaClass.IsProcessLine)
 				{
-					if (this.isReady)
+					if (this.blinkOn)
 					{
 						this.backgroundPanel.ImageBack0 = ImageResources.CurveProcessOn();
 					}
@@ -213,7 +213,7 @@ public sealed partial class MainForm : Form
 				}
 				if (CurvaClass.IsProcessHead && GlobalState.IsWorkOpen)
 				{
-					if (this.isReady)
+					if (this.blinkOn)
 					{
 						this.simpleKey7.ImageBack0 = ImageResources.HeadProcessOn();
 					}
@@ -260,14 +260,14 @@ public sealed partial class MainForm : Form
 				}
 				if (this.sidePanelKey.Visible)
 				{
-					// The side panel stays visible for frameCount more passes, then hides.
-					if (this.frameCount == 0)
+					// The side panel stays visible for sidePanelCountdown more passes, then hides.
+					if (this.sidePanelCountdown == 0)
 					{
 						this.sidePanelKey.Visible = false;
 					}
 					else
 					{
-						this.frameCount--;
+						this.sidePanelCountdown--;
 					}
 				}
 				// SaveRequested is raised periodically by the TimerSaveMapshp block. It is cleared here,
@@ -275,7 +275,7 @@ public sealed partial class MainForm : Form
 				if (GlobalState.SaveRequested && GlobalState.IsWorkOpen)
 				{
 					GlobalState.SaveRequested = false;
-					if (this.isUpdating)
+					if (this.isSimulatorLoaded)
 					{
 						MapJob.MainFileHeader.OffsetSimulator = Gps.SimulatorMsnCount;
 					}
@@ -285,23 +285,23 @@ public sealed partial class MainForm : Form
 					this.seriInfo.Save(BackInfoSect.FileToJob);
 				}
 				// true is passed to Malla.CheckPoint only once, on the first pass after
-				// needsRedraw is set.
-				if (this.needsRedraw)
+				// forceGridCheck is set.
+				if (this.forceGridCheck)
 				{
-					this.needsRedraw = false;
+					this.forceGridCheck = false;
 					Malla.CheckPoint(MachineState.Position, true);
 				}
 				else
 				{
 					Malla.CheckPoint(MachineState.Position, false);
 				}
-				if (this.isLocked)
+				if (this.cameraMovePending)
 				{
 					this.talkBar.CamaraMoveWindow(0, 0, 800, 442);
-					this.isLocked = false;
+					this.cameraMovePending = false;
 				}
 				this.RefreshDisplays(false);
-				if (this.isUpdating)
+				if (this.isSimulatorLoaded)
 				{
 					Gps.GetInfoStreamSimulator(out long position, out long length);
 					// Shows how far the simulator file has been read. Position 250 of 1000 shows
@@ -320,7 +320,7 @@ public sealed partial class MainForm : Form
 						MapJob.ClearHectares();
 						StopMapping();
 						GlobalState.SimulatorRestartArmed = true;
-						this.needsRedraw = true;
+						this.forceGridCheck = true;
 						GlobalState.RefreshImagesRequested = true;
 					}
 				}
@@ -380,7 +380,7 @@ public sealed partial class MainForm : Form
 						width = 0.05f;
 					}
 					// Each line holds x;y;time;speed;width;applied dose, in that order.
-					MapCsv.AddLine(xText + ";" + yText + ";" + this.lastTickTime.ToString() + ";" + GlobalState.Speed.ToString("###0.00") + ";" + width.ToString("##0.00") + ";" + GlobalState.AppliedDose.ToString("###0.0"));
+					MapCsv.AddLine(xText + ";" + yText + ";" + this.gpsDateTime.ToString() + ";" + GlobalState.Speed.ToString("###0.00") + ";" + width.ToString("##0.00") + ";" + GlobalState.AppliedDose.ToString("###0.0"));
 				}
 			}
 			this.ticks1500ms++;
@@ -433,11 +433,11 @@ public sealed partial class MainForm : Form
 					ShpApp.ToReferenceToGps = true;
 					GlobalState.RefreshImagesRequested = true;
 				}
-				// DrawMapEnabled is recomputed on every pass. It ends true only when isBusy and IsWorkOpen
+				// DrawMapEnabled is recomputed on every pass. It ends true only when mapDrawReady and IsWorkOpen
 				// hold, and either the virtual antenna is not running or its status is valid. It
 				// gates the map drawing in the TimerShp block.
 				GlobalState.DrawMapEnabled = false;
-				if (this.isBusy && GlobalState.IsWorkOpen)
+				if (this.mapDrawReady && GlobalState.IsWorkOpen)
 				{
 					if (GlobalState.UseVirtualAntenna)
 					{
@@ -477,16 +477,16 @@ public sealed partial class MainForm : Form
 					try
 					{
 						// Before a valid fix the date fields can be out of range, and the DateTime
-						// constructor then throws. The empty catch leaves lastTickTime at its
+						// constructor then throws. The empty catch leaves gpsDateTime at its
 						// previous value.
-						this.lastTickTime = new DateTime((int)Gps.TimeAnio, (int)Gps.TimeMes, (int)Gps.TimeDia, (int)Gps.TimeHora, (int)Gps.TimeMin, (int)Gps.TimeSeg);
-						this.lastTickTime = this.lastTickTime.AddHours(BackInfoSect.HoraAjusteGPS);
+						this.gpsDateTime = new DateTime((int)Gps.TimeAnio, (int)Gps.TimeMes, (int)Gps.TimeDia, (int)Gps.TimeHora, (int)Gps.TimeMin, (int)Gps.TimeSeg);
+						this.gpsDateTime = this.gpsDateTime.AddHours(BackInfoSect.HoraAjusteGPS);
 					}
 					catch
 					{
 					}
 					// The "#0" formats do not pad, so 9:05:03 is shown as "9:5:3".
-					this.labelH.Text = this.lastTickTime.Day.ToString() + "/" + this.lastTickTime.Month.ToString() + "/" + this.lastTickTime.Year.ToString() + " " + this.lastTickTime.Hour.ToString("#0") + ":" + this.lastTickTime.Minute.ToString("#0") + ":" + this.lastTickTime.Second.ToString("#0");
+					this.labelH.Text = this.gpsDateTime.Day.ToString() + "/" + this.gpsDateTime.Month.ToString() + "/" + this.gpsDateTime.Year.ToString() + " " + this.gpsDateTime.Hour.ToString("#0") + ":" + this.gpsDateTime.Minute.ToString("#0") + ":" + this.gpsDateTime.Second.ToString("#0");
 				}
 				else
 				{
@@ -506,17 +506,17 @@ public sealed partial class MainForm : Form
 					SystemTime systemTime = default(SystemTime);
 					try
 					{
-						this.startTime = new DateTime((int)Gps.TimeAnio, (int)Gps.TimeMes, (int)Gps.TimeDia, (int)Gps.TimeHora, (int)Gps.TimeMin, (int)Gps.TimeSeg);
-						this.startTime = this.startTime.AddHours(BackInfoSect.HoraAjusteDevice);
+						this.deviceTime = new DateTime((int)Gps.TimeAnio, (int)Gps.TimeMes, (int)Gps.TimeDia, (int)Gps.TimeHora, (int)Gps.TimeMin, (int)Gps.TimeSeg);
+						this.deviceTime = this.deviceTime.AddHours(BackInfoSect.HoraAjusteDevice);
 						// Fields not assigned below, such as DayOfWeek, keep the values read back by
 						// GetSystemTime.
 						GetSystemTime(ref systemTime);
-						systemTime.Year = Convert.ToUInt16(this.startTime.Year);
-						systemTime.Month = Convert.ToUInt16(this.startTime.Month);
-						systemTime.Day = Convert.ToUInt16(this.startTime.Day);
-						systemTime.Hour = Convert.ToUInt16(this.startTime.Hour);
-						systemTime.Minute = Convert.ToUInt16(this.startTime.Minute);
-						systemTime.Second = Convert.ToUInt16(this.startTime.Second);
+						systemTime.Year = Convert.ToUInt16(this.deviceTime.Year);
+						systemTime.Month = Convert.ToUInt16(this.deviceTime.Month);
+						systemTime.Day = Convert.ToUInt16(this.deviceTime.Day);
+						systemTime.Hour = Convert.ToUInt16(this.deviceTime.Hour);
+						systemTime.Minute = Convert.ToUInt16(this.deviceTime.Minute);
+						systemTime.Second = Convert.ToUInt16(this.deviceTime.Second);
 						systemTime.Milliseconds = 0;
 						SetSystemTime(ref systemTime);
 						this.isCardPresent = true;
@@ -544,7 +544,7 @@ public sealed partial class MainForm : Form
 						deviation = deviation / GlobalState.Setpoint * 100f;
 						if (deviation > BackInfoSect.RegPorcentToleranceRegulation)
 						{
-							this.alarmSound.Play();
+							this.regulationAlarmSound.Play();
 							RegulationFlags.OutOfTolerance = true;
 						}
 					}
@@ -581,7 +581,7 @@ public sealed partial class MainForm : Form
 				}
 				if (playAlarm)
 				{
-					this.startSound.Play();
+					this.levelAlarmSound.Play();
 				}
 				if (!RegulationFlags.OutOfTolerance && !ReloadFlags.LevelLow && !ControlCorteSections.Fail.SomeFail)
 				{
@@ -616,19 +616,19 @@ public sealed partial class MainForm : Form
 				this.ticks5s = 0;
 				if (GlobalState.IsWorkOpen && GlobalState.IsStarted)
 				{
-					if (!Gps.ReferenceDistanceOk && !this.awaitingConfirm)
+					if (!Gps.ReferenceDistanceOk && !this.referenceDistanceNotified)
 					{
 						// The chained assignment sets both IsStarted and IsMapping to false.
-						// awaitingConfirm latches, so this message appears only once.
+						// referenceDistanceNotified latches, so this message appears only once.
 						GlobalState.IsStarted = (GlobalState.IsMapping = false);
 						GlobalState.SaveRequested = true;
 						MapJob.PlayMapeo = false;
 						Gps.PlayMapeo = false;
 						this.messages.MostrarOK(BackInfoSect.Idioma, 20, 168);
-						this.awaitingConfirm = true;
+						this.referenceDistanceNotified = true;
 					}
-					// isEmergency latches, so the capacity message appears only once.
-					if (MapJob.LimitCapacityReached && !this.isEmergency)
+					// capacityNotified latches, so the capacity message appears only once.
+					if (MapJob.LimitCapacityReached && !this.capacityNotified)
 					{
 						GlobalState.IsMapping = false;
 						GlobalState.IsStarted = (GlobalState.IsMapping = false);
@@ -636,7 +636,7 @@ public sealed partial class MainForm : Form
 						MapJob.PlayMapeo = false;
 						Gps.PlayMapeo = false;
 						this.messages.MostrarOK(BackInfoSect.Idioma, 20, 132);
-						this.isEmergency = true;
+						this.capacityNotified = true;
 					}
 				}
 				// A licence file must be missing on four consecutive passes (count above 3) before
@@ -734,14 +734,14 @@ public sealed partial class MainForm : Form
 				if (Gps.IsSignAvailable && GlobalState.IsMapping && GlobalState.IsWorkOpen)
 				{
 					// Milliseconds are converted to hours: 1800000 ms adds 0.5.
-					float elapsedMs = Environment.TickCount - this.lastTickStamp;
-					this.lastTickStamp = Environment.TickCount;
+					float elapsedMs = Environment.TickCount - this.workTimeTick;
+					this.workTimeTick = Environment.TickCount;
 					this.seriInfo.MainInfoCompu.LoteMap.Tiempo = this.seriInfo.MainInfoCompu.LoteMap.Tiempo + elapsedMs / 3600000f;
 				}
 				else
 				{
 					// A pause (no signal, or not working) is not counted when work resumes.
-					this.lastTickStamp = Environment.TickCount;
+					this.workTimeTick = Environment.TickCount;
 				}
 				MapJob.UpdateHectares();
 			}
@@ -867,8 +867,8 @@ public sealed partial class MainForm : Form
 				{
 					// This measures the interval between runs of this block, not between ticks. 50
 					// ms shows 20.
-					double frameMs = (double)Environment.TickCount - this.elapsedSeconds;
-					this.elapsedSeconds = Environment.TickCount;
+					double frameMs = (double)Environment.TickCount - this.lastFrameTick;
+					this.lastFrameTick = Environment.TickCount;
 					this.labelD.Text = "FPS:" + Math.Round(1000.0 / frameMs, 2) + "~";
 				}
 				// Without IsWorkOpen, the heading is forced to 0 for drawing and for the speeds
@@ -888,7 +888,7 @@ public sealed partial class MainForm : Form
 				}
 				// The camera is moved before the model view opens, and the view is closed before
 				// Refresh. The machine is drawn even when DrawMapEnabled is false.
-				OpenGl.MoveCamara(MachineState.Position.X, MachineState.Position.Y, this.scaleFactor2, GlobalState.DrawHeading);
+				OpenGl.MoveCamara(MachineState.Position.X, MachineState.Position.Y, this.mapZoom, GlobalState.DrawHeading);
 				OpenGl.OpenModelView();
 				if (GlobalState.DrawMapEnabled)
 				{

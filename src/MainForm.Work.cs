@@ -24,8 +24,8 @@ public sealed partial class MainForm : Form
         // Read before anything else runs. StartNewWork and LoadWork set IsWorkOpen to true, and the
         // NoSelected branches below must see the value from before the dialog.
         bool flag = GlobalState.IsWorkOpen;
-        this.isBusy = false;
-        this.sectorCount = 2;
+        this.mapDrawReady = false;
+        this.mapDrawDelay = 2;
         this.SetPortsEnabled(false);
         this.ResetApplicationState();
         // Ports stay disabled while this dialog runs. They are enabled again only at the end of
@@ -41,7 +41,7 @@ public sealed partial class MainForm : Form
         gestionWorksSectEx.Close();
         this.ApplyConfiguration();
         _MapJob.MapJob.EnableAllScreen = false;
-        _MapJob.MapJob.ZoomGeneral = this.scaleFactor2;
+        _MapJob.MapJob.ZoomGeneral = this.mapZoom;
         switch (resuKeyGestionJob)
         {
             case  GestionMapStates.GestionMapStatesNewJob:
@@ -239,7 +239,7 @@ public sealed partial class MainForm : Form
         _Malla.Malla.CheckPoint(MachineState.Position, true);
         _MapCsv.MapCsv.OpenFile(_BackInfoSect.BackInfoSect.FileToJob);
         GlobalState.IsWorkOpen = true;
-        if (isUpdating)
+        if (isSimulatorLoaded)
         {
             this.RunSimulatorToCount(_MapJob.MapJob.MainFileHeader.OffsetSimulator);
         }
@@ -606,8 +606,8 @@ public sealed partial class MainForm : Form
     private void OnDoseKeyMouseDown(object sender, MouseEventArgs e)
     {
         this.sidePanelKey.Visible = true;
-        // frameCount is set back to 5 whenever the side panel is shown by a touch.
-        this.frameCount = 5;
+        // sidePanelCountdown is set back to 5 whenever the side panel is shown by a touch.
+        this.sidePanelCountdown = 5;
         this.dosisKey1.KeyActive = false;
         this.dosisKey2.KeyActive = false;
         this.dosisKey3.KeyActive = false;
@@ -687,7 +687,7 @@ public sealed partial class MainForm : Form
     {
         GlobalState.IsRegulatorUp = true;
         this.sidePanelKey.Visible = true;
-        this.frameCount = 5;
+        this.sidePanelCountdown = 5;
     }
 
     private void OnRightPanelUp(object sender, MouseEventArgs e)
@@ -704,7 +704,7 @@ public sealed partial class MainForm : Form
     {
         GlobalState.IsRegulatorDown = false;
         this.sidePanelKey.Visible = true;
-        this.frameCount = 5;
+        this.sidePanelCountdown = 5;
     }
 
     private void OnPlayExternPressed(object sender, EventArgs e)

@@ -26,25 +26,25 @@ using _GetID;
 
 public sealed partial class MainForm : Form
 {
-    int lastTickStamp;
+    int workTimeTick;
     bool allowMapButton;
-    bool isUpdating;
-    bool isLocked;
+    bool isSimulatorLoaded;
+    bool cameraMovePending;
     bool isAuthorized;
     bool isCardPresent;
-    Sound startSound;
-    Sound alarmSound;
+    Sound levelAlarmSound;
+    Sound regulationAlarmSound;
 
     int sessionStartTick;
-    double elapsedSeconds;
-    bool awaitingConfirm;
-    bool isEmergency;
+    double lastFrameTick;
+    bool referenceDistanceNotified;
+    bool capacityNotified;
 
     int barTicks;
     int drawTicks;
     int saveTicks;
     int gpsTicks;
-    int blinkCounter;
+    int mapButtonArmTicks;
     int sectionSendTicks;
     int ticks5s;
     int ticksPer5s;
@@ -58,24 +58,24 @@ public sealed partial class MainForm : Form
     int ticksPer1s;
     int ticks500ms;
     int ticksPer500ms;
-    bool isReady;
+    bool blinkOn;
 
     int ticks300ms;
     int ticksPer300ms;
 
     CMensajesFP.Mensaje messages;
 
-    System.DateTime lastTickTime;
-    System.DateTime startTime;
+    System.DateTime gpsDateTime;
+    System.DateTime deviceTime;
 
     SeriInfo seriInfo;
 
     System.Drawing.Graphics canvas;
     int antennaType;
 
-    float scaleFactor2;
-    bool needsRedraw;
-    int frameCount;
+    float mapZoom;
+    bool forceGridCheck;
+    int sidePanelCountdown;
 
     System.ComponentModel.IContainer components;
     System.Windows.Forms.Timer pollTimer;
@@ -197,10 +197,10 @@ public sealed partial class MainForm : Form
     private extern static uint SetSystemTime(ref SystemTime time);
 
     SizeF scaleFactor = new SizeF();
-    bool isBusy = true;
-    int sectorCount = 2;
+    bool mapDrawReady = true;
+    int mapDrawDelay = 2;
 
-    string pathBuffer = String.Empty;
+    string nmeaBuffer = String.Empty;
     public MainForm()
     {
         this.BuildLayout();
@@ -233,8 +233,8 @@ public sealed partial class MainForm : Form
         BackInfoSect.PathWorksApp = BackInfoSect.PathRunApplication + "\\" + "WorksApp";
 
         // Sonido: from the program's folder, known only from here on
-        this.startSound = new Sound(BackInfoSect.PathRunApplication + "\\" + "Sonidos\\Sonido_DesBloqueo.wav");
-        this.alarmSound = new Sound(BackInfoSect.PathRunApplication + "\\" + "Sonidos\\Sonido_Bloqueo.wav");
+        this.levelAlarmSound = new Sound(BackInfoSect.PathRunApplication + "\\" + "Sonidos\\Sonido_DesBloqueo.wav");
+        this.regulationAlarmSound = new Sound(BackInfoSect.PathRunApplication + "\\" + "Sonidos\\Sonido_Bloqueo.wav");
 
         // Mensajes
         messages = new CMensajesFP.Mensaje();

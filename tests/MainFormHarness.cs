@@ -47,9 +47,9 @@ namespace Terminal.Tests
             Set(form, "idReaderV02", new GetID_V02.GetID());
             Set(form, "idProvider", new _GetID.GetID());
             Set(form, "scaleFactor", new SizeF());
-            Set(form, "isBusy", true);
-            Set(form, "sectorCount", 2);
-            Set(form, "pathBuffer", string.Empty);
+            Set(form, "mapDrawReady", true);
+            Set(form, "mapDrawDelay", 2);
+            Set(form, "nmeaBuffer", string.Empty);
 
             // the constructor's steps before the check (first run: its notices answered)
             Call(form, "BuildLayout");
@@ -65,8 +65,8 @@ namespace Terminal.Tests
             BackInfoSect.PathRunApplication = Path.GetDirectoryName(typeof(MainForm).Assembly.Location);
             BackInfoSect.PathWorksJob = BackInfoSect.PathRunApplication + "\\MyWorks";
             BackInfoSect.PathWorksApp = BackInfoSect.PathRunApplication + "\\WorksApp";
-            Set(form, "startSound", new _Sound.Sound(BackInfoSect.PathRunApplication + "\\Sonidos\\Sonido_DesBloqueo.wav"));
-            Set(form, "alarmSound", new _Sound.Sound(BackInfoSect.PathRunApplication + "\\Sonidos\\Sonido_Bloqueo.wav"));
+            Set(form, "levelAlarmSound", new _Sound.Sound(BackInfoSect.PathRunApplication + "\\Sonidos\\Sonido_DesBloqueo.wav"));
+            Set(form, "regulationAlarmSound", new _Sound.Sound(BackInfoSect.PathRunApplication + "\\Sonidos\\Sonido_Bloqueo.wav"));
             Set(form, "messages", new CMensajesFP.Mensaje());
             Set(form, "seriInfo", new _SeriInfoSect.SeriInfo(BackInfoSect.PathWorksJob));
             Key<_TeclaFP.TeclaFP>(form, "keyFpMain").AddItem("202", "\\", "/");
