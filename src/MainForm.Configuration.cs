@@ -90,11 +90,11 @@ public sealed partial class MainForm : Form
         antennaPort.PortName = BackInfoSect.PortAntenaNumber;
         antennaPort.BaudRate = BackInfoSect.PortAntenaSpeed;
 
-        buttonA.Visible = BackInfoSect.EnableKeyOtherConf;
+        configButton.Visible = BackInfoSect.EnableKeyOtherConf;
 
-        buttonC.Visible = BackInfoSect.EnableInfoSaveFile;
-        buttonD.Visible = BackInfoSect.EnableInfoSaveFile;
-        buttonE.Visible = BackInfoSect.EnableInfoSaveFile;
+        resetButton.Visible = BackInfoSect.EnableInfoSaveFile;
+        loadListsButton.Visible = BackInfoSect.EnableInfoSaveFile;
+        saveListsButton.Visible = BackInfoSect.EnableInfoSaveFile;
         buttonF.Visible = BackInfoSect.EnableInfoSaveFile;
 
         manufacturerPanel.Location = new Point(3, 123);
@@ -109,9 +109,9 @@ public sealed partial class MainForm : Form
             // This block only hides. Nothing in this method shows the two speed keys again when
             // the function is enabled.
             BackInfoSect.SpeedManualMode = false;
-            simpleKey15.Visible = false;
-            simpleKey16.Visible = false;
-            keyFpMain.SelectImage = false;
+            speedDownKey.Visible = false;
+            speedUpKey.Visible = false;
+            speedKey.SelectImage = false;
         }
 
         MapCsv.PathWorks = _BackInfoSect.BackInfoSect.PathWorksJob;
@@ -143,14 +143,14 @@ public sealed partial class MainForm : Form
             }
 
             Gps.SimulatorAutoRef = _BackInfoSect.BackInfoSect.SimulatorAutoRef;
-            checkBoxA.Checked = _BackInfoSect.BackInfoSect.SimulatorContinue;
+            simulatorContinueCheckBox.Checked = _BackInfoSect.BackInfoSect.SimulatorContinue;
             autoRefCheckBox.Checked = _BackInfoSect.BackInfoSect.SimulatorAutoRef;
 
 
             bTempSimu = bTempSimu - 4;
             if (Gps.LoadFileForSimulator(TextLookup.Get(283610250) + bTempSimu.ToString(), bRefresh))
             {
-                labelB.Visible = true;
+                simulatorLabel.Visible = true;
                 isSimulatorLoaded = true;
                 ProcessSimulatorUntilRmc();
             }
@@ -159,7 +159,7 @@ public sealed partial class MainForm : Form
                 //==============================
                 messages.MostrarOK(_BackInfoSect.BackInfoSect.Idioma, 15, 169);
                 //==============================
-                labelB.Visible = false;
+                simulatorLabel.Visible = false;
                 // A failed load shows the message and turns the simulator off, the same state as
                 // the non-simulator branch.
                 isSimulatorLoaded = false;
@@ -168,7 +168,7 @@ public sealed partial class MainForm : Form
         }
         else
         {
-            labelB.Visible = false;
+            simulatorLabel.Visible = false;
             isSimulatorLoaded = false;
             Gps.SimulatorEnable = false;
             if (Gps.StreamReaderSimulator != null)
@@ -226,8 +226,8 @@ public sealed partial class MainForm : Form
         MapJob.FactorAjustmentSpeedAngular = _BackInfoSect.BackInfoSect.MapJobFactorAjustmentSpeedAngular;
 
         //
-        manualPanel.Location = new Point(0, 118);
-        manualPanel.Size = new Size(253, 264);
+        appMapPanel.Location = new Point(0, 118);
+        appMapPanel.Size = new Size(253, 264);
         // The bitmap takes the control's current size, which is also handed to ShpApp.SizeImage.
         // The canvas drawn on it becomes ShpApp.Grf. Those of an earlier pass are released first.
         if (canvas != null)
@@ -454,12 +454,12 @@ public sealed partial class MainForm : Form
         }
 
 
-        simpleKey17.Visible = GlobalState.IsSilent;
+        appMapKey.Visible = GlobalState.IsSilent;
 
         //=============================================================
         UpdateModeImages();
         //
-        labelN.Text = GetStringIdioma.GetString(_BackInfoSect.BackInfoSect.Idioma, 378);
+        antennaInvalidLabel.Text = GetStringIdioma.GetString(_BackInfoSect.BackInfoSect.Idioma, 378);
     }
 
     /// <summary>
@@ -472,11 +472,11 @@ public sealed partial class MainForm : Form
         GlobalState.IsAutomaticTotal = false;
         GlobalState.AutoPlayStop = false;
 
-        autoPanel.Visible = false;
+        regulatorKeysPanel.Visible = false;
         consignaPanel.Visible = false;
-        manualPanel.Visible = false;
-        pictureG.Visible = false;
-        modulIcon.Visible = false;
+        appMapPanel.Visible = false;
+        sectionsModeIcon.Visible = false;
+        regulatorModeIcon.Visible = false;
         
 
         sectionsControl.UEnableModulo = false;
@@ -513,11 +513,11 @@ public sealed partial class MainForm : Form
             switch (backInfoSync.ValvuleRegModeWork1)
             {
                 case ValvuleRegModeWork.LockManual:
-                    autoPanel.Visible = true;
-                    autoPanel.BringToFront();
+                    regulatorKeysPanel.Visible = true;
+                    regulatorKeysPanel.BringToFront();
                     // The two panels swap the same pair of Tag strings between this case and the
                     // numeric set-point case.
-                    autoPanel.Tag = TextLookup.Get(283610237);
+                    regulatorKeysPanel.Tag = TextLookup.Get(283610237);
                     consignaPanel.Tag = TextLookup.Get(283609459);
                     break;
                 case ValvuleRegModeWork.PorcentajeDosis:
@@ -526,7 +526,7 @@ public sealed partial class MainForm : Form
                         case _BackInfoSect.ModeConsigna.Manual: //Datos numéricos
                             consignaPanel.Visible = true;
                             consignaPanel.BringToFront();
-                            autoPanel.Tag = TextLookup.Get(283609459);
+                            regulatorKeysPanel.Tag = TextLookup.Get(283609459);
                             consignaPanel.Tag = TextLookup.Get(283610237);
                             break;
                         case _BackInfoSect.ModeConsigna.Map: //Teclado inteligente
@@ -534,8 +534,8 @@ public sealed partial class MainForm : Form
                             // true. Otherwise this mode shows no set-point panel.
                             if (GlobalState.IsAppMapLoaded == true && GlobalState.IsWorkOpen == true)
                             {
-                                manualPanel.Visible = true;
-                                manualPanel.BringToFront();
+                                appMapPanel.Visible = true;
+                                appMapPanel.BringToFront();
                             }
 
                             break;
@@ -544,7 +544,7 @@ public sealed partial class MainForm : Form
             }
 
 
-            modulIcon.Visible = true;
+            regulatorModeIcon.Visible = true;
         }
 
 
@@ -570,7 +570,7 @@ public sealed partial class MainForm : Form
             case SectionsModeWork.ManualTotal: //manual
                 sectionsControl.UCountSections = _BackInfoSect.BackInfoSect.SectionsCount;
                 sectionsControl.UpdateSetSectionsManual(_BackInfoSect.BackInfoSect.SectionsManualBack);
-                pictureG.Visible = true;
+                sectionsModeIcon.Visible = true;
                 GlobalState.SectionsInUse = true;
                 MachineFP.SectionsToUse = true;
                 MapJob.SectionsToUse = true;
@@ -603,7 +603,7 @@ public sealed partial class MainForm : Form
                 MapJob.SectionsToUse = true;
                 MapJob.ProcessSects.ModeAuto = true;
                 MachineFP.SectionsToUse = true;
-                pictureG.Visible = true;
+                sectionsModeIcon.Visible = true;
                 GlobalState.AutoPlayStop = true; //Datos en general. Manipulación
 
                 sectionsControl.UEnableModulo = true; //habilitar controles 

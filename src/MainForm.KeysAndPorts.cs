@@ -120,22 +120,22 @@ public sealed partial class MainForm : Form
     private void HandlePanelAClick(object sender, EventArgs e)
     {
         // determinar cual item esta viendo
-        if (keyOption2.ItemIndex == 0)
+        if (areaKey.ItemIndex == 0)
         {
             // avance
-            if (keyOption2.ModoDisplay == false)
+            if (areaKey.ModoDisplay == false)
             {
-                keyOption2.ModoDisplay = true;
+                areaKey.ModoDisplay = true;
             }
             else
             {
-                keyOption2.RotateItem();
+                areaKey.RotateItem();
             }
         }
         else
         {
-            keyOption2.ModoDisplay = false;
-            keyOption2.RotateItem();
+            areaKey.ModoDisplay = false;
+            areaKey.RotateItem();
         }
 
         RefreshDisplays(true);
@@ -144,22 +144,22 @@ public sealed partial class MainForm : Form
     private void HandlePanelBClick(object sender, EventArgs e)
     {
         // determinar cual item esta viendo
-        if (keyOption3.ItemIndex == 0)
+        if (timeKey.ItemIndex == 0)
         {
             // avance
-            if (keyOption3.ModoDisplay == false)
+            if (timeKey.ModoDisplay == false)
             {
-                keyOption3.ModoDisplay = true;
+                timeKey.ModoDisplay = true;
             }
             else
             {
-                keyOption3.RotateItem();
+                timeKey.RotateItem();
             }
         }
         else
         {
-            keyOption3.ModoDisplay = false;
-            keyOption3.RotateItem();
+            timeKey.ModoDisplay = false;
+            timeKey.RotateItem();
         }
 
         RefreshDisplays(true);
@@ -170,33 +170,33 @@ public sealed partial class MainForm : Form
     // funcion que visualiza o no los paneles de teclas
     private void SetMainControlsVisible(bool YesNo)
     {
-        panelKeyA.Visible = YesNo;
-        panelKeyB.Visible = YesNo;
-        pictureI.Visible = YesNo;
+        lotResetKey.Visible = YesNo;
+        consignaModeKey.Visible = YesNo;
+        tankLevelPicture.Visible = YesNo;
     }
 
 
     // oculta los botones de control
     private void HideMainControls()
     {
-        simpleKey1.Visible = false;
-        simpleKey13.Visible = false;
-        simpleKey2.Visible = false;
-        panelKeyA.Visible = false;
-        panelKeyB.Visible = false;
-        pictureI.Visible = false;
+        dealerKey.Visible = false;
+        moreKeysKey.Visible = false;
+        exitKey.Visible = false;
+        lotResetKey.Visible = false;
+        consignaModeKey.Visible = false;
+        tankLevelPicture.Visible = false;
     }
 
 
     // muestra los botones de control
     private void ShowMainControls()
     {
-        simpleKey1.Visible = true;
-        simpleKey1.BringToFront();
-        simpleKey13.Visible = true;
-        simpleKey13.BringToFront();
-        simpleKey2.Visible = true;
-        simpleKey2.BringToFront();
+        dealerKey.Visible = true;
+        dealerKey.BringToFront();
+        moreKeysKey.Visible = true;
+        moreKeysKey.BringToFront();
+        exitKey.Visible = true;
+        exitKey.BringToFront();
     }
 
 
@@ -248,17 +248,17 @@ public sealed partial class MainForm : Form
     private void OnToggleBackImage(object sender, EventArgs e)
     {
         //conmuta el estado de acuerdo con lo que visualiza actualmente
-        if (simpleKey2.Visible == true)
+        if (exitKey.Visible == true)
         {
             //ocultar
             HideMainControls();
-            backKey.ImageBack0 = ImageResources.ArrowExpandImage();
+            menuKey.ImageBack0 = ImageResources.ArrowExpandImage();
         }
         else
         {
             //visualizar
             ShowMainControls();
-            backKey.ImageBack0 = ImageResources.ArrowCollapseImage();
+            menuKey.ImageBack0 = ImageResources.ArrowCollapseImage();
         }
     }
 
@@ -309,18 +309,18 @@ public sealed partial class MainForm : Form
     private void ResetGuideView(object sender, EventArgs e)
     {
         //ocultar el boton de inicio
-        simpleKey11.Visible = false;
+        cancelGuideKey.Visible = false;
 
         switch (BackInfoSect.TypeOfGuie)
         {
             case TypesPoint.TypeCuves.CURVE_AB:
-                backgroundPanel.ImageBack0 = ImageResources.CurveABIndicatorImage();
+                guideRecordKey.ImageBack0 = ImageResources.CurveABIndicatorImage();
                 break;
             case TypesPoint.TypeCuves.CURVE_ID:
-                backgroundPanel.ImageBack0 = ImageResources.CurveIDIndicatorImage();
+                guideRecordKey.ImageBack0 = ImageResources.CurveIDIndicatorImage();
                 break;
             case TypesPoint.TypeCuves.LINE_AB:
-                backgroundPanel.ImageBack0 = ImageResources.LineABIndicatorImage();
+                guideRecordKey.ImageBack0 = ImageResources.LineABIndicatorImage();
                 break;
         }
 
@@ -378,9 +378,9 @@ public sealed partial class MainForm : Form
             if (File.Exists(_BackInfoSect.BackInfoSect.PathRunApplication + TextLookup.Get(283610313)))
             {
                 talkBar.CamaraOpen(_BackInfoSect.BackInfoSect.PathRunApplication + TextLookup.Get(283610313));
-                // cameraMovePending and panelA change only after CamaraOpen returns without throwing.
+                // cameraMovePending and cameraPanel change only after CamaraOpen returns without throwing.
                 cameraMovePending = true;
-                panelA.Visible = true;
+                cameraPanel.Visible = true;
             }
             else
             {
@@ -397,8 +397,8 @@ public sealed partial class MainForm : Form
     private void OnCancelHeadLoad(object sender, EventArgs e)
     {
         CurvaClass.CancelProcessLoadHead();
-        simpleKeyExtra.Visible = false;
-        simpleKey7.ImageBack0 = ImageResources.HeadKeyImage();
+        cancelHeadKey.Visible = false;
+        headKey.ImageBack0 = ImageResources.HeadKeyImage();
     }
 
     // generar o terminar la cabecera
@@ -419,7 +419,7 @@ public sealed partial class MainForm : Form
                 // cerrar el area perimetral
                 areaPerimetral.Visible = false;
                 areaPerimetral.Reset();
-                simpleKey7.ImageBack0 = ImageResources.HeadKeyDoneImage();
+                headKey.ImageBack0 = ImageResources.HeadKeyDoneImage();
                 return;
             }
 
@@ -464,21 +464,21 @@ public sealed partial class MainForm : Form
 
                     // iniciar la cabecera
                     MapJob.ListPointsHead.Clear();
-                    simpleKeyExtra.Visible = true;
+                    cancelHeadKey.Visible = true;
                     CurvaClass.ProcessTypePoint(MachineState.Position, TypesPoint.TypePointCuves.HEAD_BEGIN, typeRefer);
                     return;
                 }
 
                 // mostrar el area perimetral
                 areaPerimetral.Visible = true;
-                simpleKey7.ImageBack0 = ImageResources.HeadKeyImage();
+                headKey.ImageBack0 = ImageResources.HeadKeyImage();
                 return;
             }
 
             // terminar la cabecera
             CurvaClass.ProcessTypePoint(MachineState.Position, TypesPoint.TypePointCuves.HEAD_END, typeRefer);
-            simpleKey7.ImageBack0 = ImageResources.HeadKeyDoneImage();
-            simpleKeyExtra.Visible = false;
+            headKey.ImageBack0 = ImageResources.HeadKeyDoneImage();
+            cancelHeadKey.Visible = false;
 
             title = string.Empty;
             areaText = string.Empty;
@@ -533,25 +533,25 @@ public sealed partial class MainForm : Form
                     // and point B on the second, and the start key shows only between the two.
                     if (!CurvaClass.IsProcessCurve)
                     {
-                        simpleKey11.Visible = true;
+                        cancelGuideKey.Visible = true;
                         CurvaClass.ProcessTypePoint(MachineState.Position, TypesPoint.TypePointCuves.CURVE_BEGIN, TypesPoint.TypeReferToGenerateCurve.CENTER);
                     }
                     else
                     {
-                        simpleKey11.Visible = false;
+                        cancelGuideKey.Visible = false;
                         CurvaClass.ProcessTypePoint(MachineState.Position, TypesPoint.TypePointCuves.CURVE_END, TypesPoint.TypeReferToGenerateCurve.CENTER);
                     }
                     break;
                 case TypesPoint.TypeCuves.LINE_AB:
                     if (!CurvaClass.IsProcessLine)
                     {
-                        simpleKey11.Visible = true;
+                        cancelGuideKey.Visible = true;
                         CurvaClass.ProcessTypePoint(MachineState.Position, TypesPoint.TypePointCuves.LINE_POINT_A, TypesPoint.TypeReferToGenerateCurve.CENTER);
                     }
                     else
                     {
                         CurvaClass.ProcessTypePoint(MachineState.Position, TypesPoint.TypePointCuves.LINE_POINT_B, TypesPoint.TypeReferToGenerateCurve.CENTER);
-                        simpleKey11.Visible = false;
+                        cancelGuideKey.Visible = false;
                     }
                     break;
             }
@@ -819,7 +819,7 @@ public sealed partial class MainForm : Form
     private void OnCloseCamera(object sender, EventArgs e)
     {
         talkBar.CamaraClose();
-        panelA.Visible = false;
+        cameraPanel.Visible = false;
     }
 
     // reiniciar el estado de la aplicacion
@@ -846,11 +846,11 @@ public sealed partial class MainForm : Form
         Gps.PlayMapeo = !Gps.PlayMapeo;
         if (Gps.PlayMapeo)
         {
-            buttonH.Text = "Stop";
+            playbackButton.Text = "Stop";
         }
         else
         {
-            buttonH.Text = "Play";
+            playbackButton.Text = "Play";
         }
     }
 
@@ -858,7 +858,7 @@ public sealed partial class MainForm : Form
     private void OnResetSimulator(object sender, EventArgs e)
     {
         Gps.ResetSimulator();
-        buttonH.Text = "Play";
+        playbackButton.Text = "Play";
     }
 
 
@@ -887,7 +887,7 @@ public sealed partial class MainForm : Form
     private void OnSimulatorContinueChanged(object sender, EventArgs e)
     {
 
-        BackInfoSect.SimulatorContinue = checkBoxA.Checked;
+        BackInfoSect.SimulatorContinue = simulatorContinueCheckBox.Checked;
     }
 
     // funcion para habilitar el movimiento automatico
@@ -901,7 +901,7 @@ public sealed partial class MainForm : Form
     // funcion para cerrar ventana de simulacion
     private void HideFirstPanel(object sender, EventArgs e)
     {
-        panelB.Visible = false;
+        simulatorPanel.Visible = false;
     }
 
 
@@ -910,9 +910,9 @@ public sealed partial class MainForm : Form
     private void OnToggleSidePanels(object sender, EventArgs e)
     {
         //mostrar o no parte de reproducir log
-        buttonH.Visible = checkBoxC.Checked;
-        buttonG.Visible = checkBoxC.Checked;
-        buttonI.Visible = checkBoxC.Checked;
+        playbackButton.Visible = logButtonsCheckBox.Checked;
+        resetSimulatorButton.Visible = logButtonsCheckBox.Checked;
+        closeMapButton.Visible = logButtonsCheckBox.Checked;
 
     }
 
@@ -947,7 +947,7 @@ public sealed partial class MainForm : Form
         // The control keys end hidden with the expand arrow shown, matching the state
         // OnToggleBackImage expects.
         HideMainControls();
-        backKey.ImageBack0 = ImageResources.ArrowExpandImage();
+        menuKey.ImageBack0 = ImageResources.ArrowExpandImage();
         GlobalState.RefreshImagesRequested = true;
     }
 
@@ -1244,9 +1244,9 @@ public sealed partial class MainForm : Form
                         // loaded. Otherwise the not-loaded message is shown.
                         if (allowMapButton)
                         {
-                            mapPicture.Enabled = true;
-                            mapPicture.Visible = true;
-                            mapPicture.BringToFront();
+                            guideShiftBar.Enabled = true;
+                            guideShiftBar.Visible = true;
+                            guideShiftBar.BringToFront();
                         }
                     }
                     else
@@ -1267,9 +1267,9 @@ public sealed partial class MainForm : Form
                         {
                             if (allowMapButton)
                             {
-                                mapPicture.Enabled = true;
-                                mapPicture.Visible = true;
-                                mapPicture.BringToFront();
+                                guideShiftBar.Enabled = true;
+                                guideShiftBar.Visible = true;
+                                guideShiftBar.BringToFront();
                             }
                         }
                         else
@@ -1287,13 +1287,13 @@ public sealed partial class MainForm : Form
     {
         // Releasing on the right half of the bar applies Gps.DistanciaBar as the shift. Releasing
         // on the left half only closes the bar.
-        if (e.X > mapPicture.Width / 2)
+        if (e.X > guideShiftBar.Width / 2)
         {
             //ejecutar el deslazamiento
             SetGuideCorrection((float)Gps.DistanciaBar);
         }
-        mapPicture.Enabled = false;
-        mapPicture.Visible = false;
+        guideShiftBar.Enabled = false;
+        guideShiftBar.Visible = false;
         mapButtonArmTicks = 0;
         // The bar is disarmed after every use. It opens again only after allowMapButton is set
         // true once more.
@@ -1304,7 +1304,7 @@ public sealed partial class MainForm : Form
     {
         if (isSimulatorLoaded)
         {
-            panelB.Visible = true;
+            simulatorPanel.Visible = true;
         }
     }
 }

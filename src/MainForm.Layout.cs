@@ -20,48 +20,48 @@ public sealed partial class MainForm : Form
         // the whole window.
         this.pollTimer = new System.Windows.Forms.Timer();
         this.controlBar = new ControlBarLight.ControlBarLight();
-        this.labelInfo1 = new System.Windows.Forms.Label();
-        this.labelInfo2 = new System.Windows.Forms.Label();
-        this.labelInfo3 = new System.Windows.Forms.Label();
+        this.headingLabel = new System.Windows.Forms.Label();
+        this.northLabel = new System.Windows.Forms.Label();
+        this.eastLabel = new System.Windows.Forms.Label();
         this.areaPerimetral = new _AreaPerimetral.AreaPerimetralFP();
-        this.buttonA = new System.Windows.Forms.Button();
-        this.buttonB = new System.Windows.Forms.Button();
-        this.panelA = new System.Windows.Forms.Panel();
-        this.labelB = new System.Windows.Forms.Label();
-        this.buttonC = new System.Windows.Forms.Button();
-        this.labelA = new System.Windows.Forms.Label();
-        this.buttonD = new System.Windows.Forms.Button();
-        this.buttonE = new System.Windows.Forms.Button();
+        this.configButton = new System.Windows.Forms.Button();
+        this.closeCameraButton = new System.Windows.Forms.Button();
+        this.cameraPanel = new System.Windows.Forms.Panel();
+        this.simulatorLabel = new System.Windows.Forms.Label();
+        this.resetButton = new System.Windows.Forms.Button();
+        this.polygonsLabel = new System.Windows.Forms.Label();
+        this.loadListsButton = new System.Windows.Forms.Button();
+        this.saveListsButton = new System.Windows.Forms.Button();
         this.buttonF = new System.Windows.Forms.Button();
-        this.buttonG = new System.Windows.Forms.Button();
-        this.buttonH = new System.Windows.Forms.Button();
-        this.buttonI = new System.Windows.Forms.Button();
-        this.panelB = new System.Windows.Forms.Panel();
-        this.checkBoxC = new System.Windows.Forms.CheckBox();
-        this.buttonJ = new System.Windows.Forms.Button();
+        this.resetSimulatorButton = new System.Windows.Forms.Button();
+        this.playbackButton = new System.Windows.Forms.Button();
+        this.closeMapButton = new System.Windows.Forms.Button();
+        this.simulatorPanel = new System.Windows.Forms.Panel();
+        this.logButtonsCheckBox = new System.Windows.Forms.CheckBox();
+        this.closeSimulatorPanelButton = new System.Windows.Forms.Button();
         this.autoRefCheckBox = new System.Windows.Forms.CheckBox();
-        this.checkBoxA = new System.Windows.Forms.CheckBox();
-        this.simpleKeyExtra = new _TeclaFPSimple.TeclaFPSimple();
-        this.guideKey = new _TeclasFPRo.TeclasFPRo();
-        this.simpleKey11 = new _TeclaFPSimple.TeclaFPSimple();
-        this.simpleKey10 = new _TeclaFPSimple.TeclaFPSimple();
-        this.modeKey = new _TeclaFPSimple.TeclaFPSimple();
-        this.simpleKey8 = new _TeclaFPSimple.TeclaFPSimple();
-        this.simpleKey7 = new _TeclaFPSimple.TeclaFPSimple();
-        this.simpleKey6 = new _TeclaFPSimple.TeclaFPSimple();
-        this.backKey = new _TeclaFPSimple.TeclaFPSimple();
-        this.simpleKey4 = new _TeclaFPSimple.TeclaFPSimple();
-        this.simpleKey3 = new _TeclaFPSimple.TeclaFPSimple();
-        this.simpleKey2 = new _TeclaFPSimple.TeclaFPSimple();
-        this.simpleKey1 = new _TeclaFPSimple.TeclaFPSimple();
+        this.simulatorContinueCheckBox = new System.Windows.Forms.CheckBox();
+        this.cancelHeadKey = new _TeclaFPSimple.TeclaFPSimple();
+        this.jobKey = new _TeclasFPRo.TeclasFPRo();
+        this.cancelGuideKey = new _TeclaFPSimple.TeclaFPSimple();
+        this.cameraKey = new _TeclaFPSimple.TeclaFPSimple();
+        this.playKey = new _TeclaFPSimple.TeclaFPSimple();
+        this.flagKey = new _TeclaFPSimple.TeclaFPSimple();
+        this.headKey = new _TeclaFPSimple.TeclaFPSimple();
+        this.guideShiftKey = new _TeclaFPSimple.TeclaFPSimple();
+        this.menuKey = new _TeclaFPSimple.TeclaFPSimple();
+        this.zoomOutKey = new _TeclaFPSimple.TeclaFPSimple();
+        this.zoomInKey = new _TeclaFPSimple.TeclaFPSimple();
+        this.exitKey = new _TeclaFPSimple.TeclaFPSimple();
+        this.dealerKey = new _TeclaFPSimple.TeclaFPSimple();
         this.arrowGuide = new FlechaGuiasFP.FlechaFP1();
-        this.displayKey = new _TeclaFP.TeclaFP();
-        this.keyOption3 = new _TeclaFP.TeclaFP();
-        this.keyOption2 = new _TeclaFP.TeclaFP();
-        this.keyFpMain = new _TeclaFP.TeclaFP();
+        this.doseKey = new _TeclaFP.TeclaFP();
+        this.timeKey = new _TeclaFP.TeclaFP();
+        this.areaKey = new _TeclaFP.TeclaFP();
+        this.speedKey = new _TeclaFP.TeclaFP();
         this.curveKey = new _TeclaFP.TeclaFP();
         this.dilutionKey = new _TeclaFP.TeclaFP();
-        this.keyPrimary = new _TeclaFP.TeclaFP();
+        this.gpsKey = new _TeclaFP.TeclaFP();
         // Passing this.components adds the port to the container, so disposing the container
         // disposes the port. Only Handshake is set below, so the port keeps SerialPort's defaults:
         // COM1, 9600 baud, 8 data bits, no parity and one stop bit. With XOnXOff, the XON and XOFF
@@ -69,49 +69,49 @@ public sealed partial class MainForm : Form
         // carry those two bytes as payload.
         this.antennaPort = new System.IO.Ports.SerialPort(this.components);
         this.manufacturerPanel = new System.Windows.Forms.Panel();
-        this.labelI = new System.Windows.Forms.Label();
-        this.labelJ = new System.Windows.Forms.Label();
-        this.labelF = new System.Windows.Forms.Label();
-        this.labelG = new System.Windows.Forms.Label();
-        this.labelE = new System.Windows.Forms.Label();
-        this.labelD = new System.Windows.Forms.Label();
-        this.labelC = new System.Windows.Forms.Label();
-        this.panelD = new System.Windows.Forms.Panel();
-        this.labelH = new System.Windows.Forms.Label();
-        this.mapPicture = new System.Windows.Forms.PictureBox();
-        this.panelKeyA = new _TeclaFPSimple.TeclaFPSimple();
-        this.simpleKey13 = new _TeclaFPSimple.TeclaFPSimple();
-        this.panelKeyB = new _TeclaFPSimple.TeclaFPSimple();
-        this.simpleKey15 = new _TeclaFPSimple.TeclaFPSimple();
-        this.simpleKey16 = new _TeclaFPSimple.TeclaFPSimple();
-        this.manualPanel = new System.Windows.Forms.Panel();
+        this.edgeDeltaYLabel = new System.Windows.Forms.Label();
+        this.edgeDeltaXLabel = new System.Windows.Forms.Label();
+        this.receiveErrorsLabel = new System.Windows.Forms.Label();
+        this.checksumErrorsLabel = new System.Windows.Forms.Label();
+        this.zoomLabel = new System.Windows.Forms.Label();
+        this.fpsLabel = new System.Windows.Forms.Label();
+        this.mapPointsLabel = new System.Windows.Forms.Label();
+        this.topPanel = new System.Windows.Forms.Panel();
+        this.dateTimeLabel = new System.Windows.Forms.Label();
+        this.guideShiftBar = new System.Windows.Forms.PictureBox();
+        this.lotResetKey = new _TeclaFPSimple.TeclaFPSimple();
+        this.moreKeysKey = new _TeclaFPSimple.TeclaFPSimple();
+        this.consignaModeKey = new _TeclaFPSimple.TeclaFPSimple();
+        this.speedDownKey = new _TeclaFPSimple.TeclaFPSimple();
+        this.speedUpKey = new _TeclaFPSimple.TeclaFPSimple();
+        this.appMapPanel = new System.Windows.Forms.Panel();
         this.consignaPictureBox = new System.Windows.Forms.PictureBox();
         this.gpsImage = new System.Windows.Forms.PictureBox();
-        this.pictureC = new System.Windows.Forms.PictureBox();
-        this.pictureD = new System.Windows.Forms.PictureBox();
+        this.appZoomOutPicture = new System.Windows.Forms.PictureBox();
+        this.appZoomInPicture = new System.Windows.Forms.PictureBox();
         this.mapPictureBox = new System.Windows.Forms.PictureBox();
-        this.simpleKey17 = new _TeclaFPSimple.TeclaFPSimple();
+        this.appMapKey = new _TeclaFPSimple.TeclaFPSimple();
         this.consignaPanel = new System.Windows.Forms.Panel();
         this.dosisKey2 = new _TeclaSimTxt.TeclaSimTxt();
         this.dosisKey1 = new _TeclaSimTxt.TeclaSimTxt();
         this.labelK = new System.Windows.Forms.Label();
         this.dosisKey3 = new _TeclaSimTxt.TeclaSimTxt();
         this.sectionsControl = new _ControlCorteSections.ControlCorteSections();
-        this.autoPanel = new System.Windows.Forms.Panel();
-        this.simpleKey18 = new _TeclaFPSimple.TeclaFPSimple();
-        this.simpleKey19 = new _TeclaFPSimple.TeclaFPSimple();
+        this.regulatorKeysPanel = new System.Windows.Forms.Panel();
+        this.regulatorDownKey = new _TeclaFPSimple.TeclaFPSimple();
+        this.regulatorUpKey = new _TeclaFPSimple.TeclaFPSimple();
         this.labelL = new System.Windows.Forms.Label();
         this.cutTestPanel = new System.Windows.Forms.Panel();
-        this.labelO = new System.Windows.Forms.Label();
+        this.angularSpeedLabel = new System.Windows.Forms.Label();
         this.labelM = new System.Windows.Forms.Label();
         this.sidePanelKey = new _TeclaFPSimple.TeclaFPSimple();
-        this.labelN = new System.Windows.Forms.Label();
-        this.panelI = new System.Windows.Forms.Panel();
-        this.pictureG = new System.Windows.Forms.PictureBox();
-        this.modulIcon = new System.Windows.Forms.PictureBox();
-        this.panelJ = new System.Windows.Forms.Panel();
-        this.labelP = new System.Windows.Forms.Label();
-        this.pictureI = new System.Windows.Forms.PictureBox();
+        this.antennaInvalidLabel = new System.Windows.Forms.Label();
+        this.antennaInvalidPanel = new System.Windows.Forms.Panel();
+        this.sectionsModeIcon = new System.Windows.Forms.PictureBox();
+        this.regulatorModeIcon = new System.Windows.Forms.PictureBox();
+        this.sectionsPanel = new System.Windows.Forms.Panel();
+        this.alarmLabel = new System.Windows.Forms.Label();
+        this.tankLevelPicture = new System.Windows.Forms.PictureBox();
         // This link component is built with the same container as the serial port, so it is
         // disposed with the container. Its ChangeMaster event is wired near the end of this
         // method.
@@ -119,22 +119,22 @@ public sealed partial class MainForm : Form
         // Built with the same container, this component is disposed together with masterFlowCom
         // and antennaPort. Four of its events are wired near the end of this method.
         this.swicherPort = new _SwicherRs232Com.SwicherRs232Com(this.components);
-        this.simpleKey21 = new _TeclaFPSimple.TeclaFPSimple();
-        this.simpleKey22 = new _TeclaFPSimple.TeclaFPSimple();
-        this.backgroundPanel = new _Tecla3Seg.Tecla3Seg();
+        this.lineGuideKey = new _TeclaFPSimple.TeclaFPSimple();
+        this.curveGuideKey = new _TeclaFPSimple.TeclaFPSimple();
+        this.guideRecordKey = new _Tecla3Seg.Tecla3Seg();
         // Layout is suspended on every container before any property is set, so the many position
         // and size changes do not each trigger a layout pass. Every SuspendLayout here needs its
         // ResumeLayout at the end.
-        this.panelA.SuspendLayout();
-        this.panelB.SuspendLayout();
+        this.cameraPanel.SuspendLayout();
+        this.simulatorPanel.SuspendLayout();
         this.manufacturerPanel.SuspendLayout();
-        this.panelD.SuspendLayout();
-        this.manualPanel.SuspendLayout();
+        this.topPanel.SuspendLayout();
+        this.appMapPanel.SuspendLayout();
         this.consignaPanel.SuspendLayout();
-        this.autoPanel.SuspendLayout();
+        this.regulatorKeysPanel.SuspendLayout();
         this.cutTestPanel.SuspendLayout();
-        this.panelI.SuspendLayout();
-        this.panelJ.SuspendLayout();
+        this.antennaInvalidPanel.SuspendLayout();
+        this.sectionsPanel.SuspendLayout();
         // The form itself is suspended last and resumed last, after all of its child containers.
         this.SuspendLayout();
         // 
@@ -164,37 +164,37 @@ public sealed partial class MainForm : Form
         this.controlBar.Size = new System.Drawing.Size(800, 33);
         this.controlBar.TabIndex = 30;
         // 
-        // labelInfo1
+        // headingLabel
         // 
-        this.labelInfo1.BackColor = System.Drawing.Color.Black;
-        this.labelInfo1.Font = new System.Drawing.Font("Segoe UI", 10F, System.Drawing.FontStyle.Regular);
+        this.headingLabel.BackColor = System.Drawing.Color.Black;
+        this.headingLabel.Font = new System.Drawing.Font("Segoe UI", 10F, System.Drawing.FontStyle.Regular);
         // ActiveCaptionText is a system colour that follows the Windows theme. The text on these
         // black labels can change colour or contrast with system settings.
-        this.labelInfo1.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
-        this.labelInfo1.Location = new System.Drawing.Point(4, 4);
-        this.labelInfo1.Name = "lbLinea1";
-        this.labelInfo1.Size = new System.Drawing.Size(164, 20);
-        this.labelInfo1.Text = "Fix: SGA";
+        this.headingLabel.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+        this.headingLabel.Location = new System.Drawing.Point(4, 4);
+        this.headingLabel.Name = "lbLinea1";
+        this.headingLabel.Size = new System.Drawing.Size(164, 20);
+        this.headingLabel.Text = "Fix: SGA";
         // 
-        // labelInfo2
+        // northLabel
         // 
-        this.labelInfo2.BackColor = System.Drawing.Color.Black;
-        this.labelInfo2.Font = new System.Drawing.Font("Segoe UI", 10F, System.Drawing.FontStyle.Regular);
-        this.labelInfo2.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
-        this.labelInfo2.Location = new System.Drawing.Point(4, 26);
-        this.labelInfo2.Name = "lbLinea2";
-        this.labelInfo2.Size = new System.Drawing.Size(164, 20);
-        this.labelInfo2.Text = " 24Ss  A0.05";
+        this.northLabel.BackColor = System.Drawing.Color.Black;
+        this.northLabel.Font = new System.Drawing.Font("Segoe UI", 10F, System.Drawing.FontStyle.Regular);
+        this.northLabel.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+        this.northLabel.Location = new System.Drawing.Point(4, 26);
+        this.northLabel.Name = "lbLinea2";
+        this.northLabel.Size = new System.Drawing.Size(164, 20);
+        this.northLabel.Text = " 24Ss  A0.05";
         // 
-        // labelInfo3
+        // eastLabel
         // 
-        this.labelInfo3.BackColor = System.Drawing.Color.Black;
-        this.labelInfo3.Font = new System.Drawing.Font("Segoe UI", 10F, System.Drawing.FontStyle.Regular);
-        this.labelInfo3.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
-        this.labelInfo3.Location = new System.Drawing.Point(4, 48);
-        this.labelInfo3.Name = "lbLinea3";
-        this.labelInfo3.Size = new System.Drawing.Size(164, 20);
-        this.labelInfo3.Text = "DPrcs:Normal";
+        this.eastLabel.BackColor = System.Drawing.Color.Black;
+        this.eastLabel.Font = new System.Drawing.Font("Segoe UI", 10F, System.Drawing.FontStyle.Regular);
+        this.eastLabel.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+        this.eastLabel.Location = new System.Drawing.Point(4, 48);
+        this.eastLabel.Name = "lbLinea3";
+        this.eastLabel.Size = new System.Drawing.Size(164, 20);
+        this.eastLabel.Text = "DPrcs:Normal";
         // 
         // areaPerimetral
         // 
@@ -220,88 +220,88 @@ public sealed partial class MainForm : Form
         this.areaPerimetral.Visible = false;
         this.areaPerimetral.ZoomGeneral = 1D;
         // 
-        // buttonA
+        // configButton
         // 
-        this.buttonA.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+        this.configButton.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
         | System.Windows.Forms.AnchorStyles.Left) 
         | System.Windows.Forms.AnchorStyles.Right)));
         // With the four-edge anchor just set, the button stretches with its parent when the client
         // area changes size, instead of keeping its 45×45 size.
-        this.buttonA.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular);
-        this.buttonA.Location = new System.Drawing.Point(3, 368);
-        this.buttonA.Name = "btMenos";
-        this.buttonA.Size = new System.Drawing.Size(45, 45);
-        this.buttonA.TabIndex = 283;
-        this.buttonA.Text = "-";
-        this.buttonA.Click += new System.EventHandler(this.OpenConfiguration);
+        this.configButton.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular);
+        this.configButton.Location = new System.Drawing.Point(3, 368);
+        this.configButton.Name = "btMenos";
+        this.configButton.Size = new System.Drawing.Size(45, 45);
+        this.configButton.TabIndex = 283;
+        this.configButton.Text = "-";
+        this.configButton.Click += new System.EventHandler(this.OpenConfiguration);
         // 
-        // buttonB
+        // closeCameraButton
         // 
-        this.buttonB.BackColor = System.Drawing.Color.Gray;
-        this.buttonB.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Bold);
-        this.buttonB.ForeColor = System.Drawing.Color.Black;
-        this.buttonB.Location = new System.Drawing.Point(3, 4);
-        this.buttonB.Name = "btMas";
-        this.buttonB.Size = new System.Drawing.Size(793, 30);
-        this.buttonB.TabIndex = 292;
-        this.buttonB.Text = "FIX SECCIONES";
-        this.buttonB.Click += new System.EventHandler(this.OnCloseCamera);
+        this.closeCameraButton.BackColor = System.Drawing.Color.Gray;
+        this.closeCameraButton.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Bold);
+        this.closeCameraButton.ForeColor = System.Drawing.Color.Black;
+        this.closeCameraButton.Location = new System.Drawing.Point(3, 4);
+        this.closeCameraButton.Name = "btMas";
+        this.closeCameraButton.Size = new System.Drawing.Size(793, 30);
+        this.closeCameraButton.TabIndex = 292;
+        this.closeCameraButton.Text = "FIX SECCIONES";
+        this.closeCameraButton.Click += new System.EventHandler(this.OnCloseCamera);
         // 
-        // panelA
+        // cameraPanel
         // 
-        this.panelA.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
-        this.panelA.Controls.Add(this.buttonB);
-        this.panelA.Location = new System.Drawing.Point(0, 443);
-        this.panelA.Name = "PanelTestBanderas";
-        this.panelA.Size = new System.Drawing.Size(800, 37);
-        this.panelA.Visible = false;
+        this.cameraPanel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
+        this.cameraPanel.Controls.Add(this.closeCameraButton);
+        this.cameraPanel.Location = new System.Drawing.Point(0, 443);
+        this.cameraPanel.Name = "PanelTestBanderas";
+        this.cameraPanel.Size = new System.Drawing.Size(800, 37);
+        this.cameraPanel.Visible = false;
         // 
-        // labelB
+        // simulatorLabel
         // 
-        this.labelB.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(64)))), ((int)(((byte)(128)))));
-        this.labelB.Font = new System.Drawing.Font("Segoe UI", 8F, System.Drawing.FontStyle.Bold);
-        this.labelB.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
-        this.labelB.Location = new System.Drawing.Point(539, 418);
-        this.labelB.Name = "lbDebug";
-        this.labelB.Size = new System.Drawing.Size(158, 16);
-        this.labelB.Text = "podra";
+        this.simulatorLabel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(64)))), ((int)(((byte)(128)))));
+        this.simulatorLabel.Font = new System.Drawing.Font("Segoe UI", 8F, System.Drawing.FontStyle.Bold);
+        this.simulatorLabel.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+        this.simulatorLabel.Location = new System.Drawing.Point(539, 418);
+        this.simulatorLabel.Name = "lbDebug";
+        this.simulatorLabel.Size = new System.Drawing.Size(158, 16);
+        this.simulatorLabel.Text = "podra";
         // 
-        // buttonC
+        // resetButton
         // 
-        this.buttonC.Location = new System.Drawing.Point(543, 337);
-        this.buttonC.Name = "btLimpiarTest";
-        this.buttonC.Size = new System.Drawing.Size(102, 47);
-        this.buttonC.TabIndex = 290;
-        this.buttonC.Text = "limpiar test";
-        this.buttonC.Click += new System.EventHandler(this.OnResetRequested);
+        this.resetButton.Location = new System.Drawing.Point(543, 337);
+        this.resetButton.Name = "btLimpiarTest";
+        this.resetButton.Size = new System.Drawing.Size(102, 47);
+        this.resetButton.TabIndex = 290;
+        this.resetButton.Text = "limpiar test";
+        this.resetButton.Click += new System.EventHandler(this.OnResetRequested);
         // 
-        // labelA
+        // polygonsLabel
         // 
-        this.labelA.BackColor = System.Drawing.Color.Black;
-        this.labelA.Font = new System.Drawing.Font("Segoe UI", 10F, System.Drawing.FontStyle.Regular);
-        this.labelA.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
-        this.labelA.Location = new System.Drawing.Point(4, 70);
-        this.labelA.Name = "labelA";
-        this.labelA.Size = new System.Drawing.Size(164, 20);
-        this.labelA.Text = "---";
+        this.polygonsLabel.BackColor = System.Drawing.Color.Black;
+        this.polygonsLabel.Font = new System.Drawing.Font("Segoe UI", 10F, System.Drawing.FontStyle.Regular);
+        this.polygonsLabel.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+        this.polygonsLabel.Location = new System.Drawing.Point(4, 70);
+        this.polygonsLabel.Name = "labelA";
+        this.polygonsLabel.Size = new System.Drawing.Size(164, 20);
+        this.polygonsLabel.Text = "---";
         // 
-        // buttonD
+        // loadListsButton
         // 
-        this.buttonD.Location = new System.Drawing.Point(535, 122);
-        this.buttonD.Name = "cmdDestest";
-        this.buttonD.Size = new System.Drawing.Size(45, 45);
-        this.buttonD.TabIndex = 298;
-        this.buttonD.Text = "-";
-        this.buttonD.Click += new System.EventHandler(this.OnLoadListsFromFile);
+        this.loadListsButton.Location = new System.Drawing.Point(535, 122);
+        this.loadListsButton.Name = "cmdDestest";
+        this.loadListsButton.Size = new System.Drawing.Size(45, 45);
+        this.loadListsButton.TabIndex = 298;
+        this.loadListsButton.Text = "-";
+        this.loadListsButton.Click += new System.EventHandler(this.OnLoadListsFromFile);
         // 
-        // buttonE
+        // saveListsButton
         // 
-        this.buttonE.Location = new System.Drawing.Point(535, 173);
-        this.buttonE.Name = "cmdTestTrOff";
-        this.buttonE.Size = new System.Drawing.Size(45, 45);
-        this.buttonE.TabIndex = 299;
-        this.buttonE.Text = "-";
-        this.buttonE.Click += new System.EventHandler(this.OnSaveListsToFile);
+        this.saveListsButton.Location = new System.Drawing.Point(535, 173);
+        this.saveListsButton.Name = "cmdTestTrOff";
+        this.saveListsButton.Size = new System.Drawing.Size(45, 45);
+        this.saveListsButton.TabIndex = 299;
+        this.saveListsButton.Text = "-";
+        this.saveListsButton.Click += new System.EventHandler(this.OnSaveListsToFile);
         // 
         // buttonF
         // 
@@ -312,80 +312,80 @@ public sealed partial class MainForm : Form
         this.buttonF.Text = "x";
         this.buttonF.Click += new System.EventHandler(this.OnPlaceholderClick);
         // 
-        // buttonG
+        // resetSimulatorButton
         // 
-        this.buttonG.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+        this.resetSimulatorButton.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
         | System.Windows.Forms.AnchorStyles.Left) 
         | System.Windows.Forms.AnchorStyles.Right)));
-        this.buttonG.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular);
-        this.buttonG.Location = new System.Drawing.Point(484, 173);
-        this.buttonG.Name = "cmdTestOn";
-        this.buttonG.Size = new System.Drawing.Size(45, 45);
-        this.buttonG.TabIndex = 317;
-        this.buttonG.Text = "1";
-        this.buttonG.Visible = false;
-        this.buttonG.Click += new System.EventHandler(this.OnResetSimulator);
+        this.resetSimulatorButton.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular);
+        this.resetSimulatorButton.Location = new System.Drawing.Point(484, 173);
+        this.resetSimulatorButton.Name = "cmdTestOn";
+        this.resetSimulatorButton.Size = new System.Drawing.Size(45, 45);
+        this.resetSimulatorButton.TabIndex = 317;
+        this.resetSimulatorButton.Text = "1";
+        this.resetSimulatorButton.Visible = false;
+        this.resetSimulatorButton.Click += new System.EventHandler(this.OnResetSimulator);
         // 
-        // buttonH
+        // playbackButton
         // 
-        this.buttonH.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+        this.playbackButton.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
         | System.Windows.Forms.AnchorStyles.Left) 
         | System.Windows.Forms.AnchorStyles.Right)));
-        this.buttonH.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular);
-        this.buttonH.Location = new System.Drawing.Point(484, 224);
-        this.buttonH.Name = "cmdTestTrOn";
-        this.buttonH.Size = new System.Drawing.Size(45, 45);
-        this.buttonH.TabIndex = 318;
-        this.buttonH.Text = "0";
-        this.buttonH.Visible = false;
-        this.buttonH.Click += new System.EventHandler(this.TogglePlayback);
+        this.playbackButton.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular);
+        this.playbackButton.Location = new System.Drawing.Point(484, 224);
+        this.playbackButton.Name = "cmdTestTrOn";
+        this.playbackButton.Size = new System.Drawing.Size(45, 45);
+        this.playbackButton.TabIndex = 318;
+        this.playbackButton.Text = "0";
+        this.playbackButton.Visible = false;
+        this.playbackButton.Click += new System.EventHandler(this.TogglePlayback);
         // 
-        // buttonI
+        // closeMapButton
         // 
-        this.buttonI.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+        this.closeMapButton.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
         | System.Windows.Forms.AnchorStyles.Left) 
         | System.Windows.Forms.AnchorStyles.Right)));
-        this.buttonI.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular);
-        this.buttonI.Location = new System.Drawing.Point(484, 122);
-        this.buttonI.Name = "cmdTest";
-        this.buttonI.Size = new System.Drawing.Size(45, 45);
-        this.buttonI.TabIndex = 327;
-        this.buttonI.Text = "T";
-        this.buttonI.Visible = false;
-        this.buttonI.Click += new System.EventHandler(this.OnCloseMap);
+        this.closeMapButton.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular);
+        this.closeMapButton.Location = new System.Drawing.Point(484, 122);
+        this.closeMapButton.Name = "cmdTest";
+        this.closeMapButton.Size = new System.Drawing.Size(45, 45);
+        this.closeMapButton.TabIndex = 327;
+        this.closeMapButton.Text = "T";
+        this.closeMapButton.Visible = false;
+        this.closeMapButton.Click += new System.EventHandler(this.OnCloseMap);
         // 
-        // panelB
+        // simulatorPanel
         // 
-        this.panelB.BackColor = System.Drawing.SystemColors.ControlDark;
-        this.panelB.Controls.Add(this.checkBoxC);
-        this.panelB.Controls.Add(this.buttonJ);
-        this.panelB.Controls.Add(this.autoRefCheckBox);
-        this.panelB.Controls.Add(this.checkBoxA);
-        this.panelB.Location = new System.Drawing.Point(294, 355);
-        this.panelB.Name = "panelMenuComandosRight";
-        this.panelB.Size = new System.Drawing.Size(223, 81);
-        this.panelB.Visible = false;
+        this.simulatorPanel.BackColor = System.Drawing.SystemColors.ControlDark;
+        this.simulatorPanel.Controls.Add(this.logButtonsCheckBox);
+        this.simulatorPanel.Controls.Add(this.closeSimulatorPanelButton);
+        this.simulatorPanel.Controls.Add(this.autoRefCheckBox);
+        this.simulatorPanel.Controls.Add(this.simulatorContinueCheckBox);
+        this.simulatorPanel.Location = new System.Drawing.Point(294, 355);
+        this.simulatorPanel.Name = "panelMenuComandosRight";
+        this.simulatorPanel.Size = new System.Drawing.Size(223, 81);
+        this.simulatorPanel.Visible = false;
         // 
-        // checkBoxC
+        // logButtonsCheckBox
         // 
-        this.checkBoxC.Location = new System.Drawing.Point(3, 55);
-        this.checkBoxC.Name = "btForzarPrimeraSeccion";
-        this.checkBoxC.Size = new System.Drawing.Size(169, 20);
-        this.checkBoxC.TabIndex = 3;
-        this.checkBoxC.Text = "Secciones Con Switch";
+        this.logButtonsCheckBox.Location = new System.Drawing.Point(3, 55);
+        this.logButtonsCheckBox.Name = "btForzarPrimeraSeccion";
+        this.logButtonsCheckBox.Size = new System.Drawing.Size(169, 20);
+        this.logButtonsCheckBox.TabIndex = 3;
+        this.logButtonsCheckBox.Text = "Secciones Con Switch";
         // CheckStateChanged fires on every change of CheckState, including when code sets Checked.
         // OnToggleSidePanels therefore also runs for programmatic changes, and setting the box
         // from inside the handler raises the event again.
-        this.checkBoxC.CheckStateChanged += new System.EventHandler(this.OnToggleSidePanels);
+        this.logButtonsCheckBox.CheckStateChanged += new System.EventHandler(this.OnToggleSidePanels);
         // 
-        // buttonJ
+        // closeSimulatorPanelButton
         // 
-        this.buttonJ.Location = new System.Drawing.Point(180, 38);
-        this.buttonJ.Name = "cLeft";
-        this.buttonJ.Size = new System.Drawing.Size(40, 40);
-        this.buttonJ.TabIndex = 2;
-        this.buttonJ.Text = "X";
-        this.buttonJ.Click += new System.EventHandler(this.HideFirstPanel);
+        this.closeSimulatorPanelButton.Location = new System.Drawing.Point(180, 38);
+        this.closeSimulatorPanelButton.Name = "cLeft";
+        this.closeSimulatorPanelButton.Size = new System.Drawing.Size(40, 40);
+        this.closeSimulatorPanelButton.TabIndex = 2;
+        this.closeSimulatorPanelButton.Text = "X";
+        this.closeSimulatorPanelButton.Click += new System.EventHandler(this.HideFirstPanel);
         // 
         // autoRefCheckBox
         // 
@@ -397,198 +397,198 @@ public sealed partial class MainForm : Form
         // As with the other check boxes, this handler also runs when code changes the state.
         this.autoRefCheckBox.CheckStateChanged += new System.EventHandler(this.OnSimulatorAutoRefChanged);
         // 
-        // checkBoxA
+        // simulatorContinueCheckBox
         // 
-        this.checkBoxA.Location = new System.Drawing.Point(3, 3);
-        this.checkBoxA.Name = "cMenos";
-        this.checkBoxA.Size = new System.Drawing.Size(194, 20);
-        this.checkBoxA.TabIndex = 0;
-        this.checkBoxA.Text = "Info SAB-CMD";
+        this.simulatorContinueCheckBox.Location = new System.Drawing.Point(3, 3);
+        this.simulatorContinueCheckBox.Name = "cMenos";
+        this.simulatorContinueCheckBox.Size = new System.Drawing.Size(194, 20);
+        this.simulatorContinueCheckBox.TabIndex = 0;
+        this.simulatorContinueCheckBox.Text = "Info SAB-CMD";
         // OnSimulatorContinueChanged runs on user and programmatic changes alike.
-        this.checkBoxA.CheckStateChanged += new System.EventHandler(this.OnSimulatorContinueChanged);
+        this.simulatorContinueCheckBox.CheckStateChanged += new System.EventHandler(this.OnSimulatorContinueChanged);
         // 
-        // simpleKeyExtra
+        // cancelHeadKey
         // 
-        this.simpleKeyExtra.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+        this.cancelHeadKey.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
         // Resource keys are plain strings built from the control's Name, not the field name.
         // Renaming the field or changing Name leaves the key as written, and the entry in the
         // resource file must keep matching it.
-        this.simpleKeyExtra.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("cSimulator.ImageBack0")));
-        this.simpleKeyExtra.ImageBack1 = ((System.Drawing.Image)(resources.GetObject("cSimulator.ImageBack1")));
-        this.simpleKeyExtra.Location = new System.Drawing.Point(648, 330);
-        this.simpleKeyExtra.Name = "cSimulator";
-        this.simpleKeyExtra.Size = new System.Drawing.Size(45, 45);
-        this.simpleKeyExtra.TabIndex = 275;
-        this.simpleKeyExtra.Visible = false;
-        this.simpleKeyExtra.Click += new System.EventHandler(this.OnCancelHeadLoad);
+        this.cancelHeadKey.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("cSimulator.ImageBack0")));
+        this.cancelHeadKey.ImageBack1 = ((System.Drawing.Image)(resources.GetObject("cSimulator.ImageBack1")));
+        this.cancelHeadKey.Location = new System.Drawing.Point(648, 330);
+        this.cancelHeadKey.Name = "cSimulator";
+        this.cancelHeadKey.Size = new System.Drawing.Size(45, 45);
+        this.cancelHeadKey.TabIndex = 275;
+        this.cancelHeadKey.Visible = false;
+        this.cancelHeadKey.Click += new System.EventHandler(this.OnCancelHeadLoad);
         // 
-        // guideKey
+        // jobKey
         // 
-        this.guideKey.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
-        this.guideKey.Dato0Color = System.Drawing.Color.White;
-        this.guideKey.Dato0Font = new System.Drawing.Font("Segoe UI", 8F, System.Drawing.FontStyle.Bold);
-        this.guideKey.Dato0OrigenY = 65;
-        this.guideKey.Dato1Color = System.Drawing.Color.White;
-        this.guideKey.Dato1Font = new System.Drawing.Font("Segoe UI", 14F, System.Drawing.FontStyle.Bold);
-        this.guideKey.Dato1OrigenY = 55;
-        this.guideKey.DatoText = "0";
-        this.guideKey.EnabledTurnText = false;
-        this.guideKey.ImageAux = null;
-        this.guideKey.ImageBack1 = ((System.Drawing.Image)(resources.GetObject("cRSReport.ImageBack1")));
-        this.guideKey.ImageBack2 = ((System.Drawing.Image)(resources.GetObject("cRSReport.ImageBack2")));
-        this.guideKey.ImageRoteName = ((System.Drawing.Image)(resources.GetObject("cRSReport.ImageRoteName")));
-        this.guideKey.ImageRoteNameY = 0;
-        this.guideKey.Location = new System.Drawing.Point(143, 2);
-        this.guideKey.MargenInterTexts = 0;
-        this.guideKey.ModoDisplay = false;
-        this.guideKey.Name = "cRSReport";
-        this.guideKey.RoteNameDeltaX = 5;
-        this.guideKey.SelectImage = false;
-        this.guideKey.Size = new System.Drawing.Size(64, 81);
-        this.guideKey.TabIndex = 268;
-        this.guideKey.Title1Color = System.Drawing.Color.White;
-        this.guideKey.Title1Font = new System.Drawing.Font("Segoe UI", 14F, System.Drawing.FontStyle.Bold);
-        this.guideKey.Title1OrigenY = 55;
-        this.guideKey.Title1Text = "";
-        this.guideKey.Unit0Color = System.Drawing.Color.White;
-        this.guideKey.Unit0Font = new System.Drawing.Font("Segoe UI", 8F, System.Drawing.FontStyle.Bold);
-        this.guideKey.Unit0OrigenY = 65;
-        this.guideKey.Unit0Text = "";
-        this.guideKey.Unit1Color = System.Drawing.Color.White;
-        this.guideKey.Unit1Font = new System.Drawing.Font("Segoe UI", 8F, System.Drawing.FontStyle.Bold);
-        this.guideKey.Unit1OrigenY = 65;
-        this.guideKey.Unit1Text = "";
-        this.guideKey.Click += new System.EventHandler(this.OnOpenWorkClick);
+        this.jobKey.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+        this.jobKey.Dato0Color = System.Drawing.Color.White;
+        this.jobKey.Dato0Font = new System.Drawing.Font("Segoe UI", 8F, System.Drawing.FontStyle.Bold);
+        this.jobKey.Dato0OrigenY = 65;
+        this.jobKey.Dato1Color = System.Drawing.Color.White;
+        this.jobKey.Dato1Font = new System.Drawing.Font("Segoe UI", 14F, System.Drawing.FontStyle.Bold);
+        this.jobKey.Dato1OrigenY = 55;
+        this.jobKey.DatoText = "0";
+        this.jobKey.EnabledTurnText = false;
+        this.jobKey.ImageAux = null;
+        this.jobKey.ImageBack1 = ((System.Drawing.Image)(resources.GetObject("cRSReport.ImageBack1")));
+        this.jobKey.ImageBack2 = ((System.Drawing.Image)(resources.GetObject("cRSReport.ImageBack2")));
+        this.jobKey.ImageRoteName = ((System.Drawing.Image)(resources.GetObject("cRSReport.ImageRoteName")));
+        this.jobKey.ImageRoteNameY = 0;
+        this.jobKey.Location = new System.Drawing.Point(143, 2);
+        this.jobKey.MargenInterTexts = 0;
+        this.jobKey.ModoDisplay = false;
+        this.jobKey.Name = "cRSReport";
+        this.jobKey.RoteNameDeltaX = 5;
+        this.jobKey.SelectImage = false;
+        this.jobKey.Size = new System.Drawing.Size(64, 81);
+        this.jobKey.TabIndex = 268;
+        this.jobKey.Title1Color = System.Drawing.Color.White;
+        this.jobKey.Title1Font = new System.Drawing.Font("Segoe UI", 14F, System.Drawing.FontStyle.Bold);
+        this.jobKey.Title1OrigenY = 55;
+        this.jobKey.Title1Text = "";
+        this.jobKey.Unit0Color = System.Drawing.Color.White;
+        this.jobKey.Unit0Font = new System.Drawing.Font("Segoe UI", 8F, System.Drawing.FontStyle.Bold);
+        this.jobKey.Unit0OrigenY = 65;
+        this.jobKey.Unit0Text = "";
+        this.jobKey.Unit1Color = System.Drawing.Color.White;
+        this.jobKey.Unit1Font = new System.Drawing.Font("Segoe UI", 8F, System.Drawing.FontStyle.Bold);
+        this.jobKey.Unit1OrigenY = 65;
+        this.jobKey.Unit1Text = "";
+        this.jobKey.Click += new System.EventHandler(this.OnOpenWorkClick);
         // 
-        // simpleKey11
+        // cancelGuideKey
         // 
-        this.simpleKey11.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
-        this.simpleKey11.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("cMenu.ImageBack0")));
-        this.simpleKey11.ImageBack1 = ((System.Drawing.Image)(resources.GetObject("cMenu.ImageBack1")));
-        this.simpleKey11.Location = new System.Drawing.Point(648, 279);
-        this.simpleKey11.Name = "cMenu";
-        this.simpleKey11.Size = new System.Drawing.Size(45, 45);
-        this.simpleKey11.TabIndex = 264;
-        this.simpleKey11.Visible = false;
-        this.simpleKey11.Click += new System.EventHandler(this.ResetGuideView);
+        this.cancelGuideKey.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+        this.cancelGuideKey.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("cMenu.ImageBack0")));
+        this.cancelGuideKey.ImageBack1 = ((System.Drawing.Image)(resources.GetObject("cMenu.ImageBack1")));
+        this.cancelGuideKey.Location = new System.Drawing.Point(648, 279);
+        this.cancelGuideKey.Name = "cMenu";
+        this.cancelGuideKey.Size = new System.Drawing.Size(45, 45);
+        this.cancelGuideKey.TabIndex = 264;
+        this.cancelGuideKey.Visible = false;
+        this.cancelGuideKey.Click += new System.EventHandler(this.ResetGuideView);
         // 
-        // simpleKey10
+        // cameraKey
         // 
-        this.simpleKey10.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
-        this.simpleKey10.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("cAreaP.ImageBack0")));
-        this.simpleKey10.ImageBack1 = ((System.Drawing.Image)(resources.GetObject("cAreaP.ImageBack1")));
+        this.cameraKey.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+        this.cameraKey.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("cAreaP.ImageBack0")));
+        this.cameraKey.ImageBack1 = ((System.Drawing.Image)(resources.GetObject("cAreaP.ImageBack1")));
         // The key grid on the right uses columns at x 648, 699 and 750 and rows from y 126 to 381,
         // spaced 51 px apart (a 45 px key plus a 6 px gap). The bottom row ends at 426, clear of
-        // panelJ at 433.
-        this.simpleKey10.Location = new System.Drawing.Point(750, 381);
-        this.simpleKey10.Name = "cAreaP";
-        this.simpleKey10.Size = new System.Drawing.Size(45, 45);
-        this.simpleKey10.TabIndex = 259;
-        this.simpleKey10.Click += new System.EventHandler(this.TryOpenCamera);
+        // sectionsPanel at 433.
+        this.cameraKey.Location = new System.Drawing.Point(750, 381);
+        this.cameraKey.Name = "cAreaP";
+        this.cameraKey.Size = new System.Drawing.Size(45, 45);
+        this.cameraKey.TabIndex = 259;
+        this.cameraKey.Click += new System.EventHandler(this.TryOpenCamera);
         // 
-        // modeKey
+        // playKey
         // 
-        this.modeKey.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
-        this.modeKey.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("cAJuste.ImageBack0")));
-        this.modeKey.ImageBack1 = ((System.Drawing.Image)(resources.GetObject("cAJuste.ImageBack1")));
-        this.modeKey.Location = new System.Drawing.Point(699, 381);
-        this.modeKey.Name = "cAJuste";
-        this.modeKey.Size = new System.Drawing.Size(45, 45);
-        this.modeKey.TabIndex = 243;
-        this.modeKey.Click += new System.EventHandler(this.OnMappingTick);
+        this.playKey.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+        this.playKey.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("cAJuste.ImageBack0")));
+        this.playKey.ImageBack1 = ((System.Drawing.Image)(resources.GetObject("cAJuste.ImageBack1")));
+        this.playKey.Location = new System.Drawing.Point(699, 381);
+        this.playKey.Name = "cAJuste";
+        this.playKey.Size = new System.Drawing.Size(45, 45);
+        this.playKey.TabIndex = 243;
+        this.playKey.Click += new System.EventHandler(this.OnMappingTick);
         // 
-        // simpleKey8
+        // flagKey
         // 
-        this.simpleKey8.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
-        this.simpleKey8.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("cAControl.ImageBack0")));
-        this.simpleKey8.ImageBack1 = ((System.Drawing.Image)(resources.GetObject("cAControl.ImageBack1")));
-        this.simpleKey8.Location = new System.Drawing.Point(750, 330);
-        this.simpleKey8.Name = "cAControl";
-        this.simpleKey8.Size = new System.Drawing.Size(45, 45);
-        this.simpleKey8.TabIndex = 242;
-        this.simpleKey8.Click += new System.EventHandler(this.OnSaveFlagClicked);
+        this.flagKey.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+        this.flagKey.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("cAControl.ImageBack0")));
+        this.flagKey.ImageBack1 = ((System.Drawing.Image)(resources.GetObject("cAControl.ImageBack1")));
+        this.flagKey.Location = new System.Drawing.Point(750, 330);
+        this.flagKey.Name = "cAControl";
+        this.flagKey.Size = new System.Drawing.Size(45, 45);
+        this.flagKey.TabIndex = 242;
+        this.flagKey.Click += new System.EventHandler(this.OnSaveFlagClicked);
         // 
-        // simpleKey7
+        // headKey
         // 
-        this.simpleKey7.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
-        this.simpleKey7.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("cAMapeo.ImageBack0")));
-        this.simpleKey7.ImageBack1 = ((System.Drawing.Image)(resources.GetObject("cAMapeo.ImageBack1")));
-        this.simpleKey7.Location = new System.Drawing.Point(699, 330);
-        this.simpleKey7.Name = "cAMapeo";
-        this.simpleKey7.Size = new System.Drawing.Size(45, 45);
-        this.simpleKey7.TabIndex = 241;
-        this.simpleKey7.Click += new System.EventHandler(this.OnGenerateCurve);
+        this.headKey.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+        this.headKey.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("cAMapeo.ImageBack0")));
+        this.headKey.ImageBack1 = ((System.Drawing.Image)(resources.GetObject("cAMapeo.ImageBack1")));
+        this.headKey.Location = new System.Drawing.Point(699, 330);
+        this.headKey.Name = "cAMapeo";
+        this.headKey.Size = new System.Drawing.Size(45, 45);
+        this.headKey.TabIndex = 241;
+        this.headKey.Click += new System.EventHandler(this.OnGenerateCurve);
         // 
-        // simpleKey6
+        // guideShiftKey
         // 
-        this.simpleKey6.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
-        this.simpleKey6.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("cukPlayPause.ImageBack0")));
-        this.simpleKey6.ImageBack1 = ((System.Drawing.Image)(resources.GetObject("cukPlayPause.ImageBack1")));
-        this.simpleKey6.Location = new System.Drawing.Point(750, 279);
-        this.simpleKey6.Name = "cukPlayPause";
-        this.simpleKey6.Size = new System.Drawing.Size(45, 45);
-        this.simpleKey6.TabIndex = 225;
+        this.guideShiftKey.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+        this.guideShiftKey.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("cukPlayPause.ImageBack0")));
+        this.guideShiftKey.ImageBack1 = ((System.Drawing.Image)(resources.GetObject("cukPlayPause.ImageBack1")));
+        this.guideShiftKey.Location = new System.Drawing.Point(750, 279);
+        this.guideShiftKey.Name = "cukPlayPause";
+        this.guideShiftKey.Size = new System.Drawing.Size(45, 45);
+        this.guideShiftKey.TabIndex = 225;
         // This key is wired to MouseDown rather than Click. The handler runs on press, for any
         // mouse button, and still runs if the touch then slides off the key. Switching to Click
         // would move it to release and would drop touches that end outside the key.
-        this.simpleKey6.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnMapButtonClick);
+        this.guideShiftKey.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnMapButtonClick);
         // 
-        // backKey
+        // menuKey
         // 
-        this.backKey.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
-        this.backKey.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("cukMsg.ImageBack0")));
-        this.backKey.ImageBack1 = ((System.Drawing.Image)(resources.GetObject("cukMsg.ImageBack1")));
-        this.backKey.Location = new System.Drawing.Point(750, 228);
-        this.backKey.Name = "cukMsg";
-        this.backKey.Size = new System.Drawing.Size(45, 45);
-        this.backKey.TabIndex = 208;
-        this.backKey.Click += new System.EventHandler(this.OnToggleBackImage);
+        this.menuKey.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+        this.menuKey.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("cukMsg.ImageBack0")));
+        this.menuKey.ImageBack1 = ((System.Drawing.Image)(resources.GetObject("cukMsg.ImageBack1")));
+        this.menuKey.Location = new System.Drawing.Point(750, 228);
+        this.menuKey.Name = "cukMsg";
+        this.menuKey.Size = new System.Drawing.Size(45, 45);
+        this.menuKey.TabIndex = 208;
+        this.menuKey.Click += new System.EventHandler(this.OnToggleBackImage);
         //
-        // simpleKey4
+        // zoomOutKey
         //
-        this.simpleKey4.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
-        this.simpleKey4.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("cMas.ImageBack0")));
-        this.simpleKey4.ImageBack1 = ((System.Drawing.Image)(resources.GetObject("cMas.ImageBack1")));
-        this.simpleKey4.Location = new System.Drawing.Point(750, 177);
-        this.simpleKey4.Name = "cMas";
-        this.simpleKey4.Size = new System.Drawing.Size(45, 45);
-        this.simpleKey4.TabIndex = 191;
-        this.simpleKey4.Click += new System.EventHandler(this.OnZoomOut);
+        this.zoomOutKey.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+        this.zoomOutKey.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("cMas.ImageBack0")));
+        this.zoomOutKey.ImageBack1 = ((System.Drawing.Image)(resources.GetObject("cMas.ImageBack1")));
+        this.zoomOutKey.Location = new System.Drawing.Point(750, 177);
+        this.zoomOutKey.Name = "cMas";
+        this.zoomOutKey.Size = new System.Drawing.Size(45, 45);
+        this.zoomOutKey.TabIndex = 191;
+        this.zoomOutKey.Click += new System.EventHandler(this.OnZoomOut);
         //
-        // simpleKey3
+        // zoomInKey
         //
-        this.simpleKey3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
-        this.simpleKey3.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("simpleKey3.ImageBack0")));
-        this.simpleKey3.ImageBack1 = ((System.Drawing.Image)(resources.GetObject("simpleKey3.ImageBack1")));
-        this.simpleKey3.Location = new System.Drawing.Point(750, 126);
-        this.simpleKey3.Name = "simpleKey3";
-        this.simpleKey3.Size = new System.Drawing.Size(45, 45);
-        this.simpleKey3.TabIndex = 175;
-        this.simpleKey3.Click += new System.EventHandler(this.OnZoomIn);
+        this.zoomInKey.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+        this.zoomInKey.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("simpleKey3.ImageBack0")));
+        this.zoomInKey.ImageBack1 = ((System.Drawing.Image)(resources.GetObject("simpleKey3.ImageBack1")));
+        this.zoomInKey.Location = new System.Drawing.Point(750, 126);
+        this.zoomInKey.Name = "simpleKey3";
+        this.zoomInKey.Size = new System.Drawing.Size(45, 45);
+        this.zoomInKey.TabIndex = 175;
+        this.zoomInKey.Click += new System.EventHandler(this.OnZoomIn);
         //
-        // simpleKey2
+        // exitKey
         //
-        this.simpleKey2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
-        this.simpleKey2.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("simpleKey2.ImageBack0")));
-        this.simpleKey2.ImageBack1 = ((System.Drawing.Image)(resources.GetObject("simpleKey2.ImageBack1")));
-        this.simpleKey2.Location = new System.Drawing.Point(699, 126);
-        this.simpleKey2.Name = "simpleKey2";
-        this.simpleKey2.Size = new System.Drawing.Size(45, 45);
-        this.simpleKey2.TabIndex = 159;
-        this.simpleKey2.Visible = false;
-        this.simpleKey2.Click += new System.EventHandler(this.SaveAllData);
+        this.exitKey.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+        this.exitKey.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("simpleKey2.ImageBack0")));
+        this.exitKey.ImageBack1 = ((System.Drawing.Image)(resources.GetObject("simpleKey2.ImageBack1")));
+        this.exitKey.Location = new System.Drawing.Point(699, 126);
+        this.exitKey.Name = "simpleKey2";
+        this.exitKey.Size = new System.Drawing.Size(45, 45);
+        this.exitKey.TabIndex = 159;
+        this.exitKey.Visible = false;
+        this.exitKey.Click += new System.EventHandler(this.SaveAllData);
         //
-        // simpleKey1
+        // dealerKey
         //
-        this.simpleKey1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
-        this.simpleKey1.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("simpleKey1.ImageBack0")));
-        this.simpleKey1.ImageBack1 = ((System.Drawing.Image)(resources.GetObject("simpleKey1.ImageBack1")));
-        this.simpleKey1.Location = new System.Drawing.Point(699, 177);
-        this.simpleKey1.Name = "simpleKey1";
-        this.simpleKey1.Size = new System.Drawing.Size(45, 45);
-        this.simpleKey1.TabIndex = 143;
-        this.simpleKey1.Visible = false;
-        this.simpleKey1.Click += new System.EventHandler(this.OpenClientConfig);
+        this.dealerKey.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+        this.dealerKey.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("simpleKey1.ImageBack0")));
+        this.dealerKey.ImageBack1 = ((System.Drawing.Image)(resources.GetObject("simpleKey1.ImageBack1")));
+        this.dealerKey.Location = new System.Drawing.Point(699, 177);
+        this.dealerKey.Name = "simpleKey1";
+        this.dealerKey.Size = new System.Drawing.Size(45, 45);
+        this.dealerKey.TabIndex = 143;
+        this.dealerKey.Visible = false;
+        this.dealerKey.Click += new System.EventHandler(this.OpenClientConfig);
         // 
         // arrowGuide
         // 
@@ -611,153 +611,153 @@ public sealed partial class MainForm : Form
         this.arrowGuide.TextFont = new System.Drawing.Font("Segoe UI", 20F, System.Drawing.FontStyle.Bold);
         this.arrowGuide.TextOrigenY = 45;
         // 
-        // displayKey
+        // doseKey
         // 
-        this.displayKey.BackColor = System.Drawing.Color.DimGray;
-        this.displayKey.Dato0Color = System.Drawing.Color.White;
-        this.displayKey.Dato0Font = new System.Drawing.Font("Segoe UI", 11F, System.Drawing.FontStyle.Bold);
-        this.displayKey.Dato0OrigenY = 61;
-        this.displayKey.Dato1Color = System.Drawing.Color.White;
-        this.displayKey.Dato1Font = new System.Drawing.Font("Segoe UI", 20F, System.Drawing.FontStyle.Regular);
-        this.displayKey.Dato1OrigenY = 30;
-        this.displayKey.DatoText = "44.44";
-        this.displayKey.EnabledTurnText = false;
-        this.displayKey.ImageAux = ((System.Drawing.Image)(resources.GetObject("cRight.ImageAux")));
-        this.displayKey.ImageBack1 = ((System.Drawing.Image)(resources.GetObject("cRight.ImageBack1")));
-        this.displayKey.ImageBack2 = ((System.Drawing.Image)(resources.GetObject("cRight.ImageBack2")));
-        this.displayKey.Location = new System.Drawing.Point(734, 2);
-        this.displayKey.MargenInterTexts = 1;
-        this.displayKey.ModoDisplay = false;
-        this.displayKey.Name = "cRight";
-        this.displayKey.SelectImage = false;
-        this.displayKey.Size = new System.Drawing.Size(64, 81);
-        this.displayKey.TabIndex = 94;
-        this.displayKey.TimerSetMs = 2400D;
-        this.displayKey.Title1Color = System.Drawing.Color.White;
-        this.displayKey.Title1Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold);
-        this.displayKey.Title1OrigenY = 6;
-        this.displayKey.Title1Text = "Speed";
-        this.displayKey.Unit0Color = System.Drawing.Color.White;
-        this.displayKey.Unit0Font = new System.Drawing.Font("Segoe UI", 8F, System.Drawing.FontStyle.Bold);
-        this.displayKey.Unit0OrigenY = 65;
-        this.displayKey.Unit0Text = "";
-        this.displayKey.Unit1Color = System.Drawing.Color.White;
-        this.displayKey.Unit1Font = new System.Drawing.Font("Segoe UI", 8F, System.Drawing.FontStyle.Bold);
-        this.displayKey.Unit1OrigenY = 65;
-        this.displayKey.Unit1Text = "Kmh";
-        this.displayKey.Event3Sec += new System.EventHandler(this.OnDoseEnterClick);
-        this.displayKey.Click += new System.EventHandler(this.OnDisplayRotateClick);
+        this.doseKey.BackColor = System.Drawing.Color.DimGray;
+        this.doseKey.Dato0Color = System.Drawing.Color.White;
+        this.doseKey.Dato0Font = new System.Drawing.Font("Segoe UI", 11F, System.Drawing.FontStyle.Bold);
+        this.doseKey.Dato0OrigenY = 61;
+        this.doseKey.Dato1Color = System.Drawing.Color.White;
+        this.doseKey.Dato1Font = new System.Drawing.Font("Segoe UI", 20F, System.Drawing.FontStyle.Regular);
+        this.doseKey.Dato1OrigenY = 30;
+        this.doseKey.DatoText = "44.44";
+        this.doseKey.EnabledTurnText = false;
+        this.doseKey.ImageAux = ((System.Drawing.Image)(resources.GetObject("cRight.ImageAux")));
+        this.doseKey.ImageBack1 = ((System.Drawing.Image)(resources.GetObject("cRight.ImageBack1")));
+        this.doseKey.ImageBack2 = ((System.Drawing.Image)(resources.GetObject("cRight.ImageBack2")));
+        this.doseKey.Location = new System.Drawing.Point(734, 2);
+        this.doseKey.MargenInterTexts = 1;
+        this.doseKey.ModoDisplay = false;
+        this.doseKey.Name = "cRight";
+        this.doseKey.SelectImage = false;
+        this.doseKey.Size = new System.Drawing.Size(64, 81);
+        this.doseKey.TabIndex = 94;
+        this.doseKey.TimerSetMs = 2400D;
+        this.doseKey.Title1Color = System.Drawing.Color.White;
+        this.doseKey.Title1Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold);
+        this.doseKey.Title1OrigenY = 6;
+        this.doseKey.Title1Text = "Speed";
+        this.doseKey.Unit0Color = System.Drawing.Color.White;
+        this.doseKey.Unit0Font = new System.Drawing.Font("Segoe UI", 8F, System.Drawing.FontStyle.Bold);
+        this.doseKey.Unit0OrigenY = 65;
+        this.doseKey.Unit0Text = "";
+        this.doseKey.Unit1Color = System.Drawing.Color.White;
+        this.doseKey.Unit1Font = new System.Drawing.Font("Segoe UI", 8F, System.Drawing.FontStyle.Bold);
+        this.doseKey.Unit1OrigenY = 65;
+        this.doseKey.Unit1Text = "Kmh";
+        this.doseKey.Event3Sec += new System.EventHandler(this.OnDoseEnterClick);
+        this.doseKey.Click += new System.EventHandler(this.OnDisplayRotateClick);
         // 
-        // keyOption3
+        // timeKey
         // 
-        this.keyOption3.BackColor = System.Drawing.Color.DimGray;
-        this.keyOption3.Dato0Color = System.Drawing.Color.White;
-        this.keyOption3.Dato0Font = new System.Drawing.Font("Segoe UI", 11F, System.Drawing.FontStyle.Bold);
-        this.keyOption3.Dato0OrigenY = 61;
-        this.keyOption3.Dato1Color = System.Drawing.Color.White;
-        this.keyOption3.Dato1Font = new System.Drawing.Font("Segoe UI", 16F, System.Drawing.FontStyle.Regular);
-        this.keyOption3.Dato1OrigenY = 30;
-        this.keyOption3.DatoText = "Decarga";
-        this.keyOption3.EnabledTurnText = false;
-        this.keyOption3.ImageAux = ((System.Drawing.Image)(resources.GetObject("cDescargarParcial.ImageAux")));
-        this.keyOption3.ImageBack1 = ((System.Drawing.Image)(resources.GetObject("cDescargarParcial.ImageBack1")));
-        this.keyOption3.ImageBack2 = ((System.Drawing.Image)(resources.GetObject("cDescargarParcial.ImageBack2")));
-        this.keyOption3.Location = new System.Drawing.Point(663, 2);
-        this.keyOption3.MargenInterTexts = 1;
-        this.keyOption3.ModoDisplay = false;
-        this.keyOption3.Name = "cDescargarParcial";
-        this.keyOption3.SelectImage = false;
-        this.keyOption3.Size = new System.Drawing.Size(64, 81);
-        this.keyOption3.TabIndex = 93;
-        this.keyOption3.TimerSetMs = 2400D;
-        this.keyOption3.Title1Color = System.Drawing.Color.White;
-        this.keyOption3.Title1Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold);
-        this.keyOption3.Title1OrigenY = 6;
-        this.keyOption3.Title1Text = "Speed";
-        this.keyOption3.Unit0Color = System.Drawing.Color.White;
-        this.keyOption3.Unit0Font = new System.Drawing.Font("Segoe UI", 8F, System.Drawing.FontStyle.Bold);
-        this.keyOption3.Unit0OrigenY = 65;
-        this.keyOption3.Unit0Text = "";
-        this.keyOption3.Unit1Color = System.Drawing.Color.White;
-        this.keyOption3.Unit1Font = new System.Drawing.Font("Segoe UI", 8F, System.Drawing.FontStyle.Bold);
-        this.keyOption3.Unit1OrigenY = 65;
-        this.keyOption3.Unit1Text = "Lts";
-        this.keyOption3.Click += new System.EventHandler(this.HandlePanelBClick);
+        this.timeKey.BackColor = System.Drawing.Color.DimGray;
+        this.timeKey.Dato0Color = System.Drawing.Color.White;
+        this.timeKey.Dato0Font = new System.Drawing.Font("Segoe UI", 11F, System.Drawing.FontStyle.Bold);
+        this.timeKey.Dato0OrigenY = 61;
+        this.timeKey.Dato1Color = System.Drawing.Color.White;
+        this.timeKey.Dato1Font = new System.Drawing.Font("Segoe UI", 16F, System.Drawing.FontStyle.Regular);
+        this.timeKey.Dato1OrigenY = 30;
+        this.timeKey.DatoText = "Decarga";
+        this.timeKey.EnabledTurnText = false;
+        this.timeKey.ImageAux = ((System.Drawing.Image)(resources.GetObject("cDescargarParcial.ImageAux")));
+        this.timeKey.ImageBack1 = ((System.Drawing.Image)(resources.GetObject("cDescargarParcial.ImageBack1")));
+        this.timeKey.ImageBack2 = ((System.Drawing.Image)(resources.GetObject("cDescargarParcial.ImageBack2")));
+        this.timeKey.Location = new System.Drawing.Point(663, 2);
+        this.timeKey.MargenInterTexts = 1;
+        this.timeKey.ModoDisplay = false;
+        this.timeKey.Name = "cDescargarParcial";
+        this.timeKey.SelectImage = false;
+        this.timeKey.Size = new System.Drawing.Size(64, 81);
+        this.timeKey.TabIndex = 93;
+        this.timeKey.TimerSetMs = 2400D;
+        this.timeKey.Title1Color = System.Drawing.Color.White;
+        this.timeKey.Title1Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold);
+        this.timeKey.Title1OrigenY = 6;
+        this.timeKey.Title1Text = "Speed";
+        this.timeKey.Unit0Color = System.Drawing.Color.White;
+        this.timeKey.Unit0Font = new System.Drawing.Font("Segoe UI", 8F, System.Drawing.FontStyle.Bold);
+        this.timeKey.Unit0OrigenY = 65;
+        this.timeKey.Unit0Text = "";
+        this.timeKey.Unit1Color = System.Drawing.Color.White;
+        this.timeKey.Unit1Font = new System.Drawing.Font("Segoe UI", 8F, System.Drawing.FontStyle.Bold);
+        this.timeKey.Unit1OrigenY = 65;
+        this.timeKey.Unit1Text = "Lts";
+        this.timeKey.Click += new System.EventHandler(this.HandlePanelBClick);
         // 
-        // keyOption2
+        // areaKey
         // 
-        this.keyOption2.BackColor = System.Drawing.Color.DimGray;
-        this.keyOption2.Dato0Color = System.Drawing.Color.White;
-        this.keyOption2.Dato0Font = new System.Drawing.Font("Segoe UI", 11F, System.Drawing.FontStyle.Bold);
-        this.keyOption2.Dato0OrigenY = 61;
-        this.keyOption2.Dato1Color = System.Drawing.Color.White;
-        this.keyOption2.Dato1Font = new System.Drawing.Font("Segoe UI", 16F, System.Drawing.FontStyle.Regular);
-        this.keyOption2.Dato1OrigenY = 30;
-        this.keyOption2.DatoText = "44.44";
-        this.keyOption2.EnabledTurnText = false;
-        this.keyOption2.ImageAux = ((System.Drawing.Image)(resources.GetObject("cared.ImageAux")));
-        this.keyOption2.ImageBack1 = ((System.Drawing.Image)(resources.GetObject("cared.ImageBack1")));
-        this.keyOption2.ImageBack2 = null;
-        this.keyOption2.Imagenes = null;
-        this.keyOption2.Location = new System.Drawing.Point(591, 2);
-        this.keyOption2.MargenInterTexts = 1;
-        this.keyOption2.ModoDisplay = false;
-        this.keyOption2.Name = "cared";
-        this.keyOption2.SelectImage = false;
-        this.keyOption2.Size = new System.Drawing.Size(65, 81);
-        this.keyOption2.TabIndex = 92;
-        this.keyOption2.TimerSetMs = 2400D;
-        this.keyOption2.Title1Color = System.Drawing.Color.White;
-        this.keyOption2.Title1Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold);
-        this.keyOption2.Title1OrigenY = 6;
-        this.keyOption2.Title1Text = "Advan";
-        this.keyOption2.Unit0Color = System.Drawing.Color.White;
-        this.keyOption2.Unit0Font = new System.Drawing.Font("Segoe UI", 8F, System.Drawing.FontStyle.Bold);
-        this.keyOption2.Unit0OrigenY = 65;
-        this.keyOption2.Unit0Text = "";
-        this.keyOption2.Unit1Color = System.Drawing.Color.White;
-        this.keyOption2.Unit1Font = new System.Drawing.Font("Segoe UI", 8F, System.Drawing.FontStyle.Bold);
-        this.keyOption2.Unit1OrigenY = 65;
-        this.keyOption2.Unit1Text = "Mts";
-        this.keyOption2.Click += new System.EventHandler(this.HandlePanelAClick);
+        this.areaKey.BackColor = System.Drawing.Color.DimGray;
+        this.areaKey.Dato0Color = System.Drawing.Color.White;
+        this.areaKey.Dato0Font = new System.Drawing.Font("Segoe UI", 11F, System.Drawing.FontStyle.Bold);
+        this.areaKey.Dato0OrigenY = 61;
+        this.areaKey.Dato1Color = System.Drawing.Color.White;
+        this.areaKey.Dato1Font = new System.Drawing.Font("Segoe UI", 16F, System.Drawing.FontStyle.Regular);
+        this.areaKey.Dato1OrigenY = 30;
+        this.areaKey.DatoText = "44.44";
+        this.areaKey.EnabledTurnText = false;
+        this.areaKey.ImageAux = ((System.Drawing.Image)(resources.GetObject("cared.ImageAux")));
+        this.areaKey.ImageBack1 = ((System.Drawing.Image)(resources.GetObject("cared.ImageBack1")));
+        this.areaKey.ImageBack2 = null;
+        this.areaKey.Imagenes = null;
+        this.areaKey.Location = new System.Drawing.Point(591, 2);
+        this.areaKey.MargenInterTexts = 1;
+        this.areaKey.ModoDisplay = false;
+        this.areaKey.Name = "cared";
+        this.areaKey.SelectImage = false;
+        this.areaKey.Size = new System.Drawing.Size(65, 81);
+        this.areaKey.TabIndex = 92;
+        this.areaKey.TimerSetMs = 2400D;
+        this.areaKey.Title1Color = System.Drawing.Color.White;
+        this.areaKey.Title1Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold);
+        this.areaKey.Title1OrigenY = 6;
+        this.areaKey.Title1Text = "Advan";
+        this.areaKey.Unit0Color = System.Drawing.Color.White;
+        this.areaKey.Unit0Font = new System.Drawing.Font("Segoe UI", 8F, System.Drawing.FontStyle.Bold);
+        this.areaKey.Unit0OrigenY = 65;
+        this.areaKey.Unit0Text = "";
+        this.areaKey.Unit1Color = System.Drawing.Color.White;
+        this.areaKey.Unit1Font = new System.Drawing.Font("Segoe UI", 8F, System.Drawing.FontStyle.Bold);
+        this.areaKey.Unit1OrigenY = 65;
+        this.areaKey.Unit1Text = "Mts";
+        this.areaKey.Click += new System.EventHandler(this.HandlePanelAClick);
         // 
-        // keyFpMain
+        // speedKey
         // 
-        this.keyFpMain.BackColor = System.Drawing.Color.DimGray;
-        this.keyFpMain.Dato0Color = System.Drawing.Color.White;
-        this.keyFpMain.Dato0Font = new System.Drawing.Font("Segoe UI", 11F, System.Drawing.FontStyle.Bold);
-        this.keyFpMain.Dato0OrigenY = 61;
-        this.keyFpMain.Dato1Color = System.Drawing.Color.White;
-        this.keyFpMain.Dato1Font = new System.Drawing.Font("Segoe UI", 20F, System.Drawing.FontStyle.Regular);
-        this.keyFpMain.Dato1OrigenY = 30;
-        this.keyFpMain.DatoText = "Dec.Tot";
-        this.keyFpMain.EnabledTurnText = false;
-        this.keyFpMain.ImageAux = ((System.Drawing.Image)(resources.GetObject("cDescargaTot.ImageAux")));
-        this.keyFpMain.ImageBack1 = ((System.Drawing.Image)(resources.GetObject("cDescargaTot.ImageBack1")));
-        this.keyFpMain.ImageBack2 = ((System.Drawing.Image)(resources.GetObject("cDescargaTot.ImageBack2")));
-        this.keyFpMain.Imagenes = null;
-        this.keyFpMain.Location = new System.Drawing.Point(520, 2);
-        this.keyFpMain.MargenInterTexts = 1;
-        this.keyFpMain.ModoDisplay = false;
-        this.keyFpMain.Name = "cDescargaTot";
-        this.keyFpMain.SelectImage = false;
-        this.keyFpMain.Size = new System.Drawing.Size(64, 81);
-        this.keyFpMain.TabIndex = 91;
-        this.keyFpMain.TimerSetMs = 2400D;
-        this.keyFpMain.Title1Color = System.Drawing.Color.White;
-        this.keyFpMain.Title1Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold);
-        this.keyFpMain.Title1OrigenY = 6;
-        this.keyFpMain.Title1Text = "Decarga";
-        this.keyFpMain.Unit0Color = System.Drawing.Color.White;
-        this.keyFpMain.Unit0Font = new System.Drawing.Font("Segoe UI", 8F, System.Drawing.FontStyle.Bold);
-        this.keyFpMain.Unit0OrigenY = 65;
-        this.keyFpMain.Unit0Text = "";
-        this.keyFpMain.Unit1Color = System.Drawing.Color.White;
-        this.keyFpMain.Unit1Font = new System.Drawing.Font("Segoe UI", 8F, System.Drawing.FontStyle.Bold);
-        this.keyFpMain.Unit1OrigenY = 65;
-        this.keyFpMain.Unit1Text = "Lts";
-        this.keyFpMain.Event3Sec += new System.EventHandler(this.OnSpeedManualToggle);
-        this.keyFpMain.Click += new System.EventHandler(this.OnSpeedDisplayClick);
+        this.speedKey.BackColor = System.Drawing.Color.DimGray;
+        this.speedKey.Dato0Color = System.Drawing.Color.White;
+        this.speedKey.Dato0Font = new System.Drawing.Font("Segoe UI", 11F, System.Drawing.FontStyle.Bold);
+        this.speedKey.Dato0OrigenY = 61;
+        this.speedKey.Dato1Color = System.Drawing.Color.White;
+        this.speedKey.Dato1Font = new System.Drawing.Font("Segoe UI", 20F, System.Drawing.FontStyle.Regular);
+        this.speedKey.Dato1OrigenY = 30;
+        this.speedKey.DatoText = "Dec.Tot";
+        this.speedKey.EnabledTurnText = false;
+        this.speedKey.ImageAux = ((System.Drawing.Image)(resources.GetObject("cDescargaTot.ImageAux")));
+        this.speedKey.ImageBack1 = ((System.Drawing.Image)(resources.GetObject("cDescargaTot.ImageBack1")));
+        this.speedKey.ImageBack2 = ((System.Drawing.Image)(resources.GetObject("cDescargaTot.ImageBack2")));
+        this.speedKey.Imagenes = null;
+        this.speedKey.Location = new System.Drawing.Point(520, 2);
+        this.speedKey.MargenInterTexts = 1;
+        this.speedKey.ModoDisplay = false;
+        this.speedKey.Name = "cDescargaTot";
+        this.speedKey.SelectImage = false;
+        this.speedKey.Size = new System.Drawing.Size(64, 81);
+        this.speedKey.TabIndex = 91;
+        this.speedKey.TimerSetMs = 2400D;
+        this.speedKey.Title1Color = System.Drawing.Color.White;
+        this.speedKey.Title1Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold);
+        this.speedKey.Title1OrigenY = 6;
+        this.speedKey.Title1Text = "Decarga";
+        this.speedKey.Unit0Color = System.Drawing.Color.White;
+        this.speedKey.Unit0Font = new System.Drawing.Font("Segoe UI", 8F, System.Drawing.FontStyle.Bold);
+        this.speedKey.Unit0OrigenY = 65;
+        this.speedKey.Unit0Text = "";
+        this.speedKey.Unit1Color = System.Drawing.Color.White;
+        this.speedKey.Unit1Font = new System.Drawing.Font("Segoe UI", 8F, System.Drawing.FontStyle.Bold);
+        this.speedKey.Unit1OrigenY = 65;
+        this.speedKey.Unit1Text = "Lts";
+        this.speedKey.Event3Sec += new System.EventHandler(this.OnSpeedManualToggle);
+        this.speedKey.Click += new System.EventHandler(this.OnSpeedDisplayClick);
         // 
         // curveKey
         // 
@@ -830,40 +830,40 @@ public sealed partial class MainForm : Form
         this.dilutionKey.Unit1OrigenY = 65;
         this.dilutionKey.Unit1Text = "Distancia";
         // 
-        // keyPrimary
+        // gpsKey
         // 
-        this.keyPrimary.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
-        this.keyPrimary.Dato0Color = System.Drawing.Color.White;
-        this.keyPrimary.Dato0Font = new System.Drawing.Font("Segoe UI", 11F, System.Drawing.FontStyle.Bold);
-        this.keyPrimary.Dato0OrigenY = 61;
-        this.keyPrimary.Dato1Color = System.Drawing.Color.White;
-        this.keyPrimary.Dato1Font = new System.Drawing.Font("Segoe UI", 14F, System.Drawing.FontStyle.Bold);
-        this.keyPrimary.Dato1OrigenY = 56;
-        this.keyPrimary.DatoText = "---";
-        this.keyPrimary.EnabledTurnText = false;
-        this.keyPrimary.ImageAux = null;
-        this.keyPrimary.ImageBack1 = ((System.Drawing.Image)(resources.GetObject("keyPrimary.ImageBack1")));
-        this.keyPrimary.ImageBack2 = ((System.Drawing.Image)(resources.GetObject("keyPrimary.ImageBack2")));
-        this.keyPrimary.Location = new System.Drawing.Point(1, 2);
-        this.keyPrimary.MargenInterTexts = 1;
-        this.keyPrimary.ModoDisplay = false;
-        this.keyPrimary.Name = "keyPrimary";
-        this.keyPrimary.SelectImage = false;
-        this.keyPrimary.Size = new System.Drawing.Size(64, 81);
-        this.keyPrimary.TabIndex = 58;
-        this.keyPrimary.TimerSetMs = 2400D;
-        this.keyPrimary.Title1Color = System.Drawing.Color.White;
-        this.keyPrimary.Title1Font = new System.Drawing.Font("Segoe UI", 14F, System.Drawing.FontStyle.Bold);
-        this.keyPrimary.Title1OrigenY = 55;
-        this.keyPrimary.Title1Text = "DESHABILITADA";
-        this.keyPrimary.Unit0Color = System.Drawing.Color.White;
-        this.keyPrimary.Unit0Font = new System.Drawing.Font("Segoe UI", 8F, System.Drawing.FontStyle.Bold);
-        this.keyPrimary.Unit0OrigenY = 65;
-        this.keyPrimary.Unit0Text = "";
-        this.keyPrimary.Unit1Color = System.Drawing.Color.White;
-        this.keyPrimary.Unit1Font = new System.Drawing.Font("Segoe UI", 8F, System.Drawing.FontStyle.Bold);
-        this.keyPrimary.Unit1OrigenY = 65;
-        this.keyPrimary.Unit1Text = "Distancia";
+        this.gpsKey.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+        this.gpsKey.Dato0Color = System.Drawing.Color.White;
+        this.gpsKey.Dato0Font = new System.Drawing.Font("Segoe UI", 11F, System.Drawing.FontStyle.Bold);
+        this.gpsKey.Dato0OrigenY = 61;
+        this.gpsKey.Dato1Color = System.Drawing.Color.White;
+        this.gpsKey.Dato1Font = new System.Drawing.Font("Segoe UI", 14F, System.Drawing.FontStyle.Bold);
+        this.gpsKey.Dato1OrigenY = 56;
+        this.gpsKey.DatoText = "---";
+        this.gpsKey.EnabledTurnText = false;
+        this.gpsKey.ImageAux = null;
+        this.gpsKey.ImageBack1 = ((System.Drawing.Image)(resources.GetObject("keyPrimary.ImageBack1")));
+        this.gpsKey.ImageBack2 = ((System.Drawing.Image)(resources.GetObject("keyPrimary.ImageBack2")));
+        this.gpsKey.Location = new System.Drawing.Point(1, 2);
+        this.gpsKey.MargenInterTexts = 1;
+        this.gpsKey.ModoDisplay = false;
+        this.gpsKey.Name = "keyPrimary";
+        this.gpsKey.SelectImage = false;
+        this.gpsKey.Size = new System.Drawing.Size(64, 81);
+        this.gpsKey.TabIndex = 58;
+        this.gpsKey.TimerSetMs = 2400D;
+        this.gpsKey.Title1Color = System.Drawing.Color.White;
+        this.gpsKey.Title1Font = new System.Drawing.Font("Segoe UI", 14F, System.Drawing.FontStyle.Bold);
+        this.gpsKey.Title1OrigenY = 55;
+        this.gpsKey.Title1Text = "DESHABILITADA";
+        this.gpsKey.Unit0Color = System.Drawing.Color.White;
+        this.gpsKey.Unit0Font = new System.Drawing.Font("Segoe UI", 8F, System.Drawing.FontStyle.Bold);
+        this.gpsKey.Unit0OrigenY = 65;
+        this.gpsKey.Unit0Text = "";
+        this.gpsKey.Unit1Color = System.Drawing.Color.White;
+        this.gpsKey.Unit1Font = new System.Drawing.Font("Segoe UI", 8F, System.Drawing.FontStyle.Bold);
+        this.gpsKey.Unit1OrigenY = 65;
+        this.gpsKey.Unit1Text = "Distancia";
         // 
         // antennaPort
         // 
@@ -875,17 +875,17 @@ public sealed partial class MainForm : Form
         // 
         // manufacturerPanel
         // 
-        this.manufacturerPanel.Controls.Add(this.labelI);
-        this.manufacturerPanel.Controls.Add(this.labelJ);
-        this.manufacturerPanel.Controls.Add(this.labelF);
-        this.manufacturerPanel.Controls.Add(this.labelG);
-        this.manufacturerPanel.Controls.Add(this.labelE);
-        this.manufacturerPanel.Controls.Add(this.labelD);
-        this.manufacturerPanel.Controls.Add(this.labelC);
-        this.manufacturerPanel.Controls.Add(this.labelInfo1);
-        this.manufacturerPanel.Controls.Add(this.labelInfo2);
-        this.manufacturerPanel.Controls.Add(this.labelInfo3);
-        this.manufacturerPanel.Controls.Add(this.labelA);
+        this.manufacturerPanel.Controls.Add(this.edgeDeltaYLabel);
+        this.manufacturerPanel.Controls.Add(this.edgeDeltaXLabel);
+        this.manufacturerPanel.Controls.Add(this.receiveErrorsLabel);
+        this.manufacturerPanel.Controls.Add(this.checksumErrorsLabel);
+        this.manufacturerPanel.Controls.Add(this.zoomLabel);
+        this.manufacturerPanel.Controls.Add(this.fpsLabel);
+        this.manufacturerPanel.Controls.Add(this.mapPointsLabel);
+        this.manufacturerPanel.Controls.Add(this.headingLabel);
+        this.manufacturerPanel.Controls.Add(this.northLabel);
+        this.manufacturerPanel.Controls.Add(this.eastLabel);
+        this.manufacturerPanel.Controls.Add(this.polygonsLabel);
         // The eleven labels inside step down by 22 px, which is a 20 px label plus a 2 px gap: y =
         // 4, 26, 48 and so on up to 224. The last label ends at 244, inside the 250 px panel
         // height.
@@ -893,191 +893,191 @@ public sealed partial class MainForm : Form
         this.manufacturerPanel.Name = "panelAntenaData";
         this.manufacturerPanel.Size = new System.Drawing.Size(173, 250);
         // 
-        // labelI
+        // edgeDeltaYLabel
         // 
-        this.labelI.BackColor = System.Drawing.Color.Black;
-        this.labelI.Font = new System.Drawing.Font("Segoe UI", 10F, System.Drawing.FontStyle.Regular);
-        this.labelI.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
-        this.labelI.Location = new System.Drawing.Point(4, 224);
-        this.labelI.Name = "lbTitleAntena";
-        this.labelI.Size = new System.Drawing.Size(164, 20);
-        this.labelI.Text = "Status: OK";
+        this.edgeDeltaYLabel.BackColor = System.Drawing.Color.Black;
+        this.edgeDeltaYLabel.Font = new System.Drawing.Font("Segoe UI", 10F, System.Drawing.FontStyle.Regular);
+        this.edgeDeltaYLabel.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+        this.edgeDeltaYLabel.Location = new System.Drawing.Point(4, 224);
+        this.edgeDeltaYLabel.Name = "lbTitleAntena";
+        this.edgeDeltaYLabel.Size = new System.Drawing.Size(164, 20);
+        this.edgeDeltaYLabel.Text = "Status: OK";
         // 
-        // labelJ
+        // edgeDeltaXLabel
         // 
-        this.labelJ.BackColor = System.Drawing.Color.Black;
-        this.labelJ.Font = new System.Drawing.Font("Segoe UI", 10F, System.Drawing.FontStyle.Regular);
-        this.labelJ.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
-        this.labelJ.Location = new System.Drawing.Point(4, 202);
-        this.labelJ.Name = "lbPDOP";
-        this.labelJ.Size = new System.Drawing.Size(164, 20);
-        this.labelJ.Text = "Extra: 10";
+        this.edgeDeltaXLabel.BackColor = System.Drawing.Color.Black;
+        this.edgeDeltaXLabel.Font = new System.Drawing.Font("Segoe UI", 10F, System.Drawing.FontStyle.Regular);
+        this.edgeDeltaXLabel.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+        this.edgeDeltaXLabel.Location = new System.Drawing.Point(4, 202);
+        this.edgeDeltaXLabel.Name = "lbPDOP";
+        this.edgeDeltaXLabel.Size = new System.Drawing.Size(164, 20);
+        this.edgeDeltaXLabel.Text = "Extra: 10";
         // 
-        // labelF
+        // receiveErrorsLabel
         // 
-        this.labelF.BackColor = System.Drawing.Color.Black;
-        this.labelF.Font = new System.Drawing.Font("Segoe UI", 10F, System.Drawing.FontStyle.Regular);
-        this.labelF.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
-        this.labelF.Location = new System.Drawing.Point(4, 180);
-        this.labelF.Name = "lbAntena";
-        this.labelF.Size = new System.Drawing.Size(164, 20);
-        this.labelF.Text = "Acept:0";
+        this.receiveErrorsLabel.BackColor = System.Drawing.Color.Black;
+        this.receiveErrorsLabel.Font = new System.Drawing.Font("Segoe UI", 10F, System.Drawing.FontStyle.Regular);
+        this.receiveErrorsLabel.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+        this.receiveErrorsLabel.Location = new System.Drawing.Point(4, 180);
+        this.receiveErrorsLabel.Name = "lbAntena";
+        this.receiveErrorsLabel.Size = new System.Drawing.Size(164, 20);
+        this.receiveErrorsLabel.Text = "Acept:0";
         // 
-        // labelG
+        // checksumErrorsLabel
         // 
-        this.labelG.BackColor = System.Drawing.Color.Black;
-        this.labelG.Font = new System.Drawing.Font("Segoe UI", 10F, System.Drawing.FontStyle.Regular);
-        this.labelG.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
-        this.labelG.Location = new System.Drawing.Point(4, 158);
-        this.labelG.Name = "lbAcceptCond";
-        this.labelG.Size = new System.Drawing.Size(164, 20);
-        this.labelG.Text = "AcptCond";
+        this.checksumErrorsLabel.BackColor = System.Drawing.Color.Black;
+        this.checksumErrorsLabel.Font = new System.Drawing.Font("Segoe UI", 10F, System.Drawing.FontStyle.Regular);
+        this.checksumErrorsLabel.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+        this.checksumErrorsLabel.Location = new System.Drawing.Point(4, 158);
+        this.checksumErrorsLabel.Name = "lbAcceptCond";
+        this.checksumErrorsLabel.Size = new System.Drawing.Size(164, 20);
+        this.checksumErrorsLabel.Text = "AcptCond";
         // 
-        // labelE
+        // zoomLabel
         // 
-        this.labelE.BackColor = System.Drawing.Color.Black;
-        this.labelE.Font = new System.Drawing.Font("Segoe UI", 10F, System.Drawing.FontStyle.Regular);
-        this.labelE.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
-        this.labelE.Location = new System.Drawing.Point(4, 136);
-        this.labelE.Name = "lbFix";
-        this.labelE.Size = new System.Drawing.Size(164, 20);
-        this.labelE.Text = "Fix Job ---";
+        this.zoomLabel.BackColor = System.Drawing.Color.Black;
+        this.zoomLabel.Font = new System.Drawing.Font("Segoe UI", 10F, System.Drawing.FontStyle.Regular);
+        this.zoomLabel.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+        this.zoomLabel.Location = new System.Drawing.Point(4, 136);
+        this.zoomLabel.Name = "lbFix";
+        this.zoomLabel.Size = new System.Drawing.Size(164, 20);
+        this.zoomLabel.Text = "Fix Job ---";
         // 
-        // labelD
+        // fpsLabel
         // 
-        this.labelD.BackColor = System.Drawing.Color.Black;
-        this.labelD.Font = new System.Drawing.Font("Segoe UI", 10F, System.Drawing.FontStyle.Regular);
-        this.labelD.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
-        this.labelD.Location = new System.Drawing.Point(4, 114);
-        this.labelD.Name = "labelD";
-        this.labelD.Size = new System.Drawing.Size(164, 20);
-        this.labelD.Text = "---";
+        this.fpsLabel.BackColor = System.Drawing.Color.Black;
+        this.fpsLabel.Font = new System.Drawing.Font("Segoe UI", 10F, System.Drawing.FontStyle.Regular);
+        this.fpsLabel.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+        this.fpsLabel.Location = new System.Drawing.Point(4, 114);
+        this.fpsLabel.Name = "labelD";
+        this.fpsLabel.Size = new System.Drawing.Size(164, 20);
+        this.fpsLabel.Text = "---";
         // 
-        // labelC
+        // mapPointsLabel
         // 
-        this.labelC.BackColor = System.Drawing.Color.Black;
-        this.labelC.Font = new System.Drawing.Font("Segoe UI", 10F, System.Drawing.FontStyle.Regular);
-        this.labelC.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
-        this.labelC.Location = new System.Drawing.Point(4, 92);
-        this.labelC.Name = "lbNumSats";
-        this.labelC.Size = new System.Drawing.Size(164, 20);
-        this.labelC.Text = "Sats:00";
+        this.mapPointsLabel.BackColor = System.Drawing.Color.Black;
+        this.mapPointsLabel.Font = new System.Drawing.Font("Segoe UI", 10F, System.Drawing.FontStyle.Regular);
+        this.mapPointsLabel.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+        this.mapPointsLabel.Location = new System.Drawing.Point(4, 92);
+        this.mapPointsLabel.Name = "lbNumSats";
+        this.mapPointsLabel.Size = new System.Drawing.Size(164, 20);
+        this.mapPointsLabel.Text = "Sats:00";
         // 
-        // panelD
+        // topPanel
         // 
-        this.panelD.BackColor = System.Drawing.Color.Black;
-        this.panelD.Controls.Add(this.keyPrimary);
-        this.panelD.Controls.Add(this.dilutionKey);
-        this.panelD.Controls.Add(this.curveKey);
-        this.panelD.Controls.Add(this.keyFpMain);
-        this.panelD.Controls.Add(this.keyOption2);
-        this.panelD.Controls.Add(this.keyOption3);
-        this.panelD.Controls.Add(this.displayKey);
-        this.panelD.Controls.Add(this.arrowGuide);
-        this.panelD.Controls.Add(this.guideKey);
-        // panelD sits directly under the 33 px controlBar. Its keys step across at x 1, 72, 143
+        this.topPanel.BackColor = System.Drawing.Color.Black;
+        this.topPanel.Controls.Add(this.gpsKey);
+        this.topPanel.Controls.Add(this.dilutionKey);
+        this.topPanel.Controls.Add(this.curveKey);
+        this.topPanel.Controls.Add(this.speedKey);
+        this.topPanel.Controls.Add(this.areaKey);
+        this.topPanel.Controls.Add(this.timeKey);
+        this.topPanel.Controls.Add(this.doseKey);
+        this.topPanel.Controls.Add(this.arrowGuide);
+        this.topPanel.Controls.Add(this.jobKey);
+        // topPanel sits directly under the 33 px controlBar. Its keys step across at x 1, 72, 143
         // and 214, then the 226 px arrowGuide runs from 285 to 511, then keys at 520, 591, 663 and
         // 734. The last key ends at 798 of 800.
-        this.panelD.Location = new System.Drawing.Point(0, 33);
-        this.panelD.Name = "panelModoNormal";
-        this.panelD.Size = new System.Drawing.Size(800, 85);
+        this.topPanel.Location = new System.Drawing.Point(0, 33);
+        this.topPanel.Name = "panelModoNormal";
+        this.topPanel.Size = new System.Drawing.Size(800, 85);
         // 
-        // labelH
+        // dateTimeLabel
         // 
-        this.labelH.BackColor = System.Drawing.Color.White;
-        this.labelH.Font = new System.Drawing.Font("Segoe UI", 8F, System.Drawing.FontStyle.Bold);
-        this.labelH.Location = new System.Drawing.Point(3, 414);
-        this.labelH.Name = "lbModoKlm";
-        this.labelH.Size = new System.Drawing.Size(140, 18);
-        this.labelH.Text = "KLMR-IF 30300189";
+        this.dateTimeLabel.BackColor = System.Drawing.Color.White;
+        this.dateTimeLabel.Font = new System.Drawing.Font("Segoe UI", 8F, System.Drawing.FontStyle.Bold);
+        this.dateTimeLabel.Location = new System.Drawing.Point(3, 414);
+        this.dateTimeLabel.Name = "lbModoKlm";
+        this.dateTimeLabel.Size = new System.Drawing.Size(140, 18);
+        this.dateTimeLabel.Text = "KLMR-IF 30300189";
         // 
-        // mapPicture
+        // guideShiftBar
         // 
-        this.mapPicture.BackColor = System.Drawing.Color.Navy;
-        this.mapPicture.Image = ((System.Drawing.Image)(resources.GetObject("lbModoGps.Image")));
-        this.mapPicture.Location = new System.Drawing.Point(268, 202);
-        this.mapPicture.Name = "lbModoGps";
-        this.mapPicture.Size = new System.Drawing.Size(270, 140);
-        this.mapPicture.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
-        this.mapPicture.Visible = false;
+        this.guideShiftBar.BackColor = System.Drawing.Color.Navy;
+        this.guideShiftBar.Image = ((System.Drawing.Image)(resources.GetObject("lbModoGps.Image")));
+        this.guideShiftBar.Location = new System.Drawing.Point(268, 202);
+        this.guideShiftBar.Name = "lbModoGps";
+        this.guideShiftBar.Size = new System.Drawing.Size(270, 140);
+        this.guideShiftBar.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+        this.guideShiftBar.Visible = false;
         // The shift bar acts on release, where the touch leaves it.
-        this.mapPicture.MouseUp += new System.Windows.Forms.MouseEventHandler(this.HandleGuideBarRelease);
+        this.guideShiftBar.MouseUp += new System.Windows.Forms.MouseEventHandler(this.HandleGuideBarRelease);
         // 
-        // panelKeyA
+        // lotResetKey
         // 
-        this.panelKeyA.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
-        this.panelKeyA.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("cFullScreen.ImageBack0")));
-        this.panelKeyA.ImageBack1 = ((System.Drawing.Image)(resources.GetObject("cFullScreen.ImageBack1")));
-        this.panelKeyA.Location = new System.Drawing.Point(648, 228);
-        this.panelKeyA.Name = "cFullScreen";
-        this.panelKeyA.Size = new System.Drawing.Size(45, 45);
-        this.panelKeyA.TabIndex = 207;
-        this.panelKeyA.Visible = false;
+        this.lotResetKey.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+        this.lotResetKey.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("cFullScreen.ImageBack0")));
+        this.lotResetKey.ImageBack1 = ((System.Drawing.Image)(resources.GetObject("cFullScreen.ImageBack1")));
+        this.lotResetKey.Location = new System.Drawing.Point(648, 228);
+        this.lotResetKey.Name = "cFullScreen";
+        this.lotResetKey.Size = new System.Drawing.Size(45, 45);
+        this.lotResetKey.TabIndex = 207;
+        this.lotResetKey.Visible = false;
         // Like the play key, this runs on press through MouseDown, not on release.
-        this.panelKeyA.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnResetClick);
+        this.lotResetKey.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnResetClick);
         // 
-        // simpleKey13
+        // moreKeysKey
         // 
-        this.simpleKey13.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
-        this.simpleKey13.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("cModoMapeo.ImageBack0")));
-        this.simpleKey13.ImageBack1 = ((System.Drawing.Image)(resources.GetObject("cModoMapeo.ImageBack1")));
-        this.simpleKey13.Location = new System.Drawing.Point(699, 228);
-        this.simpleKey13.Name = "cModoMapeo";
-        this.simpleKey13.Size = new System.Drawing.Size(45, 45);
-        this.simpleKey13.TabIndex = 350;
-        this.simpleKey13.Visible = false;
+        this.moreKeysKey.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+        this.moreKeysKey.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("cModoMapeo.ImageBack0")));
+        this.moreKeysKey.ImageBack1 = ((System.Drawing.Image)(resources.GetObject("cModoMapeo.ImageBack1")));
+        this.moreKeysKey.Location = new System.Drawing.Point(699, 228);
+        this.moreKeysKey.Name = "cModoMapeo";
+        this.moreKeysKey.Size = new System.Drawing.Size(45, 45);
+        this.moreKeysKey.TabIndex = 350;
+        this.moreKeysKey.Visible = false;
         // This handler runs on press through MouseDown, so a touch that slides off still counts.
-        this.simpleKey13.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnToggleKeysClick);
+        this.moreKeysKey.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnToggleKeysClick);
         // 
-        // panelKeyB
+        // consignaModeKey
         // 
-        this.panelKeyB.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
-        this.panelKeyB.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("cModoAjuste.ImageBack0")));
-        this.panelKeyB.ImageBack1 = ((System.Drawing.Image)(resources.GetObject("cModoAjuste.ImageBack1")));
-        this.panelKeyB.Location = new System.Drawing.Point(546, 229);
-        this.panelKeyB.Name = "cModoAjuste";
-        this.panelKeyB.Size = new System.Drawing.Size(45, 45);
-        this.panelKeyB.TabIndex = 351;
-        this.panelKeyB.Visible = false;
+        this.consignaModeKey.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+        this.consignaModeKey.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("cModoAjuste.ImageBack0")));
+        this.consignaModeKey.ImageBack1 = ((System.Drawing.Image)(resources.GetObject("cModoAjuste.ImageBack1")));
+        this.consignaModeKey.Location = new System.Drawing.Point(546, 229);
+        this.consignaModeKey.Name = "cModoAjuste";
+        this.consignaModeKey.Size = new System.Drawing.Size(45, 45);
+        this.consignaModeKey.TabIndex = 351;
+        this.consignaModeKey.Visible = false;
         // This key runs OnConsignaModeClick on press, the same handler consignaPictureBox uses.
-        this.panelKeyB.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnConsignaModeClick);
+        this.consignaModeKey.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnConsignaModeClick);
         // 
-        // simpleKey15
+        // speedDownKey
         // 
-        this.simpleKey15.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
-        this.simpleKey15.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("cModoEnsayo.ImageBack0")));
-        this.simpleKey15.ImageBack1 = ((System.Drawing.Image)(resources.GetObject("cModoEnsayo.ImageBack1")));
-        this.simpleKey15.Location = new System.Drawing.Point(503, 119);
-        this.simpleKey15.Name = "cModoEnsayo";
-        this.simpleKey15.Size = new System.Drawing.Size(45, 45);
-        this.simpleKey15.TabIndex = 360;
-        this.simpleKey15.Visible = false;
-        this.simpleKey15.Click += new System.EventHandler(this.OnSpeedDecrease);
+        this.speedDownKey.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+        this.speedDownKey.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("cModoEnsayo.ImageBack0")));
+        this.speedDownKey.ImageBack1 = ((System.Drawing.Image)(resources.GetObject("cModoEnsayo.ImageBack1")));
+        this.speedDownKey.Location = new System.Drawing.Point(503, 119);
+        this.speedDownKey.Name = "cModoEnsayo";
+        this.speedDownKey.Size = new System.Drawing.Size(45, 45);
+        this.speedDownKey.TabIndex = 360;
+        this.speedDownKey.Visible = false;
+        this.speedDownKey.Click += new System.EventHandler(this.OnSpeedDecrease);
         // 
-        // simpleKey16
+        // speedUpKey
         // 
-        this.simpleKey16.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
-        this.simpleKey16.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("cModoDescarga.ImageBack0")));
-        this.simpleKey16.ImageBack1 = ((System.Drawing.Image)(resources.GetObject("cModoDescarga.ImageBack1")));
-        this.simpleKey16.Location = new System.Drawing.Point(551, 119);
-        this.simpleKey16.Name = "cModoDescarga";
-        this.simpleKey16.Size = new System.Drawing.Size(45, 45);
-        this.simpleKey16.TabIndex = 359;
-        this.simpleKey16.Visible = false;
-        this.simpleKey16.Click += new System.EventHandler(this.OnSpeedIncrease);
+        this.speedUpKey.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+        this.speedUpKey.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("cModoDescarga.ImageBack0")));
+        this.speedUpKey.ImageBack1 = ((System.Drawing.Image)(resources.GetObject("cModoDescarga.ImageBack1")));
+        this.speedUpKey.Location = new System.Drawing.Point(551, 119);
+        this.speedUpKey.Name = "cModoDescarga";
+        this.speedUpKey.Size = new System.Drawing.Size(45, 45);
+        this.speedUpKey.TabIndex = 359;
+        this.speedUpKey.Visible = false;
+        this.speedUpKey.Click += new System.EventHandler(this.OnSpeedIncrease);
         // 
-        // manualPanel
+        // appMapPanel
         // 
-        this.manualPanel.BackColor = System.Drawing.Color.Black;
-        this.manualPanel.Controls.Add(this.consignaPictureBox);
-        this.manualPanel.Controls.Add(this.gpsImage);
-        this.manualPanel.Controls.Add(this.pictureC);
-        this.manualPanel.Controls.Add(this.pictureD);
-        this.manualPanel.Controls.Add(this.mapPictureBox);
-        this.manualPanel.Location = new System.Drawing.Point(245, 348);
-        this.manualPanel.Name = "panelSubMenu";
-        this.manualPanel.Size = new System.Drawing.Size(211, 74);
-        this.manualPanel.Visible = false;
+        this.appMapPanel.BackColor = System.Drawing.Color.Black;
+        this.appMapPanel.Controls.Add(this.consignaPictureBox);
+        this.appMapPanel.Controls.Add(this.gpsImage);
+        this.appMapPanel.Controls.Add(this.appZoomOutPicture);
+        this.appMapPanel.Controls.Add(this.appZoomInPicture);
+        this.appMapPanel.Controls.Add(this.mapPictureBox);
+        this.appMapPanel.Location = new System.Drawing.Point(245, 348);
+        this.appMapPanel.Name = "panelSubMenu";
+        this.appMapPanel.Size = new System.Drawing.Size(211, 74);
+        this.appMapPanel.Visible = false;
         // 
         // consignaPictureBox
         // 
@@ -1086,7 +1086,7 @@ public sealed partial class MainForm : Form
         this.consignaPictureBox.Name = "consignaPictureBox";
         this.consignaPictureBox.Size = new System.Drawing.Size(55, 55);
         this.consignaPictureBox.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
-        // This picture shares OnConsignaModeClick with panelKeyB's MouseDown, so the handler can
+        // This picture shares OnConsignaModeClick with consignaModeKey's MouseDown, so the handler can
         // receive either control as sender.
         this.consignaPictureBox.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnConsignaModeClick);
         // 
@@ -1099,29 +1099,29 @@ public sealed partial class MainForm : Form
         this.gpsImage.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
         this.gpsImage.Click += new System.EventHandler(this.OnReferenceToggle);
         // 
-        // pictureC
+        // appZoomOutPicture
         // 
-        this.pictureC.Image = ((System.Drawing.Image)(resources.GetObject("pictureC.Image")));
-        this.pictureC.Location = new System.Drawing.Point(192, 3);
-        this.pictureC.Name = "pictureC";
-        this.pictureC.Size = new System.Drawing.Size(55, 55);
-        this.pictureC.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
-        this.pictureC.Click += new System.EventHandler(this.OnZoomOut2);
+        this.appZoomOutPicture.Image = ((System.Drawing.Image)(resources.GetObject("pictureC.Image")));
+        this.appZoomOutPicture.Location = new System.Drawing.Point(192, 3);
+        this.appZoomOutPicture.Name = "pictureC";
+        this.appZoomOutPicture.Size = new System.Drawing.Size(55, 55);
+        this.appZoomOutPicture.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+        this.appZoomOutPicture.Click += new System.EventHandler(this.OnZoomOut2);
         // 
-        // pictureD
+        // appZoomInPicture
         // 
-        this.pictureD.Image = ((System.Drawing.Image)(resources.GetObject("pictureD.Image")));
-        this.pictureD.Location = new System.Drawing.Point(129, 3);
-        this.pictureD.Name = "pictureD";
-        this.pictureD.Size = new System.Drawing.Size(55, 55);
-        this.pictureD.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
-        this.pictureD.Click += new System.EventHandler(this.OnZoomIn2);
+        this.appZoomInPicture.Image = ((System.Drawing.Image)(resources.GetObject("pictureD.Image")));
+        this.appZoomInPicture.Location = new System.Drawing.Point(129, 3);
+        this.appZoomInPicture.Name = "pictureD";
+        this.appZoomInPicture.Size = new System.Drawing.Size(55, 55);
+        this.appZoomInPicture.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+        this.appZoomInPicture.Click += new System.EventHandler(this.OnZoomIn2);
         // 
         // mapPictureBox
         // 
         this.mapPictureBox.BackColor = System.Drawing.Color.LightGray;
         // Dock Fill overrides the Location and Size that follow. This control is added last to
-        // manualPanel, so it lies behind the four pictures. Only touches that land between them
+        // appMapPanel, so it lies behind the four pictures. Only touches that land between them
         // reach OnManualPanelHide.
         this.mapPictureBox.Dock = System.Windows.Forms.DockStyle.Fill;
         this.mapPictureBox.Location = new System.Drawing.Point(0, 0);
@@ -1129,17 +1129,17 @@ public sealed partial class MainForm : Form
         this.mapPictureBox.Size = new System.Drawing.Size(211, 74);
         this.mapPictureBox.Click += new System.EventHandler(this.OnManualPanelHide);
         // 
-        // simpleKey17
+        // appMapKey
         // 
-        this.simpleKey17.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
-        this.simpleKey17.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("simpleKey17.ImageBack0")));
-        this.simpleKey17.ImageBack1 = ((System.Drawing.Image)(resources.GetObject("simpleKey17.ImageBack1")));
+        this.appMapKey.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+        this.appMapKey.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("simpleKey17.ImageBack0")));
+        this.appMapKey.ImageBack1 = ((System.Drawing.Image)(resources.GetObject("simpleKey17.ImageBack1")));
         // This key ends at 123 + 55 = 178, leaving a 3 px gap above the side panels at y 181.
-        this.simpleKey17.Location = new System.Drawing.Point(0, 123);
-        this.simpleKey17.Name = "simpleKey17";
-        this.simpleKey17.Size = new System.Drawing.Size(55, 55);
-        this.simpleKey17.TabIndex = 374;
-        this.simpleKey17.Click += new System.EventHandler(this.OnManualPanelShow);
+        this.appMapKey.Location = new System.Drawing.Point(0, 123);
+        this.appMapKey.Name = "simpleKey17";
+        this.appMapKey.Size = new System.Drawing.Size(55, 55);
+        this.appMapKey.TabIndex = 374;
+        this.appMapKey.Click += new System.EventHandler(this.OnManualPanelShow);
         // 
         // consignaPanel
         // 
@@ -1152,7 +1152,7 @@ public sealed partial class MainForm : Form
         this.consignaPanel.Location = new System.Drawing.Point(0, 181);
         this.consignaPanel.Name = "panelMtDeviceWork";
         this.consignaPanel.Size = new System.Drawing.Size(96, 186);
-        // consignaPanel and autoPanel carry the same Tag string, so code that reads Tag alone
+        // consignaPanel and regulatorKeysPanel carry the same Tag string, so code that reads Tag alone
         // cannot tell the two panels apart.
         this.consignaPanel.Tag = "Dato0OrigenY";
         // 
@@ -1265,50 +1265,50 @@ public sealed partial class MainForm : Form
         this.sectionsControl.PlayTrigger += new System.EventHandler(this.OnPlayExternPressed);
         this.sectionsControl.ClickOptions += new System.EventHandler(this.OnSectionsOptionsClick);
         // 
-        // autoPanel
+        // regulatorKeysPanel
         // 
-        this.autoPanel.Controls.Add(this.simpleKey18);
-        // simpleKey19 spans y 28 to 103 and labelL spans y 3 to 30, so they overlap by 2 px. The
+        this.regulatorKeysPanel.Controls.Add(this.regulatorDownKey);
+        // regulatorUpKey spans y 28 to 103 and labelL spans y 3 to 30, so they overlap by 2 px. The
         // key is added first, so it is drawn over the bottom edge of the label.
-        this.autoPanel.Controls.Add(this.simpleKey19);
-        this.autoPanel.Controls.Add(this.labelL);
-        // autoPanel and consignaPanel share the bounds (0, 181, 96×186). autoPanel is added to the
+        this.regulatorKeysPanel.Controls.Add(this.regulatorUpKey);
+        this.regulatorKeysPanel.Controls.Add(this.labelL);
+        // regulatorKeysPanel and consignaPanel share the bounds (0, 181, 96×186). regulatorKeysPanel is added to the
         // form first, so it is in front whenever both are visible. Switching between them takes a
         // Visible change or a z-order change.
-        this.autoPanel.Location = new System.Drawing.Point(0, 181);
-        this.autoPanel.Name = "panelModMap";
-        this.autoPanel.Size = new System.Drawing.Size(96, 186);
+        this.regulatorKeysPanel.Location = new System.Drawing.Point(0, 181);
+        this.regulatorKeysPanel.Name = "panelModMap";
+        this.regulatorKeysPanel.Size = new System.Drawing.Size(96, 186);
         // This is the same Tag as consignaPanel's. Tell the panels apart by reference or by Name.
-        this.autoPanel.Tag = "Dato0OrigenY";
+        this.regulatorKeysPanel.Tag = "Dato0OrigenY";
         // 
-        // simpleKey18
+        // regulatorDownKey
         // 
-        this.simpleKey18.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
-        this.simpleKey18.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("zucChangeModeManualAuto.ImageBack0")));
-        this.simpleKey18.ImageBack1 = ((System.Drawing.Image)(resources.GetObject("zucChangeModeManualAuto.ImageBack1")));
-        this.simpleKey18.Location = new System.Drawing.Point(3, 108);
-        this.simpleKey18.Name = "zucChangeModeManualAuto";
-        this.simpleKey18.Size = new System.Drawing.Size(90, 75);
-        this.simpleKey18.TabIndex = 361;
+        this.regulatorDownKey.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+        this.regulatorDownKey.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("zucChangeModeManualAuto.ImageBack0")));
+        this.regulatorDownKey.ImageBack1 = ((System.Drawing.Image)(resources.GetObject("zucChangeModeManualAuto.ImageBack1")));
+        this.regulatorDownKey.Location = new System.Drawing.Point(3, 108);
+        this.regulatorDownKey.Name = "zucChangeModeManualAuto";
+        this.regulatorDownKey.Size = new System.Drawing.Size(90, 75);
+        this.regulatorDownKey.TabIndex = 361;
         // The control that receives MouseDown captures the mouse, so the matching MouseUp reaches
         // OnLeftPanelUp even if the finger leaves the key. Press and release normally arrive as a
         // pair on this key.
-        this.simpleKey18.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnLeftPanelDown);
-        this.simpleKey18.MouseUp += new System.Windows.Forms.MouseEventHandler(this.OnLeftPanelUp);
+        this.regulatorDownKey.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnLeftPanelDown);
+        this.regulatorDownKey.MouseUp += new System.Windows.Forms.MouseEventHandler(this.OnLeftPanelUp);
         // 
-        // simpleKey19
+        // regulatorUpKey
         // 
-        this.simpleKey19.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
-        this.simpleKey19.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("cModeWorkS_MInToAutoTV.ImageBack0")));
-        this.simpleKey19.ImageBack1 = ((System.Drawing.Image)(resources.GetObject("cModeWorkS_MInToAutoTV.ImageBack1")));
-        this.simpleKey19.Location = new System.Drawing.Point(3, 28);
-        this.simpleKey19.Name = "cModeWorkS_MInToAutoTV";
-        this.simpleKey19.Size = new System.Drawing.Size(90, 75);
-        this.simpleKey19.TabIndex = 360;
-        // This key uses the same press and release pairing as simpleKey18, with OnHideShowDown on
+        this.regulatorUpKey.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+        this.regulatorUpKey.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("cModeWorkS_MInToAutoTV.ImageBack0")));
+        this.regulatorUpKey.ImageBack1 = ((System.Drawing.Image)(resources.GetObject("cModeWorkS_MInToAutoTV.ImageBack1")));
+        this.regulatorUpKey.Location = new System.Drawing.Point(3, 28);
+        this.regulatorUpKey.Name = "cModeWorkS_MInToAutoTV";
+        this.regulatorUpKey.Size = new System.Drawing.Size(90, 75);
+        this.regulatorUpKey.TabIndex = 360;
+        // This key uses the same press and release pairing as regulatorDownKey, with OnHideShowDown on
         // press and OnRightPanelUp on release.
-        this.simpleKey19.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnHideShowDown);
-        this.simpleKey19.MouseUp += new System.Windows.Forms.MouseEventHandler(this.OnRightPanelUp);
+        this.regulatorUpKey.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnHideShowDown);
+        this.regulatorUpKey.MouseUp += new System.Windows.Forms.MouseEventHandler(this.OnRightPanelUp);
         // 
         // labelL
         // 
@@ -1321,19 +1321,19 @@ public sealed partial class MainForm : Form
         // 
         // cutTestPanel
         // 
-        this.cutTestPanel.Controls.Add(this.labelO);
+        this.cutTestPanel.Controls.Add(this.angularSpeedLabel);
         this.cutTestPanel.Controls.Add(this.labelM);
         this.cutTestPanel.Location = new System.Drawing.Point(74, 377);
         this.cutTestPanel.Name = "panelRangoSections";
         this.cutTestPanel.Size = new System.Drawing.Size(135, 55);
         //
-        // labelO
+        // angularSpeedLabel
         //
-        this.labelO.Font = new System.Drawing.Font("Segoe UI", 11F, System.Drawing.FontStyle.Bold);
-        this.labelO.Location = new System.Drawing.Point(3, 28);
-        this.labelO.Name = "lbToRight";
-        this.labelO.Size = new System.Drawing.Size(129, 20);
-        this.labelO.Text = "to->";
+        this.angularSpeedLabel.Font = new System.Drawing.Font("Segoe UI", 11F, System.Drawing.FontStyle.Bold);
+        this.angularSpeedLabel.Location = new System.Drawing.Point(3, 28);
+        this.angularSpeedLabel.Name = "lbToRight";
+        this.angularSpeedLabel.Size = new System.Drawing.Size(129, 20);
+        this.angularSpeedLabel.Text = "to->";
         //
         // labelM
         //
@@ -1357,77 +1357,77 @@ public sealed partial class MainForm : Form
         this.sidePanelKey.Visible = false;
         this.sidePanelKey.Click += new System.EventHandler(this.OnRefreshPanels);
         //
-        // labelN
+        // antennaInvalidLabel
         //
-        this.labelN.BackColor = System.Drawing.Color.White;
-        this.labelN.Font = new System.Drawing.Font("Segoe UI", 17F, System.Drawing.FontStyle.Bold);
-        this.labelN.Location = new System.Drawing.Point(4, 4);
-        this.labelN.Name = "lbto";
-        this.labelN.Size = new System.Drawing.Size(270, 136);
-        this.labelN.Text = "M1";
-        this.labelN.TextAlign = System.Drawing.ContentAlignment.TopCenter;
+        this.antennaInvalidLabel.BackColor = System.Drawing.Color.White;
+        this.antennaInvalidLabel.Font = new System.Drawing.Font("Segoe UI", 17F, System.Drawing.FontStyle.Bold);
+        this.antennaInvalidLabel.Location = new System.Drawing.Point(4, 4);
+        this.antennaInvalidLabel.Name = "lbto";
+        this.antennaInvalidLabel.Size = new System.Drawing.Size(270, 136);
+        this.antennaInvalidLabel.Text = "M1";
+        this.antennaInvalidLabel.TextAlign = System.Drawing.ContentAlignment.TopCenter;
         //
-        // panelI
+        // antennaInvalidPanel
         //
-        this.panelI.BackColor = System.Drawing.Color.Black;
-        this.panelI.Controls.Add(this.labelN);
-        this.panelI.Location = new System.Drawing.Point(263, 201);
-        this.panelI.Name = "panelPuerta";
-        this.panelI.Size = new System.Drawing.Size(278, 144);
-        this.panelI.Visible = false;
+        this.antennaInvalidPanel.BackColor = System.Drawing.Color.Black;
+        this.antennaInvalidPanel.Controls.Add(this.antennaInvalidLabel);
+        this.antennaInvalidPanel.Location = new System.Drawing.Point(263, 201);
+        this.antennaInvalidPanel.Name = "panelPuerta";
+        this.antennaInvalidPanel.Size = new System.Drawing.Size(278, 144);
+        this.antennaInvalidPanel.Visible = false;
         //
-        // pictureG
+        // sectionsModeIcon
         //
-        this.pictureG.Image = ((System.Drawing.Image)(resources.GetObject("picRState.Image")));
-        this.pictureG.Location = new System.Drawing.Point(755, 2);
-        this.pictureG.Name = "picRState";
-        this.pictureG.Size = new System.Drawing.Size(45, 45);
-        this.pictureG.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+        this.sectionsModeIcon.Image = ((System.Drawing.Image)(resources.GetObject("picRState.Image")));
+        this.sectionsModeIcon.Location = new System.Drawing.Point(755, 2);
+        this.sectionsModeIcon.Name = "picRState";
+        this.sectionsModeIcon.Size = new System.Drawing.Size(45, 45);
+        this.sectionsModeIcon.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
         // Both state icons react on press through MouseDown. Each has its own handler.
-        this.pictureG.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnSectionsModeClick);
+        this.sectionsModeIcon.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnSectionsModeClick);
         //
-        // modulIcon
+        // regulatorModeIcon
         //
-        this.modulIcon.Image = ((System.Drawing.Image)(resources.GetObject("picLState.Image")));
-        this.modulIcon.Location = new System.Drawing.Point(41, 2);
-        this.modulIcon.Name = "picLState";
-        this.modulIcon.Size = new System.Drawing.Size(45, 45);
-        this.modulIcon.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
-        this.modulIcon.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnValveModeClick);
+        this.regulatorModeIcon.Image = ((System.Drawing.Image)(resources.GetObject("picLState.Image")));
+        this.regulatorModeIcon.Location = new System.Drawing.Point(41, 2);
+        this.regulatorModeIcon.Name = "picLState";
+        this.regulatorModeIcon.Size = new System.Drawing.Size(45, 45);
+        this.regulatorModeIcon.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+        this.regulatorModeIcon.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnValveModeClick);
         //
-        // panelJ
+        // sectionsPanel
         //
-        this.panelJ.Controls.Add(this.modulIcon);
-        this.panelJ.Controls.Add(this.pictureG);
-        // sectionsControl is added after modulIcon and pictureG, so the two icons sit above the
+        this.sectionsPanel.Controls.Add(this.regulatorModeIcon);
+        this.sectionsPanel.Controls.Add(this.sectionsModeIcon);
+        // sectionsControl is added after regulatorModeIcon and sectionsModeIcon, so the two icons sit above the
         // strip where they overlap, at x 41 to 86 and 755 to 800.
-        this.panelJ.Controls.Add(this.sectionsControl);
-        this.panelJ.Location = new System.Drawing.Point(0, 433);
-        this.panelJ.Name = "panelSections";
-        this.panelJ.Size = new System.Drawing.Size(800, 47);
+        this.sectionsPanel.Controls.Add(this.sectionsControl);
+        this.sectionsPanel.Location = new System.Drawing.Point(0, 433);
+        this.sectionsPanel.Name = "panelSections";
+        this.sectionsPanel.Size = new System.Drawing.Size(800, 47);
         // 
-        // labelP
+        // alarmLabel
         // 
-        this.labelP.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(128)))));
-        this.labelP.Font = new System.Drawing.Font("Segoe UI", 10F, System.Drawing.FontStyle.Bold);
-        this.labelP.ForeColor = System.Drawing.Color.Black;
-        this.labelP.Location = new System.Drawing.Point(144, 415);
-        this.labelP.Name = "lbMsgError";
-        this.labelP.Size = new System.Drawing.Size(553, 18);
-        this.labelP.Text = "xxx";
-        this.labelP.Visible = false;
+        this.alarmLabel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(128)))));
+        this.alarmLabel.Font = new System.Drawing.Font("Segoe UI", 10F, System.Drawing.FontStyle.Bold);
+        this.alarmLabel.ForeColor = System.Drawing.Color.Black;
+        this.alarmLabel.Location = new System.Drawing.Point(144, 415);
+        this.alarmLabel.Name = "lbMsgError";
+        this.alarmLabel.Size = new System.Drawing.Size(553, 18);
+        this.alarmLabel.Text = "xxx";
+        this.alarmLabel.Visible = false;
         // 
-        // pictureI
+        // tankLevelPicture
         // 
-        this.pictureI.Image = ((System.Drawing.Image)(resources.GetObject("cModoSim.Image")));
-        this.pictureI.Location = new System.Drawing.Point(597, 228);
-        this.pictureI.Name = "cModoSim";
-        this.pictureI.Size = new System.Drawing.Size(45, 45);
-        this.pictureI.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
-        this.pictureI.Visible = false;
+        this.tankLevelPicture.Image = ((System.Drawing.Image)(resources.GetObject("cModoSim.Image")));
+        this.tankLevelPicture.Location = new System.Drawing.Point(597, 228);
+        this.tankLevelPicture.Name = "cModoSim";
+        this.tankLevelPicture.Size = new System.Drawing.Size(45, 45);
+        this.tankLevelPicture.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+        this.tankLevelPicture.Visible = false;
         // This picture reacts on press through MouseDown even while shown only briefly, and only
         // while Visible is true.
-        this.pictureI.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnLevelTankClick);
+        this.tankLevelPicture.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnLevelTankClick);
         //
         // masterFlowCom
         //
@@ -1443,42 +1443,42 @@ public sealed partial class MainForm : Form
         this.swicherPort.ChangeMaster += new System.EventHandler(this.HandleMasterStatus);
         this.swicherPort.ChangeModeSection += new System.EventHandler(this.HandleSectionsModeChanged);
         //
-        // simpleKey21
+        // lineGuideKey
         //
-        this.simpleKey21.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(64)))), ((int)(((byte)(0)))));
-        this.simpleKey21.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("ComFix.ImageBack0")));
-        this.simpleKey21.ImageBack1 = ((System.Drawing.Image)(resources.GetObject("ComFix.ImageBack1")));
-        this.simpleKey21.Location = new System.Drawing.Point(648, 279);
-        this.simpleKey21.Name = "ComFix";
-        this.simpleKey21.Size = new System.Drawing.Size(45, 45);
-        this.simpleKey21.TabIndex = 415;
-        this.simpleKey21.Visible = false;
-        this.simpleKey21.Click += new System.EventHandler(this.ShowAlternateBackground);
+        this.lineGuideKey.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(64)))), ((int)(((byte)(0)))));
+        this.lineGuideKey.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("ComFix.ImageBack0")));
+        this.lineGuideKey.ImageBack1 = ((System.Drawing.Image)(resources.GetObject("ComFix.ImageBack1")));
+        this.lineGuideKey.Location = new System.Drawing.Point(648, 279);
+        this.lineGuideKey.Name = "ComFix";
+        this.lineGuideKey.Size = new System.Drawing.Size(45, 45);
+        this.lineGuideKey.TabIndex = 415;
+        this.lineGuideKey.Visible = false;
+        this.lineGuideKey.Click += new System.EventHandler(this.ShowAlternateBackground);
         //
-        // simpleKey22
+        // curveGuideKey
         //
-        this.simpleKey22.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(64)))), ((int)(((byte)(0)))));
-        this.simpleKey22.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("cForceFix.ImageBack0")));
-        this.simpleKey22.ImageBack1 = ((System.Drawing.Image)(resources.GetObject("cForceFix.ImageBack1")));
-        this.simpleKey22.Location = new System.Drawing.Point(597, 279);
-        this.simpleKey22.Name = "cForceFix";
-        this.simpleKey22.Size = new System.Drawing.Size(45, 45);
-        this.simpleKey22.TabIndex = 414;
-        this.simpleKey22.Visible = false;
-        this.simpleKey22.Click += new System.EventHandler(this.ShowMapBackground);
+        this.curveGuideKey.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(64)))), ((int)(((byte)(0)))));
+        this.curveGuideKey.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("cForceFix.ImageBack0")));
+        this.curveGuideKey.ImageBack1 = ((System.Drawing.Image)(resources.GetObject("cForceFix.ImageBack1")));
+        this.curveGuideKey.Location = new System.Drawing.Point(597, 279);
+        this.curveGuideKey.Name = "cForceFix";
+        this.curveGuideKey.Size = new System.Drawing.Size(45, 45);
+        this.curveGuideKey.TabIndex = 414;
+        this.curveGuideKey.Visible = false;
+        this.curveGuideKey.Click += new System.EventHandler(this.ShowMapBackground);
         //
-        // backgroundPanel
+        // guideRecordKey
         //
-        this.backgroundPanel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
-        this.backgroundPanel.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("Tc3SegNew.ImageBack0")));
-        this.backgroundPanel.ImageBack1 = ((System.Drawing.Image)(resources.GetObject("Tc3SegNew.ImageBack1")));
-        this.backgroundPanel.Location = new System.Drawing.Point(699, 279);
-        this.backgroundPanel.Name = "Tc3SegNew";
-        this.backgroundPanel.Size = new System.Drawing.Size(45, 45);
-        this.backgroundPanel.TabIndex = 416;
-        this.backgroundPanel.TimerSetMs = 2400D;
-        this.backgroundPanel.Event3Sec += new System.EventHandler(this.ShowSimpleKeys);
-        this.backgroundPanel.Event1Sec += new System.EventHandler(this.OnProcessGuideMode);
+        this.guideRecordKey.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+        this.guideRecordKey.ImageBack0 = ((System.Drawing.Image)(resources.GetObject("Tc3SegNew.ImageBack0")));
+        this.guideRecordKey.ImageBack1 = ((System.Drawing.Image)(resources.GetObject("Tc3SegNew.ImageBack1")));
+        this.guideRecordKey.Location = new System.Drawing.Point(699, 279);
+        this.guideRecordKey.Name = "Tc3SegNew";
+        this.guideRecordKey.Size = new System.Drawing.Size(45, 45);
+        this.guideRecordKey.TabIndex = 416;
+        this.guideRecordKey.TimerSetMs = 2400D;
+        this.guideRecordKey.Event3Sec += new System.EventHandler(this.ShowSimpleKeys);
+        this.guideRecordKey.Event1Sec += new System.EventHandler(this.OnProcessGuideMode);
         //
         // MainForm
         //
@@ -1488,83 +1488,83 @@ public sealed partial class MainForm : Form
         // 800×480 client area becomes 1000×600 and a 45 px key becomes about 56 px.
         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
         this.BackColor = System.Drawing.Color.White;
-        // The layout fills exactly this area. panelD and panelJ are 800 px wide, and panelJ ends
+        // The layout fills exactly this area. topPanel and sectionsPanel are 800 px wide, and sectionsPanel ends
         // at 433 + 47 = 480.
         this.ClientSize = new System.Drawing.Size(800, 480);
         this.ControlBox = false;
         // A control added first sits higher in the z-order. Where two controls overlap, the one
         // added earlier is drawn on top and receives the touch. Reordering these Add calls changes
         // which control wins in every overlap on this form.
-        this.Controls.Add(this.backgroundPanel);
-        // simpleKey21 and simpleKey11 share the bounds (648, 279, 45×45). simpleKey21 is added
-        // first, so it covers simpleKey11 completely when both are visible. A control whose
+        this.Controls.Add(this.guideRecordKey);
+        // lineGuideKey and cancelGuideKey share the bounds (648, 279, 45×45). lineGuideKey is added
+        // first, so it covers cancelGuideKey completely when both are visible. A control whose
         // Visible is false takes no touches, so only the shown one of the pair reacts.
-        this.Controls.Add(this.simpleKey21);
-        this.Controls.Add(this.simpleKey22);
+        this.Controls.Add(this.lineGuideKey);
+        this.Controls.Add(this.curveGuideKey);
         // manufacturerPanel is visible from the start and added early, at bounds (194, 125) to
-        // (367, 375). It covers panelI, mapPicture and the top of manualPanel wherever they reach
+        // (367, 375). It covers antennaInvalidPanel, guideShiftBar and the top of appMapPanel wherever they reach
         // into that area.
         this.Controls.Add(this.manufacturerPanel);
-        // cutTestPanel (74, 377) to (209, 432) overlaps labelH (3, 414) to (143, 432). The panel
+        // cutTestPanel (74, 377) to (209, 432) overlaps dateTimeLabel (3, 414) to (143, 432). The panel
         // is added first, so it hides that label from x 74 on.
         this.Controls.Add(this.cutTestPanel);
-        // manualPanel (245, 348) to (456, 422) overlaps panelB (294, 355) to (517, 436).
-        // manualPanel is added first, so it is in front if both are shown.
-        this.Controls.Add(this.manualPanel);
-        this.Controls.Add(this.pictureI);
-        this.Controls.Add(this.panelJ);
-        this.Controls.Add(this.panelI);
+        // appMapPanel (245, 348) to (456, 422) overlaps simulatorPanel (294, 355) to (517, 436).
+        // appMapPanel is added first, so it is in front if both are shown.
+        this.Controls.Add(this.appMapPanel);
+        this.Controls.Add(this.tankLevelPicture);
+        this.Controls.Add(this.sectionsPanel);
+        this.Controls.Add(this.antennaInvalidPanel);
         this.Controls.Add(this.sidePanelKey);
-        this.Controls.Add(this.simpleKey17);
-        // simpleKey15 and simpleKey16 at y 119 overlap buttonI and buttonD, which cover (484, 122)
+        this.Controls.Add(this.appMapKey);
+        // speedDownKey and speedUpKey at y 119 overlap closeMapButton and loadListsButton, which cover (484, 122)
         // to (580, 167). The keys are added earlier, so once shown they cover those buttons where
         // the areas meet.
-        this.Controls.Add(this.simpleKey15);
-        this.Controls.Add(this.simpleKey16);
-        // panelKeyB (546, 229) to (591, 274) overlaps buttonF (535, 224) to (580, 269). panelKeyB
+        this.Controls.Add(this.speedDownKey);
+        this.Controls.Add(this.speedUpKey);
+        // consignaModeKey (546, 229) to (591, 274) overlaps buttonF (535, 224) to (580, 269). consignaModeKey
         // is added first, so it is in front of that button when shown.
-        this.Controls.Add(this.panelKeyB);
-        this.Controls.Add(this.simpleKey13);
-        this.Controls.Add(this.labelH);
-        this.Controls.Add(this.panelD);
-        // labelB ends at x 539 + 158 = 697, the same right edge as labelP (144 + 553 = 697), and
-        // lies in labelP's row. labelB is added first, so it stays in front when labelP is shown.
-        this.Controls.Add(this.labelB);
-        this.Controls.Add(this.buttonC);
-        this.Controls.Add(this.buttonA);
-        this.Controls.Add(this.simpleKeyExtra);
-        this.Controls.Add(this.simpleKey11);
-        this.Controls.Add(this.simpleKey10);
-        this.Controls.Add(this.modeKey);
-        this.Controls.Add(this.simpleKey8);
-        this.Controls.Add(this.simpleKey7);
-        this.Controls.Add(this.simpleKey6);
-        this.Controls.Add(this.backKey);
-        this.Controls.Add(this.panelKeyA);
-        this.Controls.Add(this.simpleKey4);
-        this.Controls.Add(this.simpleKey3);
-        this.Controls.Add(this.simpleKey2);
-        this.Controls.Add(this.simpleKey1);
+        this.Controls.Add(this.consignaModeKey);
+        this.Controls.Add(this.moreKeysKey);
+        this.Controls.Add(this.dateTimeLabel);
+        this.Controls.Add(this.topPanel);
+        // simulatorLabel ends at x 539 + 158 = 697, the same right edge as alarmLabel (144 + 553 = 697), and
+        // lies in alarmLabel's row. simulatorLabel is added first, so it stays in front when alarmLabel is shown.
+        this.Controls.Add(this.simulatorLabel);
+        this.Controls.Add(this.resetButton);
+        this.Controls.Add(this.configButton);
+        this.Controls.Add(this.cancelHeadKey);
+        this.Controls.Add(this.cancelGuideKey);
+        this.Controls.Add(this.cameraKey);
+        this.Controls.Add(this.playKey);
+        this.Controls.Add(this.flagKey);
+        this.Controls.Add(this.headKey);
+        this.Controls.Add(this.guideShiftKey);
+        this.Controls.Add(this.menuKey);
+        this.Controls.Add(this.lotResetKey);
+        this.Controls.Add(this.zoomOutKey);
+        this.Controls.Add(this.zoomInKey);
+        this.Controls.Add(this.exitKey);
+        this.Controls.Add(this.dealerKey);
         this.Controls.Add(this.controlBar);
         // areaPerimetral covers (621, 131) to (746, 282). It is added after the key columns at x
         // 648 and 699, so those keys are drawn over it where they overlap.
         this.Controls.Add(this.areaPerimetral);
-        // mapPicture spans (268, 202) to (538, 342), which lies inside panelI's (263, 201) to
-        // (541, 345). It is added after panelI, so panelI covers it whenever both are visible.
-        this.Controls.Add(this.mapPicture);
-        this.Controls.Add(this.buttonI);
-        this.Controls.Add(this.buttonH);
-        this.Controls.Add(this.buttonG);
+        // guideShiftBar spans (268, 202) to (538, 342), which lies inside antennaInvalidPanel's (263, 201) to
+        // (541, 345). It is added after antennaInvalidPanel, so antennaInvalidPanel covers it whenever both are visible.
+        this.Controls.Add(this.guideShiftBar);
+        this.Controls.Add(this.closeMapButton);
+        this.Controls.Add(this.playbackButton);
+        this.Controls.Add(this.resetSimulatorButton);
         this.Controls.Add(this.buttonF);
-        this.Controls.Add(this.buttonE);
-        this.Controls.Add(this.buttonD);
-        // panelA spans (0, 443) to (800, 480), which lies wholly inside panelJ's (0, 433) to (800,
-        // 480). It is added after panelJ, so it stays behind it. It can be seen only while panelJ
+        this.Controls.Add(this.saveListsButton);
+        this.Controls.Add(this.loadListsButton);
+        // cameraPanel spans (0, 443) to (800, 480), which lies wholly inside sectionsPanel's (0, 433) to (800,
+        // 480). It is added after sectionsPanel, so it stays behind it. It can be seen only while sectionsPanel
         // is hidden or after the z-order of the two changes.
-        this.Controls.Add(this.panelA);
-        this.Controls.Add(this.panelB);
-        this.Controls.Add(this.labelP);
-        this.Controls.Add(this.autoPanel);
+        this.Controls.Add(this.cameraPanel);
+        this.Controls.Add(this.simulatorPanel);
+        this.Controls.Add(this.alarmLabel);
+        this.Controls.Add(this.regulatorKeysPanel);
         this.Controls.Add(this.consignaPanel);
         this.ForeColor = System.Drawing.Color.White;
         // With no border and no control box, the window has no title bar or system buttons. Moving
@@ -1582,16 +1582,16 @@ public sealed partial class MainForm : Form
         this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.TrackMousePosition);
         // Children are resumed before the form. Passing false skips the immediate layout pass, and
         // the pending layout runs later.
-        this.panelA.ResumeLayout(false);
-        this.panelB.ResumeLayout(false);
+        this.cameraPanel.ResumeLayout(false);
+        this.simulatorPanel.ResumeLayout(false);
         this.manufacturerPanel.ResumeLayout(false);
-        this.panelD.ResumeLayout(false);
-        this.manualPanel.ResumeLayout(false);
+        this.topPanel.ResumeLayout(false);
+        this.appMapPanel.ResumeLayout(false);
         this.consignaPanel.ResumeLayout(false);
-        this.autoPanel.ResumeLayout(false);
+        this.regulatorKeysPanel.ResumeLayout(false);
         this.cutTestPanel.ResumeLayout(false);
-        this.panelI.ResumeLayout(false);
-        this.panelJ.ResumeLayout(false);
+        this.antennaInvalidPanel.ResumeLayout(false);
+        this.sectionsPanel.ResumeLayout(false);
         this.ResumeLayout(false);
 
     }

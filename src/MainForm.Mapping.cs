@@ -98,10 +98,10 @@ public sealed partial class MainForm : Form
 		{
 			if (GlobalState.IsStarted)
 			{
-				this.modeKey.ImageBack0 = ImageResources.MappingPlayingImage();
+				this.playKey.ImageBack0 = ImageResources.MappingPlayingImage();
 				return;
 			}
-			this.modeKey.ImageBack0 = ImageResources.MappingStoppedImage();
+			this.playKey.ImageBack0 = ImageResources.MappingStoppedImage();
 			return;
 		}
 		else
@@ -114,31 +114,31 @@ public sealed partial class MainForm : Form
 					{
 						if (GlobalState.IsMapping)
 						{
-							this.modeKey.ImageBack0 = ImageResources.MappingPlayingImage();
+							this.playKey.ImageBack0 = ImageResources.MappingPlayingImage();
 							return;
 						}
-						this.modeKey.ImageBack0 = ImageResources.MappingPausedImage();
+						this.playKey.ImageBack0 = ImageResources.MappingPausedImage();
 						return;
 					}
 					else
 					{
-						this.modeKey.ImageBack0 = ImageResources.MappingStoppedImage();
+						this.playKey.ImageBack0 = ImageResources.MappingStoppedImage();
 					}
 				}
 				else if (GlobalState.IsMapping)
 				{
-					this.modeKey.ImageBack0 = ImageResources.MappingPlayingImage();
+					this.playKey.ImageBack0 = ImageResources.MappingPlayingImage();
 					return;
 				}
 				else
 				{
-					this.modeKey.ImageBack0 = ImageResources.MappingStoppedImage();
+					this.playKey.ImageBack0 = ImageResources.MappingStoppedImage();
 					return;
 				}
 			}
 			else
 			{
-				this.modeKey.ImageBack0 = ImageResources.MappingStoppedImage();
+				this.playKey.ImageBack0 = ImageResources.MappingStoppedImage();
 			}
 			return;
 		}
@@ -226,7 +226,7 @@ public sealed partial class MainForm : Form
 		// HasNewData was set again before the next refresh.
 		this.nmeaInput.IsActive = this.nmeaInput.HasNewData;
 		this.nmeaInput.HasNewData = false;
-		this.keyPrimary.SelectImage = this.nmeaInput.IsActive;
+		this.gpsKey.SelectImage = this.nmeaInput.IsActive;
 		string datoText = TextLookup.cq(283610213);
 		if (this.nmeaInput.IsActive)
 		{
@@ -245,10 +245,10 @@ public sealed partial class MainForm : Form
 			Gps.IsSignAvailable = false;
 			datoText = TextLookup.cq(283610199);
 		}
-		this.keyPrimary.UpdateDato(-1, datoText);
+		this.gpsKey.UpdateDato(-1, datoText);
 		this.dilutionKey.UpdateDato(-1, Gps.HorizontalDilutionPresicion);
 		this.curveKey.UpdateDato(-1, CurvaClass.ParallelGuieAbsolute.ToString());
-		int index = this.keyFpMain.ItemIndex;
+		int index = this.speedKey.ItemIndex;
 		if (index != 0)
 		{
 			if (index == 1)
@@ -257,23 +257,23 @@ public sealed partial class MainForm : Form
 				// left as it was.
 				if (this.sectionsControl.UEnableModulo)
 				{
-					this.keyFpMain.UpdateDato(1, TextLookup.cq(283610189), this.sectionsControl.InfoModule.LxM.ToString(TextLookup.cq(283609772)), TextLookup.cq(283610189));
+					this.speedKey.UpdateDato(1, TextLookup.cq(283610189), this.sectionsControl.InfoModule.LxM.ToString(TextLookup.cq(283609772)), TextLookup.cq(283610189));
 				}
 				else if (this.masterFlowCom.EnableUseFlow)
 				{
-					this.keyFpMain.UpdateDato(1, TextLookup.cq(283610189), MasterFlowRs232Com.Status.LxM.ToString(TextLookup.cq(283609772)), TextLookup.cq(283610189));
+					this.speedKey.UpdateDato(1, TextLookup.cq(283610189), MasterFlowRs232Com.Status.LxM.ToString(TextLookup.cq(283609772)), TextLookup.cq(283610189));
 				}
 			}
 		}
-		else if (!this.keyFpMain.ModoDisplay)
+		else if (!this.speedKey.ModoDisplay)
 		{
-			this.keyFpMain.UpdateDato(0, GlobalState.Speed.ToString(TextLookup.cq(283609772)), string.Empty);
+			this.speedKey.UpdateDato(0, GlobalState.Speed.ToString(TextLookup.cq(283609772)), string.Empty);
 		}
 		else
 		{
-			this.keyFpMain.UpdateDato(0, GlobalState.Speed.ToString(TextLookup.cq(283609772)), TextLookup.cq(283610176));
+			this.speedKey.UpdateDato(0, GlobalState.Speed.ToString(TextLookup.cq(283609772)), TextLookup.cq(283610176));
 		}
-		int index2 = this.keyOption2.ItemIndex;
+		int index2 = this.areaKey.ItemIndex;
 		if (index2 != 0)
 		{
 			if (index2 == 1)
@@ -286,16 +286,16 @@ public sealed partial class MainForm : Form
 				{
 					this.backInfoSync.LevelTank = MasterFlowRs232Com.Status.LevelTank;
 				}
-				this.keyOption2.UpdateDato(1, this.backInfoSync.LevelTank.ToString());
+				this.areaKey.UpdateDato(1, this.backInfoSync.LevelTank.ToString());
 			}
 		}
 		else
 		{
 			// The stored area is divided by 10000, e.g. 25000 shows as 2.5.
 			this.seriInfo.MainInfoCompu.LoteMap.Hectareas = MapJob.AreaM2 / 10000f;
-			this.keyOption2.UpdateDato(0, this.seriInfo.MainInfoCompu.LoteMap.Hectareas.ToString(TextLookup.cq(283609772)));
+			this.areaKey.UpdateDato(0, this.seriInfo.MainInfoCompu.LoteMap.Hectareas.ToString(TextLookup.cq(283609772)));
 		}
-		int index3 = this.keyOption3.ItemIndex;
+		int index3 = this.timeKey.ItemIndex;
 		if (index3 != 0)
 		{
 			if (index3 == 1)
@@ -320,12 +320,12 @@ public sealed partial class MainForm : Form
 				// 1000, e.g. 2.5 shows as 2500.
 				if (fertilizante > 9f)
 				{
-					this.keyOption3.UpdateDato(1, fertilizante.ToString(TextLookup.cq(283610272)), TextLookup.cq(283610285));
+					this.timeKey.UpdateDato(1, fertilizante.ToString(TextLookup.cq(283610272)), TextLookup.cq(283610285));
 				}
 				else
 				{
 					fertilizante *= 1000f;
-					this.keyOption3.UpdateDato(1, fertilizante.ToString(TextLookup.cq(283609459)), TextLookup.cq(283609435));
+					this.timeKey.UpdateDato(1, fertilizante.ToString(TextLookup.cq(283609459)), TextLookup.cq(283609435));
 				}
 			}
 		}
@@ -336,23 +336,23 @@ public sealed partial class MainForm : Form
 			float num = (float)this.seriInfo.MainInfoCompu.LoteMap.Tiempo;
 			num -= (float)tiempo;
 			num *= 60f;
-			if (!this.keyOption3.ModoDisplay)
+			if (!this.timeKey.ModoDisplay)
 			{
-				this.keyOption3.UpdateDato(0, tiempo + TextLookup.cq(283610087) + num.ToString(TextLookup.cq(283610108)), string.Empty);
+				this.timeKey.UpdateDato(0, tiempo + TextLookup.cq(283610087) + num.ToString(TextLookup.cq(283610108)), string.Empty);
 			}
 			else
 			{
-				this.keyOption3.UpdateDato(0, tiempo + TextLookup.cq(283610087) + num.ToString(TextLookup.cq(283610108)), TextLookup.cq(283610295));
+				this.timeKey.UpdateDato(0, tiempo + TextLookup.cq(283610087) + num.ToString(TextLookup.cq(283610108)), TextLookup.cq(283610295));
 			}
 		}
-		int index4 = this.displayKey.ItemIndex;
+		int index4 = this.doseKey.ItemIndex;
 		if (index4 != 0)
 		{
 			if (index4 != 1)
 			{
 				return;
 			}
-			this.displayKey.UpdateDato(1, GlobalState.Setpoint.ToString(TextLookup.cq(283609459)));
+			this.doseKey.UpdateDato(1, GlobalState.Setpoint.ToString(TextLookup.cq(283609459)));
 		}
 		else
 		{
@@ -375,10 +375,10 @@ public sealed partial class MainForm : Form
 			}
 			if (withLabels)
 			{
-				this.displayKey.UpdateDato(0, TextLookup.cq(283609532), GlobalState.AppliedDose.ToString(TextLookup.cq(283609459)), TextLookup.cq(283609514));
+				this.doseKey.UpdateDato(0, TextLookup.cq(283609532), GlobalState.AppliedDose.ToString(TextLookup.cq(283609459)), TextLookup.cq(283609514));
 				return;
 			}
-			this.displayKey.UpdateDato(0, GlobalState.AppliedDose.ToString(TextLookup.cq(283609459)));
+			this.doseKey.UpdateDato(0, GlobalState.AppliedDose.ToString(TextLookup.cq(283609459)));
 			return;
 		}
 	}
@@ -394,32 +394,32 @@ public sealed partial class MainForm : Form
 		switch (BackInfoSect.TypeOfGuie)
 		{
 		case TypesPoint.TypeCuves.CURVE_AB:
-			this.backgroundPanel.ImageBack0 = ImageResources.CurveABIndicatorImage();
+			this.guideRecordKey.ImageBack0 = ImageResources.CurveABIndicatorImage();
 			break;
 		case TypesPoint.TypeCuves.CURVE_ID:
-			this.backgroundPanel.ImageBack0 = ImageResources.CurveIDIndicatorImage();
+			this.guideRecordKey.ImageBack0 = ImageResources.CurveIDIndicatorImage();
 			break;
 		case TypesPoint.TypeCuves.Line:
-			this.backgroundPanel.ImageBack0 = ImageResources.LineABIndicatorImage();
+			this.guideRecordKey.ImageBack0 = ImageResources.LineABIndicatorImage();
 			break;
 		}
 		this.UpdateBackImage();
-		this.guideKey.SelectImage = GlobalState.IsWorkOpen;
+		this.jobKey.SelectImage = GlobalState.IsWorkOpen;
 		if (GlobalState.IsWorkOpen)
 		{
-			this.guideKey.DatoText = BackInfoSect.FileToJob;
+			this.jobKey.DatoText = BackInfoSect.FileToJob;
 		}
 		else
 		{
-			this.guideKey.DatoText = string.Empty;
+			this.jobKey.DatoText = string.Empty;
 		}
 		if (Gps.PlayMapeo)
 		{
-			this.buttonH.Text = TextLookup.cq(283610260);
+			this.playbackButton.Text = TextLookup.cq(283610260);
 		}
 		else
 		{
-			this.buttonH.Text = TextLookup.cq(283610241);
+			this.playbackButton.Text = TextLookup.cq(283610241);
 		}
 		if (BackInfoSect.VariModeConsigna == ModeConsigna.Manual)
 		{
@@ -439,9 +439,9 @@ public sealed partial class MainForm : Form
 		}
 		if (BackInfoSect.VariModeConsigna == ModeConsigna.Manual)
 		{
-			this.panelKeyB.ImageBack0 = ImageResources.ConsignaManualImage();
+			this.consignaModeKey.ImageBack0 = ImageResources.ConsignaManualImage();
 			return;
 		}
-		this.panelKeyB.ImageBack0 = ImageResources.ConsignaMapImage();
+		this.consignaModeKey.ImageBack0 = ImageResources.ConsignaMapImage();
 	}
 }

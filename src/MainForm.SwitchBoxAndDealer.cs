@@ -84,25 +84,25 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 
     private void ShowSimpleKeys(object sender, System.EventArgs e)
     {
-        simpleKey21.Visible=true;
-        simpleKey22.Visible=true;
+        lineGuideKey.Visible=true;
+        curveGuideKey.Visible=true;
             
 
     }
 
     private void ShowMapBackground(object sender, System.EventArgs e)
     {
-        simpleKey21.Visible=false;
-        simpleKey22.Visible=false;
-        backgroundPanel.ImageBack0=ImageResources.ImageToControlSectionReverseAuto1;
+        lineGuideKey.Visible=false;
+        curveGuideKey.Visible=false;
+        guideRecordKey.ImageBack0=ImageResources.ImageToControlSectionReverseAuto1;
         _BackInfoSect.BackInfoSect.TypeOfGuie=TypesPoint.TypeCuves.CURVE_AB;
     }
 
     private void ShowAlternateBackground(object sender, System.EventArgs e)
     {
-        simpleKey21.Visible=false;
-        simpleKey22.Visible=false;
-        backgroundPanel.ImageBack0=ImageResources.ImageToControlSectionAuto1 ;
+        lineGuideKey.Visible=false;
+        curveGuideKey.Visible=false;
+        guideRecordKey.ImageBack0=ImageResources.ImageToControlSectionAuto1 ;
         _BackInfoSect.BackInfoSect.TypeOfGuie=TypesPoint.TypeCuves.Line ;
     }
 

@@ -117,7 +117,7 @@ public sealed partial class MainForm : Form
 			if (this.ticks300ms >= this.ticksPer300ms)
 			{
 				this.ticks300ms = 0;
-				this.guideKey.RotateNameMap();
+				this.jobKey.RotateNameMap();
 				if (BackInfoSect.VariModeConsigna == ModeConsigna.Manual)
 				{
 					GlobalState.Setpoint = this.seriInfo.MainInfoCompu.LoteMap.DosisManual;
@@ -130,7 +130,7 @@ public sealed partial class MainForm : Form
 					GlobalState.Setpoint = ShpApp.GetDosisFromColorV2(bitmap.GetPixel((int)ShpApp.PositionMachine.X, (int)ShpApp.PositionMachine.Y).ToArgb());
 					bitmap.Dispose();
 				}
-				if (GlobalState.IsAppMapLoaded && this.manualPanel.Visible)
+				if (GlobalState.IsAppMapLoaded && this.appMapPanel.Visible)
 				{
 					if (ShpApp.ToReferenceToGps)
 					{
@@ -189,54 +189,54 @@ public sealed partial class MainForm : Form
 				}
 				if (BackInfoSect.EnableInfoFabricante)
 				{
-					this.labelInfo1.Text = "ARumbo:" + MachineState.Heading.ToString("###0.00");
-					this.labelInfo2.Text = "NS:" + MachineState.Position.Y.ToString("##########0.00");
-					this.labelInfo3.Text = "EW:" + MachineState.Position.X.ToString("##########0.00");
-					this.labelA.Text = $"ActPol:{(MapJob.DiscrPolygonActives).ToString()}/{(MapJob.DiscrPolygonAll).ToString()}";
-					this.labelC.Text = $"(→) {(MapJob.CountPointMap()).ToString()}";
-					this.labelE.Text = $"Zomm:{(BackInfoSect.Zoom).ToString("###0.00")}";
-					this.labelG.Text = "GpsMs:" + this.nmeaInput.ChecksumErrors.ToString();
-					this.labelF.Text = "GsaMs:" + this.nmeaInput.ReceiveErrors.ToString();
-					this.labelJ.Text = "Derro:" + Gps.PointSpeedEdgeDelta.X.ToString("###0.00");
-					this.labelI.Text = "DErro:" + Gps.PointSpeedEdgeDelta.Y.ToString("###0.00");
+					this.headingLabel.Text = "ARumbo:" + MachineState.Heading.ToString("###0.00");
+					this.northLabel.Text = "NS:" + MachineState.Position.Y.ToString("##########0.00");
+					this.eastLabel.Text = "EW:" + MachineState.Position.X.ToString("##########0.00");
+					this.polygonsLabel.Text = $"ActPol:{(MapJob.DiscrPolygonActives).ToString()}/{(MapJob.DiscrPolygonAll).ToString()}";
+					this.mapPointsLabel.Text = $"(→) {(MapJob.CountPointMap()).ToString()}";
+					this.zoomLabel.Text = $"Zomm:{(BackInfoSect.Zoom).ToString("###0.00")}";
+					this.checksumErrorsLabel.Text = "GpsMs:" + this.nmeaInput.ChecksumErrors.ToString();
+					this.receiveErrorsLabel.Text = "GsaMs:" + this.nmeaInput.ReceiveErrors.ToString();
+					this.edgeDeltaXLabel.Text = "Derro:" + Gps.PointSpeedEdgeDelta.X.ToString("###0.00");
+					this.edgeDeltaYLabel.Text = "DErro:" + Gps.PointSpeedEdgeDelta.Y.ToString("###0.00");
 				}
 				if (CurvaClass.IsProcessCurve || CurvaClass.IsProcessLine)
 				{
 					if (this.blinkOn)
 					{
-						this.backgroundPanel.ImageBack0 = ImageResources.CurveProcessOn();
+						this.guideRecordKey.ImageBack0 = ImageResources.CurveProcessOn();
 					}
 					else
 					{
-						this.backgroundPanel.ImageBack0 = ImageResources.CurveProcessOff();
+						this.guideRecordKey.ImageBack0 = ImageResources.CurveProcessOff();
 					}
 				}
 				if (CurvaClass.IsProcessHead && GlobalState.IsWorkOpen)
 				{
 					if (this.blinkOn)
 					{
-						this.simpleKey7.ImageBack0 = ImageResources.HeadProcessOn();
+						this.headKey.ImageBack0 = ImageResources.HeadProcessOn();
 					}
 					else
 					{
-						this.simpleKey7.ImageBack0 = ImageResources.HeadProcessOff();
+						this.headKey.ImageBack0 = ImageResources.HeadProcessOff();
 					}
 				}
-				this.displayKey.TimerCurrent = Environment.TickCount;
-				this.keyFpMain.TimerCurrent = Environment.TickCount;
+				this.doseKey.TimerCurrent = Environment.TickCount;
+				this.speedKey.TimerCurrent = Environment.TickCount;
 				this.dosisKey1.TimerCurrent = Environment.TickCount;
 				this.dosisKey2.TimerCurrent = Environment.TickCount;
 				this.dosisKey3.TimerCurrent = Environment.TickCount;
-				this.backgroundPanel.TimerCurrent = Environment.TickCount;
+				this.guideRecordKey.TimerCurrent = Environment.TickCount;
 				if (BackInfoSect.EnablePanelCorteVirtualInfoTest)
 				{
 					if (GlobalState.UseVirtualAntenna)
 					{
-						this.labelO.Text = VirtualAntenna.SpeedAngular.ToString("###0.000");
+						this.angularSpeedLabel.Text = VirtualAntenna.SpeedAngular.ToString("###0.000");
 					}
 					else
 					{
-						this.labelO.Text = MapJob.SpeedAngularFromMap.ToString("###0.000");
+						this.angularSpeedLabel.Text = MapJob.SpeedAngularFromMap.ToString("###0.000");
 					}
 				}
 			}
@@ -307,7 +307,7 @@ public sealed partial class MainForm : Form
 					// Shows how far the simulator file has been read. Position 250 of 1000 shows
 					// 25%.
 					int percent = (int)(position * 100L / length);
-					this.labelB.Text = "Msn(%)" + percent.ToString("###0") + "%";
+					this.simulatorLabel.Text = "Msn(%)" + percent.ToString("###0") + "%";
 					// At the end of the simulator file, the job closes and its counters reset.
 					// SimulatorRestartArmed is set so that mapping starts again once speed passes 1.
 					if (BackInfoSect.SimulatorContinue && Gps.SimulatorEventEndFile)
@@ -340,16 +340,16 @@ public sealed partial class MainForm : Form
 				{
 					if (this.sectionsControl.StatusRs232.Fail)
 					{
-						this.displayKey.SelectImage = false;
+						this.doseKey.SelectImage = false;
 					}
 					else
 					{
-						this.displayKey.SelectImage = true;
+						this.doseKey.SelectImage = true;
 					}
 				}
 				else
 				{
-					this.displayKey.SelectImage = false;
+					this.doseKey.SelectImage = false;
 				}
 				if (GlobalState.IsWorkOpen && MapJob.NewDataWasAdded)
 				{
@@ -444,14 +444,14 @@ public sealed partial class MainForm : Form
 						if (VirtualAntenna.Status.IsValid)
 						{
 							GlobalState.DrawMapEnabled = true;
-							if (this.panelI.Visible)
+							if (this.antennaInvalidPanel.Visible)
 							{
-								this.panelI.Visible = false;
+								this.antennaInvalidPanel.Visible = false;
 							}
 						}
-						else if (!this.panelI.Visible)
+						else if (!this.antennaInvalidPanel.Visible)
 						{
-							this.panelI.Visible = true;
+							this.antennaInvalidPanel.Visible = true;
 						}
 					}
 					else
@@ -486,11 +486,11 @@ public sealed partial class MainForm : Form
 					{
 					}
 					// The "#0" formats do not pad, so 9:05:03 is shown as "9:5:3".
-					this.labelH.Text = this.gpsDateTime.Day.ToString() + "/" + this.gpsDateTime.Month.ToString() + "/" + this.gpsDateTime.Year.ToString() + " " + this.gpsDateTime.Hour.ToString("#0") + ":" + this.gpsDateTime.Minute.ToString("#0") + ":" + this.gpsDateTime.Second.ToString("#0");
+					this.dateTimeLabel.Text = this.gpsDateTime.Day.ToString() + "/" + this.gpsDateTime.Month.ToString() + "/" + this.gpsDateTime.Year.ToString() + " " + this.gpsDateTime.Hour.ToString("#0") + ":" + this.gpsDateTime.Minute.ToString("#0") + ":" + this.gpsDateTime.Second.ToString("#0");
 				}
 				else
 				{
-					this.labelH.Text = "σ½";
+					this.dateTimeLabel.Text = "σ½";
 				}
 				if (GlobalState.IsWorkOpen && GlobalState.IsStarted)
 				{
@@ -585,27 +585,27 @@ public sealed partial class MainForm : Form
 				}
 				if (!RegulationFlags.OutOfTolerance && !ReloadFlags.LevelLow && !ControlCorteSections.Fail.SomeFail)
 				{
-					this.labelP.Visible = false;
+					this.alarmLabel.Visible = false;
 				}
 				else
 				{
-					this.labelP.Visible = true;
-					this.labelP.Text = string.Empty;
+					this.alarmLabel.Visible = true;
+					this.alarmLabel.Text = string.Empty;
 					// A section failure text replaces everything else. Otherwise the regulation
 					// and level texts are joined.
 					if (ControlCorteSections.Fail.SomeFail)
 					{
-						this.labelP.Text = AlarmTexts.SectionFailure;
+						this.alarmLabel.Text = AlarmTexts.SectionFailure;
 					}
 					else
 					{
 						if (RegulationFlags.OutOfTolerance)
 						{
-							this.labelP.Text = "ARegulacion: " + AlarmTexts.Regulation;
+							this.alarmLabel.Text = "ARegulacion: " + AlarmTexts.Regulation;
 						}
 						if (ReloadFlags.LevelLow)
 						{
-							this.labelP.Text = this.labelP.Text + "ANivel: " + AlarmTexts.Level;
+							this.alarmLabel.Text = this.alarmLabel.Text + "ANivel: " + AlarmTexts.Level;
 						}
 					}
 				}
@@ -869,7 +869,7 @@ public sealed partial class MainForm : Form
 					// ms shows 20.
 					double frameMs = (double)Environment.TickCount - this.lastFrameTick;
 					this.lastFrameTick = Environment.TickCount;
-					this.labelD.Text = "FPS:" + Math.Round(1000.0 / frameMs, 2) + "~";
+					this.fpsLabel.Text = "FPS:" + Math.Round(1000.0 / frameMs, 2) + "~";
 				}
 				// Without IsWorkOpen, the heading is forced to 0 for drawing and for the speeds
 				// passed to MapJob.
@@ -994,30 +994,30 @@ public sealed partial class MainForm : Form
 					switch (BackInfoSect.VariModeConsigna)
 					{
 					case ModeConsigna.Manual:
-						this.autoPanel.Visible = false;
-						this.manualPanel.Visible = false;
+						this.regulatorKeysPanel.Visible = false;
+						this.appMapPanel.Visible = false;
 						this.consignaPanel.Visible = true;
 						this.consignaPanel.Tag = "Menus/ConsignaMan.bmp";
-						this.autoPanel.Tag = "";
+						this.regulatorKeysPanel.Tag = "";
 						break;
 					case ModeConsigna.Map:
-						this.autoPanel.Visible = false;
+						this.regulatorKeysPanel.Visible = false;
 						this.consignaPanel.Visible = false;
 						if (GlobalState.IsAppMapLoaded && GlobalState.IsWorkOpen)
 						{
-							this.manualPanel.Visible = true;
-							this.manualPanel.BringToFront();
+							this.appMapPanel.Visible = true;
+							this.appMapPanel.BringToFront();
 						}
 						break;
 					}
 				}
 				else
 				{
-					this.manualPanel.Visible = false;
+					this.appMapPanel.Visible = false;
 					this.consignaPanel.Visible = false;
-					this.autoPanel.Visible = true;
+					this.regulatorKeysPanel.Visible = true;
 					this.consignaPanel.Tag = "";
-					this.autoPanel.Tag = "Menus/ConsignaMan.bmp";
+					this.regulatorKeysPanel.Tag = "Menus/ConsignaMan.bmp";
 				}
 			}
 			if (GlobalState.SectionsModeChanged)

@@ -112,7 +112,7 @@ public sealed partial class MainForm : Form
                 break;
         }
         _BackInfoShpApp.BackInfoShpApp.GetInfoFromRegistry();
-        this.backKey.ImageBack0 = ImageResources.ArrowExpandImage();
+        this.menuKey.ImageBack0 = ImageResources.ArrowExpandImage();
         if (_ShpApp.ShpApp.ToReferenceToGps)
         {
             this.gpsImage.Image = ImageResources.GpsReferenceOnImage();
@@ -342,21 +342,21 @@ public sealed partial class MainForm : Form
     /// </summary>
     private void OnDisplayRotateClick(object sender, EventArgs e)
     {
-        if (this.displayKey.ItemIndex == 0)
+        if (this.doseKey.ItemIndex == 0)
         {
-            if (!this.displayKey.ModoDisplay)
+            if (!this.doseKey.ModoDisplay)
             {
-                this.displayKey.ModoDisplay = true;
+                this.doseKey.ModoDisplay = true;
             }
             else
             {
-                this.displayKey.RotateItem();
+                this.doseKey.RotateItem();
             }
         }
         else
         {
-            this.displayKey.ModoDisplay = false;
-            this.displayKey.RotateItem();
+            this.doseKey.ModoDisplay = false;
+            this.doseKey.RotateItem();
         }
         this.RefreshDisplays(true);
     }
@@ -398,21 +398,21 @@ public sealed partial class MainForm : Form
     /// </summary>
     private void OnSpeedDisplayClick(object sender, EventArgs e)
     {
-        if (this.keyFpMain.ItemIndex == 0)
+        if (this.speedKey.ItemIndex == 0)
         {
-            if (!this.keyFpMain.ModoDisplay)
+            if (!this.speedKey.ModoDisplay)
             {
-                this.keyFpMain.ModoDisplay = true;
+                this.speedKey.ModoDisplay = true;
             }
             else
             {
-                this.keyFpMain.RotateItem();
+                this.speedKey.RotateItem();
             }
         }
         else
         {
-            this.keyFpMain.ModoDisplay = false;
-            this.keyFpMain.RotateItem();
+            this.speedKey.ModoDisplay = false;
+            this.speedKey.RotateItem();
         }
         this.RefreshDisplays(true);
     }
@@ -426,26 +426,26 @@ public sealed partial class MainForm : Form
             {
                 this.messages.MostrarOK(_BackInfoSect.BackInfoSect.Idioma, 58, 221);
                 _BackInfoSect.BackInfoSect.SpeedManualMode = false;
-                this.simpleKey15.Visible = false;
-                this.simpleKey16.Visible = false;
-                this.keyFpMain.SelectImage = false;
+                this.speedDownKey.Visible = false;
+                this.speedUpKey.Visible = false;
+                this.speedKey.SelectImage = false;
                 return;
             }
             this.messages.MostrarOK(_BackInfoSect.BackInfoSect.Idioma, 58, 222);
             _BackInfoSect.BackInfoSect.SpeedManualMode = true;
-            this.simpleKey15.Visible = true;
-            this.simpleKey16.Visible = true;
-            this.keyFpMain.SelectImage = true;
-            this.simpleKey15.BringToFront();
-            this.simpleKey16.BringToFront();
+            this.speedDownKey.Visible = true;
+            this.speedUpKey.Visible = true;
+            this.speedKey.SelectImage = true;
+            this.speedDownKey.BringToFront();
+            this.speedUpKey.BringToFront();
             return;
         }
         else
         {
             _BackInfoSect.BackInfoSect.SpeedManualMode = false;
-            this.simpleKey15.Visible = false;
-            this.simpleKey16.Visible = false;
-            this.keyFpMain.SelectImage = false;
+            this.speedDownKey.Visible = false;
+            this.speedUpKey.Visible = false;
+            this.speedKey.SelectImage = false;
         }
     }
 
@@ -470,14 +470,14 @@ public sealed partial class MainForm : Form
         // The manual panel opens only when an application map is loaded.
         if (this.CheckPreconditions(false, false, true, true, true, false))
         {
-            this.manualPanel.Visible = true;
-            this.manualPanel.BringToFront();
+            this.appMapPanel.Visible = true;
+            this.appMapPanel.BringToFront();
         }
     }
 
     private void OnManualPanelHide(object sender, EventArgs e)
     {
-        this.manualPanel.Visible = false;
+        this.appMapPanel.Visible = false;
     }
 
     private void OnReferenceToggle(object sender, EventArgs e)
@@ -744,7 +744,7 @@ public sealed partial class MainForm : Form
             _BackInfoSect.BackInfoSect.VariModeConsigna = ModeConsigna.Manual;
             if (_BackInfoSect.BackInfoSect.VariPanelConsignaManualEnable)
             {
-                this.manualPanel.Visible = false;
+                this.appMapPanel.Visible = false;
                 this.consignaPanel.Visible = true;
                 this.consignaPanel.BringToFront();
             }
@@ -755,12 +755,12 @@ public sealed partial class MainForm : Form
 
     private void OnToggleKeysClick(object sender, MouseEventArgs e)
     {
-        this.panelKeyA.Visible = !this.panelKeyA.Visible;
-        this.panelKeyA.BringToFront();
-        this.panelKeyB.Visible = !this.panelKeyB.Visible;
-        this.panelKeyB.BringToFront();
-        this.pictureI.Visible = !this.pictureI.Visible;
-        this.pictureI.BringToFront();
+        this.lotResetKey.Visible = !this.lotResetKey.Visible;
+        this.lotResetKey.BringToFront();
+        this.consignaModeKey.Visible = !this.consignaModeKey.Visible;
+        this.consignaModeKey.BringToFront();
+        this.tankLevelPicture.Visible = !this.tankLevelPicture.Visible;
+        this.tankLevelPicture.BringToFront();
     }
 
     private void OnResetClick(object sender, MouseEventArgs e)
@@ -804,18 +804,18 @@ public sealed partial class MainForm : Form
     {
         if (this.backInfoSync.ValvuleRegModeWork1 == ValvuleRegModeWork.ModeAutomatic)
         {
-            this.modulIcon.Image = ImageResources.ValveAutoImage();
+            this.regulatorModeIcon.Image = ImageResources.ValveAutoImage();
         }
         else
         {
-            this.modulIcon.Image = ImageResources.ValveManualImage();
+            this.regulatorModeIcon.Image = ImageResources.ValveManualImage();
         }
         if (this.backInfoSync.SectionsModeWork1 == SectionsModeWork.ModeAutomatic)
         {
-            this.pictureG.Image = ImageResources.SectionsAutoImage();
+            this.sectionsModeIcon.Image = ImageResources.SectionsAutoImage();
             return;
         }
-        this.pictureG.Image = ImageResources.SectionsManualImage();
+        this.sectionsModeIcon.Image = ImageResources.SectionsManualImage();
     }
 
     private void OnValveModeClick(object sender, MouseEventArgs e)
@@ -849,15 +849,15 @@ public sealed partial class MainForm : Form
                 switch (this.backInfoSync.ValvuleRegModeWork1)
                 {
                     case ValvuleRegModeWork.ModeAutomatic:
-                        this.autoPanel.Visible = false;
-                        this.manualPanel.Visible = false;
+                        this.regulatorKeysPanel.Visible = false;
+                        this.appMapPanel.Visible = false;
                         this.consignaPanel.Visible = true;
                         return;
 
                     case ValvuleRegModeWork.ModeManually:
-                        this.manualPanel.Visible = false;
+                        this.appMapPanel.Visible = false;
                         this.consignaPanel.Visible = false;
-                        this.autoPanel.Visible = true;
+                        this.regulatorKeysPanel.Visible = true;
                         return;
                     default:
                         return;
@@ -866,15 +866,15 @@ public sealed partial class MainForm : Form
                 switch (this.backInfoSync.ValvuleRegModeWork1)
                 {
                     case ValvuleRegModeWork.ModeAutomatic:
-                        this.autoPanel.Visible = false;
-                        this.manualPanel.Visible = true;
+                        this.regulatorKeysPanel.Visible = false;
+                        this.appMapPanel.Visible = true;
                         this.consignaPanel.Visible = false;
                         return;
 
                     case ValvuleRegModeWork.ModeManually:
-                        this.manualPanel.Visible = false;
+                        this.appMapPanel.Visible = false;
                         this.consignaPanel.Visible = false;
-                        this.autoPanel.Visible = true;
+                        this.regulatorKeysPanel.Visible = true;
                         return;
                     default:
                         return;
@@ -920,9 +920,9 @@ public sealed partial class MainForm : Form
                     // When allowMapButton is false the click does nothing and shows no message.
                     if (this.allowMapButton)
                     {
-                        this.mapPicture.Enabled = true;
-                        this.mapPicture.Visible = true;
-                        this.mapPicture.BringToFront();
+                        this.guideShiftBar.Enabled = true;
+                        this.guideShiftBar.Visible = true;
+                        this.guideShiftBar.BringToFront();
                         return;
                     }
                 }
@@ -942,9 +942,9 @@ public sealed partial class MainForm : Form
                     {
                         if (this.allowMapButton)
                         {
-                            this.mapPicture.Enabled = true;
-                            this.mapPicture.Visible = true;
-                            this.mapPicture.BringToFront();
+                            this.guideShiftBar.Enabled = true;
+                            this.guideShiftBar.Visible = true;
+                            this.guideShiftBar.BringToFront();
                             return;
                         }
                     }

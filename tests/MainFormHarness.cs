@@ -69,14 +69,14 @@ namespace Terminal.Tests
             Set(form, "regulationAlarmSound", new _Sound.Sound(BackInfoSect.PathRunApplication + "\\Sonidos\\Sonido_Bloqueo.wav"));
             Set(form, "messages", new CMensajesFP.Mensaje());
             Set(form, "seriInfo", new _SeriInfoSect.SeriInfo(BackInfoSect.PathWorksJob));
-            Key<_TeclaFP.TeclaFP>(form, "keyFpMain").AddItem("202", "\\", "/");
-            Key<_TeclaFP.TeclaFP>(form, "keyFpMain").AddItem("J", "l", "n");
-            Key<_TeclaFP.TeclaFP>(form, "keyOption2").AddItem("459", "\\", "+");
-            Key<_TeclaFP.TeclaFP>(form, "keyOption2").AddItem("-", "l", "n");
-            Key<_TeclaFP.TeclaFP>(form, "keyOption3").AddItem("251", "\\", "m");
-            Key<_TeclaFP.TeclaFP>(form, "keyOption3").AddItem("_", "l", "n");
-            Key<_TeclaFP.TeclaFP>(form, "displayKey").AddItem("P", "l", "o");
-            Key<_TeclaFP.TeclaFP>(form, "displayKey").AddItem(")", "l", "o");
+            Key<_TeclaFP.TeclaFP>(form, "speedKey").AddItem("202", "\\", "/");
+            Key<_TeclaFP.TeclaFP>(form, "speedKey").AddItem("J", "l", "n");
+            Key<_TeclaFP.TeclaFP>(form, "areaKey").AddItem("459", "\\", "+");
+            Key<_TeclaFP.TeclaFP>(form, "areaKey").AddItem("-", "l", "n");
+            Key<_TeclaFP.TeclaFP>(form, "timeKey").AddItem("251", "\\", "m");
+            Key<_TeclaFP.TeclaFP>(form, "timeKey").AddItem("_", "l", "n");
+            Key<_TeclaFP.TeclaFP>(form, "doseKey").AddItem("P", "l", "o");
+            Key<_TeclaFP.TeclaFP>(form, "doseKey").AddItem(")", "l", "o");
             if (settings != null)
             {
                 settings(form);

@@ -69,7 +69,7 @@ namespace Terminal.Tests
         /// <summary>Play with no job open: a new one is started (its question answered yes).</summary>
         void PlayNewJob()
         {
-            var titles = Dialogs.Run(() => Press(Key<Control>(form, "modeKey")), f => DialogResult.Yes);
+            var titles = Dialogs.Run(() => Press(Key<Control>(form, "playKey")), f => DialogResult.Yes);
             Assert.Equal(new[] { "16" }, titles);
             Assert.True(MainForm.GlobalState.IsMapping);
         }
@@ -108,7 +108,7 @@ namespace Terminal.Tests
             Assert.Equal("WORK00", BackInfoSect.FileToJob);
             Assert.True(Dialogs.Pump(() => MapJob.AreaM2 > 0, 15000));
 
-            Press(Key<Control>(form, "modeKey"));
+            Press(Key<Control>(form, "playKey"));
             Assert.False(MainForm.GlobalState.IsMapping);
             Assert.False(MapJob.PlayMapeo); // no strip grows after the stop
         }
@@ -117,19 +117,19 @@ namespace Terminal.Tests
         public void ANewJobSavedClosedAndLoadedAgainHasTheSameArea()
         {
             BuildOnSimulator(North(400));
-            Control jobKey = Key<Control>(form, "guideKey");
+            Control jobKey = Key<Control>(form, "jobKey");
             Dialogs.Run(() => Press(jobKey), f => f is GestionWorksSectEx ? Type(f, "keyNewJob") : DialogResult.OK);
             Assert.Equal("WORK00", BackInfoSect.FileToJob);
             Assert.True(MainForm.GlobalState.IsWorkOpen);
 
-            Press(Key<Control>(form, "modeKey"));
+            Press(Key<Control>(form, "playKey"));
             Assert.True(Dialogs.Pump(() => MapJob.AreaM2 > 0, 15000));
-            Press(Key<Control>(form, "modeKey"));
+            Press(Key<Control>(form, "playKey"));
             // the stop's save, on the next one-second pass
             Assert.True(Dialogs.Pump(() => !MainForm.GlobalState.SaveRequested));
             float area = MapJob.AreaM2;
             // save (and stay)
-            Assert.Equal(new[] { "58" }, Dialogs.Run(() => Press(Key<Control>(form, "simpleKey2")), f => DialogResult.No));
+            Assert.Equal(new[] { "58" }, Dialogs.Run(() => Press(Key<Control>(form, "exitKey")), f => DialogResult.No));
             Assert.True(File.Exists(Path.Combine(works, "WORK00.shp")));
 
             // a new job under the used name is refused: no job opens and its log stays
@@ -173,9 +173,9 @@ namespace Terminal.Tests
             double[][] track = North(80).Concat(North(200, 3).Skip(80)).ToArray();
             BuildOnSimulator(track, f => BackInfoSect.TypeOfGuie = TypesPoint.TypeCuves.CURVE_AB);
             // the line key (shown by the guide key's long press) takes effect at once
-            Press(Key<Control>(form, "simpleKey21"));
+            Press(Key<Control>(form, "lineGuideKey"));
             ControlBarLight.ControlBarLight bar = Key<ControlBarLight.ControlBarLight>(form, "controlBar");
-            Control guideKey = Key<Control>(form, "backgroundPanel");
+            Control guideKey = Key<Control>(form, "guideRecordKey");
             PlayNewJob();
 
             Assert.True(Dialogs.Pump(() => Gps.SimulatorMsnCount >= 10));
@@ -198,7 +198,7 @@ namespace Terminal.Tests
             PlayNewJob();
             Control view = Key<Control>(form, "areaPerimetral");
             // no headland: the perimeter view opens
-            Assert.Equal(new[] { "58" }, Dialogs.Run(() => Press(Key<Control>(form, "simpleKey7")), f => DialogResult.No));
+            Assert.Equal(new[] { "58" }, Dialogs.Run(() => Press(Key<Control>(form, "headKey")), f => DialogResult.No));
             Assert.True(Dialogs.Pump(() => ((_AreaPerimetral.AreaPerimetralFP)view).Distancia > 10, 15000));
             var shown = ControlsTests.Render(view);
             // the track runs south of the machine (58, 73) in the map's colour, alpha or not
@@ -210,7 +210,7 @@ namespace Terminal.Tests
         {
             BuildOnSimulator(North(400));
             PlayNewJob();
-            _TeclaFP.TeclaFP doseKey = Key<_TeclaFP.TeclaFP>(form, "displayKey");
+            _TeclaFP.TeclaFP doseKey = Key<_TeclaFP.TeclaFP>(form, "doseKey");
             var titles = Dialogs.Run(() => Hold(doseKey, (int)doseKey.TimerSetMs + 1200), f => Type(f, "C", "1", "5", "0", "OK"));
             Assert.Single(titles);
             Assert.Equal(ModeConsigna.Manual, BackInfoSect.VariModeConsigna);
@@ -221,13 +221,13 @@ namespace Terminal.Tests
         public void ManualSpeedModeTakesTheSpeedFromItsKeys()
         {
             form = Build(f => BackInfoSect.SpeedManualEnableFuntion = true);
-            _TeclaFP.TeclaFP speedKey = Key<_TeclaFP.TeclaFP>(form, "keyFpMain");
+            _TeclaFP.TeclaFP speedKey = Key<_TeclaFP.TeclaFP>(form, "speedKey");
             Assert.Equal(new[] { "58" }, Dialogs.Run(() => Hold(speedKey, (int)speedKey.TimerSetMs + 1200)));
             Assert.True(BackInfoSect.SpeedManualMode);
             float speed = BackInfoSect.SpeedManualValue;
-            Press(Key<Control>(form, "simpleKey16"));
-            Press(Key<Control>(form, "simpleKey16"));
-            Press(Key<Control>(form, "simpleKey15"));
+            Press(Key<Control>(form, "speedUpKey"));
+            Press(Key<Control>(form, "speedUpKey"));
+            Press(Key<Control>(form, "speedDownKey"));
             Assert.True(Dialogs.Pump(() => MainForm.GlobalState.Speed == speed + 0.5f));
         }
 
@@ -286,7 +286,7 @@ namespace Terminal.Tests
             // the dealer screen is left with the request to run the other program stored
             BackInfoSect.ToRunGpsCar = true;
             Dialogs.Run(BackInfoSect.SaveToRegistry);
-            Dialogs.Run(() => Press(Key<Control>(form, "simpleKey1")));
+            Dialogs.Run(() => Press(Key<Control>(form, "dealerKey")));
             Assert.True(form.IsDisposed);
             Assert.False(Key<Timer>(form, "pollTimer").Enabled);
             Assert.False(BackInfoSect.ToRunGpsCar);
@@ -297,10 +297,10 @@ namespace Terminal.Tests
         public void SaveAndExitKeepsTheSettingsAndCloses()
         {
             form = Build();
-            Press(Key<Control>(form, "simpleKey3"));
+            Press(Key<Control>(form, "zoomInKey"));
             double zoom = BackInfoSect.Zoom;
             Assert.Equal(80 / 1.3, zoom, 3);
-            var titles = Dialogs.Run(() => Press(Key<Control>(form, "simpleKey2")), f => DialogResult.Yes);
+            var titles = Dialogs.Run(() => Press(Key<Control>(form, "exitKey")), f => DialogResult.Yes);
             Assert.Equal(new[] { "58" }, titles);
             Assert.True(form.IsDisposed);
             form = null;
