@@ -117,7 +117,7 @@ public sealed partial class MainForm : Form
     }
 
 
-    private void HandlePanelAClick(object sender, EventArgs e)
+    private void OnAreaKeyClick(object sender, EventArgs e)
     {
         // determinar cual item esta viendo
         if (areaKey.ItemIndex == 0)
@@ -141,7 +141,7 @@ public sealed partial class MainForm : Form
         RefreshDisplays(true);
     }
 
-    private void HandlePanelBClick(object sender, EventArgs e)
+    private void OnTimeKeyClick(object sender, EventArgs e)
     {
         // determinar cual item esta viendo
         if (timeKey.ItemIndex == 0)
@@ -245,7 +245,7 @@ public sealed partial class MainForm : Form
     }
 
     // evento que minimiza o maximiza los botones de control de mapeo
-    private void OnToggleBackImage(object sender, EventArgs e)
+    private void OnMenuKeyClick(object sender, EventArgs e)
     {
         //conmuta el estado de acuerdo con lo que visualiza actualmente
         if (exitKey.Visible == true)
@@ -366,7 +366,7 @@ public sealed partial class MainForm : Form
         }
     }
 
-    private void OnIdleEvent(object sender, EventArgs e)
+    private void OnMainFormClosed(object sender, EventArgs e)
     {
     }
 
@@ -899,7 +899,7 @@ public sealed partial class MainForm : Form
     }
 
     // funcion para cerrar ventana de simulacion
-    private void HideFirstPanel(object sender, EventArgs e)
+    private void HideSimulatorPanel(object sender, EventArgs e)
     {
         simulatorPanel.Visible = false;
     }
@@ -907,7 +907,7 @@ public sealed partial class MainForm : Form
 
 
     // funcion para habilitar o no parte log
-    private void OnToggleSidePanels(object sender, EventArgs e)
+    private void OnLogButtonsToggled(object sender, EventArgs e)
     {
         //mostrar o no parte de reproducir log
         playbackButton.Visible = logButtonsCheckBox.Checked;
@@ -945,7 +945,7 @@ public sealed partial class MainForm : Form
 
         ClearAllLists();
         // The control keys end hidden with the expand arrow shown, matching the state
-        // OnToggleBackImage expects.
+        // OnMenuKeyClick expects.
         HideMainControls();
         menuKey.ImageBack0 = ImageResources.ArrowExpandImage();
         GlobalState.RefreshImagesRequested = true;
@@ -1300,7 +1300,7 @@ public sealed partial class MainForm : Form
         allowMapButton = false;
     }
 
-    private void ShowGuideIfEnabled(object sender, EventArgs e)
+    private void ShowSimulatorPanel(object sender, EventArgs e)
     {
         if (isSimulatorLoaded)
         {

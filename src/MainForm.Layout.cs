@@ -374,9 +374,9 @@ public sealed partial class MainForm : Form
         this.logButtonsCheckBox.TabIndex = 3;
         this.logButtonsCheckBox.Text = "Secciones Con Switch";
         // CheckStateChanged fires on every change of CheckState, including when code sets Checked.
-        // OnToggleSidePanels therefore also runs for programmatic changes, and setting the box
+        // OnLogButtonsToggled therefore also runs for programmatic changes, and setting the box
         // from inside the handler raises the event again.
-        this.logButtonsCheckBox.CheckStateChanged += new System.EventHandler(this.OnToggleSidePanels);
+        this.logButtonsCheckBox.CheckStateChanged += new System.EventHandler(this.OnLogButtonsToggled);
         // 
         // closeSimulatorPanelButton
         // 
@@ -385,7 +385,7 @@ public sealed partial class MainForm : Form
         this.closeSimulatorPanelButton.Size = new System.Drawing.Size(40, 40);
         this.closeSimulatorPanelButton.TabIndex = 2;
         this.closeSimulatorPanelButton.Text = "X";
-        this.closeSimulatorPanelButton.Click += new System.EventHandler(this.HideFirstPanel);
+        this.closeSimulatorPanelButton.Click += new System.EventHandler(this.HideSimulatorPanel);
         // 
         // autoRefCheckBox
         // 
@@ -495,7 +495,7 @@ public sealed partial class MainForm : Form
         this.playKey.Name = "cAJuste";
         this.playKey.Size = new System.Drawing.Size(45, 45);
         this.playKey.TabIndex = 243;
-        this.playKey.Click += new System.EventHandler(this.OnMappingTick);
+        this.playKey.Click += new System.EventHandler(this.OnPlayKeyClick);
         // 
         // flagKey
         // 
@@ -542,7 +542,7 @@ public sealed partial class MainForm : Form
         this.menuKey.Name = "cukMsg";
         this.menuKey.Size = new System.Drawing.Size(45, 45);
         this.menuKey.TabIndex = 208;
-        this.menuKey.Click += new System.EventHandler(this.OnToggleBackImage);
+        this.menuKey.Click += new System.EventHandler(this.OnMenuKeyClick);
         //
         // zoomOutKey
         //
@@ -682,7 +682,7 @@ public sealed partial class MainForm : Form
         this.timeKey.Unit1Font = new System.Drawing.Font("Segoe UI", 8F, System.Drawing.FontStyle.Bold);
         this.timeKey.Unit1OrigenY = 65;
         this.timeKey.Unit1Text = "Lts";
-        this.timeKey.Click += new System.EventHandler(this.HandlePanelBClick);
+        this.timeKey.Click += new System.EventHandler(this.OnTimeKeyClick);
         // 
         // areaKey
         // 
@@ -719,7 +719,7 @@ public sealed partial class MainForm : Form
         this.areaKey.Unit1Font = new System.Drawing.Font("Segoe UI", 8F, System.Drawing.FontStyle.Bold);
         this.areaKey.Unit1OrigenY = 65;
         this.areaKey.Unit1Text = "Mts";
-        this.areaKey.Click += new System.EventHandler(this.HandlePanelAClick);
+        this.areaKey.Click += new System.EventHandler(this.OnAreaKeyClick);
         // 
         // speedKey
         // 
@@ -1106,7 +1106,7 @@ public sealed partial class MainForm : Form
         this.appZoomOutPicture.Name = "pictureC";
         this.appZoomOutPicture.Size = new System.Drawing.Size(55, 55);
         this.appZoomOutPicture.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
-        this.appZoomOutPicture.Click += new System.EventHandler(this.OnZoomOut2);
+        this.appZoomOutPicture.Click += new System.EventHandler(this.OnAppMapZoomOut);
         // 
         // appZoomInPicture
         // 
@@ -1115,19 +1115,19 @@ public sealed partial class MainForm : Form
         this.appZoomInPicture.Name = "pictureD";
         this.appZoomInPicture.Size = new System.Drawing.Size(55, 55);
         this.appZoomInPicture.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
-        this.appZoomInPicture.Click += new System.EventHandler(this.OnZoomIn2);
+        this.appZoomInPicture.Click += new System.EventHandler(this.OnAppMapZoomIn);
         // 
         // mapPictureBox
         // 
         this.mapPictureBox.BackColor = System.Drawing.Color.LightGray;
         // Dock Fill overrides the Location and Size that follow. This control is added last to
         // appMapPanel, so it lies behind the four pictures. Only touches that land between them
-        // reach OnManualPanelHide.
+        // reach OnAppMapPanelHide.
         this.mapPictureBox.Dock = System.Windows.Forms.DockStyle.Fill;
         this.mapPictureBox.Location = new System.Drawing.Point(0, 0);
         this.mapPictureBox.Name = "lbSubMenu";
         this.mapPictureBox.Size = new System.Drawing.Size(211, 74);
-        this.mapPictureBox.Click += new System.EventHandler(this.OnManualPanelHide);
+        this.mapPictureBox.Click += new System.EventHandler(this.OnAppMapPanelHide);
         // 
         // appMapKey
         // 
@@ -1139,7 +1139,7 @@ public sealed partial class MainForm : Form
         this.appMapKey.Name = "simpleKey17";
         this.appMapKey.Size = new System.Drawing.Size(55, 55);
         this.appMapKey.TabIndex = 374;
-        this.appMapKey.Click += new System.EventHandler(this.OnManualPanelShow);
+        this.appMapKey.Click += new System.EventHandler(this.OnAppMapPanelShow);
         // 
         // consignaPanel
         // 
@@ -1174,11 +1174,11 @@ public sealed partial class MainForm : Form
         this.dosisKey2.TextFont = new System.Drawing.Font("Segoe UI", 22F, System.Drawing.FontStyle.Bold);
         this.dosisKey2.TextKey = "L";
         this.dosisKey2.TimerSetMs = 2400D;
-        this.dosisKey2.Event3Sec += new System.EventHandler(this.OnDoseKeyClick);
-        // All three dose keys send MouseUp to OnDoseKeyMouseDown, which therefore runs on release,
-        // and send Event3Sec to OnDoseKeyClick. The handlers have to tell the keys apart by
+        this.dosisKey2.Event3Sec += new System.EventHandler(this.OnDoseKeyLongPress);
+        // All three dose keys send MouseUp to OnDoseKeyMouseUp, which therefore runs on release,
+        // and send Event3Sec to OnDoseKeyLongPress. The handlers have to tell the keys apart by
         // sender, for example through its Name or Tag.
-        this.dosisKey2.MouseUp += new System.Windows.Forms.MouseEventHandler(this.OnDoseKeyMouseDown);
+        this.dosisKey2.MouseUp += new System.Windows.Forms.MouseEventHandler(this.OnDoseKeyMouseUp);
         // 
         // dosisKey1
         // 
@@ -1196,8 +1196,8 @@ public sealed partial class MainForm : Form
         this.dosisKey1.TextFont = new System.Drawing.Font("Segoe UI", 22F, System.Drawing.FontStyle.Bold);
         this.dosisKey1.TextKey = "L";
         this.dosisKey1.TimerSetMs = 2400D;
-        this.dosisKey1.Event3Sec += new System.EventHandler(this.OnDoseKeyClick);
-        this.dosisKey1.MouseUp += new System.Windows.Forms.MouseEventHandler(this.OnDoseKeyMouseDown);
+        this.dosisKey1.Event3Sec += new System.EventHandler(this.OnDoseKeyLongPress);
+        this.dosisKey1.MouseUp += new System.Windows.Forms.MouseEventHandler(this.OnDoseKeyMouseUp);
         // 
         // labelK
         // 
@@ -1224,8 +1224,8 @@ public sealed partial class MainForm : Form
         this.dosisKey3.TextFont = new System.Drawing.Font("Segoe UI", 22F, System.Drawing.FontStyle.Bold);
         this.dosisKey3.TextKey = "L";
         this.dosisKey3.TimerSetMs = 2400D;
-        this.dosisKey3.Event3Sec += new System.EventHandler(this.OnDoseKeyClick);
-        this.dosisKey3.MouseUp += new System.Windows.Forms.MouseEventHandler(this.OnDoseKeyMouseDown);
+        this.dosisKey3.Event3Sec += new System.EventHandler(this.OnDoseKeyLongPress);
+        this.dosisKey3.MouseUp += new System.Windows.Forms.MouseEventHandler(this.OnDoseKeyMouseUp);
         // 
         // sectionsControl
         // 
@@ -1259,9 +1259,9 @@ public sealed partial class MainForm : Form
         this.sectionsControl.USectionWidth = 60;
         // The section strip raises four separate events, each with its own handler. Play and stop
         // arrive as distinct events rather than one toggle.
-        this.sectionsControl.ChangeModeRegulator += new System.EventHandler(this.OnFirstPress);
+        this.sectionsControl.ChangeModeRegulator += new System.EventHandler(this.OnRegulatorModeChanged);
         this.sectionsControl.StopTrigger += new System.EventHandler(this.OnStopExternPressed);
-        this.sectionsControl.ChangeModeSections += new System.EventHandler(this.OnSecondPress);
+        this.sectionsControl.ChangeModeSections += new System.EventHandler(this.OnSectionsModeChanged);
         this.sectionsControl.PlayTrigger += new System.EventHandler(this.OnPlayExternPressed);
         this.sectionsControl.ClickOptions += new System.EventHandler(this.OnSectionsOptionsClick);
         // 
@@ -1291,10 +1291,10 @@ public sealed partial class MainForm : Form
         this.regulatorDownKey.Size = new System.Drawing.Size(90, 75);
         this.regulatorDownKey.TabIndex = 361;
         // The control that receives MouseDown captures the mouse, so the matching MouseUp reaches
-        // OnLeftPanelUp even if the finger leaves the key. Press and release normally arrive as a
+        // OnRegulatorDownReleased even if the finger leaves the key. Press and release normally arrive as a
         // pair on this key.
-        this.regulatorDownKey.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnLeftPanelDown);
-        this.regulatorDownKey.MouseUp += new System.Windows.Forms.MouseEventHandler(this.OnLeftPanelUp);
+        this.regulatorDownKey.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnRegulatorDownPressed);
+        this.regulatorDownKey.MouseUp += new System.Windows.Forms.MouseEventHandler(this.OnRegulatorDownReleased);
         // 
         // regulatorUpKey
         // 
@@ -1305,10 +1305,10 @@ public sealed partial class MainForm : Form
         this.regulatorUpKey.Name = "cModeWorkS_MInToAutoTV";
         this.regulatorUpKey.Size = new System.Drawing.Size(90, 75);
         this.regulatorUpKey.TabIndex = 360;
-        // This key uses the same press and release pairing as regulatorDownKey, with OnHideShowDown on
-        // press and OnRightPanelUp on release.
-        this.regulatorUpKey.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnHideShowDown);
-        this.regulatorUpKey.MouseUp += new System.Windows.Forms.MouseEventHandler(this.OnRightPanelUp);
+        // This key uses the same press and release pairing as regulatorDownKey, with OnRegulatorUpPressed on
+        // press and OnRegulatorUpReleased on release.
+        this.regulatorUpKey.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnRegulatorUpPressed);
+        this.regulatorUpKey.MouseUp += new System.Windows.Forms.MouseEventHandler(this.OnRegulatorUpReleased);
         // 
         // labelL
         // 
@@ -1431,14 +1431,14 @@ public sealed partial class MainForm : Form
         //
         // masterFlowCom
         //
-        this.masterFlowCom.ChangeMaster += new System.EventHandler(this.OnMasterFlowTick);
+        this.masterFlowCom.ChangeMaster += new System.EventHandler(this.OnMasterFlowMasterChanged);
         //
         // swicherPort
         //
         this.swicherPort.ChangeSection += new System.EventHandler(this.SyncSectionsManualState);
         this.swicherPort.ChangePressure += new System.EventHandler(this.CopyPlasMinusStatus);
         // masterFlowCom and swicherPort both raise ChangeMaster. masterFlowCom's event goes to
-        // OnMasterFlowTick and this one to HandleMasterStatus, so a master change is handled
+        // OnMasterFlowMasterChanged and this one to HandleMasterStatus, so a master change is handled
         // separately for each source.
         this.swicherPort.ChangeMaster += new System.EventHandler(this.HandleMasterStatus);
         this.swicherPort.ChangeModeSection += new System.EventHandler(this.HandleSectionsModeChanged);
@@ -1453,7 +1453,7 @@ public sealed partial class MainForm : Form
         this.lineGuideKey.Size = new System.Drawing.Size(45, 45);
         this.lineGuideKey.TabIndex = 415;
         this.lineGuideKey.Visible = false;
-        this.lineGuideKey.Click += new System.EventHandler(this.ShowAlternateBackground);
+        this.lineGuideKey.Click += new System.EventHandler(this.SelectLineGuide);
         //
         // curveGuideKey
         //
@@ -1465,7 +1465,7 @@ public sealed partial class MainForm : Form
         this.curveGuideKey.Size = new System.Drawing.Size(45, 45);
         this.curveGuideKey.TabIndex = 414;
         this.curveGuideKey.Visible = false;
-        this.curveGuideKey.Click += new System.EventHandler(this.ShowMapBackground);
+        this.curveGuideKey.Click += new System.EventHandler(this.SelectCurveGuide);
         //
         // guideRecordKey
         //
@@ -1477,7 +1477,7 @@ public sealed partial class MainForm : Form
         this.guideRecordKey.Size = new System.Drawing.Size(45, 45);
         this.guideRecordKey.TabIndex = 416;
         this.guideRecordKey.TimerSetMs = 2400D;
-        this.guideRecordKey.Event3Sec += new System.EventHandler(this.ShowSimpleKeys);
+        this.guideRecordKey.Event3Sec += new System.EventHandler(this.ShowGuideTypeKeys);
         this.guideRecordKey.Event1Sec += new System.EventHandler(this.OnProcessGuideMode);
         //
         // MainForm
@@ -1573,9 +1573,9 @@ public sealed partial class MainForm : Form
         this.MaximizeBox = false;
         this.MinimizeBox = false;
         this.Name = "MainForm";
-        // Closed is raised only after the form has closed, so OnIdleEvent can no longer cancel the
+        // Closed is raised only after the form has closed, so OnMainFormClosed can no longer cancel the
         // close.
-        this.Closed += new System.EventHandler(this.OnIdleEvent);
+        this.Closed += new System.EventHandler(this.OnMainFormClosed);
         // Form-level MouseDown and MouseMove fire only over bare form area. Presses and moves over
         // a child control go to that child, so these handlers never see touches on keys or panels.
         this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.HandleGuideAreaClick);

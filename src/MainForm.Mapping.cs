@@ -80,7 +80,7 @@ public sealed partial class MainForm : Form
 		GlobalState.RefreshImagesRequested = true;
 	}
 
-	private void OnMappingTick(object sender, EventArgs e)
+	private void OnPlayKeyClick(object sender, EventArgs e)
 	{
 		// Each tick alternates on IsStarted: true stops and saves sections, false runs a mapping
 		// cycle.
@@ -92,7 +92,7 @@ public sealed partial class MainForm : Form
 		this.RunMappingCycle();
 	}
 
-	private void UpdateBackImage()
+	private void UpdatePlayKeyImage()
 	{
 		if (BackInfoSect.SpeedManualMode)
 		{
@@ -403,7 +403,7 @@ public sealed partial class MainForm : Form
 			this.guideRecordKey.ImageBack0 = ImageResources.LineABIndicatorImage();
 			break;
 		}
-		this.UpdateBackImage();
+		this.UpdatePlayKeyImage();
 		this.jobKey.SelectImage = GlobalState.IsWorkOpen;
 		if (GlobalState.IsWorkOpen)
 		{

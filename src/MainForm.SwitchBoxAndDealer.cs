@@ -82,7 +82,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
     }
 
 
-    private void ShowSimpleKeys(object sender, System.EventArgs e)
+    private void ShowGuideTypeKeys(object sender, System.EventArgs e)
     {
         lineGuideKey.Visible=true;
         curveGuideKey.Visible=true;
@@ -90,7 +90,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 
     }
 
-    private void ShowMapBackground(object sender, System.EventArgs e)
+    private void SelectCurveGuide(object sender, System.EventArgs e)
     {
         lineGuideKey.Visible=false;
         curveGuideKey.Visible=false;
@@ -98,7 +98,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
         _BackInfoSect.BackInfoSect.TypeOfGuie=TypesPoint.TypeCuves.CURVE_AB;
     }
 
-    private void ShowAlternateBackground(object sender, System.EventArgs e)
+    private void SelectLineGuide(object sender, System.EventArgs e)
     {
         lineGuideKey.Visible=false;
         curveGuideKey.Visible=false;

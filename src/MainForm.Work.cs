@@ -465,7 +465,7 @@ public sealed partial class MainForm : Form
         }
     }
 
-    private void OnManualPanelShow(object sender, EventArgs e)
+    private void OnAppMapPanelShow(object sender, EventArgs e)
     {
         // The manual panel opens only when an application map is loaded.
         if (this.CheckPreconditions(false, false, true, true, true, false))
@@ -475,7 +475,7 @@ public sealed partial class MainForm : Form
         }
     }
 
-    private void OnManualPanelHide(object sender, EventArgs e)
+    private void OnAppMapPanelHide(object sender, EventArgs e)
     {
         this.appMapPanel.Visible = false;
     }
@@ -506,7 +506,7 @@ public sealed partial class MainForm : Form
         this.messages.MostrarOK(_BackInfoSect.BackInfoSect.Idioma, 225, 227);
     }
 
-    private void OnZoomIn2(object sender, EventArgs e)
+    private void OnAppMapZoomIn(object sender, EventArgs e)
     {
         // The zoom changes only while the map is referenced to GPS. Each step is ×1.3: 1.0 goes to
         // 1.3 and then 1.69.
@@ -517,7 +517,7 @@ public sealed partial class MainForm : Form
         }
     }
 
-    private void OnZoomOut2(object sender, EventArgs e)
+    private void OnAppMapZoomOut(object sender, EventArgs e)
     {
         if (_ShpApp.ShpApp.ToReferenceToGps)
         {
@@ -527,7 +527,7 @@ public sealed partial class MainForm : Form
         }
     }
 
-    private void OnDoseKeyClick(object sender, EventArgs e)
+    private void OnDoseKeyLongPress(object sender, EventArgs e)
     {
         CEnterValue resultEnterValue;
         string tmpMsn = TextLookup.cq(283610949);
@@ -603,7 +603,7 @@ public sealed partial class MainForm : Form
         _BackInfoSect.BackInfoSect.SaveToRegistry();
     }
 
-    private void OnDoseKeyMouseDown(object sender, MouseEventArgs e)
+    private void OnDoseKeyMouseUp(object sender, MouseEventArgs e)
     {
         this.sidePanelKey.Visible = true;
         // sidePanelCountdown is set back to 5 whenever the side panel is shown by a touch.
@@ -683,24 +683,24 @@ public sealed partial class MainForm : Form
         return array;
     }
 
-    private void OnHideShowDown(object sender, MouseEventArgs e)
+    private void OnRegulatorUpPressed(object sender, MouseEventArgs e)
     {
         GlobalState.IsRegulatorUp = true;
         this.sidePanelKey.Visible = true;
         this.sidePanelCountdown = 5;
     }
 
-    private void OnRightPanelUp(object sender, MouseEventArgs e)
+    private void OnRegulatorUpReleased(object sender, MouseEventArgs e)
     {
         GlobalState.IsRegulatorUp = false;
     }
 
-    private void OnLeftPanelDown(object sender, MouseEventArgs e)
+    private void OnRegulatorDownPressed(object sender, MouseEventArgs e)
     {
         GlobalState.IsRegulatorDown = true;
     }
 
-    private void OnLeftPanelUp(object sender, MouseEventArgs e)
+    private void OnRegulatorDownReleased(object sender, MouseEventArgs e)
     {
         GlobalState.IsRegulatorDown = false;
         this.sidePanelKey.Visible = true;
@@ -790,12 +790,12 @@ public sealed partial class MainForm : Form
     {
     }
 
-    private void OnFirstPress(object sender, EventArgs e)
+    private void OnRegulatorModeChanged(object sender, EventArgs e)
     {
         GlobalState.RegulatorModeChanged = true;
     }
 
-    private void OnSecondPress(object sender, EventArgs e)
+    private void OnSectionsModeChanged(object sender, EventArgs e)
     {
         GlobalState.SectionsModeChanged = true;
     }
@@ -999,7 +999,7 @@ public sealed partial class MainForm : Form
         this.SetMainControlsVisible(false);
     }
 
-    private void OnMasterFlowTick(object sender, EventArgs e)
+    private void OnMasterFlowMasterChanged(object sender, EventArgs e)
     {
         // The master input mirrors the external buttons. When it is on, work starts; when it is
         // off, sections stop and are saved.
