@@ -48,10 +48,10 @@ public sealed partial class MainForm : Form
 
         // Only the magnitude of the vertical antenna offset is tested. A magnitude above 10 is
         // saved back as 10 with its sign kept, so -12 is stored as -10.
-        float TempF1 = (float)Math.Abs(_BackInfoSect.BackInfoSect.OffsetAntenaY);
-        if (TempF1 > 10)
+        float offsetMagnitude = (float)Math.Abs(_BackInfoSect.BackInfoSect.OffsetAntenaY);
+        if (offsetMagnitude > 10)
         {
-            TempF1 = 10; //Máximo valor permitido
+            offsetMagnitude = 10; //Máximo valor permitido
             _BackInfoSect.BackInfoSect.OffsetAntenaY = _BackInfoSect.BackInfoSect.OffsetAntenaY < 0 ? -10 : 10;
         }
 
@@ -59,15 +59,15 @@ public sealed partial class MainForm : Form
         // the curve model off. MapJob.ToUseCurveMachine copies this flag further down, so that
         // assignment must stay after this block.
         GlobalState.UseVirtualAntenna = false;
-        if (TempF1 > 0.1f) //Usar modelo con curva
+        if (offsetMagnitude > 0.1f) //Usar modelo con curva
         {
             GlobalState.UseVirtualAntenna = true;
-            if (TempF1 < 2.5f) //No siendo menor a 2.5
+            if (offsetMagnitude < 2.5f) //No siendo menor a 2.5
             {
-                TempF1 = 2.5f; //Menor valor permitido
+                offsetMagnitude = 2.5f; //Menor valor permitido
             }
         }
-        // VirtualAntenna takes the stored offset, with its sign and the cap of 10, not TempF1.
+        // VirtualAntenna takes the stored offset, with its sign and the cap of 10, not offsetMagnitude.
         VirtualAntenna.Setup.OffsetVertical = (float)_BackInfoSect.BackInfoSect.OffsetAntenaY;
         VirtualAntenna.Setup.SpeedAngularAverageCount = _BackInfoSect.BackInfoSect.CuMaSpAnAverageCount;
         VirtualAntenna.Setup.FactorAjustmentSpeedAngular = _BackInfoSect.BackInfoSect.CuMaFactorAjustmentSpeedAngular;
@@ -397,16 +397,16 @@ public sealed partial class MainForm : Form
 
         // Any value other than 1, 2 or 3 leaves all three keys inactive, since each was cleared
         // above.
-        int iBack = _BackInfoSect.BackInfoSect.VariDosisManualKeySelected;
-        if (iBack == 1)
+        int selectedDoseKey = _BackInfoSect.BackInfoSect.VariDosisManualKeySelected;
+        if (selectedDoseKey == 1)
         {
             dosisKey1.KeyActive = true;
         }
-        if (iBack == 2)
+        if (selectedDoseKey == 2)
         {
             dosisKey2.KeyActive = true;
         }
-        if (iBack == 3)
+        if (selectedDoseKey == 3)
         {
             dosisKey3.KeyActive = true;
         }

@@ -9,15 +9,15 @@ public sealed partial class MainForm : Form
     {
         // The view reads the module port itself, so the port is closed while it runs and reopened
         // only if it was open to begin with.
-        bool flag = this.sectionsControl.IsPortOpen();
-        if (flag)
+        bool portWasOpen = this.sectionsControl.IsPortOpen();
+        if (portWasOpen)
         {
             this.sectionsControl.ClosePort();
         }
         _SectFailView.SectFailView sectFailView = new _SectFailView.SectFailView(BackInfoSect.Idioma, BackInfoSect.PortModuleSpeed, BackInfoSect.PortModuleNumber);
         sectFailView.ShowDialog();
         sectFailView.Close();
-        if (flag)
+        if (portWasOpen)
         {
             this.sectionsControl.OpenPort();
         }

@@ -217,13 +217,13 @@ public sealed partial class MainForm : Form
         // generar un nuevo nombre de archivo
         // WORK00.JOB
         // WORK01.JOB
-        string tmp = "WORK00.JOB";
+        string name = "WORK00.JOB";
         bool StateFile = true;
         int i = 0;
         while (StateFile)
         {
-            tmp = "WORK" + i.ToString("00");
-            if (!System.IO.File.Exists(BackInfoSect.PathWorksJob + @"\" + tmp + ".JOB") == true)
+            name = "WORK" + i.ToString("00");
+            if (!System.IO.File.Exists(BackInfoSect.PathWorksJob + @"\" + name + ".JOB") == true)
             {
                 break;
             }
@@ -234,7 +234,7 @@ public sealed partial class MainForm : Form
             }
         }
 
-        return tmp;
+        return name;
     }
 
     private void OnReferenceToGpsToggled(object sender, EventArgs e)
@@ -332,9 +332,9 @@ public sealed partial class MainForm : Form
     // zona de cierre en la esquina
     private void HandleCornerClose(object sender, MouseEventArgs e)
     {
-        Rectangle r1 = new Rectangle(20, 0, 20, 20);
+        Rectangle closeZone = new Rectangle(20, 0, 20, 20);
         // Only presses inside the 20×20 square at x 21 to 39 and y 1 to 19 act as close.
-        if (e.X > r1.X && e.X < r1.X + r1.Width && e.Y > r1.Y && e.Y < r1.Y + r1.Height)
+        if (e.X > closeZone.X && e.X < closeZone.X + closeZone.Width && e.Y > closeZone.Y && e.Y < closeZone.Y + closeZone.Height)
         {
             //guardar estado previo para salir
             if (GlobalState.IsWorkOpen)
@@ -406,7 +406,7 @@ public sealed partial class MainForm : Form
     {
         // Flow: an open perimeter view is closed first. With no headland in progress, the user
         // either starts one or opens the perimeter view. A second press during a headland ends it.
-        string fileNameLoteTmp;
+        string question;
         string title;
         string areaText;
         string perimeterText;
@@ -427,31 +427,31 @@ public sealed partial class MainForm : Form
             {
                 if (messages.MostrarSiNo(_BackInfoSect.BackInfoSect.Idioma, 58, 62))
                 {
-                    fileNameLoteTmp = string.Empty;
+                    question = string.Empty;
 
                     int idioma10 = _BackInfoSect.BackInfoSect.Idioma;
                     switch (idioma10)
                     {
                         case 0:
-                            fileNameLoteTmp = TextLookup.Get(283610427);
+                            question = TextLookup.Get(283610427);
                             break;
                         case 1:
-                            fileNameLoteTmp = TextLookup.Get(283610399);
+                            question = TextLookup.Get(283610399);
                             break;
                         case 2:
-                            fileNameLoteTmp = TextLookup.Get(283610466);
+                            question = TextLookup.Get(283610466);
                             break;
                         case 3:
-                            fileNameLoteTmp = TextLookup.Get(283610433);
+                            question = TextLookup.Get(283610433);
                             break;
                     }
 
                     // preguntar por el lado de referencia
-                    InputDialog frnew = new InputDialog(fileNameLoteTmp);
-                    frnew.ShowDialog();
+                    InputDialog sideDialog = new InputDialog(question);
+                    sideDialog.ShowDialog();
                     // Answering yes refers the headland to the left side; anything else refers it
                     // to the right.
-                    if (frnew.YesNo)
+                    if (sideDialog.YesNo)
                     {
                         typeRefer = TypesPoint.TypeReferToGenerateCurve.LEFT;
                     }
@@ -460,7 +460,7 @@ public sealed partial class MainForm : Form
                         typeRefer = TypesPoint.TypeReferToGenerateCurve.RIGHT;
                     }
 
-                    frnew.Dispose();
+                    sideDialog.Dispose();
 
                     // iniciar la cabecera
                     MapJob.ListPointsHead.Clear();
@@ -968,7 +968,7 @@ public sealed partial class MainForm : Form
         {
             string tramaGPS = string.Empty;
             byte[] bytes;
-            string saux = string.Empty;
+            string received = string.Empty;
 
             int iBytesToRead = 0;
 
@@ -980,30 +980,30 @@ public sealed partial class MainForm : Form
             //leer arreglo de bytes
             antennaPort.Read(bytes, 0, iBytesToRead);
             //convertir a string
-            saux = Encoding.UTF8.GetString(bytes, 0, bytes.Length);
+            received = Encoding.UTF8.GetString(bytes, 0, bytes.Length);
             // Incoming bytes are appended to nmeaBuffer so that a sentence split across two
             // receive events is joined before parsing.
-            nmeaBuffer += saux;
+            nmeaBuffer += received;
             
             //verificar hay almenos un \n
-            string[] array = nmeaBuffer.Split('\n');
-            if (array.Length > 1)
+            string[] lines = nmeaBuffer.Split('\n');
+            if (lines.Length > 1)
             {
                 // Whatever follows the last '\n' is an unfinished sentence and stays in nmeaBuffer
                 // for the next event. For example, "$GPGGA,...*5A\r\n$GPRMC,12" processes the GGA
                 // line and keeps "$GPRMC,12".
-                nmeaBuffer = array[array.Length - 1];
+                nmeaBuffer = lines[lines.Length - 1];
                 //tengo cadenas listas para ser procesadas
-                for (int i = 0; i < array.Length - 1; i++)
+                for (int i = 0; i < lines.Length - 1; i++)
                 {
                     // Lines of 10 characters or fewer are skipped before the checksum and
                     // Substring(3, 3) are applied to them.
-                    if (array[i].Length > 10)
+                    if (lines[i].Length > 10)
                     {
                         // Only sentences whose stated checksum matches the computed one reach
                         // nmeaInput; a mismatch only increments nmeaInput.ChecksumErrors.
-                        byte ChecksumReception = _FuncionesRS232.CFuncionesRS232.ChecksumNMEAExtract(array[i]);
-                        if (ChecksumReception == (byte.Parse(_FuncionesRS232.CFuncionesRS232.ChecksumNMEAGenerar(array[i]), System.Globalization.NumberStyles.HexNumber)))
+                        byte ChecksumReception = _FuncionesRS232.CFuncionesRS232.ChecksumNMEAExtract(lines[i]);
+                        if (ChecksumReception == (byte.Parse(_FuncionesRS232.CFuncionesRS232.ChecksumNMEAGenerar(lines[i]), System.Globalization.NumberStyles.HexNumber)))
                         {
                             // The sentence fields are written while the lock on nmeaInput is
                             // held. SerialPort raises DataReceived on a worker thread, not the UI
@@ -1013,25 +1013,25 @@ public sealed partial class MainForm : Form
                             nmeaInput.HasNewData = true;
                             // Characters 3 to 5 are the NMEA sentence type after the "$" and the
                             // two-letter talker id, so "$GPRMC,..." yields "RMC".
-                            tramaGPS = array[i].Substring(3, 3);
+                            tramaGPS = lines[i].Substring(3, 3);
                             if (tramaGPS == "GGA")
                             {
-                                nmeaInput.Gga = array[i];
+                                nmeaInput.Gga = lines[i];
                                 nmeaInput.IsGgaNew = true;
                             }
                             if (tramaGPS == "RMC")
                             {
-                                nmeaInput.Rmc = array[i];
+                                nmeaInput.Rmc = lines[i];
                                 nmeaInput.IsRmcNew = true;
                             }
                             if (tramaGPS == "GSA")
                             {
-                                nmeaInput.Gsa = array[i];
+                                nmeaInput.Gsa = lines[i];
                                 nmeaInput.IsGsaNew = true;
                             }
                             if (tramaGPS == "VTG")
                             {
-                                nmeaInput.Vtg = array[i];
+                                nmeaInput.Vtg = lines[i];
                                 nmeaInput.IsVtgNew = true;
                             }
                             Monitor.Exit(nmeaInput);
@@ -1068,23 +1068,23 @@ public sealed partial class MainForm : Form
         if (Gps.StreamReaderSimulator != null)
         {
             Gps.ResetSimulator();
-            string s8 = string.Empty;
+            string line = string.Empty;
             string tramaGPS = string.Empty;
 
 
-            while ((s8 != null) && (Gps.SimulatorMsnCount < cant))
+            while ((line != null) && (Gps.SimulatorMsnCount < cant))
             {
-                s8 = Gps.StreamReaderSimulator.ReadLine();
-                if ((s8 != string.Empty) && ((s8 != null)))
+                line = Gps.StreamReaderSimulator.ReadLine();
+                if ((line != string.Empty) && ((line != null)))
                 {
                     // verificar checksum
-                    byte ck1 = _FuncionesRS232.CFuncionesRS232.ChecksumNMEAExtract(s8);
-                    if (ck1 == (byte.Parse(_FuncionesRS232.CFuncionesRS232.ChecksumNMEAGenerar(s8), System.Globalization.NumberStyles.HexNumber)))
+                    byte checksum = _FuncionesRS232.CFuncionesRS232.ChecksumNMEAExtract(line);
+                    if (checksum == (byte.Parse(_FuncionesRS232.CFuncionesRS232.ChecksumNMEAGenerar(line), System.Globalization.NumberStyles.HexNumber)))
                     {
-                        tramaGPS = s8.Substring(3, 3);
+                        tramaGPS = line.Substring(3, 3);
                         if (tramaGPS == "RMC")
                         {
-                            nmeaInput.Rmc = s8;
+                            nmeaInput.Rmc = line;
                             Gps.ProcessMsnRMC(nmeaInput.Rmc);
                             Gps.SimulatorMsnCount += 1;
                         }
@@ -1102,22 +1102,22 @@ public sealed partial class MainForm : Form
         // fixes the reference on the first valid RMC found.
         if (Gps.StreamReaderSimulator != null)
         {
-            string s8 = string.Empty;
+            string line = string.Empty;
             string tramaGPS = string.Empty;
             
-            while ((s8 != null) && ("RMC" != tramaGPS))
+            while ((line != null) && ("RMC" != tramaGPS))
             {
-                s8 = Gps.StreamReaderSimulator.ReadLine();
-                if ((s8 != string.Empty) && ((s8 != null)))
+                line = Gps.StreamReaderSimulator.ReadLine();
+                if ((line != string.Empty) && ((line != null)))
                 {
                     // verificar checksum
-                    byte ck1 = _FuncionesRS232.CFuncionesRS232.ChecksumNMEAExtract(s8);
-                    if (ck1 == (byte.Parse(_FuncionesRS232.CFuncionesRS232.ChecksumNMEAGenerar(s8), System.Globalization.NumberStyles.HexNumber)))
+                    byte checksum = _FuncionesRS232.CFuncionesRS232.ChecksumNMEAExtract(line);
+                    if (checksum == (byte.Parse(_FuncionesRS232.CFuncionesRS232.ChecksumNMEAGenerar(line), System.Globalization.NumberStyles.HexNumber)))
                     {
-                        tramaGPS = s8.Substring(3, 3);
+                        tramaGPS = line.Substring(3, 3);
                         if (tramaGPS == "RMC")
                         {
-                            nmeaInput.Rmc = s8;
+                            nmeaInput.Rmc = line;
                             Gps.ProcessMsnRMC(nmeaInput.Rmc);
                             Gps.SetPointReference();
                             forceGridCheck = true;
@@ -1136,27 +1136,27 @@ public sealed partial class MainForm : Form
         // the way. One call therefore advances the replay by one fix.
         if (Gps.StreamReaderSimulator != null)
         {
-            string s8 = string.Empty;
+            string line = string.Empty;
             string tramaGPS = string.Empty;
             
-            while ((s8 != null) && ("RMC" != tramaGPS))
+            while ((line != null) && ("RMC" != tramaGPS))
             {
-                s8 = Gps.StreamReaderSimulator.ReadLine();
-                if ((s8 != string.Empty) && ((s8 != null)))
+                line = Gps.StreamReaderSimulator.ReadLine();
+                if ((line != string.Empty) && ((line != null)))
                 {
                     // verificar checksum
-                    byte ck1 = _FuncionesRS232.CFuncionesRS232.ChecksumNMEAExtract(s8);
-                    if (ck1 == (byte.Parse(_FuncionesRS232.CFuncionesRS232.ChecksumNMEAGenerar(s8), System.Globalization.NumberStyles.HexNumber)))
+                    byte checksum = _FuncionesRS232.CFuncionesRS232.ChecksumNMEAExtract(line);
+                    if (checksum == (byte.Parse(_FuncionesRS232.CFuncionesRS232.ChecksumNMEAGenerar(line), System.Globalization.NumberStyles.HexNumber)))
                     {
-                        tramaGPS = s8.Substring(3, 3);
+                        tramaGPS = line.Substring(3, 3);
                         if (tramaGPS == "GGA")
                         {
-                            nmeaInput.Gga = s8;
+                            nmeaInput.Gga = line;
                             Gps.ProcessMsnGGA(nmeaInput.Gga);
                         }
                         if (tramaGPS == "RMC")
                         {
-                            nmeaInput.Rmc = s8;
+                            nmeaInput.Rmc = line;
                             Gps.ProcessMsnRMC(nmeaInput.Rmc);
                             // The reference point is taken from the first RMC of a pass, and only
                             // when auto reference is on. SimulatorMsnCount is 0 only before the
@@ -1170,7 +1170,7 @@ public sealed partial class MainForm : Form
                         }
                         if (tramaGPS == "GSA")
                         {
-                            nmeaInput.Gsa = s8;
+                            nmeaInput.Gsa = line;
                             Gps.ProcessMsnGSA(nmeaInput.Gsa);
                         }
                     }
@@ -1178,7 +1178,7 @@ public sealed partial class MainForm : Form
             }
             //si la ultima linea fue null y hay contiunuidad automatica
             //mandar la senal de fin de archivo
-            if (s8 == null && _BackInfoSect.BackInfoSect.SimulatorContinue)
+            if (line == null && _BackInfoSect.BackInfoSect.SimulatorContinue)
             {
                 Gps.SimulatorEventEndFile = true;
                 Gps.StreamReaderSimulator.BaseStream.Position = 0;
@@ -1197,19 +1197,19 @@ public sealed partial class MainForm : Form
     }
 
     // funcion que desplaza la guia la distancia indicada
-    private void SetGuideCorrection(float pulseComin)
+    private void SetGuideCorrection(float distance)
     {
 
         // The shift is applied perpendicular to the guide: 0.5π is added to the heading of A to B.
-        // With a heading of 0 and pulseComin 2, angleC is π/2, giving X = 2 and Y ≈ 0.
+        // With a heading of 0 and distance 2, angleC is π/2, giving X = 2 and Y ≈ 0.
         if (BackInfoSect.TypeOfGuie == TypesPoint.TypeCuves.LINE_AB)
         {
             //linea
             double angleC = GeometryGua.GetRadianFromTwoPoint(CurvaClass.GetPointA(), CurvaClass.GetPointB()) + 0.5f * Math.PI;
 
             //calcualar distancia a inyectar
-            float distInyecX = (float)(pulseComin * Math.Sin(angleC));
-            float distInyecY = (float)(pulseComin * Math.Cos(angleC));
+            float distInyecX = (float)(distance * Math.Sin(angleC));
+            float distInyecY = (float)(distance * Math.Cos(angleC));
             // Correction is replaced, not added to. Guide types other than LINE_AB and the two
             // curves leave it unchanged.
             Gps.Correction = new TypesPoint.CPointF(distInyecX, distInyecY);
@@ -1221,8 +1221,8 @@ public sealed partial class MainForm : Form
             double angleC = GeometryGua.GetRadianFromTwoPoint(Gps.GuiePointA, Gps.GuiePointB) + 0.5f * Math.PI;
 
             //calcualar distancia a inyectar
-            float distInyecX = (float)(pulseComin * Math.Sin(angleC));
-            float distInyecY = (float)(pulseComin * Math.Cos(angleC));
+            float distInyecX = (float)(distance * Math.Sin(angleC));
+            float distInyecY = (float)(distance * Math.Cos(angleC));
 
             Gps.Correction = new TypesPoint.CPointF(distInyecX, distInyecY);
         }
@@ -1231,8 +1231,8 @@ public sealed partial class MainForm : Form
     private void HandleGuideAreaClick(object sender, MouseEventArgs e)
     {
         // The hit zone spans x 288 to 516 and y 197 to 336, with the edges excluded.
-        Rectangle r1 = new Rectangle(287, 196, 230, 141);
-        if (e.X > r1.X && e.X < r1.X + r1.Width && e.Y > r1.Y && e.Y < r1.Y + r1.Height)
+        Rectangle hitZone = new Rectangle(287, 196, 230, 141);
+        if (e.X > hitZone.X && e.X < hitZone.X + hitZone.Width && e.Y > hitZone.Y && e.Y < hitZone.Y + hitZone.Height)
         {
             if (CheckPreconditions(false, false, false, !sectionsControl.UEnableModulo, !GlobalState.UseVirtualAntenna, true))
             {

@@ -146,17 +146,17 @@ public sealed partial class MainForm : Form
 
 	private void CheckMappingState()
 	{
-		bool flag = false;
-		bool flag2 = false;
-		bool flag3 = false;
+		bool sectionsActive = false;
+		bool speedAboveStop = false;
+		bool checkEnabled = false;
 		if (GlobalState.AutoPlayStop)
 		{
-			flag = MapJob.SectionsAnyActive;
-			flag3 = true;
+			sectionsActive = MapJob.SectionsAnyActive;
+			checkEnabled = true;
 		}
 		if (BackInfoSect.EnableMasterToOffWhitSpeedZero)
 		{
-			flag3 = true;
+			checkEnabled = true;
 			// Speeds under 0.15 count as stopped, so 0.15 itself keeps mapping allowed.
 			// IsStopped is rewritten on every call while this option is on.
 			if (GlobalState.Speed < 0.15f)
@@ -167,18 +167,18 @@ public sealed partial class MainForm : Form
 			{
 				GlobalState.IsStopped = false;
 			}
-			flag2 = !GlobalState.IsStopped;
+			speedAboveStop = !GlobalState.IsStopped;
 		}
 		// With neither AutoPlayStop nor the speed option set, this method never starts or stops
 		// mapping.
-		if (flag3)
+		if (checkEnabled)
 		{
 			if (GlobalState.IsMapping)
 			{
 				// While mapping, stop if either enabled gate fails: no section active under
 				// AutoPlayStop, or stopped speed under the speed option.
-				bool flag4 = (!flag && GlobalState.AutoPlayStop) || (!flag2 && BackInfoSect.EnableMasterToOffWhitSpeedZero);
-				if (flag4)
+				bool mustStop = (!sectionsActive && GlobalState.AutoPlayStop) || (!speedAboveStop && BackInfoSect.EnableMasterToOffWhitSpeedZero);
+				if (mustStop)
 				{
 					this.StopMapping();
 					return;
@@ -188,9 +188,9 @@ public sealed partial class MainForm : Form
 			{
 				// While idle, start only when every enabled gate passes. A gate whose option is
 				// off counts as passed.
-				bool flag5 = (flag && GlobalState.AutoPlayStop) || !GlobalState.AutoPlayStop;
-				bool flag6 = (flag2 && BackInfoSect.EnableMasterToOffWhitSpeedZero) || !BackInfoSect.EnableMasterToOffWhitSpeedZero;
-				if (flag5 && flag6)
+				bool sectionsGatePassed = (sectionsActive && GlobalState.AutoPlayStop) || !GlobalState.AutoPlayStop;
+				bool speedGatePassed = (speedAboveStop && BackInfoSect.EnableMasterToOffWhitSpeedZero) || !BackInfoSect.EnableMasterToOffWhitSpeedZero;
+				if (sectionsGatePassed && speedGatePassed)
 				{
 					this.StartMapping();
 				}
@@ -248,10 +248,10 @@ public sealed partial class MainForm : Form
 		this.gpsKey.UpdateDato(-1, datoText);
 		this.dilutionKey.UpdateDato(-1, Gps.HorizontalDilutionPresicion);
 		this.curveKey.UpdateDato(-1, CurvaClass.ParallelGuieAbsolute.ToString());
-		int index = this.speedKey.ItemIndex;
-		if (index != 0)
+		int speedItem = this.speedKey.ItemIndex;
+		if (speedItem != 0)
 		{
-			if (index == 1)
+			if (speedItem == 1)
 			{
 				// The module takes priority over the master flow. If neither is enabled, item 1 is
 				// left as it was.
@@ -273,10 +273,10 @@ public sealed partial class MainForm : Form
 		{
 			this.speedKey.UpdateDato(0, GlobalState.Speed.ToString(TextLookup.cq(283609772)), TextLookup.cq(283610176));
 		}
-		int index2 = this.areaKey.ItemIndex;
-		if (index2 != 0)
+		int areaItem = this.areaKey.ItemIndex;
+		if (areaItem != 0)
 		{
-			if (index2 == 1)
+			if (areaItem == 1)
 			{
 				if (this.sectionsControl.UEnableModulo)
 				{
@@ -295,10 +295,10 @@ public sealed partial class MainForm : Form
 			this.seriInfo.MainInfoCompu.LoteMap.Hectareas = MapJob.AreaM2 / 10000f;
 			this.areaKey.UpdateDato(0, this.seriInfo.MainInfoCompu.LoteMap.Hectareas.ToString(TextLookup.cq(283609772)));
 		}
-		int index3 = this.timeKey.ItemIndex;
-		if (index3 != 0)
+		int timeItem = this.timeKey.ItemIndex;
+		if (timeItem != 0)
 		{
-			if (index3 == 1)
+			if (timeItem == 1)
 			{
 				// Source order is tracked sections, then master, then the manual dose estimate.
 				if (GlobalState.IsModuleSystem)
@@ -333,22 +333,22 @@ public sealed partial class MainForm : Form
 		{
 			// Tiempo is split into whole part and fraction times 60, e.g. 2.75 gives 2 and 45.
 			int tiempo = (int)this.seriInfo.MainInfoCompu.LoteMap.Tiempo;
-			float num = (float)this.seriInfo.MainInfoCompu.LoteMap.Tiempo;
-			num -= (float)tiempo;
-			num *= 60f;
+			float minutes = (float)this.seriInfo.MainInfoCompu.LoteMap.Tiempo;
+			minutes -= (float)tiempo;
+			minutes *= 60f;
 			if (!this.timeKey.ModoDisplay)
 			{
-				this.timeKey.UpdateDato(0, tiempo + TextLookup.cq(283610087) + num.ToString(TextLookup.cq(283610108)), string.Empty);
+				this.timeKey.UpdateDato(0, tiempo + TextLookup.cq(283610087) + minutes.ToString(TextLookup.cq(283610108)), string.Empty);
 			}
 			else
 			{
-				this.timeKey.UpdateDato(0, tiempo + TextLookup.cq(283610087) + num.ToString(TextLookup.cq(283610108)), TextLookup.cq(283610295));
+				this.timeKey.UpdateDato(0, tiempo + TextLookup.cq(283610087) + minutes.ToString(TextLookup.cq(283610108)), TextLookup.cq(283610295));
 			}
 		}
-		int index4 = this.doseKey.ItemIndex;
-		if (index4 != 0)
+		int doseItem = this.doseKey.ItemIndex;
+		if (doseItem != 0)
 		{
-			if (index4 != 1)
+			if (doseItem != 1)
 			{
 				return;
 			}

@@ -114,7 +114,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
             {  
 
                 //Salvamos en un auxiliar el estado del trabjo si esta anadiendo puntos para no cancelar 
-                bool aux = GlobalState.IsWorkOpen ;
+                bool workWasOpen = GlobalState.IsWorkOpen ;
 
                 SetPortsEnabled(false);
                 ResetApplicationState();
@@ -171,7 +171,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
                 // The value saved before ResetApplicationState is put back here, so the choice
                 // below between reloading the job and clearing lists uses the state from before
                 // the dialog.
-                GlobalState.IsWorkOpen=aux ;
+                GlobalState.IsWorkOpen=workWasOpen ;
 
                 if (GlobalState.IsWorkOpen ==true )
                 {

@@ -30,7 +30,7 @@ public sealed partial class MainForm : Form
 		/// tick, where N is its divider. With a divider of 5, a block runs on ticks 5, 10, 15 and
 		/// so on. Changing the timer interval rescales every block at once.
 		/// </summary>
-		private void OnMainTimerTick(object obj, EventArgs e)
+		private void OnMainTimerTick(object sender, EventArgs e)
 		{
 			// The port raises no DataReceived here: the handler runs when bytes wait.
 			if (this.antennaPort.IsOpen && this.antennaPort.BytesToRead > 0)

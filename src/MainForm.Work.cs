@@ -23,14 +23,14 @@ public sealed partial class MainForm : Form
         }
         // Read before anything else runs. StartNewWork and LoadWork set IsWorkOpen to true, and the
         // NoSelected branches below must see the value from before the dialog.
-        bool flag = GlobalState.IsWorkOpen;
+        bool workWasOpen = GlobalState.IsWorkOpen;
         this.mapDrawReady = false;
         this.mapDrawDelay = 2;
         this.SetPortsEnabled(false);
         this.ResetApplicationState();
         // Ports stay disabled while this dialog runs. They are enabled again only at the end of
         // this method.
-        GestionWorksSectEx gestionWorksSectEx = new GestionWorksSectEx(TextLookup.cq(283610932), TextLookup.cq(283610914), flag);
+        GestionWorksSectEx gestionWorksSectEx = new GestionWorksSectEx(TextLookup.cq(283610932), TextLookup.cq(283610914), workWasOpen);
         gestionWorksSectEx.ShowDialog();
         GestionMapStates resuKeyGestionJob = gestionWorksSectEx.ResuKeyGestionJob;
         GestionMapStates resuKeyGestionApp = gestionWorksSectEx.ResuKeyGestionApp;
@@ -60,7 +60,7 @@ public sealed partial class MainForm : Form
             // If nothing was chosen, the previous job is reloaded only when a work was open before
             // the dialog. Otherwise all lists are cleared.
             case  GestionMapStates.GestionMapStatesNoSelected:
-                if (flag)
+                if (workWasOpen)
                 {
                     if (this.CheckPreconditions(false, false, true, true, true, true))
                     {
@@ -90,7 +90,7 @@ public sealed partial class MainForm : Form
             case  GestionMapStates.GestionMapStatesNoSelected:
                 // The previous application map is reloaded only if one had been loaded before,
                 // shown by IsAppMapLoaded.
-                if (flag)
+                if (workWasOpen)
                 {
                     if (this.CheckPreconditions(false, false, true, true, true, true))
                     {
@@ -260,15 +260,15 @@ public sealed partial class MainForm : Form
         this.seriInfo.CopyLoteMapToInfoCompu();
         // The port is closed while the sync dialog runs, so that dialog can use the module port.
         // It is reopened only if it was open to begin with.
-        bool flag = this.sectionsControl.IsPortOpen();
-        if (flag)
+        bool portWasOpen = this.sectionsControl.IsPortOpen();
+        if (portWasOpen)
         {
             this.sectionsControl.ClosePort();
         }
         SyncDeviceToModuleEE syncArrayToModule = new SyncDeviceToModuleEE(_BackInfoSect.BackInfoSect.PortModuleNumber, _BackInfoSect.BackInfoSect.PortModuleSpeed, _BackInfoSect.BackInfoSect.Idioma, TextLookup.cq(283610963), TextLookup.cq(283610970), this.seriInfo.GetArrayCompuModule());
         syncArrayToModule.ShowDialog();
         syncArrayToModule.Close();
-        if (flag)
+        if (portWasOpen)
         {
             this.sectionsControl.OpenPort();
         }
@@ -645,9 +645,9 @@ public sealed partial class MainForm : Form
     public byte[] ToBytes()
     {
         _BackInfoSectSyncro.BackInfoSectSyncro backInfoSectSyncro = default(_BackInfoSectSyncro.BackInfoSectSyncro);
-        _BackInfoSectSyncro1024.BackInfoSectSyncro backInfoSectSyncro1023 = default(_BackInfoSectSyncro1024.BackInfoSectSyncro);
+        _BackInfoSectSyncro1024.BackInfoSectSyncro backInfoSectSyncro1024 = default(_BackInfoSectSyncro1024.BackInfoSectSyncro);
         backInfoSectSyncro.GetInfoFromRegistry();
-        backInfoSectSyncro1023.GetInfoFromRegistry();
+        backInfoSectSyncro1024.GetInfoFromRegistry();
         int length;
         // IsFirmwareNew picks which structure layout is serialized. The byte length always comes from
         // that same structure.
@@ -657,7 +657,7 @@ public sealed partial class MainForm : Form
         }
         else
         {
-            length = Marshal.SizeOf(backInfoSectSyncro1023);
+            length = Marshal.SizeOf(backInfoSectSyncro1024);
         }
         byte[] array = new byte[length];
         IntPtr intPtr = Marshal.AllocHGlobal(length);
@@ -671,7 +671,7 @@ public sealed partial class MainForm : Form
             }
             else
             {
-                Marshal.StructureToPtr(backInfoSectSyncro1023, intPtr, false);
+                Marshal.StructureToPtr(backInfoSectSyncro1024, intPtr, false);
             }
             Marshal.Copy(intPtr, array, 0, length);
         }
