@@ -429,8 +429,7 @@ public sealed partial class MainForm : Form
                 {
                     question = string.Empty;
 
-                    int idioma10 = _BackInfoSect.BackInfoSect.Idioma;
-                    switch (idioma10)
+                    switch (_BackInfoSect.BackInfoSect.Idioma)
                     {
                         case 0:
                             question = TextLookup.Get(283610427);
