@@ -197,8 +197,8 @@ public sealed partial class MainForm : Form
         MapJob.DesDistanceRectToPoint = _BackInfoSect.BackInfoSect.DesDistanceRectToPoint;
         MapJob.DistanceMinimumTwoPoint = _BackInfoSect.BackInfoSect.DistanceMinimumTwoPoint;
         MapJob.DistanceMaximumTwoPoint = _BackInfoSect.BackInfoSect.DistanceMaximumTwoPoint;
-        MapJob.ColorNoOverlap = Color.FromArgb((int)_BackInfoSect.BackInfoSect.ConvertStringColorToInt(_BackInfoSect.BackInfoSect.ColorNoZolapado));
-        MapJob.ColorPolygonInProcess = Color.FromArgb((int)_BackInfoSect.BackInfoSect.ConvertStringColorToInt(_BackInfoSect.BackInfoSect.ColorPalygonInProcess));
+        MapJob.ColorNoOverlap = Color.FromArgb(_BackInfoSect.BackInfoSect.ConvertStringColorToInt(_BackInfoSect.BackInfoSect.ColorNoZolapado));
+        MapJob.ColorPolygonInProcess = Color.FromArgb(_BackInfoSect.BackInfoSect.ConvertStringColorToInt(_BackInfoSect.BackInfoSect.ColorPalygonInProcess));
         MapJob.FactorOverlap = _BackInfoSect.BackInfoSect.FactorSolapamiento;
         MapJob.FactorAjusteDiscriminacion = (float)_BackInfoSect.BackInfoSect.FactorAjusteDiscriminacion;
         MapJob.EnableAllScreen = !_BackInfoSect.BackInfoSect.MapJobEnableDiscriminate;
@@ -259,16 +259,16 @@ public sealed partial class MainForm : Form
         CurvaClass.PathWorks = _BackInfoSect.BackInfoSect.PathWorksJob;
         CurvaClass.AnchoLabor = (float)_BackInfoSect.BackInfoSect.AnchoLabor;
         CurvaClass.GuieCurveAnchoLine = (float)_BackInfoSect.BackInfoSect.GuiaCurvaAnchoLinea;
-        CurvaClass.GuieCurveColor = Color.FromArgb((int)_BackInfoSect.BackInfoSect.ConvertStringColorToInt(_BackInfoSect.BackInfoSect.GuiaCurvaColorLinea));
+        CurvaClass.GuieCurveColor = Color.FromArgb(_BackInfoSect.BackInfoSect.ConvertStringColorToInt(_BackInfoSect.BackInfoSect.GuiaCurvaColorLinea));
         CurvaClass.GuieCurveZoomInfo = _BackInfoSect.BackInfoSect.GuiaCurvaZoomInfo;
         CurvaClass.GuieHeadAnchoLine = (float)_BackInfoSect.BackInfoSect.GuiaHeadAnchoLinea;
-        CurvaClass.GuieHeadColor = Color.FromArgb((int)_BackInfoSect.BackInfoSect.ConvertStringColorToInt(_BackInfoSect.BackInfoSect.GuiaHeadColorLinea));
+        CurvaClass.GuieHeadColor = Color.FromArgb(_BackInfoSect.BackInfoSect.ConvertStringColorToInt(_BackInfoSect.BackInfoSect.GuiaHeadColorLinea));
         CurvaClass.GuieHeadZoomInfo = _BackInfoSect.BackInfoSect.GuiaHeadZoomInfo;
         CurvaClass.GuieLineAnchoLine = (float)_BackInfoSect.BackInfoSect.GuiaLineaAnchoLinea;
-        CurvaClass.GuieLineColor = Color.FromArgb((int)_BackInfoSect.BackInfoSect.ConvertStringColorToInt(_BackInfoSect.BackInfoSect.GuiaLineaColorLinea));
+        CurvaClass.GuieLineColor = Color.FromArgb(_BackInfoSect.BackInfoSect.ConvertStringColorToInt(_BackInfoSect.BackInfoSect.GuiaLineaColorLinea));
         CurvaClass.GuieLineZoomInfo = _BackInfoSect.BackInfoSect.GuiaLineaZoomInfo;
         CurvaClass.GuieParallelAnchoLine = (float)_BackInfoSect.BackInfoSect.GuiaParallelAnchoLinea;
-        CurvaClass.GuieParallelColor = Color.FromArgb((int)_BackInfoSect.BackInfoSect.ConvertStringColorToInt(_BackInfoSect.BackInfoSect.GuiaParallelColorLinea));
+        CurvaClass.GuieParallelColor = Color.FromArgb(_BackInfoSect.BackInfoSect.ConvertStringColorToInt(_BackInfoSect.BackInfoSect.GuiaParallelColorLinea));
         CurvaClass.GuieParallelZoomInfo = _BackInfoSect.BackInfoSect.GuiaParallelZoomInfo;
         CurvaClass.UmbralCurveDistanceToRect = _BackInfoSect.BackInfoSect.UmbralCurveDistanceToRect;
         CurvaClass.UmbralCurveDistanceToPointMin = _BackInfoSect.BackInfoSect.UmbralCurveDistanceToPointMin;
@@ -294,10 +294,10 @@ public sealed partial class MainForm : Form
         CurvaClass.ControlDoubleC = _BackInfoSect.BackInfoSect.GuieControlDoubleC;
 
         MachineFP.AnchoLabor = (float)_BackInfoSect.BackInfoSect.AnchoLabor;
-        MachineFP.ColorTractor = Color.FromArgb((int)_BackInfoSect.BackInfoSect.ConvertStringColorToInt(_BackInfoSect.BackInfoSect.MachineColorTractor));
-        MachineFP.ColorTriangle = Color.FromArgb((int)_BackInfoSect.BackInfoSect.ConvertStringColorToInt(_BackInfoSect.BackInfoSect.MachineColorTriangle));
-        MachineFP.ColorBarA = Color.FromArgb((int)_BackInfoSect.BackInfoSect.ConvertStringColorToInt(_BackInfoSect.BackInfoSect.MachineColorBar));
-        MachineFP.ColorBarB = Color.FromArgb((int)_BackInfoSect.BackInfoSect.ConvertStringColorToInt(_BackInfoSect.BackInfoSect.MachineColorBarB));
+        MachineFP.ColorTractor = Color.FromArgb(_BackInfoSect.BackInfoSect.ConvertStringColorToInt(_BackInfoSect.BackInfoSect.MachineColorTractor));
+        MachineFP.ColorTriangle = Color.FromArgb(_BackInfoSect.BackInfoSect.ConvertStringColorToInt(_BackInfoSect.BackInfoSect.MachineColorTriangle));
+        MachineFP.ColorBarA = Color.FromArgb(_BackInfoSect.BackInfoSect.ConvertStringColorToInt(_BackInfoSect.BackInfoSect.MachineColorBar));
+        MachineFP.ColorBarB = Color.FromArgb(_BackInfoSect.BackInfoSect.ConvertStringColorToInt(_BackInfoSect.BackInfoSect.MachineColorBarB));
         MachineFP.AlfaTractor = _BackInfoSect.BackInfoSect.MachineAlfaTractor;
         MachineFP.AlfaTriangle = _BackInfoSect.BackInfoSect.MachineAlfaTriangle;
         MachineFP.AlfaBar = _BackInfoSect.BackInfoSect.MachineAlfaBar;
@@ -579,7 +579,7 @@ public sealed partial class MainForm : Form
             case SectionsModeWork.ModuloSimuladorAutomatico: //Modulo simulador. AUTO
                 // When the IsBitSet check of ModesJob with 3 is false, the mode follows the
                 // module's SectionsAuto report. Otherwise it is forced to automatic.
-                if ((CFuncionesRS232.IsBitSet((int)backInfoSync.ModesJob, 3)) == false) //Normal
+                if ((CFuncionesRS232.IsBitSet(backInfoSync.ModesJob, 3)) == false) //Normal
                 {
                     if (sectionsControl.InfoModule.SectionsAuto)
                     {

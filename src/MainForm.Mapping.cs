@@ -200,18 +200,18 @@ public sealed partial class MainForm : Form
 
 	private void ScaleControls()
 	{
-		base.Width = (int)(this.scaleFactor.Width * (float)base.Width);
-		base.Height = (int)(this.scaleFactor.Height * (float)base.Height);
+		base.Width = (int)(this.scaleFactor.Width * base.Width);
+		base.Height = (int)(this.scaleFactor.Height * base.Height);
 		foreach (Control control in base.Controls)
 		{
 			control.Scale(this.scaleFactor);
 			// Keys of this type get their bounds multiplied by the factor again after Scale.
 			if (control as _TeclaFPSimple.TeclaFPSimple != null)
 			{
-				((_TeclaFPSimple.TeclaFPSimple)control).Left = (int)((float)((_TeclaFPSimple.TeclaFPSimple)control).Left * this.scaleFactor.Width);
-				((_TeclaFPSimple.TeclaFPSimple)control).Top = (int)((float)((_TeclaFPSimple.TeclaFPSimple)control).Top * this.scaleFactor.Height);
-				((_TeclaFPSimple.TeclaFPSimple)control).Height = (int)((float)((_TeclaFPSimple.TeclaFPSimple)control).Height * this.scaleFactor.Height);
-				((_TeclaFPSimple.TeclaFPSimple)control).Width = (int)((float)((_TeclaFPSimple.TeclaFPSimple)control).Width * this.scaleFactor.Width);
+				control.Left = (int)(control.Left * this.scaleFactor.Width);
+				control.Top = (int)(control.Top * this.scaleFactor.Height);
+				control.Height = (int)(control.Height * this.scaleFactor.Height);
+				control.Width = (int)(control.Width * this.scaleFactor.Width);
 			}
 		}
 	}
@@ -313,7 +313,7 @@ public sealed partial class MainForm : Form
 				{
 					// Without a module or master, amount is area / 10000 * manual dose / 1000,
 					// e.g. 50000 and 200 give 5 * 200 / 1000 = 1.0.
-					this.seriInfo.MainInfoCompu.LoteMap.Fertilizante = MapJob.AreaM2 / 10000f * (float)BackInfoSect.VariDosisManual / 1000f;
+					this.seriInfo.MainInfoCompu.LoteMap.Fertilizante = MapJob.AreaM2 / 10000f * BackInfoSect.VariDosisManual / 1000f;
 				}
 				float fertilizante = this.seriInfo.MainInfoCompu.LoteMap.Fertilizante;
 				// Values above 9 keep one format and unit text. Values up to 9 are multiplied by
@@ -333,8 +333,8 @@ public sealed partial class MainForm : Form
 		{
 			// Tiempo is split into whole part and fraction times 60, e.g. 2.75 gives 2 and 45.
 			int tiempo = (int)this.seriInfo.MainInfoCompu.LoteMap.Tiempo;
-			float minutes = (float)this.seriInfo.MainInfoCompu.LoteMap.Tiempo;
-			minutes -= (float)tiempo;
+			float minutes = this.seriInfo.MainInfoCompu.LoteMap.Tiempo;
+			minutes -= tiempo;
 			minutes *= 60f;
 			if (!this.timeKey.ModoDisplay)
 			{
@@ -358,7 +358,7 @@ public sealed partial class MainForm : Form
 		{
 			GlobalState.AppliedDose = 0f;
 			// AppliedDose stays 0 at speeds of 0.1 or less.
-			if ((double)GlobalState.Speed > 0.1)
+			if (GlobalState.Speed > 0.1)
 			{
 				if (GlobalState.IsModuleSystem)
 				{

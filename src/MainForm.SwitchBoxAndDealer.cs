@@ -76,7 +76,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
         {
             // Section i1 takes bit i1 of the switch box's section word, so only as many bits as
             // there are sections are read.
-            sectionsControl.ListSections[i1].UStateSimpleManual=_FuncionesRS232.CFuncionesRS232.IsBitSet((int )SwicherRs232Com.Status.Sections,i1);
+            sectionsControl.ListSections[i1].UStateSimpleManual=_FuncionesRS232.CFuncionesRS232.IsBitSet(SwicherRs232Com.Status.Sections,i1);
         }
 
     }

@@ -56,13 +56,13 @@ public sealed partial class MainForm : Form
 							if (VirtualAntenna.Status.IsValid)
 							{
 								MachineState.Position = VirtualAntenna.ResuPoint;
-								MachineState.Heading = (float)VirtualAntenna.ResuAzimutGrade;
+								MachineState.Heading = VirtualAntenna.ResuAzimutGrade;
 							}
 						}
 						else
 						{
 							MachineState.Position = Gps.PointCurrentUtmRelativeFiltered;
-							MachineState.Heading = (float)Gps.Grados;
+							MachineState.Heading = Gps.Grados;
 						}
 					}
 					// Clearing SimulatorRestartArmed makes this start happen only once per run. It is armed
@@ -87,13 +87,13 @@ public sealed partial class MainForm : Form
 							if (VirtualAntenna.Status.IsValid)
 							{
 								MachineState.Position = VirtualAntenna.ResuPoint;
-								MachineState.Heading = (float)VirtualAntenna.ResuAzimutGrade;
+								MachineState.Heading = VirtualAntenna.ResuAzimutGrade;
 							}
 						}
 						else
 						{
 							MachineState.Position = Gps.PointCurrentUtmRelativeFiltered;
-							MachineState.Heading = (float)Gps.Grados;
+							MachineState.Heading = Gps.Grados;
 						}
 					}
 					if (this.nmeaInput.IsVtgNew)
@@ -126,8 +126,8 @@ public sealed partial class MainForm : Form
 				{
 					// Reads the dose from the map image pixel under the machine position. The copy
 					// is disposed right after the read.
-					Bitmap bitmap = new Bitmap((global::System.Drawing.Image)this.mapPictureBox.Image);
-					GlobalState.Setpoint = ShpApp.GetDosisFromColorV2(bitmap.GetPixel((int)ShpApp.PositionMachine.X, (int)ShpApp.PositionMachine.Y).ToArgb());
+					Bitmap bitmap = new Bitmap(this.mapPictureBox.Image);
+					GlobalState.Setpoint = ShpApp.GetDosisFromColorV2(bitmap.GetPixel(ShpApp.PositionMachine.X, ShpApp.PositionMachine.Y).ToArgb());
 					bitmap.Dispose();
 				}
 				if (GlobalState.IsAppMapLoaded && this.appMapPanel.Visible)
@@ -364,7 +364,7 @@ public sealed partial class MainForm : Form
 						// and 2 set and lengths 3 and 3, the width is 6.
 						for (short section = 0; section < BackInfoSect.SectionsCount; section = (short)(section + 1))
 						{
-							if (CFuncionesRS232.IsBitSet((int)GlobalState.SectionsBits, (int)section))
+							if (CFuncionesRS232.IsBitSet(GlobalState.SectionsBits, section))
 							{
 								width += BackInfoSect.SectionsLength[section];
 							}
@@ -479,7 +479,7 @@ public sealed partial class MainForm : Form
 						// Before a valid fix the date fields can be out of range, and the DateTime
 						// constructor then throws. The empty catch leaves gpsDateTime at its
 						// previous value.
-						this.gpsDateTime = new DateTime((int)Gps.TimeAnio, (int)Gps.TimeMes, (int)Gps.TimeDia, (int)Gps.TimeHora, (int)Gps.TimeMin, (int)Gps.TimeSeg);
+						this.gpsDateTime = new DateTime(Gps.TimeAnio, Gps.TimeMes, Gps.TimeDia, Gps.TimeHora, Gps.TimeMin, Gps.TimeSeg);
 						this.gpsDateTime = this.gpsDateTime.AddHours(BackInfoSect.HoraAjusteGPS);
 					}
 					catch
@@ -506,7 +506,7 @@ public sealed partial class MainForm : Form
 					SystemTime systemTime = default(SystemTime);
 					try
 					{
-						this.deviceTime = new DateTime((int)Gps.TimeAnio, (int)Gps.TimeMes, (int)Gps.TimeDia, (int)Gps.TimeHora, (int)Gps.TimeMin, (int)Gps.TimeSeg);
+						this.deviceTime = new DateTime(Gps.TimeAnio, Gps.TimeMes, Gps.TimeDia, Gps.TimeHora, Gps.TimeMin, Gps.TimeSeg);
 						this.deviceTime = this.deviceTime.AddHours(BackInfoSect.HoraAjusteDevice);
 						// Fields not assigned below, such as DayOfWeek, keep the values read back by
 						// GetSystemTime.
@@ -867,7 +867,7 @@ public sealed partial class MainForm : Form
 				{
 					// This measures the interval between runs of this block, not between ticks. 50
 					// ms shows 20.
-					double frameMs = (double)Environment.TickCount - this.lastFrameTick;
+					double frameMs = Environment.TickCount - this.lastFrameTick;
 					this.lastFrameTick = Environment.TickCount;
 					this.fpsLabel.Text = "FPS:" + Math.Round(1000.0 / frameMs, 2) + "~";
 				}

@@ -77,7 +77,7 @@ public sealed partial class MainForm : Form
         // used.
         _MapJob.MapJob.PointCurrentRelative = MachineState.Position;
         CurvaClass.PointCurrentRelative = MachineState.Position;
-        CurvaClass.Grados = (double)MachineState.Heading;
+        CurvaClass.Grados = MachineState.Heading;
         switch (resuKeyGestionRange)
         {
             // The range is applied without precondition checks.
@@ -228,7 +228,7 @@ public sealed partial class MainForm : Form
             if (this.masterFlowCom.EnableUseFlow)
             {
                 this.masterFlowCom.UpdateInfoApllied(this.seriInfo.MainInfoCompu.LoteMap.Fertilizante);
-                this.masterFlowCom.UpdateLevelTank((uint)backInfoSync.LevelTank);
+                this.masterFlowCom.UpdateLevelTank(backInfoSync.LevelTank);
             }
         }
         _Gps.Gps.CorrectionAcum = this.seriInfo.MainInfoCompu.Varios.CorrectionAcum;
@@ -978,7 +978,7 @@ public sealed partial class MainForm : Form
                     }
                     else
                     {
-                        this.masterFlowCom.UpdateLevelTank((uint)this.backInfoSync.LevelTank);
+                        this.masterFlowCom.UpdateLevelTank(this.backInfoSync.LevelTank);
                     }
                 }
                 catch
